@@ -1,0 +1,10 @@
+namespace DBLib
+{
+    /// <summary>
+    /// Objects identified by an Instance string key.
+    /// </summary>
+    public interface IInstanceObject
+    {
+        string Instance { get; }
+    }
+}

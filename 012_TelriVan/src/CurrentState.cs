@@ -1,0 +1,177 @@
+using System.Collections.Generic;
+
+using ScaleDefinition;
+
+namespace TelriVan
+{
+	/// <summary>
+	/// Snapshot of gross, net and tare weight plus the status word, built from a multi-value read.
+	/// </summary>
+	internal class CurrentState : IScaleData
+	{
+		private string pGross;
+		private string pTare;
+		private string pNet;
+		private StatusWord16 pStatusWord;
+
+		public CurrentState()
+		{
+			setInvalidStatus();
+		}
+
+		/// <summary>
+		/// If any of the four keys is missing, all fields are reset to empty and the status word to
+		/// null, and parsing stops.
+		/// </summary>
+		public CurrentState(Dictionary<string, string> Parameters)
+		{
+			string key = ScaleProperties.ConvertEnum(ScaleProperties.ScalesPropertiesType.GROSS);
+			string value;
+
+			if (Parameters.ContainsKey(key))
+			{
+				value = Parameters[key];
+				// "Not valid" is stored as an empty string, so callers cannot tell it from a
+				// missing value.
+				if (value == "Not valid")
+					this.pGross = string.Empty;
+				else
+					this.pGross = value;
+			}
+			else
+			{
+				setInvalidStatus();
+				return;
+			}
+
+			key = ScaleProperties.ConvertEnum(ScaleProperties.ScalesPropertiesType.NET);
+			if (Parameters.ContainsKey(key))
+			{
+				value = Parameters[key];
+				if (value == "Not valid")
+					this.pNet = string.Empty;
+				else
+					this.pNet = value;
+			}
+			else
+			{
+				setInvalidStatus();
+				return;
+			}
+
+			key = ScaleProperties.ConvertEnum(ScaleProperties.ScalesPropertiesType.TARE);
+			if (Parameters.ContainsKey(key))
+			{
+				value = Parameters[key];
+				if (value == "Not valid")
+					this.pTare = string.Empty;
+				else
+					this.pTare = value;
+			}
+			else
+			{
+				setInvalidStatus();
+				return;
+			}
+
+			key = ScaleProperties.ConvertEnum(ScaleProperties.ScalesPropertiesType.STATUS_WORD);
+			if (Parameters.ContainsKey(key))
+			{
+				value = Parameters[key];
+				if (value == "Not valid")
+				{
+					// With a null status word, every status property below throws
+					// NullReferenceException.
+					this.pStatusWord = null;
+				}
+				else
+				{
+					this.pStatusWord = new StatusWord16(value);
+				}
+			}
+			else
+			{
+				setInvalidStatus();
+			}
+		}
+
+		public string Gross
+		{
+			get { return pGross; }
+		}
+
+		public string Tare
+		{
+			get { return pTare; }
+		}
+
+		public string Net
+		{
+			get { return pNet; }
+		}
+
+		public bool UnderWeight
+		{
+			get { return pStatusWord.UnderWeight; }
+		}
+
+		/// <summary>
+		/// The TareSet bit decides whether a tare is set at all; the TareType bit then picks manual
+		/// (set) over fixed (clear).
+		/// </summary>
+		public TareTypeEnum TareSet
+		{
+			get
+			{
+				if (!pStatusWord.TareSet)
+					return TareTypeEnum.NoTare;
+
+				if (pStatusWord.TareType)
+					return TareTypeEnum.ManualTare;
+
+				return TareTypeEnum.FixedTare;
+			}
+		}
+
+		public bool StableWeight
+		{
+			get { return pStatusWord.StableWeight; }
+		}
+
+		public bool OverWeight
+		{
+			get { return pStatusWord.OverWeight; }
+		}
+
+		public bool MinWeight
+		{
+			get { return pStatusWord.MinWeight; }
+		}
+
+		public bool CenterZero
+		{
+			get { return pStatusWord.CenterZero; }
+		}
+
+		public string StatusWord
+		{
+			get { return pStatusWord.StatusWord; }
+		}
+
+		/// <summary>
+		/// May return null for an invalid snapshot.
+		/// </summary>
+		public IScaleStatus GetScaleStatus()
+		{
+			return this.pStatusWord;
+		}
+
+		private void setInvalidStatus()
+		{
+			this.pNet = string.Empty;
+			this.pGross = string.Empty;
+			this.pTare = string.Empty;
+			this.pStatusWord = null;
+		}
+	}
+}

@@ -1,0 +1,120 @@
+using System.Collections.Generic;
+
+namespace ScaleDefinition
+{
+    /// <summary>
+    /// Structure of the digital cell status field
+    /// Added for manage the newfirmware of the cell
+    /// </summary>
+    /// <remarks>
+    /// | No. of bits | Description |
+    /// | ----------- | ----------- |
+    ///   | 7 | Cell not linked                |
+    ///   | 6 | Cell not configured            |
+    ///   | 5 | ID error                        |
+    ///   | 4 | Cell voltage error            |
+    ///   | 3 | Cell temperature  error        |
+    ///   | 2 | Cell not linked, occasionally |
+    ///   | 1 | Cell reset                    |
+    ///   | 0 | Not used                    |
+    /// </remarks>
+    public struct CellStatusWord8
+    {
+        /// <summary>
+        /// Fixed number of flags a valid status string yields; the constructor reads exactly this
+        /// many characters.
+        /// </summary>
+        private const int pNumFields = 8;
+        private List<bool> pStatusFlag;
+        private bool pValidValue;
+
+        public bool ValidValue
+        {
+            get
+            {
+                return this.pValidValue;
+            }
+        }
+
+        public string StatusWord
+        {
+            get
+            {
+                string cRet = string.Empty;
+                // Index 7 holds the character read from position 0 of the input, so walking back
+                // from 7 rebuilds the string in its received order.
+                for (int i = 7; i >= 0; i--)
+                {
+                    if (this.pStatusFlag[i])
+                        cRet += "1";
+                    else
+                        cRet += "0";
+                }
+                return cRet;
+            }
+        }
+
+        /// <summary>
+        /// Only the first 8 characters are read; longer input is accepted, so "10000000xx" decodes
+        /// like "10000000".
+        /// </summary>
+        public CellStatusWord8(string statusSTR)
+        {
+            pStatusFlag = new List<bool>();
+            pValidValue = true;
+            if (statusSTR.Length >= 8)
+            {
+                // Reversing here makes list index 0 the last character of the string, so bit 0
+                // sits at index 0.
+                for (int i = 7; i >= 0; i--)
+                {
+                    switch (statusSTR[i])
+                    {
+                        case '0':
+                            pStatusFlag.Add(false);
+                            break;
+                        case '1':
+                            pStatusFlag.Add(true);
+                            break;
+                        // Any character other than '0' or '1' still adds a false flag, keeping the
+                        // list at 8 entries, but marks the whole word invalid.
+                        default:
+                            pStatusFlag.Add(false);
+                            pValidValue = false;
+                            break;
+                    }
+                }
+            }
+            else
+                pValidValue = false;
+        }
+
+        /// <summary>
+        /// Field values index the list directly, so enum value N reads bit N of the received
+        /// string.
+        /// </summary>
+        public bool this[CellStatusFields Field]
+        {
+            get { return pStatusFlag[(int)Field]; }
+        }
+
+        public void SetField(CellStatusFields Field)
+        {
+            this.pStatusFlag[(int)Field] = true;
+        }
+
+        public void ResetField(CellStatusFields Field)
+        {
+            this.pStatusFlag[(int)Field] = false;
+        }
+
+        /// <summary>
+        /// Clears the flags but leaves ValidValue unchanged.
+        /// </summary>
+        public void ResetAll()
+        {
+            for (int i = 0; i < this.pStatusFlag.Count; i++)
+                this.pStatusFlag[i] = false;
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using DesignPatterns;
+using DBLib;
+
+namespace IO_Manager.Input.SetTare.Configuration
+{
+    /// <summary>
+    /// One row links a digital input to a tare action on the scale named by ScaleAlias. The length
+    /// limits cap what is stored per column.
+    /// </summary>
+    public class InputSetTareCfg : EditableObject, IInstanceObject
+    {
+        #region Constants
+        /// <summary>
+        /// Max length for atribut Instance
+        /// </summary>
+        public const Int32 Instance_Max_Length = 20;
+        /// <summary>
+        /// Max length for atribut InputNumber
+        /// </summary>
+        public const Int32 InputNumber_Max_Length = 5;
+        /// <summary>
+        /// Max length for atribut ScaleAlias
+        /// </summary>
+        public const Int32 ScaleAlias_Max_Length = 5;
+
+        #endregion
+        #region Attributes
+
+        private String _Instance;
+        private String _InputNumber;
+        private String _ScaleAlias;
+        #endregion
+        #region Propperties
+
+        /// <summary>
+        /// Gets or sets InputSetTareCfg instance number
+        /// </summary>
+        /// <value>InputSetTareCfgNumber</value>
+        public String Instance
+        {
+            get { return _Instance; }
+            set
+            {
+                if (_Instance != null && Instance.Length > Instance_Max_Length)
+                {
+                    throw new ArgumentException("Max length for Instance is 20");
+                }
+                // Setting a value goes through CheckPropertyChanged, so the object records the
+                // change for the list editor and for saving.
+                CheckPropertyChanged("Instance", ref _Instance, ref value);
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets InputSetTareCfg number
+        /// </summary>
+        /// <value>InputSetTareCfgNumber</value>
+        public String InputNumber
+        {
+            get { return _InputNumber; }
+            set
+            {
+                if (_InputNumber != null && InputNumber.Length > InputNumber_Max_Length)
+                {
+                    throw new ArgumentException("Max length for InputNumber is 5");
+                }
+                // InputNumber holds a name taken from the device input list, at most 5 characters.
+                CheckPropertyChanged("InputNumber", ref _InputNumber, ref value);
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets ScaleAlias
+        /// </summary>
+        public String ScaleAlias
+        {
+            get { return _ScaleAlias; }
+            set
+            {
+                if (_ScaleAlias != null && ScaleAlias.Length > ScaleAlias_Max_Length)
+                {
+                    throw new ArgumentException("Max length for ScaleAlias is 5");
+                }
+                // ScaleAlias holds a name taken from the scale list, at most 5 characters.
+                CheckPropertyChanged("ScaleAlias", ref _ScaleAlias, ref value);
+            }
+        }
+
+        #endregion
+    }
+}

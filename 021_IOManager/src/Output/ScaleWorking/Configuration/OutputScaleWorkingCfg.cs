@@ -1,0 +1,74 @@
+using System;
+using DBLib;
+using DesignPatterns;
+
+namespace IO_Manager.Output.ScaleWorking.Configuration
+{
+    /// <summary>
+    /// This class represents data model of OutputScaleWorking configuration.
+    /// </summary>
+    /// <remarks>
+    /// The base DesignPatterns.EditableObject implements the IEditableObject interface.
+    /// </remarks>
+    public class OutputScaleWorkingCfg : EditableObject, IInstanceObject
+    {
+        #region Members
+
+        private string _Instance;
+
+		/// <summary>
+		/// Max length of column Instance
+		/// </summary>
+        public const int Instance_Max_Length = 20;
+
+        /// <summary>
+        /// The limit must match NVARCHAR(5) in OutputScaleWorkingCfgRepository.CreateTable.
+        /// </summary>
+        private string _OutputNumber;
+
+		/// <summary>
+		/// Max length of column OutputNumber
+		/// </summary>
+        public const int OutputNumber_Max_Length = 5;
+
+        #endregion
+
+		/// <summary>
+		/// Gets or sets Instance.
+		/// </summary>
+		public string Instance
+		{
+			get { return _Instance; }
+			set
+			{
+				// Null is allowed. A value that is too long throws before CheckPropertyChanged, so
+				// the field is unchanged.
+				if (value != null && value.Length > Instance_Max_Length)
+				{
+					throw new System.ArgumentException("Max length for Instance is 20");
+				}
+				CheckPropertyChanged("Instance", ref _Instance, ref value);
+			}
+		}
+
+
+		/// <summary>
+		/// Gets or sets OutputNumber.
+		/// </summary>
+		public string OutputNumber
+		{
+			get { return _OutputNumber; }
+			set
+			{
+				// For example, "12345" is accepted and "123456" throws without changing the stored
+				// value.
+				if (value != null && value.Length > OutputNumber_Max_Length)
+				{
+					throw new System.ArgumentException("Max length for OutputNumber is 5");
+				}
+				CheckPropertyChanged("OutputNumber", ref _OutputNumber, ref value);
+			}
+		}
+
+    }
+}

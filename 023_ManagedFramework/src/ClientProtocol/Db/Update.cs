@@ -1,0 +1,22 @@
+using ManagedFramework.Utility;
+using ManagedFramework.Plugin;
+using ManagedFramework.Path;
+using ManagedFramework.ClientProtocol.Db.Extensions;
+
+namespace ManagedFramework.ClientProtocol.Db
+{
+    class Update : AProtectedRequest
+    {
+        protected override ExceptionCategory GetExceptionCategory()
+        {
+            return ExceptionCategory.DbUpdate;
+        }
+
+        internal override string CreateCommand(string destnode, string criteria)
+        {
+            // The criteria are sent as given, through the checksum wrapping inherited from
+            // AProtectedRequest.
+            return base.WrapCommand(destnode, criteria);
+        }
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Collections.Generic;
+using Log;
+using ManagedFramework.ClientServer;
+using ManagedFramework.TcpIp;
+
+namespace ManagedFramework.Net.Sockets
+{
+    public class TcpListener: System.Net.Sockets.TcpListener
+    {
+        #region Constructor
+
+        /// <summary>
+        /// Binds to every local interface. The accept loop starts on its own thread as soon as the
+        /// object is constructed.
+        /// </summary>
+        public TcpListener(int port,IProtocolProvider protocolProvider): base(new IPEndPoint(IPAddress.Any, port))
+        {
+            this.protocolProvider = protocolProvider;
+            this.port = port;
+            ThreadStart listenerMethod = new ThreadStart(ListenerServiceThread);
+            Thread listener = new Thread(listenerMethod);
+            listener.Name = "Listener";
+            listener.Start();
+        }
+
+        #endregion
+
+        #region Eventhandlers
+
+        private void ListenerServiceThread()
+        {
+            // Start runs on the listener thread, so a bind failure surfaces there rather than in
+            // the constructor.
+            this.Start();
+            try
+            {
+                do
+                {
+                    try
+                    {
+                        // This call blocks, so setting stop takes effect only after another client
+                        // connects or the accept throws.
+                        TcpClient client = this.AcceptTcpClient();
+
+                        string remoteIpAddress = ((IPEndPoint)client.Client.RemoteEndPoint).Address.ToString();
+
+                        // One protocol instance per connection, keyed by the remote address, the
+                        // local port and the remote port.
+                        IProtocolManager innerProtocol = protocolProvider.CreateProtocol(remoteIpAddress, port, ((IPEndPoint)client.Client.RemoteEndPoint).Port);
+
+                        TcpServer tcpServer = new TcpServer(client, innerProtocol, "Server:" + port + " RemoteClient:" + remoteIpAddress);
+                        tcpServer.ServiceClosed += server_ServiceClosed;
+                        tcpServerList.Add(tcpServer);
+                    }
+                    catch (Exception ex)
+                    {
+                        // Per-connection failures are logged so that the loop keeps accepting.
+                        LogFile.StoreMessage(ex.Message, DebugLVL.Error);
+                    }
+                } while (!stop);
+            }
+            finally
+            {
+                try
+                {
+                    this.Stop();
+                }
+                catch (Exception ex)
+                {
+                    LogFile.StoreMessage(ex.Message, DebugLVL.Error);
+                }
+            }
+        }
+
+        private void server_ServiceClosed(TcpServer sender, string remoteIpAddress)
+        {
+            // Runs on whichever thread closes the server, while the listener thread may be adding
+            // to the same unsynchronised list.
+            if (tcpServerList.Contains(sender))
+                tcpServerList.Remove(sender);
+
+            if (ServerClosed != null)
+                ServerClosed(remoteIpAddress);
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Each Close may raise ServiceClosed, which removes from this list during the foreach.
+        /// Stop is set only after all servers are closed.
+        /// </summary>
+        public void CloseConnections()
+        {
+            foreach (TcpServer tcpServer in tcpServerList)
+            {
+                tcpServer.Close();
+            }
+            stop = true;
+
+        }
+
+        #endregion 
+
+        #region Events
+
+        public event CloseServer ServerClosed;
+
+        public delegate void CloseServer(string remoteIpAddress);
+
+        #endregion
+
+        #region Variables
+
+        private bool stop;
+        private int port;
+
+        private List<TcpServer> tcpServerList = new List<TcpServer>();
+
+        private IProtocolProvider protocolProvider;
+    
+        #endregion
+
+    }
+}

@@ -1,0 +1,23 @@
+#region Using Directives
+
+using ManagedFramework.Path;
+
+#endregion
+
+namespace ManagedFramework.ServerProtocol.Command
+{
+  internal class Parser : ManagedFramework.Protocol.Server.Parser
+  {
+    #region Interface implementation
+    public override string Parse(string data)
+    {
+      // The schema comes from a fixed path under the application folder and must be set before the
+      // base Parse runs.
+      schemaFileName = EnvironmentInfo.Instance.ApplicationFolder + @"" + @"\Protocol\Server\Command\Schema.xsd";
+
+      return base.Parse(data);
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,27 @@
+using ManagedFramework.Sys;
+using ManagedFramework.Utility;
+using ManagedFramework.Protocol.Server.Extensions;
+using ManagedFramework.Protocol.Server;
+
+namespace ManagedFramework.ServerProtocol.SubscribeEvent
+{
+    /// <summary>
+    /// ManagedFramework.ServerProtocol.SubscribeEvent Command parser
+    /// </summary>
+    class Parser : ManagedFramework.Protocol.Server.Parser
+    {
+        /// <summary>
+        /// Method that parses the data
+        /// </summary>
+        /// <param name="data">command output, answer from device including command attributes</param>
+        /// <returns>Parsed string</returns>
+        public override string Parse(string data)
+        {
+            // The schema folder is "Subscribe", not the namespace name. It is set before
+            // base.Parse on every call, for example "\App\Protocol\Server\Subscribe\Schema.xsd".
+            schemaFileName = ManagedFramework.Path.EnvironmentInfo.Instance.ApplicationFolder + 
+                "\\Protocol\\Server\\Subscribe\\Schema.xsd";
+            return base.Parse(data);
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System.Runtime.InteropServices;
+using ManagedFramework.Plugin;
+
+namespace ManagedFramework
+{
+	/// <summary>
+	/// Called by Plugin system
+	/// </summary>
+	class Starter: IPluginProcessor
+	{
+		#region Interface Members
+		public void Stop()
+		{
+		}
+
+		public void SetUp()
+		{
+		}
+
+		public void Start()
+		{
+			// Start-up order: the beeper is initialised, then memory monitoring, then colour
+			// settings are loaded.
+			Configuration.BeeperCfgManager.Instance.InitBeeper();
+			Utility.TaskManager.Instance.InitMemoryParameters();
+			Utility.TaskManager.Instance.SubscribeNoMemoryEvent();
+			AdvUIControls.Drawing.ColorsSet.Load();
+
+		}
+
+		public void Restart()
+		{
+			PluginDefinition def = List.Instance["ManagedFramework"];
+			Sys.ConnectionManager.Instance.Refresh();
+			Device.Printer.PrinterService.Instance.Init();
+			Device.Printer.PrinterService.Instance.ResetInitPrinter();
+		}
+		#endregion Interface Members
+
+		#region Kernel Timer
+		/// <summary>
+		/// Native high-resolution timer from the Windows CE core library.
+		/// </summary>
+		[DllImport("coredll.dll")]
+		public static extern int QueryPerformanceCounter(ref double Counter);
+
+		[DllImport("coredll.dll")]
+		public static extern int QueryPerformanceFrequency(ref double Frequency);
+		#endregion kernel
+	}//end class Starter
+}//end namespace ManagedFramework

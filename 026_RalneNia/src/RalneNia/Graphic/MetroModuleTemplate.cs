@@ -1,0 +1,10 @@
+namespace RalneNia.Graphic
+{
+    partial class MetroModuleTemplate : Resco.UIElements.UIUserPanel
+    {
+        public MetroModuleTemplate()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace RalneNia.Graphic
+{
+    partial class ScaleFirmwareTemplate : Resco.UIElements.UIUserPanel
+    {
+        public ScaleFirmwareTemplate()
+        {
+            InitializeComponent();
+        }
+    }
+}
