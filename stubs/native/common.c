@@ -1,5 +1,5 @@
 /*
- * Stand-in for the Windows CE native libraries: helpers shared by the stand-ins (see common.h).
+ * Stand-in for the Windows CE native libraries: what the stand-ins share (see common.h).
  */
 #include "common.h"
 
