@@ -1,0 +1,58 @@
+// Stand-in for SQL Server Compact's ADO.NET provider (System.Data.SqlServerCe), handing on to SQLite.
+// A row being made for SqlCeResultSet.Insert: one value per column of the table, by ordinal.
+namespace System.Data.SqlServerCe
+{
+	public sealed class SqlCeUpdatableRecord
+	{
+		private readonly string[] names;
+		private readonly Type[] types;
+		private readonly object[] values;
+		private readonly bool[] set;
+
+		internal SqlCeUpdatableRecord(string[] names, string[] declaredTypes) {
+			this.names = names;
+			types = Array.ConvertAll(declaredTypes, SqlCeTypes.ClrType);
+			values = new object[names.Length];
+			set = new bool[names.Length];
+			for (int i = 0; i < values.Length; i++)
+				values[i] = DBNull.Value;
+		}
+
+		public int FieldCount { get { return names.Length; } }
+
+		public string GetName(int ordinal) {
+			return names[ordinal];
+		}
+
+		public int GetOrdinal(string name) {
+			int index = Array.FindIndex(names, n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase));
+			if (index < 0)
+				throw new IndexOutOfRangeException(name);
+			return index;
+		}
+
+		/// <summary>Sets a column; the value takes the column's type, and null stands for DBNull.</summary>
+		public void SetValue(int ordinal, object value) {
+			values[ordinal] = SqlCeTypes.Coerce(value, types[ordinal]);
+			set[ordinal] = true;
+		}
+
+		public object GetValue(int ordinal) {
+			return values[ordinal];
+		}
+
+		public object this[int ordinal] {
+			get { return GetValue(ordinal); }
+			set { SetValue(ordinal, value); }
+		}
+
+		public object this[string name] {
+			get { return GetValue(GetOrdinal(name)); }
+			set { SetValue(GetOrdinal(name), value); }
+		}
+
+		internal bool IsSet(int ordinal) {
+			return set[ordinal];
+		}
+	}
+}
