@@ -20,6 +20,8 @@ namespace System.Data.SqlServerCe
 		internal bool CaseInsensitive;
 		internal int LockTimeout;
 		internal readonly List<SqlCeTransaction> Transactions = new List<SqlCeTransaction>();
+		// The schema version of the file the INFORMATION_SCHEMA tables were last filled from.
+		internal long InfoSchemaVersion = -1;
 
 		public SqlCeConnection() { }
 
@@ -71,6 +73,7 @@ namespace System.Data.SqlServerCe
 				throw SqlCeException.From(e);
 			}
 			Inner = inner;
+			InfoSchemaVersion = -1;
 			LockTimeout = settings.LockTimeoutSeconds;
 			state = ConnectionState.Open;
 			OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
@@ -81,7 +84,9 @@ namespace System.Data.SqlServerCe
 			lock (Sync) {
 				if (state == ConnectionState.Closed)
 					return;
-				ReleaseReaders();
+				foreach (var reader in liveReaders.ToArray())
+					reader.Abandon();
+				liveReaders.Clear();
 				if (Transactions.Count > 0) {
 					try {
 						Run("ROLLBACK");
@@ -203,6 +208,9 @@ namespace System.Data.SqlServerCe
 				} catch (SqliteException e) {
 					throw SqlCeException.From(e);
 				}
+				// A rollback also takes back what the INFORMATION_SCHEMA tables were filled with.
+				if (!commit)
+					InfoSchemaVersion = -1;
 				for (int i = level; i < Transactions.Count; i++)
 					Transactions[i].Completed();
 				Transactions.RemoveRange(level, Transactions.Count - level);

@@ -91,6 +91,15 @@ namespace System.Data.SqlServerCe
 			}
 		}
 
+		/// <summary>The connection is closing: the rows not yet read are dropped.</summary>
+		internal void Abandon() {
+			lock (connection.Sync) {
+				ReleaseStatement();
+				if (rows == null)
+					rows = new Queue<object[]>();
+			}
+		}
+
 		private object[] Fetch() {
 			var values = new object[names.Length];
 			for (int i = 0; i < values.Length; i++)

@@ -24,15 +24,24 @@ namespace System.Data.SqlServerCe
 				+ "COLUMN_NAME " + name + ")");
 		}
 
-		/// <summary>Fills the INFORMATION_SCHEMA tables with what the database holds now.</summary>
+		/// <summary>Fills the INFORMATION_SCHEMA tables with what the database holds now, if that changed.</summary>
 		public static void Refresh(SqlCeConnection connection) {
 			var inner = connection.Inner;
+			long version = Convert.ToInt64(Query(inner, "PRAGMA main.schema_version")[0][0]);
+			if (version == connection.InfoSchemaVersion)
+				return;
 			Run(inner, "DELETE FROM INFORMATION_SCHEMA.TABLES");
 			Run(inner, "DELETE FROM INFORMATION_SCHEMA.COLUMNS");
 			Run(inner, "DELETE FROM INFORMATION_SCHEMA.INDEXES");
 			foreach (var table in Query(inner, "SELECT name, sql FROM main.sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite!_%' ESCAPE '!' ORDER BY name")) {
 				string name = (string)table[0];
-				var def = TableDef.Parse(SqlDialect.Tokenize((string)table[1]));
+				TableDef def;
+				try {
+					def = TableDef.Parse(SqlDialect.Tokenize((string)table[1]));
+				} catch (SqlCeException) {
+					// A table made outside this provider in a form it does not read: listed without extras.
+					def = new TableDef { Name = name };
+				}
 				Run(inner, "INSERT INTO INFORMATION_SCHEMA.TABLES (TABLE_NAME, TABLE_TYPE) VALUES (@p0, 'TABLE')", name);
 
 				var keyColumns = new SortedList<long, string>();
@@ -73,6 +82,7 @@ namespace System.Data.SqlServerCe
 						Run(inner, "INSERT INTO INFORMATION_SCHEMA.INDEXES (TABLE_NAME, INDEX_NAME, PRIMARY_KEY, [UNIQUE], ORDINAL_POSITION, COLUMN_NAME) "
 							+ "VALUES (@p0, @p1, 1, 1, @p2, @p3)", name, def.PrimaryKeyName, key.Key, key.Value);
 			}
+			connection.InfoSchemaVersion = version;
 		}
 
 		/// <summary>

@@ -469,6 +469,8 @@ namespace System.Data.SqlServerCe
 
 		/// <summary>ALTER COLUMN c type [NULL | NOT NULL]: the new type and nullability; the rest of the column stays.</summary>
 		private static void AlterColumn(TableDef def, ColumnDef column, List<Token> change, bool caseInsensitive) {
+			if (change[0].Is("SET") || change[0].Is("DROP"))
+				throw new SqlCeException("ALTER COLUMN is supported here with a new type only.");
 			int i = 0;
 			var type = new List<Token>();
 			while (i < change.Count && change[i].Kind == TokenKind.Word && !change[i].Is("NOT") && !change[i].Is("NULL"))
