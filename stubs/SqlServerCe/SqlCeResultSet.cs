@@ -18,8 +18,6 @@ namespace System.Data.SqlServerCe
 			this.options = options;
 		}
 
-		public ResultSetOptions Options { get { return options; } }
-
 		/// <summary>The rows are read from SQLite only when the result set is first read.</summary>
 		internal override void EnsureStarted() {
 			if (Started)

@@ -24,13 +24,6 @@ namespace System.Data.SqlServerCe
 			return names[ordinal];
 		}
 
-		public int GetOrdinal(string name) {
-			int index = Array.FindIndex(names, n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase));
-			if (index < 0)
-				throw new IndexOutOfRangeException(name);
-			return index;
-		}
-
 		/// <summary>Sets a column; the value takes the column's type, and null stands for DBNull.</summary>
 		public void SetValue(int ordinal, object value) {
 			values[ordinal] = SqlCeTypes.Coerce(value, types[ordinal]);
@@ -39,16 +32,6 @@ namespace System.Data.SqlServerCe
 
 		public object GetValue(int ordinal) {
 			return values[ordinal];
-		}
-
-		public object this[int ordinal] {
-			get { return GetValue(ordinal); }
-			set { SetValue(ordinal, value); }
-		}
-
-		public object this[string name] {
-			get { return GetValue(GetOrdinal(name)); }
-			set { SetValue(GetOrdinal(name), value); }
 		}
 
 		internal bool IsSet(int ordinal) {
