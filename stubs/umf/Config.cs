@@ -237,12 +237,14 @@ namespace Umf
                     throw new UmfException(16, "Bad line in " + ComFile(port) + ": " + line);
         }
 
-        /// <summary>Core.InitLog: the native log goes to the folder named in logcfg.txt.</summary>
+        /// <summary>Core.InitLog: the native log goes to the folder named in logcfg.txt (first start: Extern).</summary>
         public static void InitLog()
         {
             string file = Dir + "logcfg.txt";
-            string folder = File.Exists(file) ? File.ReadAllText(file).Trim() : string.Empty;
-            Program.LogFolder = folder.Length == 0 ? null : folder.TrimEnd('\\') + "\\";
+            if (!File.Exists(file))
+                File.WriteAllText(file, @"\NAND_Flash\Extern\");
+            string folder = File.ReadAllText(file).Trim();
+            Program.LogFolder = folder.Length == 0 ? @"\NAND_Flash\Extern\" : folder.TrimEnd('\\') + "\\";
         }
     }
 }

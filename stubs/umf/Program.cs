@@ -43,7 +43,6 @@ namespace Umf
         public const int UmfPort = 5001;
         public const int MfPort = 5005;
         public static readonly object Sync = new object();
-        static string pLogFolder;
         static TcpListener pListener;
 
         static void Main(string[] args)
@@ -83,9 +82,13 @@ namespace Umf
                 {
                     client = pListener.AcceptTcpClient();
                 }
-                catch (SocketException)
+                catch (Exception)
                 {
-                    break;
+                    // Stopped at exit; any other failure is waited out.
+                    if (pExit)
+                        break;
+                    Thread.Sleep(100);
+                    continue;
                 }
                 Thread t = new Thread(Serve);
                 t.IsBackground = true;
@@ -99,19 +102,22 @@ namespace Umf
             return System.IO.Path.DirectorySeparatorChar == '/' ? path.Replace('\\', '/') : path;
         }
 
-        public static string LogFolder
-        {
-            get { return pLogFolder ?? @"\NAND_Flash\Extern\"; }
-            set { pLogFolder = value; }
-        }
+        public static string LogFolder = @"\NAND_Flash\Extern\";
 
-        /// <summary>Writes a line to the native log the system screens show.</summary>
+        /// <summary>
+        /// Writes a line to the native log the system screens show; while the chosen storage is
+        /// missing it goes to Extern.
+        /// </summary>
         public static void Log(string text)
         {
             try
             {
                 string folder = Dev(LogFolder);
-                Directory.CreateDirectory(folder);
+                if (!Directory.Exists(folder))
+                {
+                    folder = Dev(@"\NAND_Flash\Extern\");
+                    Directory.CreateDirectory(folder);
+                }
                 File.AppendAllText(System.IO.Path.Combine(folder, "NativeErrorLog.txt"),
                     DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + text + "\n");
             }
@@ -288,10 +294,10 @@ namespace Umf
                 case "Bilancia.AddNetScale": return Scales.AddNet(Attr(data, "Protocol"), Attr(data, "IP"), Attr(data, "Port"), Attr(data, "Alias"));
                 case "Bilancia.Delete": Scales.Delete(Attr(data, "Scale")); return string.Empty;
                 case "Bilancia.SetSN": State.SerialNumber = Attr(data, "SN"); State.Save(); return string.Empty;
-                case "PluginScaleDiag.Start": Scales.Diagnostic = true; return string.Empty;
-                case "PluginScaleDiag.Stop": Scales.Diagnostic = false; return string.Empty;
-                case "PluginScaleStat.Start": Scales.Statistic = true; return string.Empty;
-                case "PluginScaleStat.Stop": Scales.Statistic = false; return string.Empty;
+                case "PluginScaleDiag.Start": Scales.DiagnosticStopped = false; return string.Empty;
+                case "PluginScaleDiag.Stop": Scales.DiagnosticStopped = true; return string.Empty;
+                case "PluginScaleStat.Start": Scales.StatisticStopped = false; return string.Empty;
+                case "PluginScaleStat.Stop": Scales.StatisticStopped = true; return string.Empty;
                 // I/O
                 case "CbIOManager.GetInput": return Io.Get(Io.Inputs, Text(data, "In")) ? "true" : "false";
                 case "CbIOManager.GetOutput": return Io.Get(Io.Outputs, Text(data, "Out")) ? "true" : "false";

@@ -47,8 +47,9 @@ namespace Umf
                     {
                         client = listener.AcceptTcpClient();
                     }
-                    catch (SocketException)
+                    catch (Exception)
                     {
+                        // Stopped at exit.
                         return;
                     }
                     Thread c = new Thread(Serve);

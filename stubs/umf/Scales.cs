@@ -12,14 +12,15 @@ namespace Umf
     static class Scales
     {
         public static readonly SortedDictionary<char, EmuScale> All = new SortedDictionary<char, EmuScale>();
-        public static bool Diagnostic;
-        static bool pStatistic;
+        /// <summary>
+        /// The statistics and diagnostics plugins run while their marker files are there
+        /// (ManagedFramework's Config\statistic_enable.txt, Config\diagnostic.txt here) and they are not stopped.
+        /// </summary>
+        public static bool StatisticStopped, DiagnosticStopped;
 
-        /// <summary>Statistics also run when the MF marker file is there at start (the setting survives a restart).</summary>
-        public static bool Statistic
+        static bool Statistic
         {
-            get { return pStatistic || File.Exists(Program.Dev(@"\NAND_Flash\Public\ManagedFramework\Config\statistic_enable.txt")); }
-            set { pStatistic = value; }
+            get { return !StatisticStopped && File.Exists(Program.Dev(@"\NAND_Flash\Public\ManagedFramework\Config\statistic_enable.txt")); }
         }
 
         public static string List()
@@ -107,7 +108,7 @@ namespace Umf
             scale.Stable = stable;
             if (Statistic && !loaded && scale.Loaded)
                 CountLoad(scale);
-            if (Diagnostic && state != scale.ErrorState)
+            if (!DiagnosticStopped && state != scale.ErrorState)
                 LogDiagnostic(scale);
         }
 
@@ -137,7 +138,9 @@ namespace Umf
                 return;
             string folder = File.ReadAllText(marker).Trim();
             folder = Program.Dev(folder.Length == 0 ? @"\NAND_Flash\Extern\" : folder.TrimEnd('\\') + "\\");
-            Directory.CreateDirectory(folder);
+            // A storage that is not there (card or disk out) gets nothing.
+            if (!Directory.Exists(folder))
+                return;
             File.AppendAllText(folder + "diagerrorlog_" + scale.Name + "_1.txt",
                 DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + ";" + scale.ErrorState + "\r\n");
         }
@@ -374,7 +377,7 @@ namespace Umf
                 case "UNIT SELECTION": return One(Unit(pSecondary).Trim());
                 case "MAIN MEASURE UNIT": return One(Unit(false).Trim());
                 case "SEC MEASURE UNIT": return One(HasSecondary ? Unit(true).Trim() : "Not valid");
-                case "INTERVAL": return One(Number(Dd(pSecondary), false, 0) + " " + Unit(pSecondary).Trim());
+                case "INTERVAL": return One(P(pSecondary ? "2_DD" : "DD") + " " + Unit(pSecondary).Trim());
                 case "MAIN INTERVAL":
                 case "MAIN WR1 INTERVAL":
                 case "MAIN WR2 INTERVAL":
@@ -580,7 +583,7 @@ namespace Umf
         /// <summary>A function (command type 2): TRUE, FALSE or Protected; null when unknown.</summary>
         public string Execute(string name)
         {
-            bool calibration = name.StartsWith("RECORD ") || name.StartsWith("FINISH ") || name.Contains("CORRECTION");
+            bool calibration = name.StartsWith("RECORD ") || (name.StartsWith("FINISH ") && name != "FINISH PARAMETER MODE") || name.Contains("CORRECTION");
             if (calibration && State.Sealed)
                 return "Protected";
             switch (name)
