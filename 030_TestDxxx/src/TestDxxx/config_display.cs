@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 
-using Zenrolia;
 
 
 namespace TestDxxx
