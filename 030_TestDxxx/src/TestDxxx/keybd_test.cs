@@ -51,7 +51,7 @@ namespace TestDxxx
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.RadioButton radioButton_polling;
 		private System.Windows.Forms.RadioButton radioButton_interrupt;
-		bool use_polling;
+		bool use_polling = true;
 		public keybd_test()
 		{
 
