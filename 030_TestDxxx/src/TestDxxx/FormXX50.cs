@@ -6,9 +6,9 @@ using Microsoft.Win32;
 namespace TestDxxx
 {
     /// <summary>
-    /// Model form of the DD1050 and DD2050: it holds the display and backlight types kept in the
-    /// display driver's registry key, the backlight DAC settings that follow from the backlight
-    /// type, and the model's serial loop test.
+    /// Model form of the DD1050 and DD2050, and the base of the other models' forms: it holds the
+    /// display and backlight types kept in the display driver's registry key, the backlight DAC
+    /// and enable lines that follow from the backlight type, and the serial loop test.
     /// </summary>
     public class FormXX50 : Form
     {
@@ -82,6 +82,8 @@ namespace TestDxxx
         /// </summary>
         public void select_backlight()
         {
+            // DD1010 and the X models dim through their PWM line, the XX50 models switch the lamp.
+            option_io.Instance.dac_enable_1010 = option_io.cpld_out_1010.LCD_EN_PWMDIMM;
             option_io.Instance.dac_enable_XX50 = option_io.cpld_out_XX50.LCD_CPLD_LAMP_ON;
             option_io.Instance.dac_enable2_XX50 = 0;
             switch (backlight_type)
@@ -111,11 +113,49 @@ namespace TestDxxx
         }
 
         /// <summary>
-        /// Loop test of an optional serial port.
+        /// Loop test of an optional serial port with a loopback plug: every byte value is sent and
+        /// must come back unchanged within the port's timeouts. The result is one of
+        /// form_test_serial's SER_ codes.
         /// </summary>
         public uint test_seriale(SerialPort port)
         {
-            return serial_loop.test(port);
+            byte[] tx = new byte[256];
+            byte[] rx = new byte[tx.Length];
+            int got = 0;
+
+            for (int i = 0; i < tx.Length; i++)
+                tx[i] = (byte)i;
+
+            try
+            {
+                port.DiscardInBuffer();
+                port.Write(tx, 0, tx.Length);
+            }
+            catch (Exception)
+            {
+                return form_test_serial.SER_ERRORE_TX;
+            }
+
+            try
+            {
+                while (got < rx.Length)
+                    got += port.Read(rx, got, rx.Length - got);
+            }
+            catch (TimeoutException)
+            {
+                return form_test_serial.SER_ERRORE_TIMEOUT;
+            }
+            catch (Exception)
+            {
+                return form_test_serial.SER_ERRORE_RX;
+            }
+
+            for (int i = 0; i < tx.Length; i++)
+            {
+                if (rx[i] != tx[i])
+                    return form_test_serial.SER_ERRORE_RX;
+            }
+            return form_test_serial.SER_OK;
         }
     }
 }

@@ -6,9 +6,9 @@ namespace TestDxxx
 {
     /// <summary>
     /// Start screen: the model detected by DeviceType, the option card found in each slot and one
-    /// button per test screen the device offers. Slot screens open for the slot whose card they
-    /// test. The model form (Form1010, FormXX50 or Form1050X) is what the serial and display
-    /// screens call back into.
+    /// button per test screen. Slot screens are offered for the slot whose card they test. The
+    /// model form (Form1010, FormXX50 or Form1050X) is what the serial and display screens call
+    /// back into.
     /// </summary>
     public class MainForm : System.Windows.Forms.Form
     {
@@ -17,7 +17,7 @@ namespace TestDxxx
         private System.Windows.Forms.FlowLayoutPanel panel_buttons;
         private System.Windows.Forms.Button buttonExit;
 
-        private Form model_form;
+        private FormXX50 model_form;
 
         public MainForm()
         {
@@ -42,8 +42,7 @@ namespace TestDxxx
             for (int slot = 1; slot <= 3; slot++)
                 add_slot(slot);
 
-            if (model_form is FormXX50)
-                add_button("display", delegate { new config_display((FormXX50)model_form).ShowDialog(); });
+            add_button("display", delegate { new config_display(model_form).ShowDialog(); });
             add_button("keypad", delegate { new keybd_test().ShowDialog(); });
             add_button("scales", delegate { new more_scale().ShowDialog(); });
             add_button("analog inputs", delegate { new analog_in_test().ShowDialog(); });

@@ -1,0 +1,250 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using TestDxxx;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The hardware the TestDxxx jobs run on: the device stand-ins' CPLD debug register reads as
+    /// an X model (0xD0), set before anything asks for the model.
+    /// </summary>
+    public class TestDxxxDevice
+    {
+        public TestDxxxDevice()
+        {
+            byte[] reg = { 0, 0xD0 };
+            int returned = 0;
+            int set_register = (0x22 << 16) | (2141 << 2);
+            option_io.DeviceIoControlCE((int)option_io.Instance.hCpld, set_register, reg, 2, null, 0, ref returned, IntPtr.Zero);
+        }
+    }
+
+    [CollectionDefinition("TestDxxx")]
+    public class TestDxxxCollection : ICollectionFixture<TestDxxxDevice> { }
+
+    [Collection("TestDxxx")]
+    public class TestDxxxTests
+    {
+        private const byte SLOT1 = 0x70;
+
+        private static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Runs the form's message loop until done() holds or the time is up.
+        /// </summary>
+        private static bool PumpUntil(Func<bool> done, int ms)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        private static void Write(byte addr, byte reg, params byte[] data)
+        {
+            Assert.Equal(1, i2c_slot.Instance.I2CWriteMultipleByte(addr, reg, data, data.Length));
+        }
+
+        private static void PressEnter(TextBox box)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        [Fact]
+        public void StartShowsTheDetectedModel()
+        {
+            string model = Screen.PrimaryScreen.Bounds.Height < 500 ? "DD1050X" : "DD2050X";
+            using (MainForm f = new MainForm())
+            {
+                f.Show();
+                Assert.Equal("device: " + model, Find<Label>(f, "label_model").Text);
+                Assert.True(Find<Button>(f, "button_display").Visible);
+            }
+        }
+
+        [Fact]
+        public void SerialTestShowsGreenForALoopedPortAndRedForAnOpenOne()
+        {
+            // Slot 0 of an X model holds COM2 and COM3: COM2 has a loopback plug, COM3 none.
+            string dir = Directory.GetCurrentDirectory();
+            Process loop = Process.Start("socat", "pty,link=" + dir + "/COM2,raw,echo=0 PIPE");
+            Process open = Process.Start("socat", "pty,link=" + dir + "/COM3,raw,echo=0 pty,raw,echo=0");
+            try
+            {
+                Assert.True(PumpUntil(() => File.Exists(dir + "/COM2") && File.Exists(dir + "/COM3"), 5000));
+                using (form_test_serial f = new form_test_serial(new Form1050X(), 0))
+                {
+                    f.Show();
+                    Find<Button>(f, "button_comx1").PerformClick();
+                    Find<Button>(f, "button_comx2").PerformClick();
+                    Assert.Equal(Color.Green, Find<Panel>(f, "panel_serx1").BackColor);
+                    Assert.Equal(Color.Red, Find<Panel>(f, "panel_serx2").BackColor);
+                }
+            }
+            finally
+            {
+                loop.Kill();
+                open.Kill();
+            }
+        }
+
+        [Fact]
+        public void DisplayScreenSetsDisplayAndBacklightTypesAndTheBacklightDac()
+        {
+            Registry.LocalMachine.CreateSubKey(@"Drivers\Display").Close();
+            Registry.LocalMachine.DeleteSubKey(@"Drivers\Display");            // CFL, 10.4" 640x480
+            Write((byte)option_io.dac_address_XX50.DAC_DIMMING_INVERTER, 0, 0x80); // brightness set at boot
+            Write((byte)option_io.dac_address_XX50.DAC_LED_BACKLIGHT, 0, 0x80);
+            using (config_display f = new config_display(new Form1050X()))
+            {
+                f.Show();
+                Find<RadioButton>(f, "radioButton5").PerformClick();   // 10.4/12.1" 800x600
+                Find<RadioButton>(f, "radioButton2").PerformClick();   // LED backlight
+                Find<Button>(f, "button_apply").PerformClick();
+                Find<TrackBar>(f, "trackBar1").Value = 100;
+
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"Drivers\Display"))
+                {
+                    Assert.Equal(1, (int)key.GetValue("DisplayType"));
+                    Assert.Equal(1, (int)key.GetValue("BacklightType"));
+                }
+                byte[] dac = new byte[1];
+                Assert.Equal(1, i2c_slot.Instance.I2CReadByte((byte)option_io.dac_address_XX50.DAC_LED_BACKLIGHT, 0, dac));
+                Assert.Equal(100, dac[0]);
+            }
+        }
+
+        [Fact]
+        public void AdcScreenShowsRevisionModeAndFrequencyAndSaves()
+        {
+            Write(SLOT1, 0, 0x41, 0x0A, 0x02, 0x01);                   // card 4, revision 1.2.A
+            Write(SLOT1, 92, 0x21, 0, 0, 0);                           // output mode 2, input mode 1
+            Write(SLOT1, 96, BitConverter.GetBytes(50.5f));            // base frequency
+            using (Form_test_ADC f = new Form_test_ADC(1))
+            {
+                f.Show();
+                Assert.Equal("1.2.A", Find<TextBox>(f, "textBox_rev").Text);
+                Assert.Equal(2, Find<DomainUpDown>(f, "dac_config").SelectedIndex);
+                Assert.Equal(1, Find<DomainUpDown>(f, "adc_config").SelectedIndex);
+                Assert.Equal(50.5m, decimal.Parse(Find<TextBox>(f, "text_freq").Text));
+
+                Find<Button>(f, "button_save").PerformClick();
+                byte[] config = new byte[1];
+                i2c_slot.Instance.I2CReadByte(SLOT1, 92, config);
+                Assert.Equal(0xA1, config[0]);
+            }
+        }
+
+        [Fact]
+        public void CounterScreenReadsTheFourCounters()
+        {
+            for (int n = 0; n < 4; n++)
+            {
+                byte adr = (byte)(4 + n * 20);
+                Write(SLOT1, adr, BitConverter.GetBytes(1000000000L * (n + 1)));
+                Write(SLOT1, (byte)(adr + 8), BitConverter.GetBytes(10 + n));
+                Write(SLOT1, (byte)(adr + 12), BitConverter.GetBytes(0.5f));
+                Write(SLOT1, (byte)(adr + 16), BitConverter.GetBytes(2.0f));
+            }
+            using (counter_auto_test f = new counter_auto_test(1))
+            {
+                f.Show();
+                Assert.True(PumpUntil(() => Find<TextBox>(f, "totalBox4").Text == "4000000000", 5000));
+                for (int n = 1; n <= 4; n++)
+                {
+                    Assert.Equal((1000000000L * n).ToString(), Find<TextBox>(f, "totalBox" + n).Text);
+                    Assert.Equal((9 + n).ToString(), Find<TextBox>(f, "partialBox" + n).Text);
+                    Assert.Equal(0.5f.ToString(), Find<TextBox>(f, "periodBox" + n).Text);
+                    Assert.Equal("2", Find<TextBox>(f, "frequencyBox" + n).Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void KeypadScreenHighlightsTheKeyReadFromTheKeypad()
+        {
+            Write(0x10, 0, 0, 0);
+            using (keybd_test f = new keybd_test())
+            {
+                f.Show();
+                PictureBox key1 = Find<PictureBox>(f, "pictureBox1");
+                PictureBox key2 = Find<PictureBox>(f, "pictureBox2");
+                Write(0x10, 0, 29, 0);                                  // key 1 pressed
+                Assert.True(PumpUntil(() => key1.BackColor == Color.Red, 3000));
+                Write(0x10, 0, 21, 0);                                  // then key 2
+                Assert.True(PumpUntil(() => key2.BackColor == Color.Red, 3000));
+                Assert.Equal(SystemColors.Control, key1.BackColor);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void ScaleScreenWritesAnUnsetSerialNumberAndReadsItBack()
+        {
+            using (more_scale f = new more_scale())
+            {
+                f.Show();
+                TextBox serial = Find<TextBox>(f, "serialnumber");
+                Assert.False(serial.ReadOnly);
+                serial.Text = "P210100017";
+                PressEnter(serial);
+            }
+            using (more_scale f = new more_scale())
+            {
+                f.Show();
+                TextBox serial = Find<TextBox>(f, "serialnumber");
+                Assert.Equal("P210100017", serial.Text);
+                Assert.True(serial.ReadOnly);
+                Assert.Equal("1", Find<TextBox>(f, "scale_no").Text);
+            }
+        }
+
+        [Fact]
+        public void CellsScreenReadsTheCellsAndSetsTheirBaudRate()
+        {
+            using (more_scale s = new more_scale())
+            {
+                s.Show();   // selects the first board found
+            }
+            using (set_scale_board_no.CellsDiag f = new set_scale_board_no.CellsDiag())
+            {
+                f.Show();
+                Control cell1 = Find<Control>(f, "dati_cella1");
+                string matricola = "";
+                Assert.True(option_scale.Instance.leggi_matricola(1, ref matricola));
+                Assert.Equal(matricola, Find<TextBox>(cell1, "matricola").Text);
+
+                Find<DomainUpDown>(f, "baud_new_value").SelectedIndex = 2;      // 19200
+                Find<Button>(f, "button_change_baud_cells").PerformClick();
+                Find<Button>(f, "button_reload").PerformClick();
+                Assert.Equal("19200", Find<TextBox>(cell1, "baud_cell").Text);
+            }
+        }
+
+        [Fact]
+        public void ProfibusTestWritesAndReadsBackBothAreas()
+        {
+            using (test_HMS f = new test_HMS(1, "\\Drivers\\HMS0\\"))
+            {
+                f.Show();
+                Find<Button>(f, "button_test").PerformClick();
+                foreach (string label in new[] { "label_ris", "label_ris2", "label_ris3", "label_ris4" })
+                    Assert.Equal("OK", Find<Label>(f, label).Text);
+            }
+        }
+    }
+}
