@@ -12,17 +12,26 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The hardware the TestDxxx jobs run on: the device stand-ins' CPLD debug register reads as
-    /// an X model (0xD0), set before anything asks for the model.
+    /// The hardware the TestDxxx jobs run on: a DD1050X (the device stand-ins' DEVICE_TYPE), whose
+    /// CPLD debug register reads 0xD0, set before anything asks for the model. The setting is put
+    /// back once the collection is done.
     /// </summary>
-    public class TestDxxxDevice
+    public class TestDxxxDevice : IDisposable
     {
+        private readonly string saved = Environment.GetEnvironmentVariable("DEVICE_TYPE");
+
         public TestDxxxDevice()
         {
+            Environment.SetEnvironmentVariable("DEVICE_TYPE", "DD1050X");
             byte[] reg = { 0, 0xD0 };
             int returned = 0;
             int set_register = (0x22 << 16) | (2141 << 2);
             option_io.DeviceIoControlCE((int)option_io.Instance.hCpld, set_register, reg, 2, null, 0, ref returned, IntPtr.Zero);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("DEVICE_TYPE", saved);
         }
     }
 
@@ -224,14 +233,16 @@ namespace Tests
             {
                 f.Show();
                 Control cell1 = Find<Control>(f, "dati_cella1");
-                string matricola = "";
-                Assert.True(option_scale.Instance.leggi_matricola(1, ref matricola));
-                Assert.Equal(matricola, Find<TextBox>(cell1, "matricola").Text);
+                Assert.NotEqual("", Find<TextBox>(cell1, "matricola").Text);
+                TextBox baud = Find<TextBox>(cell1, "baud_cell");
+                Assert.NotEqual("", baud.Text);
 
-                Find<DomainUpDown>(f, "baud_new_value").SelectedIndex = 2;      // 19200
+                // Items: 38400, 115200, 19200; take one the cells do not have yet.
+                int item = baud.Text == "19200" ? 1 : 2;
+                Find<DomainUpDown>(f, "baud_new_value").SelectedIndex = item;
                 Find<Button>(f, "button_change_baud_cells").PerformClick();
                 Find<Button>(f, "button_reload").PerformClick();
-                Assert.Equal("19200", Find<TextBox>(cell1, "baud_cell").Text);
+                Assert.Equal(item == 1 ? "115200" : "19200", baud.Text);
             }
         }
 

@@ -12,8 +12,8 @@ namespace TestDxxx
     /// </summary>
     public partial class i2c_slot
     {
+        private const uint I2C_OPCODE_WRITE = 0;
         private const uint I2C_OPCODE_READ = 1;
-        private const uint I2C_OPCODE_WRITE = 2;
         private const uint I2C_CLOCK_SPEED = 100000;
 
         private readonly object bus_lock = new object();
