@@ -124,12 +124,12 @@ namespace TelriVan
 			get
 			{
 				if (!pStatusWord.TareSet)
-					return TareTypeEnum.NoTare;
+					return TareTypeEnum.NONE;
 
 				if (pStatusWord.TareType)
-					return TareTypeEnum.ManualTare;
+					return TareTypeEnum.PT;
 
-				return TareTypeEnum.FixedTare;
+				return TareTypeEnum.T;
 			}
 		}
 

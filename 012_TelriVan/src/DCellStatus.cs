@@ -178,7 +178,7 @@ namespace TelriVan
                     string status = Info["cell status"];
 
                     // Each character is one status code, so repeated characters add repeated
-                    // entries. For "*t", the list is NONE, ERROR_TEMPERATURE.
+                    // entries. For "*t", the list is NONE, CELL_TEMPERATURE_ERROR.
                     foreach (char chr in status)
                     {
                         switch (chr)
@@ -190,7 +190,7 @@ namespace TelriVan
                                 }
                             case 'R':
                                 {
-                                    pStatus.Add(ScaleDefinition.DCellStatusError.CRITICAL_FAULT_RESET_USED);
+                                    pStatus.Add(ScaleDefinition.DCellStatusError.CELL_RESET);
                                     break;
                                 }
                             case 'n':
@@ -205,17 +205,17 @@ namespace TelriVan
                                 }
                             case 't':
                                 {
-                                    pStatus.Add(ScaleDefinition.DCellStatusError.ERROR_TEMPERATURE);
+                                    pStatus.Add(ScaleDefinition.DCellStatusError.CELL_TEMPERATURE_ERROR);
                                     break;
                                 }
                             case 'v':
                                 {
-                                    pStatus.Add(ScaleDefinition.DCellStatusError.ERROR_VOLTAGE);
+                                    pStatus.Add(ScaleDefinition.DCellStatusError.CELL_VOLTAGE_ERROR);
                                     break;
                                 }
                             case 's':
                                 {
-                                    pStatus.Add(ScaleDefinition.DCellStatusError.ERROR_ID);
+                                    pStatus.Add(ScaleDefinition.DCellStatusError.CELL_ID_ERROR);
                                     break;
                                 }
                             // Unknown characters are skipped silently and add no entry.
@@ -235,7 +235,7 @@ namespace TelriVan
         /// </summary>
         public bool IsIdError
         {
-            get { return Status.Contains(ScaleDefinition.DCellStatusError.ERROR_ID); }
+            get { return Status.Contains(ScaleDefinition.DCellStatusError.CELL_ID_ERROR); }
         }
 
     }

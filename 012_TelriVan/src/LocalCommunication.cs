@@ -39,7 +39,7 @@ namespace TelriVan
 		#endregion Structs
 
 		[DllImport("NativeCore.dll")]
-		private static extern int RequestInfo(int hWriteQueue, int hReadQueue, COMMAND_STRUCT command, int response, int size, int WriteTimeout, int ReadTimeout);
+		private static extern int RequestInfo(int hWriteQueue, int hReadQueue, COMMAND_STRUCT command, IntPtr response, int size, int WriteTimeout, int ReadTimeout);
 
 		#region Multi-value
 
@@ -540,9 +540,7 @@ namespace TelriVan
 			try
 			{
 				pResponse = Marshal.AllocHGlobal(lResponseSize);
-				// The buffer address is passed as a 32-bit int, so this relies on a 32-bit
-				// process.
-				errNum = RequestInfo(pCommElements[instance].CMDqueue, pCommElements[instance].RSPqueue, command, pResponse.ToInt32(), lResponseSize, pWriteTimeout, pReadTimeout);
+				errNum = RequestInfo(pCommElements[instance].CMDqueue, pCommElements[instance].RSPqueue, command, pResponse, lResponseSize, pWriteTimeout, pReadTimeout);
 				// The reply struct is read before the error check so its VarCounter can be added
 				// to the error message.
 				response = (RESPONSE_STRUCT)Marshal.PtrToStructure(pResponse, typeof(RESPONSE_STRUCT));

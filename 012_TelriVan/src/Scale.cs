@@ -370,7 +370,7 @@ namespace TelriVan
         }
 
         /// <summary>
-        /// Parameter list for a DIGITAL scale. Several steps query the device while the list is
+        /// Parameter list for a INTERNAL scale. Several steps query the device while the list is
         /// being built: the model, the DILINK check and two single-parameter reads. The resulting
         /// list therefore depends on the hardware connected at the first load.
         /// </summary>
@@ -911,19 +911,19 @@ namespace TelriVan
         {
             switch (Type)
             {
-                case ScaleType.DIGITAL:
+                case ScaleType.INTERNAL:
                     InitInternalParameters();
                     break;
-                case ScaleType.SUM_CONFIG:
+                case ScaleType.SUM_CFG:
                     InitCfgSumParameters();
                     break;
-                case ScaleType.SUM_STANDARD:
+                case ScaleType.SUM_STD:
                     InitSumParameters();
                     break;
-                case ScaleType.SERIAL:
+                case ScaleType.REPEATER:
                     InitSerialParameter();
                     break;
-                case ScaleType.NET:
+                case ScaleType.REMOTE:
                     InitNetParameter();
                     break;
             }
@@ -947,14 +947,14 @@ namespace TelriVan
         }
 
         /// <summary>
-        /// Only DIGITAL scales need an explicit command to enter parameter mode. A refusal throws
+        /// Only INTERNAL scales need an explicit command to enter parameter mode. A refusal throws
         /// instead of returning false. Other kinds just load their parameters, and the method
         /// returns true.
         /// </summary>
         public virtual bool EnterParamMode()
         {
             bool result = true;
-            if (Type == ScaleType.DIGITAL)
+            if (Type == ScaleType.INTERNAL)
             {
                 result = pCommunication.ExecuteCommandInternal(pInstanceName, ScaleFunctions.ScalesFunctionType.ENTER_PARAM_MODE);
                 if (!result)
@@ -1026,7 +1026,7 @@ namespace TelriVan
 
         /// <summary>
         /// Does nothing unless at least one listed parameter is modified. When one is, every listed
-        /// parameter is saved, not only the changed ones. A DIGITAL scale must first send its
+        /// parameter is saved, not only the changed ones. An INTERNAL scale must first send its
         /// parameters to the remote device and store them there, and only then store them
         /// internally. Any step that returns false throws with its resource message.
         /// </summary>
@@ -1040,7 +1040,7 @@ namespace TelriVan
             }
             try
             {
-                if (Type == ScaleType.DIGITAL)
+                if (Type == ScaleType.INTERNAL)
                 {
                     if (!SetParamToRemoteDevice())
                     {

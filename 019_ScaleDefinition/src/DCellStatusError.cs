@@ -12,6 +12,12 @@ namespace ScaleDefinition
         CELL_NOT_LINKED_OCCASIONALLY = 3,
         CELL_TEMPERATURE_ERROR = 4,
         CELL_VOLTAGE_ERROR = 5,
-        CELL_ID_ERROR = 6
+        CELL_ID_ERROR = 6,
+        /// <summary>
+        /// No error reported for the cell.
+        /// </summary>
+        NONE = 7,
+        REGULAR_MEASURIG_ERROR = 8,
+        GENERAL_ERROR = 9
     }
 }

@@ -10,13 +10,14 @@ namespace ScaleDefinition
     ///     W2 : wp2 + dp2 - wp3
     ///     W3 : wp3 + dp3 - fs
     ///     NONE : fs
+    ///     INVALID : no range given
     /// </remarks>
-    public enum WRangeEnum { W1, W2, W3, NONE };
+    public enum WRangeEnum { W1, W2, W3, NONE, INVALID };
 
     /// <summary>
-    /// Tare Type
+    /// Tare Type (INVALID: no tare type given)
     /// </summary>
-    public enum TareTypeEnum { T, PT, P, NONE };
+    public enum TareTypeEnum { T, PT, P, NONE, INVALID };
 
     /// <summary>
     /// Weight Type

@@ -18,7 +18,11 @@ namespace ScaleDefinition
         G_DATACHK_ERRO = 8,
         G_GLOBALCHK_ERROR = 9,
         G_INVALID_VALUES = 10,
-        G_NUM_FIELD_ERROR = 11
+        G_NUM_FIELD_ERROR = 11,
+        /// <summary>
+        /// A record not yet filled or loaded.
+        /// </summary>
+        NotInitialized = 12
     }
 
     /// <summary>

@@ -29,7 +29,7 @@ namespace CbWeightViewer
                         string crc = System.Convert.ToString(reader.ReadLine());
                         // A non-numeric second line throws here instead of falling back to the
                         // default; a missing line reads as 0.
-                        if (Cryptography.VerifyCRC16(value, System.Convert.ToInt32(crc)))
+                        if (ManagedFramework.Utility.Cryptography.VerifyCRC16(value, System.Convert.ToInt32(crc)))
                         {
                             return System.Convert.ToString(value);
                         }
@@ -45,7 +45,7 @@ namespace CbWeightViewer
                     writer.WriteLine(value);
                     // The value goes on line one and its checksum on line two, the order the
                     // getter reads them back.
-                    writer.WriteLine((int)Cryptography.GetCRC16(System.Convert.ToString(value), pKey));
+                    writer.WriteLine((int)ManagedFramework.Utility.Cryptography.GetCRC16(System.Convert.ToString(value), pKey));
                 }
                 RalneNia.MetroLog.ConfigurationLogger.WriteLog("Gross symbol setted to " + value, true);
             }

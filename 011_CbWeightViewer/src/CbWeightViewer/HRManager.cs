@@ -33,7 +33,7 @@ namespace CbWeightViewer
                         String crc = fileReader.ReadLine();
                         // A missing or non-numeric checksum line makes Convert throw out of this
                         // getter instead of returning false.
-                        if (RalneNia.Cryptography.VerifyCRC16(value, Convert.ToInt32(crc)))
+                        if (ManagedFramework.Utility.Cryptography.VerifyCRC16(value, Convert.ToInt32(crc)))
                         {
                             return Convert.ToBoolean(value);
                         }
@@ -48,7 +48,7 @@ namespace CbWeightViewer
                     fileWriter.WriteLine(value);
                     // The checksum is taken over the same string written on the line above, so the
                     // reader can check that line alone.
-                    fileWriter.WriteLine((int)Cryptography.GetCRC16(Convert.ToString(value), pKey));
+                    fileWriter.WriteLine((int)ManagedFramework.Utility.Cryptography.GetCRC16(Convert.ToString(value), pKey));
                 }
 
                 if (value)

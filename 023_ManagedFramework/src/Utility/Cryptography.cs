@@ -50,6 +50,71 @@ namespace ManagedFramework.Utility
 			return crc;
 		}
 
+		#region CRC16
+
+		/// <summary>
+		/// Seed of the CRC16 overloads that take no key; the weight viewer settings pass the same
+		/// value as their key, so VerifyCRC16 checks what they wrote.
+		/// </summary>
+		private const ushort CRC16_KEY = 50777;
+
+		/// <summary>
+		/// CRC16 (reflected polynomial 0xA001) of the bytes, seeded with key.
+		/// </summary>
+		public static ushort GetCRC16(byte[] data, ushort key)
+		{
+			int crc = key;
+
+			foreach (byte b in data)
+			{
+				crc ^= b;
+				for (int ii = 8; ii > 0; ii--)
+				{
+					if ((crc & 0x0001) == 1)
+						crc = (crc >> 1) ^ 0xA001;
+					else
+						crc = crc >> 1;
+				}
+			}
+
+			return (ushort)crc;
+		}
+
+		public static ushort GetCRC16(byte[] data)
+		{
+			return GetCRC16(data, CRC16_KEY);
+		}
+
+		/// <summary>
+		/// CRC16 of the UTF-8 bytes of the text, seeded with key.
+		/// </summary>
+		public static ushort GetCRC16(string data, ushort key)
+		{
+			return GetCRC16(Encoding.UTF8.GetBytes(data ?? string.Empty), key);
+		}
+
+		public static ushort GetCRC16(string data)
+		{
+			return GetCRC16(data, CRC16_KEY);
+		}
+
+		/// <summary>
+		/// CRC16 of the whole content of a file.
+		/// </summary>
+		public static int GetCRC16_FILE(string FileName)
+		{
+			return GetCRC16(File.ReadAllBytes(FileName));
+		}
+
+		/// <summary>
+		/// True when crc is the CRC16 of the text.
+		/// </summary>
+		public static bool VerifyCRC16(string data, int crc)
+		{
+			return GetCRC16(data) == crc;
+		}
+		#endregion
+
 		private static string getMd5Hash(string input)
 		{
 			// Create a new instance of the MD5 object.
@@ -315,7 +380,7 @@ namespace ManagedFramework.Utility
 			if (checkYearlyPsw(userProcessed, pswProcessed)) //controllo anno
 			{
 				string logMsg = string.Format("Yearly Password OK [User: {0}]", userProcessed);
-				LogFile.StoreMessage(logMsg, DebugLVL.INFORMATION); 
+				LogFile.StoreMessage(logMsg, DebugLVL.INFO); 
 
 				return true;
 			}
@@ -336,6 +401,78 @@ namespace ManagedFramework.Utility
 			else
 				return false;
 
+		}
+
+		/// <summary>
+		/// Number of one-time accesses granted so far, kept encrypted in the system folder. Each
+		/// one-time password is bound to this count, so it is accepted only once.
+		/// </summary>
+		public static int AccessCount
+		{
+			get
+			{
+				if (!File.Exists(ACCESS_COUNT_FILE))
+					return 0;
+
+				int count;
+				string data = DecryptTextFromFile(ACCESS_COUNT_FILE);
+				if (data == null || !int.TryParse(data.Trim(), out count))
+					return 0;
+				return count;
+			}
+		}
+
+		private static readonly string ACCESS_COUNT_FILE = global::Path.EnvironmentInfo.Instance.SystemFolder + "access.crx";
+
+		/// <summary>
+		/// This function takes in user input, and compares it to the one-time password of the
+		/// current access count: the software seal counter of the core when useSwSealCounter is
+		/// set (the caller then increments it), else AccessCount, which is incremented here.
+		/// </summary>
+		/// <param name="user">The name of the logging person</param>
+		/// <param name="key">The key that the user entered</param>
+		/// <param name="useSwSealCounter">Bind the password to the software seal counter</param>
+		/// <returns>Authorization</returns>
+		public static bool CheckOneTimePassword(string user, string key, bool useSwSealCounter)
+		{
+			int userProcessed, pswProcessed;
+
+			try
+			{
+				userProcessed = int.Parse(user);
+				pswProcessed = int.Parse(key);
+			}
+			catch
+			{
+				return false;
+			}
+
+			int counter = useSwSealCounter ? RalneNia.MetroVersionManager.SealCounter : AccessCount;
+
+			if (checkOneTimePsw(userProcessed, pswProcessed, counter))
+			{
+				if (!useSwSealCounter)
+				{
+					if (!Directory.Exists(global::Path.EnvironmentInfo.Instance.SystemFolder))
+						Directory.CreateDirectory(global::Path.EnvironmentInfo.Instance.SystemFolder);
+					EncryptTextToFile(Convert.ToString(counter + 1), ACCESS_COUNT_FILE);
+				}
+
+				string logMsg = string.Format("One-time Password OK [User: {0}]", userProcessed);
+				LogFile.StoreMessage(logMsg, DebugLVL.INFO);
+
+				return true;
+			}
+			else
+				return false;
+		}
+
+		/// <summary>
+		/// Same rule as the yearly password, bound to the access count instead of the year.
+		/// </summary>
+		private static bool checkOneTimePsw(int user, int psw, int counter)
+		{
+			return psw == crc32(crc32(1073741824 + user) + counter);
 		}
 
 		private static int crc32(int val)

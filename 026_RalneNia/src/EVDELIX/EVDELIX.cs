@@ -2,11 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using Resco.Controls.CommonControls;
-using RalneNia.CommonForms;
-using RalneNia.TypeDefinition;
 using CbCommunication;
-using CbCommunication.Database;
-using TelriVan.Event;
 using RalneNia.ScaleDevice;
 using ScaleDefinition;
 using RalneNia;

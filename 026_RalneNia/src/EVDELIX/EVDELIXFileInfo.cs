@@ -35,7 +35,7 @@ namespace EVDELIX
         {
             // A stored value of -1 means no checksum is kept and the file always counts as valid;
             // any other value is compared with a fresh CRC16 of the file.
-            get { return (GlobalChecksum == -1 || GlobalChecksum == RalneNia.Cryptography.GetCRC16_FILE(this.FileName)); }
+            get { return (GlobalChecksum == -1 || GlobalChecksum == ManagedFramework.Utility.Cryptography.GetCRC16_FILE(this.FileName)); }
         }
 
         public EVDELIXFileInfo(DateTime dateTime, int from, int to, int globalChecksum)

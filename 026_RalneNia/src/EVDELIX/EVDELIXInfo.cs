@@ -84,7 +84,7 @@ namespace EVDELIX
                     try
                     {
                         File.Delete(info.FileName);
-                        MetroLog.ConfigurationLogger.WriteLog(string.Format("EVDELIX - Delete file (Name:{0}.evdelix From:{1} To:{2})", info.FileName, info.From, info.To), true);
+                        RalneNia.MetroLog.ConfigurationLogger.WriteLog(string.Format("EVDELIX - Delete file (Name:{0}.evdelix From:{1} To:{2})", info.FileName, info.From, info.To), true);
                         // The bar is set before count is incremented, so it stops one short of
                         // Maximum.
                         progressBar.Value = count++;
@@ -117,7 +117,7 @@ namespace EVDELIX
         private int getGlobalChecksum(string filename)
         {
             // -1 marks a missing file and is the value compared in the constructor.
-            return (File.Exists(filename) ? Cryptography.GetCRC16_FILE(filename) : -1);
+            return (File.Exists(filename) ? ManagedFramework.Utility.Cryptography.GetCRC16_FILE(filename) : -1);
         }
 
         internal IEnumerable<EVDELIXFileInfo> GetFileList()

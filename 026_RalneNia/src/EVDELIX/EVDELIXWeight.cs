@@ -74,8 +74,8 @@ namespace EVDELIX
 
         /// <summary>
         /// Expects exactly 16 semicolon-separated fields: ID, four triples for the weight slots,
-        /// device, time in ticks, checksum. Any other count marks the record MalformedData; a parse
-        /// failure marks it AlterdData. In both cases the method stops before the checksum is
+        /// device, time in ticks, checksum. Any other count marks the record G_NUM_FIELD_ERROR; a parse
+        /// failure marks it G_INVALID_VALUES. In both cases the method stops before the checksum is
         /// checked.
         /// </summary>
         internal void LoadFromString(string value)
@@ -84,7 +84,7 @@ namespace EVDELIX
 
             if (valueTokenized.Length != 16)
             {
-                pStatus = ScaleDefinition.EVDELIXWeightStatus.MalformedData;
+                pStatus = ScaleDefinition.EVDELIXWeightStatus.G_NUM_FIELD_ERROR;
                 return;
             }
 
@@ -106,7 +106,7 @@ namespace EVDELIX
             }
             catch (Exception)
             {
-                pStatus = ScaleDefinition.EVDELIXWeightStatus.AlterdData;
+                pStatus = ScaleDefinition.EVDELIXWeightStatus.G_INVALID_VALUES;
                 return;
             }
 
@@ -131,10 +131,10 @@ namespace EVDELIX
 
             // The checksum is computed over ToString, which includes the time and device just
             // loaded. All fields must therefore be assigned before this comparison, or a valid
-            // record would read as BadChecksum.
+            // record would read as G_DATACHK_ERRO.
             if (pDataChecksum != ComputeChecksum())
             {
-                pStatus = ScaleDefinition.EVDELIXWeightStatus.BadChecksum;
+                pStatus = ScaleDefinition.EVDELIXWeightStatus.G_DATACHK_ERRO;
                 return;
             }
 
@@ -153,7 +153,7 @@ namespace EVDELIX
         internal int ComputeChecksum()
         {
             string sum = ToString();
-            return RalneNia.Cryptography.GetCRC16(sum);
+            return ManagedFramework.Utility.Cryptography.GetCRC16(sum);
         }
 
 

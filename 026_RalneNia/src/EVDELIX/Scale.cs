@@ -71,7 +71,7 @@ namespace EVDELIX
         /// <returns></returns>
         public static ScaleDefinition.WeightValue GetNet(string ScaleName)
         {
-            return initWeightStruct(ScaleName, ScaleDefinition.ScaleField.NetField);
+            return initWeightStruct(ScaleName, ScaleDefinition.ScaleField.NET);
         }
 
         public static string GetHighResNet(string ScaleName)
@@ -87,7 +87,7 @@ namespace EVDELIX
         /// <returns></returns>
         public static ScaleDefinition.WeightValue GetGross(string ScaleName)
         {
-            return initWeightStruct(ScaleName, ScaleDefinition.ScaleField.GrossField);
+            return initWeightStruct(ScaleName, ScaleDefinition.ScaleField.GROSS);
         }
         public static string GetHighResGross(string ScaleName)
         {
@@ -102,7 +102,7 @@ namespace EVDELIX
         /// <returns></returns>
         public static ScaleDefinition.WeightValue GetTare(string ScaleName)
         {
-            return initWeightStruct(ScaleName, ScaleDefinition.ScaleField.TareField);
+            return initWeightStruct(ScaleName, ScaleDefinition.ScaleField.TARE);
         }
         public static string GetHighResTare(string ScaleName)
         {
@@ -118,15 +118,15 @@ namespace EVDELIX
         {
             switch (Type)
             {
-                case ScaleDefinition.TareType.PresetTare:
-                    // TareP1 is read from the PresetTare property and TareP2 from
-                    // WeigherTareStarObject; see MetroScale.
-                    return initWeightStruct(ScaleName, ScaleDefinition.ScaleField.TareP1Field);
-                case ScaleDefinition.TareType.FixedTare:
-                    return initWeightStruct(ScaleName, ScaleDefinition.ScaleField.TareP2Field);
+                case ScaleDefinition.TareType.P1:
+                    // TareP1 and TareP2 are read from the TARE P1 and TARE P2
+                    // properties; see MetroScale.
+                    return initWeightStruct(ScaleName, ScaleDefinition.ScaleField.TAREP1);
+                case ScaleDefinition.TareType.P2:
+                    return initWeightStruct(ScaleName, ScaleDefinition.ScaleField.TAREP2);
                 default:
-                case ScaleDefinition.TareType.ComputedTare:
-                    return initWeightStruct(ScaleName, ScaleDefinition.ScaleField.TareField);
+                case ScaleDefinition.TareType.MAIN:
+                    return initWeightStruct(ScaleName, ScaleDefinition.ScaleField.TARE);
             }
         }
 
@@ -149,13 +149,13 @@ namespace EVDELIX
 
             switch (Type)
             {
-                case ScaleDefinition.TareType.PresetTare:
+                case ScaleDefinition.TareType.P1:
                     RalneNia.ScaleManager.Instance.ScaleListByName[ScaleName].TareP1 = Value;
                     return true;
-                case ScaleDefinition.TareType.FixedTare:
+                case ScaleDefinition.TareType.P2:
                     RalneNia.ScaleManager.Instance.ScaleListByName[ScaleName].TareP2 = Value;
                     return true;
-                case ScaleDefinition.TareType.ComputedTare:
+                case ScaleDefinition.TareType.MAIN:
                     RalneNia.ScaleManager.Instance.ScaleListByName[ScaleName].Tare = Value;
                     return true;
                 default:
@@ -177,20 +177,20 @@ namespace EVDELIX
             string stmp = string.Empty;
             switch (value)
             {
-                case ScaleDefinition.ScaleField.GrossField:
+                case ScaleDefinition.ScaleField.GROSS:
                     stmp = RalneNia.ScaleManager.Instance.ScaleListByName[ScaleName].Gross;
                     break;
-                case ScaleDefinition.ScaleField.TareField:
+                case ScaleDefinition.ScaleField.TARE:
                     stmp = RalneNia.ScaleManager.Instance.ScaleListByName[ScaleName].Tare;
                     break;
-                case ScaleDefinition.ScaleField.TareP1Field:
+                case ScaleDefinition.ScaleField.TAREP1:
                     stmp = RalneNia.ScaleManager.Instance.ScaleListByName[ScaleName].TareP1;
                     break;
-                case ScaleDefinition.ScaleField.TareP2Field:
+                case ScaleDefinition.ScaleField.TAREP2:
                     stmp = RalneNia.ScaleManager.Instance.ScaleListByName[ScaleName].TareP2;
                     break;
                 default:
-                case ScaleDefinition.ScaleField.NetField:
+                case ScaleDefinition.ScaleField.NET:
                     stmp = RalneNia.ScaleManager.Instance.ScaleListByName[ScaleName].Net;
                     break;
             }
@@ -286,10 +286,10 @@ namespace EVDELIX
 
             switch (Unit)
             {
-                case ScaleDefinition.ScaleUnit.PrimaryUnit:
+                case ScaleDefinition.ScaleUnit.MAIN:
                     return RalneNia.ScaleManager.Instance.ScaleListByName[ScaleName].RoundValueToMainUnit(Value);
 
-                case ScaleDefinition.ScaleUnit.SecondaryUnit:
+                case ScaleDefinition.ScaleUnit.SECONDARY:
                     return RalneNia.ScaleManager.Instance.ScaleListByName[ScaleName].RoundValueToSecUnit(Value);
                           
                 default:
@@ -398,7 +398,7 @@ namespace EVDELIX
 
             // Sum settings exist only on summable or summing scales. The type is read once per
             // comparison, so up to two extra lookups are made.
-            if (GetScaleType(ScaleName) != ScaleDefinition.ScaleType.SummableScale && GetScaleType(ScaleName) != ScaleDefinition.ScaleType.SummingScale)
+            if (GetScaleType(ScaleName) != ScaleDefinition.ScaleType.SUM_STD && GetScaleType(ScaleName) != ScaleDefinition.ScaleType.SUM_CFG)
                 throw new InvalidTypeException();
 
             RalneNia.ScaleManager.Instance.ScaleListByName[ScaleName].SumSetting = Value;
@@ -420,7 +420,7 @@ namespace EVDELIX
             if (!IsValidName(ScaleName))
                 throw new InvalidNameException();
 
-            if (GetScaleType(ScaleName) != ScaleDefinition.ScaleType.SummableScale && GetScaleType(ScaleName) != ScaleDefinition.ScaleType.SummingScale)
+            if (GetScaleType(ScaleName) != ScaleDefinition.ScaleType.SUM_STD && GetScaleType(ScaleName) != ScaleDefinition.ScaleType.SUM_CFG)
                 throw new InvalidTypeException();
 
             // Same "not valid" marker handling as initWeightStruct.

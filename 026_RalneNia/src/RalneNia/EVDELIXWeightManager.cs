@@ -3,13 +3,10 @@ using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CbCommunication;
-using CbCommunication.Database;
 using TelriVan;
 using EVDELIX;
 
 using Resco.Controls.CommonControls;
-using RalneNia.CommonForms;
-using TelriVan.Event;
 using ScaleDefinition;
 using RalneNia.ScaleDevice;
 
@@ -29,7 +26,7 @@ namespace RalneNia
 
             if (!ScaleManager.Instance.ScaleListByName.ContainsKey(Scale))
             {
-                values.Status = EVDELIXWeightStatus.ERROR_2;
+                values.Status = EVDELIXWeightStatus.S_INVALID_INSTANCE_NAME;
                 return values;
             }
 
@@ -39,13 +36,13 @@ namespace RalneNia
             // from storeWeighing.
             if (!scale.ValidWeightLock(10000, 100))
             {
-                values.Status = EVDELIXWeightStatus.ERROR_3;
+                values.Status = EVDELIXWeightStatus.S_LOCK_SCALE_ERROR;
                 return values;
             }
 
             try
             {
-                if (scale.Type == ScaleType.MULTIPLE && !string.IsNullOrEmpty(scale.SumSetting))
+                if (scale.Type == ScaleType.SUM_STD && !string.IsNullOrEmpty(scale.SumSetting))
                 {
                     counter = 0;
 
@@ -74,13 +71,13 @@ namespace RalneNia
 
             // The CRC is taken over values.ToString() after ID, Time and Counter are set, so
             // changing any of them later would invalidate the stored checksum.
-            uint crc = Cryptography.GetCRC16(values.ToString());
+            uint crc = ManagedFramework.Utility.Cryptography.GetCRC16(values.ToString());
 
             string dataToStore = values.ToString() + ";" + crc;
 
             if (!EVDELIX.EVDELIXInfo.Instance.CheckEVDELIXInfo(values.Time))
             {
-                values.Status = EVDELIXWeightStatus.ERROR_9;
+                values.Status = EVDELIXWeightStatus.G_GLOBALCHK_ERROR;
                 return values;
             }
 
@@ -96,7 +93,7 @@ namespace RalneNia
             }
             catch
             {
-                values.Status = EVDELIXWeightStatus.ERROR_4;
+                values.Status = EVDELIXWeightStatus.S_STORE_ERROR;
                 return values;
             }
 
@@ -108,7 +105,7 @@ namespace RalneNia
         }
 
         /// <summary>
-        /// Returns ERROR_7 if the ID is not found. The scan stops at the first empty line, so
+        /// Returns G_ID_NOT_FOUND if the ID is not found. The scan stops at the first empty line, so
         /// records after a blank line are never read.
         /// </summary>
         public EVDELIXWeight Get(int id)
@@ -116,15 +113,15 @@ namespace RalneNia
             EVDELIXFileInfo fileInfo = EVDELIXInfo.Instance.GetFile(id);
 
             if(fileInfo == null)
-                return new EVDELIXWeight(id, EVDELIXWeightStatus.ERROR_5);
+                return new EVDELIXWeight(id, EVDELIXWeightStatus.G_INVALID_ID);
 
             if (!File.Exists(fileInfo.FileName))
-                return new EVDELIXWeight(id, EVDELIXWeightStatus.ERROR_6);
+                return new EVDELIXWeight(id, EVDELIXWeightStatus.G_INVALID_PATH);
 
             if (!fileInfo.ValidChecksum)
-                return new EVDELIXWeight(id, EVDELIXWeightStatus.ERROR_9);
+                return new EVDELIXWeight(id, EVDELIXWeightStatus.G_GLOBALCHK_ERROR);
 
-            EVDELIXWeight value = new EVDELIXWeight(id, EVDELIXWeightStatus.ERROR_7);
+            EVDELIXWeight value = new EVDELIXWeight(id, EVDELIXWeightStatus.G_ID_NOT_FOUND);
 
             using (StreamReader sr = new StreamReader(fileInfo.FileName))
             {
@@ -144,8 +141,8 @@ namespace RalneNia
         }
 
         /// <summary>
-        /// Returns null when the file is missing or cannot be opened. Lines with status ERROR_10 or
-        /// ERROR_11 are skipped. A duplicate ID throws, and in that case the reader is not closed.
+        /// Returns null when the file is missing or cannot be opened. Lines with status G_INVALID_VALUES or
+        /// G_NUM_FIELD_ERROR are skipped. A duplicate ID throws, and in that case the reader is not closed.
         /// </summary>
         public Dictionary<int, EVDELIXWeight> GetList(DateTime day)
         {
@@ -176,7 +173,7 @@ namespace RalneNia
             {
                 value = new EVDELIXWeight();
                 value.LoadFromString(stringa);
-                if (value.Status != EVDELIXWeightStatus.ERROR_11 && value.Status != EVDELIXWeightStatus.ERROR_10)
+                if (value.Status != EVDELIXWeightStatus.G_NUM_FIELD_ERROR && value.Status != EVDELIXWeightStatus.G_INVALID_VALUES)
                     list.Add(value.ID, value);
 
                 stringa = sr.ReadLine();

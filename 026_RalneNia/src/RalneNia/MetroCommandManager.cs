@@ -4,7 +4,6 @@ using RalneNia.Graphic;
 using System.Windows.Forms;
 
 using CbCommunication;
-using TelriVan.Event;
 using Resco.Controls.OutlookControls;
 using ScaleDefinition;
 using Log;

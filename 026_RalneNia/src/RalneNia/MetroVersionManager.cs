@@ -44,7 +44,7 @@ namespace RalneNia
             {
                 throw new Exception(METRO_PATH + " not found!");
             }
-            string sXmlDecrypted = Cryptography.DecryptTextFromFile(METRO_PATH);
+            string sXmlDecrypted = ManagedFramework.Utility.Cryptography.DecryptTextFromFile(METRO_PATH);
             using (XmlReader reader = XmlReader.Create(new StringReader(sXmlDecrypted)))
             {
                 reader.ReadToFollowing("Module");

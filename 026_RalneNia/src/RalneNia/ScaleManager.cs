@@ -152,7 +152,7 @@ namespace RalneNia {
 
                     // Summing scales are left out, so a sum scale is never offered as a source for
                     // another sum.
-                    if (scale.Type != ScaleType.SUM && scale.Type != ScaleType.CFG_SUM)
+                    if (scale.Type != ScaleType.SUM_STD && scale.Type != ScaleType.SUM_CFG)
 
                     {
 

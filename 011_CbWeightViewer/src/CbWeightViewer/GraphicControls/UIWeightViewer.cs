@@ -600,7 +600,7 @@ namespace CbWeightViewer.GraphicControls
                     if (uiImageTareType.Image != null) { uiImageTareType.Image = null; }
                     break;
 
-                case ScaleDefinition.TareTypeEnum.PRESET:
+                case ScaleDefinition.TareTypeEnum.PT:
                     // When the resource is missing the method returns and the previous tare image
                     // stays on screen.
                     if (!WeightViewerFunction.ImageResources.ContainsKey("PredTare")) { return; }
@@ -612,7 +612,7 @@ namespace CbWeightViewer.GraphicControls
                     }
                     break;
 
-                case ScaleDefinition.TareTypeEnum.WEIGHED:
+                case ScaleDefinition.TareTypeEnum.T:
                     if (!WeightViewerFunction.ImageResources.ContainsKey("Tare")) { return; }
                     if (uiImageTareType.Image != WeightViewerFunction.ImageResources["Tare"])
                     {
@@ -620,7 +620,7 @@ namespace CbWeightViewer.GraphicControls
                     }
                     break;
 
-                case ScaleDefinition.TareTypeEnum.PROGRAMMED:
+                case ScaleDefinition.TareTypeEnum.P:
                     if (uiImageTareType.Image != WeightViewerFunction.ImageResources["TareP"])
                     {
                         uiImageTareType.Image = (Image)WeightViewerFunction.ImageResources["TareP"];

@@ -21,15 +21,15 @@ namespace PluginCbWeightViewer.GraphicControls
                 return String.Empty;
 
             // A null or empty tare gives an empty label, and so does any tare type other than
-            // GROSS or NET.
+            // PT or T.
             if (!String.IsNullOrEmpty(tare))
             {
                 switch (tareType)
                 {
-                    case ScaleDefinition.TareTypeEnum.GROSS:
+                    case ScaleDefinition.TareTypeEnum.PT:
                         return "PT" + tare;
 
-                    case ScaleDefinition.TareTypeEnum.NET:
+                    case ScaleDefinition.TareTypeEnum.T:
                         return "T" + tare;
                 }
             }
@@ -40,9 +40,9 @@ namespace PluginCbWeightViewer.GraphicControls
             if (!display)
                 return String.Empty;
 
-            // Only PRE_TARE is suppressed here, so every other type is labelled "PT", NET
+            // Only PT is suppressed here, so every other type is labelled "PT", T
             // included.
-            if (tareType == ScaleDefinition.TareTypeEnum.PRE_TARE)
+            if (tareType == ScaleDefinition.TareTypeEnum.PT)
                 return String.Empty;
 
             if (string.IsNullOrEmpty(tare))

@@ -221,19 +221,19 @@ namespace RalneNia.Graphic
                         this.setSignalStatus(this.pSearch, SignalStatus.OK);
                         this.setSignalStatus(this.pDataChk, SignalStatus.OK);
                         break;
-                    case EVDELIXWeightStatus.UNKNOW_ID:
-                    case EVDELIXWeightStatus.FILE_LOADING:
-                    case EVDELIXWeightStatus.ERROR_LOADING:
+                    case EVDELIXWeightStatus.G_INVALID_ID:
+                    case EVDELIXWeightStatus.G_INVALID_PATH:
+                    case EVDELIXWeightStatus.G_ID_NOT_FOUND:
                         this.setSignalStatus(this.pSearch, SignalStatus.ERROR);
                         this.setSignalStatus(this.pDataChk, SignalStatus.UNKNOW);
                         break;
-                    case EVDELIXWeightStatus.ERROR_CHECK:
+                    case EVDELIXWeightStatus.G_DATACHK_ERRO:
                         this.setSignalStatus(this.pSearch, SignalStatus.OK);
                         this.setSignalStatus(this.pDataChk, SignalStatus.ERROR);
                         break;
-                    case EVDELIXWeightStatus.NODATA:
-                    case EVDELIXWeightStatus.NODATA_IN_FILE:
-                    case EVDELIXWeightStatus.WAIT:
+                    case EVDELIXWeightStatus.G_INVALID_VALUES:
+                    case EVDELIXWeightStatus.G_NUM_FIELD_ERROR:
+                    case EVDELIXWeightStatus.NotInitialized:
                         this.setSignalStatus(this.pSearch, SignalStatus.UNKNOW);
                         this.setSignalStatus(this.pDataChk, SignalStatus.UNKNOW);
                         break;
@@ -242,7 +242,7 @@ namespace RalneNia.Graphic
                 // Only these two statuses fill date, device and weights; any other status leaves
                 // those labels and slots as they were, so a reused panel can still show the
                 // previous record's values.
-                if (this.pEVDELIXWeight.Status == EVDELIXWeightStatus.OK || this.pEVDELIXWeight.Status == EVDELIXWeightStatus.ERROR_CHECK)
+                if (this.pEVDELIXWeight.Status == EVDELIXWeightStatus.OK || this.pEVDELIXWeight.Status == EVDELIXWeightStatus.G_DATACHK_ERRO)
                 {
                     // MMM uses the current culture's month abbreviation.
                     this.pDate.Text = this.pEVDELIXWeight.Time.ToString("dd MMM yyyy HH:mm");

@@ -92,7 +92,7 @@ internal class YearPwdForm : System.Windows.Forms.Form
         this.DialogResult = DialogResult.Cancel;
         InitKeyboard();
         // Anzahl Zugriffe anzeigen
-        pLblAccessCountValue.Text = Convert.ToString(pUseSwSealCounter ? MetroVersionManager.SealCounter : Cryptography.AccessCount);
+        pLblAccessCountValue.Text = Convert.ToString(pUseSwSealCounter ? MetroVersionManager.SealCounter : ManagedFramework.Utility.Cryptography.AccessCount);
         // Jahr anzeigen
         pLblYearValue.Text = Convert.ToString(DateTime.Today.Year);
         pLblSerialNumberValue.Text = MetroVersionManager.SerialNumber;
@@ -110,7 +110,7 @@ internal class YearPwdForm : System.Windows.Forms.Form
             if (uiTabPanel.SelectedIndex == 0)
             {
                 // Jahres-Passwort
-                if (Cryptography.CheckPassword(pTxtUser.Text, pTxtPwd.Text))
+                if (ManagedFramework.Utility.Cryptography.CheckPassword(pTxtUser.Text, pTxtPwd.Text))
                 {
                     // Login ok
                     this.DialogResult = DialogResult.OK;
@@ -127,7 +127,7 @@ internal class YearPwdForm : System.Windows.Forms.Form
             else
             {
                 // Einmal-Passwort
-                if (Cryptography.CheckOneTimePassword(pTxtUserOT.Text, pTxtPwdOT.Text, pUseSwSealCounter))
+                if (ManagedFramework.Utility.Cryptography.CheckOneTimePassword(pTxtUserOT.Text, pTxtPwdOT.Text, pUseSwSealCounter))
                 {
                     // Login ok
                     this.DialogResult = DialogResult.OK;

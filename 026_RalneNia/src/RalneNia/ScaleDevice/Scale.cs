@@ -17,7 +17,7 @@ namespace RalneNia.ScaleDevice
         {
            TelriVan.LocalCommunication.RESPONSE_STRUCT response = base.requestInfo(instance, command);
 
-           ushort stmp = Cryptography.GetCRC16(response.VarValue);
+           ushort stmp = ManagedFramework.Utility.Cryptography.GetCRC16(response.VarValue);
            if (stmp !=  response.Checksum )
                throw new Exception ("Checksum not verified!");
            return response;
@@ -43,7 +43,7 @@ namespace RalneNia.ScaleDevice
         public string AllInTare
         {
             get
-            { return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.ComputedTareValue); }
+            { return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.ALL_IN_TARE); }
         }
 
         /// <summary>
@@ -56,10 +56,10 @@ namespace RalneNia.ScaleDevice
             {
                 TelriVan.CurrentState r;
                 List<TelriVan.ScaleProperties.ScalesPropertiesType> val = new List<TelriVan.ScaleProperties.ScalesPropertiesType>();
-                val.Add(TelriVan.ScaleProperties.ScalesPropertiesType.GrossWeightValue);
-                val.Add(TelriVan.ScaleProperties.ScalesPropertiesType.TareWeightValueS8);
-                val.Add(TelriVan.ScaleProperties.ScalesPropertiesType.NetWeightValue);
-                val.Add(TelriVan.ScaleProperties.ScalesPropertiesType.StatusWord16);
+                val.Add(TelriVan.ScaleProperties.ScalesPropertiesType.GROSS);
+                val.Add(TelriVan.ScaleProperties.ScalesPropertiesType.TARE);
+                val.Add(TelriVan.ScaleProperties.ScalesPropertiesType.NET);
+                val.Add(TelriVan.ScaleProperties.ScalesPropertiesType.STATUS_WORD);
                 Dictionary<string, string> stmp = pCommunication.ReadMultiValues(pInstanceName, val);
 
                 r = new TelriVan.CurrentState(stmp);
@@ -75,9 +75,9 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                List<string> sl = pCommunication.GetListValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.SoftwareReleaseV6_14);
+                List<string> sl = pCommunication.GetListValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.FIRMWARE_RELEASE);
                 if (sl.Count > 1)
-                    return pCommunication.GetListValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.SoftwareReleaseV6_14)[1];
+                    return pCommunication.GetListValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.FIRMWARE_RELEASE)[1];
                 return "Not valid";
             }
         }
@@ -90,9 +90,9 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                List<string> sl = pCommunication.GetListValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.SoftwareReleaseV6_14);
+                List<string> sl = pCommunication.GetListValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.FIRMWARE_RELEASE);
                 if (sl.Count > 1)
-                    return pCommunication.GetListValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.SoftwareReleaseV6_14)[1].Substring(0,4);
+                    return pCommunication.GetListValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.FIRMWARE_RELEASE)[1].Substring(0,4);
                 return "Not valid";
             }
         }
@@ -101,7 +101,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.SoftwareReleaseV6_14);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.FIRMWARE_RELEASE);
             }
         }
 
@@ -110,7 +110,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return new DisplayData(pCommunication.GetListValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.Dispay));
+                return new DisplayData(pCommunication.GetListValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.DISPLAY_DATA));
             }
         }
 
@@ -118,7 +118,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                string stmp = pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.TareStatusWord8);
+                string stmp = pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.TARE_OPERATION);
                 return new TelriVan.TareStatusWord8(stmp);
             }
         }
@@ -127,7 +127,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return new ScaleDefinition.DigitalScaleStaus(pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.DigitalScaleStatus));
+                return new ScaleDefinition.DigitalScaleStaus(pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.SCALE_STATUS));
             }
         }
 
@@ -135,7 +135,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                string stmp = pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.StatusWord16);
+                string stmp = pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.STATUS_WORD);
                 return new TelriVan.StatusWord16(stmp);
             }
         }
@@ -144,7 +144,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.GrossWeightValue);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.GROSS);
             }
         }
 
@@ -152,7 +152,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.NetWeightValue);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.NET);
             }
         }
 
@@ -160,7 +160,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.HiResWeightValue);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.HIRES_NET);
             }
         }
 
@@ -168,7 +168,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.HiResGrossWeightValue);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.HIRES_GROSS);
             }
         }
 
@@ -176,7 +176,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.HiResTareWeightValue);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.HIRES_TARE);
             }
         }
 
@@ -184,7 +184,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.CenterZero);
+                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.CENTER_ZERO);
             }
         }
 
@@ -192,7 +192,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.MinimumWeight);
+                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.MINIMUM_WEIGHT);
             }
         }
 
@@ -200,7 +200,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.StandStill);
+                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.STAND_STILL);
             }
         }
 
@@ -208,7 +208,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.Overload);
+                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.OVERLOAD);
             }
         }
 
@@ -216,7 +216,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.WeightValidState);
+                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.WEIGHT_VALID);
             }
         }
 
@@ -224,7 +224,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.TarePreset);
+                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.TARE_PRESET);
             }
         }
 
@@ -232,7 +232,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.AutomaticTareSet);
+                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.MAIN_TARE_PRESET);
             }
         }
 
@@ -240,7 +240,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.Startup);
+                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.STARTUP);
             }
         }
         
@@ -248,13 +248,13 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.TareWeightValueS8);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.TARE);
             }
             set
             {
                 // A setter succeeds only on a literal "OK" reply; any other reply raises
                 // SetFailureException.
-                if (pCommunication.SetReplayToValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.TareWeightValueS8,  value ) != "OK")
+                if (pCommunication.SetReplayToValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.TARE,  value ) != "OK")
                     throw new EVDELIX.SetFailureException();
             }
         }
@@ -263,27 +263,27 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.PresetTare);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.TARE_P1);
             }
             set
             {
-                if (pCommunication.SetReplayToValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.PresetTare, value) != "OK")
+                if (pCommunication.SetReplayToValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.TARE_P1, value) != "OK")
                     throw new EVDELIX.SetFailureException();
             }
         }
 
         /// <summary>
-        /// TareP2 is mapped to the WeigherTareStarObject property, not to a second preset.
+        /// TareP2 reads and writes the second preset tare (TARE P2).
         /// </summary>
         public string TareP2
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.WeigherTareStarObject);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.TARE_P2);
             }
             set
             {
-                if (pCommunication.SetReplayToValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.WeigherTareStarObject, value) != "OK")
+                if (pCommunication.SetReplayToValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.TARE_P2, value) != "OK")
                     throw new EVDELIX.SetFailureException();
             }
         }
@@ -292,7 +292,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.VerificationIntervalUnsigned);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.INTERVAL);
             }
         }
 
@@ -301,7 +301,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.MaxLoadValue);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.MAX_LOAD);
             }
         }
 
@@ -310,7 +310,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.MeasureUnitS30);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.MEASURE_UNIT);
             }
         }
 
@@ -318,7 +318,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.LegalSeal);
+                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.LEGAL_USAGE);
             }
         }
 
@@ -326,7 +326,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.AcceptArtificialTare);
+                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.PRESET_TARE_ENABLED);
             }
         }
 
@@ -337,7 +337,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.ArtificialTareEnabled);
+                return pCommunication.GetFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.TARE_P1_ENABLED);
             }
         }
 
@@ -345,7 +345,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.WeigherTareStoreEnabled);
+                return pCommunication.GetFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.TARE_P2_ENABLED);
             }
         }
 
@@ -353,7 +353,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.TareLockEnabled);
+                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.TARE_LOCKED);
             }
         }
 
@@ -361,11 +361,11 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.CurrentWeighingResult);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.CURRENT_WR);
             }
             set
             {
-                if (pCommunication.SetReplayToValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.CurrentWeighingResult, value) != "OK")
+                if (pCommunication.SetReplayToValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.CURRENT_WR, value) != "OK")
                     throw new EVDELIX.SetFailureException();
             }
         }
@@ -374,7 +374,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.ScaleCasError);
+                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.SCALE_ERROR);
             }
         }
 
@@ -382,13 +382,13 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.ConfigError);
+                return pCommunication.GetValidFlag(pInstanceName, TelriVan.ScalesFlag.ScalesFlagType.CONFIG_ERROR);
             }
         }
 
         public bool ValidWeightLock()
         {
-            return pCommunication.ExecuteCommandInternal(pInstanceName,  TelriVan.ScaleFunctions.ScalesFunctionType.WeigherLockWaitForNextCSig);
+            return pCommunication.ExecuteCommandInternal(pInstanceName,  TelriVan.ScaleFunctions.ScalesFunctionType.VALID_WEIGHT_LOCK);
         }
         /// <summary>
         /// Attempts lock timeout/sleep times, with integer division. For example, 1000/200 gives 5.
@@ -413,7 +413,7 @@ namespace RalneNia.ScaleDevice
         {
             get
             {
-                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.SecondaryMeasureUnitS4);
+                return pCommunication.GetValue(pInstanceName, TelriVan.ScaleProperties.ScalesPropertiesType.SEC_MEASURE_UNIT);
             }
 
         }
