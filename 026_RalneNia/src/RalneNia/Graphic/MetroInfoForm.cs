@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Resco.UIElements;
 using System.Drawing;
 using AdvUIControls;
-using RalneNia.MetroInfo;
+using RalneNia.Graphic.MetroInfo;
 
 namespace RalneNia.Graphic
 {
@@ -46,11 +46,11 @@ namespace RalneNia.Graphic
                 // only when they differ.
                 if (this.serialNumber1.pTxtSerial.Text != MetroVersionManager.SerialNumber)
                 {
-                    if (Messagebox.YesNoMessage.ShowDialog(RalneNia.LanguageResources.Resource.str_SaveCurrentChanges) ==
+                    if (AdvUIControls.Messagebox.YesNoMessage.ShowDialog(RalneNia.LanguageResources.Resource.str_SaveCurrentChanges) ==
                      DialogResult.Yes)
                     {
                         MetroVersionManager.SerialNumber = this.serialNumber1.pTxtSerial.Text;
-                        Messagebox.OkMessage.ShowDialog(RalneNia.LanguageResources.Resource.str_SaveSuccess);
+                        AdvUIControls.Messagebox.OkMessage.ShowDialog(RalneNia.LanguageResources.Resource.str_SaveSuccess);
                     }
 
                 }

@@ -32,7 +32,7 @@ namespace RalneNia.Graphic
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                RalneNia.EVDELIX.GraphicCommand.ShowMetroInfo();
+                EVDELIX.GraphicCommand.ShowMetroInfo();
             }
             catch (Exception ex)
             {
@@ -47,7 +47,7 @@ namespace RalneNia.Graphic
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                RalneNia.EVDELIX.GraphicCommand.ShowEventLogger();
+                EVDELIX.GraphicCommand.ShowEventLogger();
             }
             catch (Exception ex)
             {
@@ -58,13 +58,13 @@ namespace RalneNia.Graphic
 
         private void uiButtonAlibiMemory_Click(object sender, Resco.UIElements.UIMouseEventArgs e)
         {
-            RalneNia.EVDELIX.EVDELIX.ShowAll();
+            EVDELIX.EVDELIX.ShowAll();
         }
 
         private void uiButtonDeleteAlibiMem_Click(object sender, Resco.UIElements.UIMouseEventArgs e)
         {
             // Clears the weighing memory straight from the button, with no prompt in this handler.
-            RalneNia.EVDELIX.EVDELIX.Delete();
+            EVDELIX.EVDELIX.Delete();
         }
 
     }

@@ -121,7 +121,7 @@ internal class YearPwdForm : System.Windows.Forms.Form
                 else
                 {
                     // Login falsch
-                    Messagebox.OkMessage.ShowDialog(Resource.str_PwdWrong);
+                    AdvUIControls.Messagebox.OkMessage.ShowDialog(Resource.str_PwdWrong);
                 }
             }
             else
@@ -138,7 +138,7 @@ internal class YearPwdForm : System.Windows.Forms.Form
                 else
                 {
                     // Login falsch
-                    Messagebox.OkMessage.ShowDialog(Resource.str_PwdWrong);
+                    AdvUIControls.Messagebox.OkMessage.ShowDialog(Resource.str_PwdWrong);
                 }
             }
         }

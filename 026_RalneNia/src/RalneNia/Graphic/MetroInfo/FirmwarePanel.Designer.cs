@@ -28,7 +28,7 @@ namespace RalneNia.Graphic.MetroInfo
             this.uiGridPanel1 = new Resco.UIElements.UIGridPanel();
             this.uiLabel1 = new Resco.UIElements.UILabel();
             this.pListFirmware = new Resco.UIElements.UIListView();
-            this.pTemplateScale = new Graphic.MetroInfo.ScaleFirmwareTemplate();
+            this.pTemplateScale = new RalneNia.Graphic.ScaleFirmwareTemplate();
             this.pTemplateScale.SuspendLayout();
             this.SuspendLayout();
             // 

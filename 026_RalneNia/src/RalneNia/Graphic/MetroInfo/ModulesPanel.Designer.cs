@@ -15,7 +15,7 @@ namespace RalneNia.Graphic.MetroInfo {
             this.uiGridPanel1 = new Resco.UIElements.UIGridPanel();
             this.uiLabel1 = new Resco.UIElements.UILabel();
             this.pListModuleVersion = new Resco.UIElements.UIListView();
-            this.pTemplateMetroModule = new RalneNia.Graphic.MetroInfo.MetroModuleTemplate();
+            this.pTemplateMetroModule = new RalneNia.Graphic.MetroModuleTemplate();
             this.pTemplateMetroModule.SuspendLayout();
             this.SuspendLayout();
             // 
