@@ -116,8 +116,8 @@ namespace TelriVan
 		}
 
 		/// <summary>
-		/// The TareSet bit decides whether a tare is set at all; the TareType bit then picks manual
-		/// (set) over fixed (clear).
+		/// The TareSet bit decides whether a tare is set at all; the TareType bit then picks a manual
+		/// (preset, PT) tare when set, else a weighed one (T).
 		/// </summary>
 		public TareTypeEnum TareSet
 		{

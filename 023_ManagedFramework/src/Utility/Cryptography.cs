@@ -411,18 +411,21 @@ namespace ManagedFramework.Utility
 		{
 			get
 			{
-				if (!File.Exists(ACCESS_COUNT_FILE))
+				if (!File.Exists(AccessCountFile))
 					return 0;
 
 				int count;
-				string data = DecryptTextFromFile(ACCESS_COUNT_FILE);
+				string data = DecryptTextFromFile(AccessCountFile);
 				if (data == null || !int.TryParse(data.Trim(), out count))
 					return 0;
 				return count;
 			}
 		}
 
-		private static readonly string ACCESS_COUNT_FILE = global::Path.EnvironmentInfo.Instance.SystemFolder + "access.crx";
+		private static string AccessCountFile
+		{
+			get { return global::Path.EnvironmentInfo.Instance.SystemFolder + "access.crx"; }
+		}
 
 		/// <summary>
 		/// This function takes in user input, and compares it to the one-time password of the
@@ -455,7 +458,7 @@ namespace ManagedFramework.Utility
 				{
 					if (!Directory.Exists(global::Path.EnvironmentInfo.Instance.SystemFolder))
 						Directory.CreateDirectory(global::Path.EnvironmentInfo.Instance.SystemFolder);
-					EncryptTextToFile(Convert.ToString(counter + 1), ACCESS_COUNT_FILE);
+					EncryptTextToFile(Convert.ToString(counter + 1), AccessCountFile);
 				}
 
 				string logMsg = string.Format("One-time Password OK [User: {0}]", userProcessed);
