@@ -116,20 +116,20 @@ namespace TelriVan
 		}
 
 		/// <summary>
-		/// The TareSet bit decides whether a tare is set at all; the TareType bit then picks manual
-		/// (set) over fixed (clear).
+		/// The TareSet bit decides whether a tare is set at all; the TareType bit then picks a manual
+		/// (preset, PT) tare when set, else a weighed one (T).
 		/// </summary>
 		public TareTypeEnum TareSet
 		{
 			get
 			{
 				if (!pStatusWord.TareSet)
-					return TareTypeEnum.NoTare;
+					return TareTypeEnum.NONE;
 
 				if (pStatusWord.TareType)
-					return TareTypeEnum.ManualTare;
+					return TareTypeEnum.PT;
 
-				return TareTypeEnum.FixedTare;
+				return TareTypeEnum.T;
 			}
 		}
 
