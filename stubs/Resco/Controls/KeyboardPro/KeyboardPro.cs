@@ -274,42 +274,74 @@ namespace Resco.Controls.KeyboardPro
                 Redraw();
                 return;
             }
-            string keys;
-            if (button.Key == System.Windows.Forms.Keys.None || button.Key == System.Windows.Forms.Keys.Space || button.Key >= System.Windows.Forms.Keys.Oemcomma && button.Key <= System.Windows.Forms.Keys.OemPeriod)
-                keys = Escape(button.Label);
-            else if (button.Key >= System.Windows.Forms.Keys.A && button.Key <= System.Windows.Forms.Keys.Z)
-                keys = pShift ? button.Label.ToUpperInvariant() : button.Label;
-            else if (button.Key >= System.Windows.Forms.Keys.D0 && button.Key <= System.Windows.Forms.Keys.D9)
-                keys = button.Label;
-            else if (button.Key >= System.Windows.Forms.Keys.F1 && button.Key <= System.Windows.Forms.Keys.F24)
-                keys = "{F" + (button.Key - System.Windows.Forms.Keys.F1 + 1) + "}";
-            else if (button.Key == System.Windows.Forms.Keys.Back)
-                keys = "{BACKSPACE}";
-            else if (button.Key == System.Windows.Forms.Keys.Enter)
-                keys = "{ENTER}";
-            else if (button.Key == System.Windows.Forms.Keys.Escape)
-                keys = "{ESC}";
-            else
-                keys = Escape(button.Label);
-            if (pShift && button.Key >= System.Windows.Forms.Keys.A && button.Key <= System.Windows.Forms.Keys.Z)
+            Keys key = button.Key;
+            string label = button.Label ?? string.Empty;
+            char ch = '\0';
+            if (key >= System.Windows.Forms.Keys.A && key <= System.Windows.Forms.Keys.Z)
+                ch = pShift ? char.ToUpperInvariant(label[0]) : label[0];
+            else if (key == System.Windows.Forms.Keys.Back)
+                ch = '\b';
+            else if (key == System.Windows.Forms.Keys.Enter)
+                ch = '\r';
+            else if (key == System.Windows.Forms.Keys.Escape)
+                ch = (char)27;
+            else if (!(key >= System.Windows.Forms.Keys.F1 && key <= System.Windows.Forms.Keys.F24) && label.Length == 1)
+                ch = label[0];
+            if (pShift && key >= System.Windows.Forms.Keys.A && key <= System.Windows.Forms.Keys.Z)
             {
                 pShift = false;
                 Redraw();
             }
-            SendKeys.SendWait(keys);
+            Control target = Focused(pForm);
+            if (target != null)
+                Send(target, key, ch);
         }
 
-        private static string Escape(string text)
+        /// <summary>The control that has the focus in a form (its innermost active control).</summary>
+        private static Control Focused(Form form)
         {
-            System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            foreach (char c in text ?? string.Empty)
+            Form active = Form.ActiveForm ?? form;
+            Control c = active;
+            while (c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
+                c = ((ContainerControl)c).ActiveControl;
+            while (c != null && !c.Focused && c.Controls.Count > 0)
             {
-                if ("+^%~(){}[]".IndexOf(c) >= 0)
-                    sb.Append('{').Append(c).Append('}');
-                else
-                    sb.Append(c);
+                Control inner = null;
+                foreach (Control child in c.Controls)
+                {
+                    if (child.ContainsFocus)
+                        inner = child;
+                }
+                if (inner == null)
+                    break;
+                c = inner;
             }
-            return sb.ToString();
+            return c == active && !active.Focused ? null : c;
+        }
+
+        private const int WM_KEYDOWN = 0x100, WM_KEYUP = 0x101, WM_CHAR = 0x102;
+        private static readonly System.Reflection.MethodInfo WndProc =
+            typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        /// <summary>Delivers a key press, the typed character and the release to a control as
+        /// the window messages a real key gives.</summary>
+        private static void Send(Control target, Keys key, char ch)
+        {
+            if (key != System.Windows.Forms.Keys.None)
+                Deliver(target, Message.Create(target.Handle, WM_KEYDOWN, (IntPtr)(int)key, (IntPtr)1));
+            if (ch != '\0' && !target.IsDisposed)
+                Deliver(target, Message.Create(target.Handle, WM_CHAR, (IntPtr)ch, (IntPtr)1));
+            if (key != System.Windows.Forms.Keys.None && !target.IsDisposed)
+                Deliver(target, Message.Create(target.Handle, WM_KEYUP, (IntPtr)(int)key, unchecked((IntPtr)(int)0xC0000001)));
+        }
+
+        private static void Deliver(Control target, Message m)
+        {
+            // Dialog keys (Enter for an accept button...) are handled by the form first.
+            if (m.Msg == WM_KEYDOWN && target.PreProcessMessage(ref m))
+                return;
+            object[] args = { m };
+            WndProc.Invoke(target, args);
         }
 
         /// <summary>The keyboard's panel; it never takes the focus, so keys reach the control
