@@ -125,9 +125,15 @@ namespace Resco.Controls.AdvancedList
         public Color ForeColor { get; set; } = SystemColors.ControlText;
         public Collection<TextCell> CellTemplates { get { return pCells; } }
 
-        internal void Draw(Graphics g, Rectangle r, IRowData row, bool selected, Font font)
+        /// <summary>Paints the row's background.</summary>
+        internal virtual void FillBack(Graphics g, Rectangle r, bool selected)
         {
             Gfx.Fill(g, selected && BackColor.A == 0 ? SystemColors.Highlight : BackColor, r);
+        }
+
+        internal void Draw(Graphics g, Rectangle r, IRowData row, bool selected, Font font)
+        {
+            FillBack(g, r, selected);
             int auto = 0;
             foreach (TextCell c in pCells)
             {

@@ -8,6 +8,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Resco.Controls.AdvancedList;
+using Resco.Drawing;
 
 namespace Resco.Controls.AdvancedTree
 {
@@ -16,9 +17,18 @@ namespace Resco.Controls.AdvancedTree
     {
     }
 
-    /// <summary>How a node is drawn (see AdvancedList.RowTemplate).</summary>
+    /// <summary>How a node is drawn (see AdvancedList.RowTemplate); GradientBackColor is
+    /// painted over BackColor.</summary>
     public class NodeTemplate : RowTemplate
     {
+        public GradientColor GradientBackColor { get; set; }
+
+        internal override void FillBack(Graphics g, Rectangle r, bool selected)
+        {
+            base.FillBack(g, r, selected);
+            if (!selected)
+                Painter.FillBox(g, r, Color.Empty, GradientBackColor, 0, Painter.AllCorners);
+        }
     }
 
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
