@@ -2,7 +2,7 @@
 // NativeCore stand-in over TCP 127.0.0.1:5010 (UMF_QUEUE_PORT).
 //   'Q' + instance char + COMMAND_STRUCT (616 bytes: int WeightBlock, int CmdType, int CmdNum, 200 bytes
 //   names, 400 bytes values, int Checksum)  ->  int error (0 = ok) + RESPONSE_STRUCT (608 bytes: int
-//   VarCounter, 200 bytes names, 400 bytes values, int Checksum = CRC16 of the 400 value bytes).
+//   VarCounter, 200 bytes names, 400 bytes values, int Checksum = CRC16 of the 400 value bytes, reflected polynomial 0xA001 seeded with 50777).
 //   'S' + instance char  ->  int length + the scale board's serial number (ASCII).
 // Integers are little-endian; names and values are 0-terminated one-byte characters.
 using System;
@@ -174,17 +174,17 @@ namespace Umf
             return packed;
         }
 
-        /// <summary>CRC-16/CCITT (polynomial 0x1021, start 0xFFFF) of the value bytes, as the metrological reader checks it.</summary>
+        /// <summary>CRC16 (reflected polynomial 0xA001, seeded with 50777) of the value bytes, as the metrological reader checks it.</summary>
         public static ushort Crc16(byte[] b, int offset, int length)
         {
-            ushort crc = 0xFFFF;
+            int crc = 50777;
             for (int i = offset; i < offset + length; i++)
             {
-                crc ^= (ushort)(b[i] << 8);
+                crc ^= b[i];
                 for (int k = 0; k < 8; k++)
-                    crc = (crc & 0x8000) != 0 ? (ushort)((crc << 1) ^ 0x1021) : (ushort)(crc << 1);
+                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1;
             }
-            return crc;
+            return (ushort)crc;
         }
 
         static byte[] Request(char instance, byte[] command, out int error)
