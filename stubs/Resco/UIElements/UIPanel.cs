@@ -222,7 +222,7 @@ namespace Resco.UIElements
                 if (!child.Visible)
                     continue;
                 Rectangle slot = area;
-                if (CanScroll)
+                if (CanScroll && child.Layout.Vertical != VAlignment.Stretch)
                 {
                     ElementLayout l = child.Layout;
                     slot.Height = Math.Max(area.Height, child.PreferredSize().Height + l.TopWeight + l.BottomWeight);
