@@ -3,6 +3,7 @@ namespace AdvUIControls
     using Resco.UIElements;
     using System;
     using System.Windows.Forms;
+    using TextImageRelation = Resco.UIElements.TextImageRelation;
     using AdvUIControls.Drawing;
 
     /// <summary>

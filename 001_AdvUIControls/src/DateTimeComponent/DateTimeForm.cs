@@ -170,18 +170,9 @@ namespace AdvUIControls.DateTimeComponent
 
         private void btnSyncNTP_Click(object sender, UIMouseEventArgs e)
         {
-            //Using free NTP servers
-            IPAddress[] IPs = new IPAddress[]
-            {
-                IPAddress.Parse("206.189.118.143"),
-                IPAddress.Parse("195.13.23.5"),
-                IPAddress.Parse("195.13.1.153"),
-                IPAddress.Parse("131.188.3.220"),
-                IPAddress.Parse("131.188.3.221"),
-            };
-
             try
             {
+                IPEndPoint[] IPs = ntpServers();
                 int cnt = 0;
                 // An NTP request is 48 bytes. 0x1B sets leap indicator 0, version 3, mode 3
                 // (client), and the other bytes stay zero. The same buffer is reused to receive
@@ -191,7 +182,7 @@ namespace AdvUIControls.DateTimeComponent
 
                 //send to all listed ip, until receive valid response               
                 IAsyncResult r;
-                foreach (IPAddress IP in IPs)
+                foreach (IPEndPoint IP in IPs)
                 {
                     try
                     {
@@ -201,7 +192,7 @@ namespace AdvUIControls.DateTimeComponent
                         using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
                         {
                             socket.ReceiveTimeout = 5000;
-                            r = socket.BeginConnect(new IPEndPoint(IP, 123), null, null);
+                            r = socket.BeginConnect(IP, null, null);
                             r.AsyncWaitHandle.WaitOne(5000, false);
                             if (socket.Connected)
                             {
@@ -272,6 +263,26 @@ namespace AdvUIControls.DateTimeComponent
             {
                 LogFile.ShowError(ex);
             }            
+        }
+
+        /// <summary>
+        /// The NTP servers the sync asks, in order: the setting NTP_SERVERS (an environment
+        /// variable; addresses separated by commas or spaces, each "address" or "address:port",
+        /// port 123 by default) when it is set, else the free public servers below.
+        /// </summary>
+        private static IPEndPoint[] ntpServers()
+        {
+            string setting = Environment.GetEnvironmentVariable("NTP_SERVERS");
+            if (string.IsNullOrEmpty(setting))
+                //Using free NTP servers
+                setting = "206.189.118.143,195.13.23.5,195.13.1.153,131.188.3.220,131.188.3.221";
+            System.Collections.Generic.List<IPEndPoint> servers = new System.Collections.Generic.List<IPEndPoint>();
+            foreach (string server in setting.Split(new char[] { ',', ' ', ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] parts = server.Split(':');
+                servers.Add(new IPEndPoint(IPAddress.Parse(parts[0]), parts.Length > 1 ? int.Parse(parts[1]) : 123));
+            }
+            return servers.ToArray();
         }
 
         #endregion

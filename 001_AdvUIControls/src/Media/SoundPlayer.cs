@@ -65,7 +65,7 @@ namespace AdvUIControls.Media
         {
             if (uiVersion)
             {
-                AdvUIControls.UIVolume volume = new AdvUIControls.UIVolume();
+                AdvUIControls.Media.UIVolume volume = new AdvUIControls.Media.UIVolume();
                 volume.ShowDialog();
                 volume.Dispose();
             }
