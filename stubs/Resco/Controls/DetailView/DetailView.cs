@@ -112,7 +112,11 @@ namespace Resco.Controls.DetailView
                 if (bs != null)
                     pCurrency = bs.CurrencyManager;
                 else if (value != null)
+                {
+                    if (BindingContext == null)
+                        BindingContext = new BindingContext();
                     pCurrency = BindingContext[value] as CurrencyManager;
+                }
                 if (pCurrency != null)
                 {
                     pCurrency.CurrentChanged += Currency_Changed;

@@ -93,6 +93,8 @@ namespace Resco.Controls.KeyboardPro
                 AddButton("Key_F" + i, "F" + i, System.Windows.Forms.Keys.F1 + (i - 1));
             pPanel = new KeyPanel(this);
             pPanel.Visible = false;
+            if (pForm != null)
+                pForm.Resize += (s, e) => Arrange();
         }
 
         public SkinButtonCollection SkinButtons { get { return pSkinButtons; } }
