@@ -130,6 +130,15 @@ namespace Resco.Controls.MessageBox
 
         private static DialogResult Run(string title, string text, List<MenuItem> items, bool vertical, int focus, out int chosen, bool closeBox)
         {
+            // A box asked for from another thread is shown on the thread of the program's forms.
+            Form ui = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (ui != null && !ui.IsDisposed && ui.InvokeRequired)
+            {
+                int index = -1;
+                DialogResult r = (DialogResult)ui.Invoke(new Func<DialogResult>(() => Run(title, text, items, vertical, focus, out index, closeBox)));
+                chosen = index;
+                return r;
+            }
             MessageBoxSettings settings = pSettings;
             using (Form form = new Form())
             {
