@@ -709,7 +709,7 @@ namespace Resco.Controls.DetailView
                 f.AcceptButton = ok;
                 DialogResult r = f.ShowDialog(Owner);
                 if (r == DialogResult.OK)
-                    Value = picker.Value;
+                    Value = DateTimeStyle == RescoDateTimePickerStyle.Date ? picker.Value.Date : picker.Value;
                 else if (r == DialogResult.No)
                     Value = null;
             }
