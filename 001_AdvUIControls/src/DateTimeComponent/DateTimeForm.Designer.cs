@@ -58,12 +58,12 @@ namespace AdvUIControls.DateTimeComponent
             this.uiGridPanel1.Children.Add(this.advUICaption, 0, 0);
             this.uiGridPanel1.Children.Add(this.uiGridPanel3, 0, 2);
             this.uiGridPanel1.Children.Add(this.uiPanel1, 0, 1);
-            this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
+            this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Stars, true));
             this.uiGridPanel1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 640, 480);
             this.uiGridPanel1.Name = "uiGridPanel1";
-            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(45D, Resco.UIElements.GridLineValueType.Stars, true));
-            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(60D, Resco.UIElements.GridLineValueType.Stars, true));
+            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(45D, Resco.UIElements.GridLineValueType.Pixels, true));
+            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Stars, true));
+            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(60D, Resco.UIElements.GridLineValueType.Pixels, true));
             // 
             // advUICaption
             // 
@@ -81,14 +81,14 @@ namespace AdvUIControls.DateTimeComponent
             this.uiGridPanel3.CellPadding = new Resco.UIElements.Thickness(3);
             this.uiGridPanel3.Children.Add(this.btnCancel, 1, 0);
             this.uiGridPanel3.Children.Add(this.btnOK, 2, 0);
-            this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-            this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(150D, Resco.UIElements.GridLineValueType.Stars, true));
-            this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(150D, Resco.UIElements.GridLineValueType.Stars, true));
+            this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Stars, true));
+            this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(150D, Resco.UIElements.GridLineValueType.Pixels, true));
+            this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(150D, Resco.UIElements.GridLineValueType.Pixels, true));
             this.uiGridPanel3.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 640, 60);
             this.uiGridPanel3.Name = "uiGridPanel3";
             this.uiGridPanel3.Padding = new Resco.UIElements.Thickness(2);
             this.uiGridPanel3.RoundedCornerRadius = 5;
-            this.uiGridPanel3.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
+            this.uiGridPanel3.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Stars, true));
             this.uiGridPanel3.TabIndex = 4;
             // 
             // btnCancel

@@ -24,10 +24,10 @@ namespace AdvUIControls.Drawing
 			string[] ss = System.IO.Directory.GetFiles(sPath);
 			foreach (string s in ss)
 			{
-				// The name is the text between the last backslash and the last dot, so
+				// The name is the text between the last backslash (or slash) and the last dot, so
 				// "C:\\sets\\Blue.xml" gives "Blue"; a file with no dot makes the length negative
 				// and Substring throws.
-				int start = s.LastIndexOf('\\')+1;
+				int start = s.LastIndexOfAny(new char[] { '\\', '/' })+1;
 				int length = s.LastIndexOf('.')-start;
 				string name = s.Substring(start, length);
 				OptionRadioBox o = new OptionRadioBox();
