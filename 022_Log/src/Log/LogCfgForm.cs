@@ -8,7 +8,6 @@ using Resco.Controls.KeyboardPro;
 
 using Log.Configuration.Localization;
 
-using ProX.CommonAPI;
 
 namespace Log
 {
