@@ -18,6 +18,7 @@ namespace Resco.UIElements
 
         public UICheckBox()
         {
+            AutoSize = true;
             AutoCheck = true;
             BorderThickness = 0;
             BackColor = Color.Transparent;

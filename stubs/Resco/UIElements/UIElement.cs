@@ -933,8 +933,18 @@ namespace Resco.UIElements
         /// <summary>Tells the bindings that a bindable property of the element changed.</summary>
         internal void NotifyPropertyChanged(string propertyName)
         {
-            if (dataBindings != null)
+            if (dataBindings != null && bindingWritesSuspended == 0)
                 dataBindings.ElementChanged(propertyName, false);
+        }
+
+        /// <summary>While above zero, changes of the element are not written to the data (the element is being refilled).</summary>
+        internal int bindingWritesSuspended;
+
+        /// <summary>Shows the bound data values again (after the element's items changed).</summary>
+        internal void RefreshBindings()
+        {
+            if (dataBindings != null)
+                dataBindings.RefreshAll();
         }
 
         #endregion

@@ -35,6 +35,12 @@ namespace Resco.UIElements
         private StateIcon stateIcon = StateIcon.None;
         private ImageBrushProperties backgroundImageProperties;
 
+        /// <summary>A label sizes itself to its text unless AutoSize is turned off.</summary>
+        public UILabel()
+        {
+            AutoSize = true;
+        }
+
         public Image Image
         {
             get { return image; }
@@ -246,6 +252,7 @@ namespace Resco.UIElements
 
         public UIButton()
         {
+            AutoSize = false;
             IsFocusable = true;
             BorderThickness = 1;
             BackColor = SystemColors.Control;

@@ -109,12 +109,21 @@ namespace Resco.UIElements
             object old = SelectedItem;
             items = DataItems.Read(dataSource);
             scrollY = 0;
-            if (resetSelection)
-                SetSelectedIndex(-1);
-            else
-                SetSelectedIndex(old == null ? -1 : items.IndexOf(old));
+            bindingWritesSuspended++;
+            try
+            {
+                if (resetSelection)
+                    SetSelectedIndex(-1);
+                else
+                    SetSelectedIndex(old == null ? -1 : items.IndexOf(old));
+            }
+            finally
+            {
+                bindingWritesSuspended--;
+            }
             InvalidateLayout();
             Invalidate();
+            RefreshBindings();
         }
 
         internal IList<object> Items
@@ -231,7 +240,7 @@ namespace Resco.UIElements
         private int RowHeight(int index)
         {
             UIControl t = TemplateFor(index);
-            int h = t != null ? t.Layout.Height + t.Layout.TopWeight + t.Layout.BottomWeight : (selectedFont != null && index == selectedIndex ? selectedFont : Font).Height + 16;
+            int h = t != null && t.Layout.Height > 0 ? t.Layout.Height + t.Layout.TopWeight + t.Layout.BottomWeight : (selectedFont != null && index == selectedIndex ? selectedFont : Font).Height + 16;
             return Math.Max(Math.Max(h, cellMinimumSize.Height), 8);
         }
 
@@ -403,8 +412,7 @@ namespace Resco.UIElements
             set
             {
                 stringData = null;
-                listView.DataSource = value;
-                Text = string.Empty;
+                Refill(value);
             }
         }
 
@@ -413,10 +421,25 @@ namespace Resco.UIElements
             get { return stringData; }
             set
             {
-                listView.DataSource = value;
+                Refill(value);
                 stringData = value;
-                Text = string.Empty;
             }
+        }
+
+        /// <summary>Takes new items; the bound data value is then shown again, nothing is written back.</summary>
+        private void Refill(object items)
+        {
+            bindingWritesSuspended++;
+            try
+            {
+                listView.DataSource = items;
+                base.Text = string.Empty;
+            }
+            finally
+            {
+                bindingWritesSuspended--;
+            }
+            RefreshBindings();
         }
 
         public string DataSourceMember { get; set; }

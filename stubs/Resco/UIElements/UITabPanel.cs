@@ -84,6 +84,7 @@ namespace Resco.UIElements
         public UITabPanel()
         {
             toolbar.panel = this;
+            toolbar.Layout = new ElementLayout(0);
             toolbar.SetParent(this);
             TabPages = new UITabPageCollection(this);
         }
@@ -148,8 +149,7 @@ namespace Resco.UIElements
         internal override void ArrangeContent()
         {
             Rectangle area = ContentRectangle;
-            toolbar.Layout = new ElementLayout(HAlignment.Stretch, VAlignment.Top, 0, 0, 0, 0, area.Width, tabPagesSize);
-            toolbar.Arrange(area);
+            toolbar.Arrange(new Rectangle(area.X, area.Y, area.Width, Math.Min(tabPagesSize, area.Height)));
             Rectangle pages = new Rectangle(area.X, area.Y + tabPagesSize, area.Width, Math.Max(0, area.Height - tabPagesSize));
             foreach (UITabPage page in TabPages)
                 page.Arrange(pages);

@@ -24,10 +24,11 @@ namespace Resco.UIElements.Controls
         private Rectangle popupBounds;
         private GradientColor backgroundGradient;
         private ImageLayout backgroundImageLayout = ImageLayout.Stretch;
-        private static UIElementControl lastFocusedControl;
 
-        /// <summary>While above zero, elements changing (list rows being drawn) do not ask for layout or repaint.</summary>
+        /// <summary>While above zero (laying out, painting, list rows being drawn), elements that
+        /// change do not ask for a new layout or repaint.</summary>
         internal int quiet;
+        private bool painting;
 
         public UIElementControl()
         {
@@ -94,14 +95,26 @@ namespace Resco.UIElements.Controls
                 Invalidate();
         }
 
+        /// <summary>Lays the elements out if something changed. Changes made while laying out or
+        /// painting (a tab panel picking its page...) belong to that pass and ask for no new one.</summary>
         internal void EnsureLayout()
         {
             if (!layoutDirty || elementLayoutSuspended > 0)
                 return;
             layoutDirty = false;
-            root.Arrange(ClientRectangle);
-            if (popup != null)
-                popup.Arrange(popupBounds);
+            quiet++;
+            try
+            {
+                root.Arrange(ClientRectangle);
+                if (popup != null)
+                    popup.Arrange(popupBounds);
+            }
+            finally
+            {
+                quiet--;
+            }
+            if (!painting && IsHandleCreated)
+                Invalidate();
         }
 
         protected override void OnResize(EventArgs e)
@@ -126,10 +139,20 @@ namespace Resco.UIElements.Controls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            EnsureLayout();
-            root.PaintTree(e.Graphics, Point.Empty);
-            if (popup != null)
-                popup.PaintTree(e.Graphics, Point.Empty);
+            painting = true;
+            quiet++;
+            try
+            {
+                EnsureLayout();
+                root.PaintTree(e.Graphics, Point.Empty);
+                if (popup != null)
+                    popup.PaintTree(e.Graphics, Point.Empty);
+            }
+            finally
+            {
+                quiet--;
+                painting = false;
+            }
             base.OnPaint(e);
         }
 
@@ -207,12 +230,8 @@ namespace Resco.UIElements.Controls
 
         internal void SetFocusedElement(UIElement element)
         {
-            if (element != null)
-            {
-                lastFocusedControl = this;
-                if (CanFocus && !Focused)
-                    Focus();
-            }
+            if (element != null && CanFocus && !Focused)
+                Focus();
             if (focused == element)
                 return;
             UIElement old = focused;
@@ -239,24 +258,6 @@ namespace Resco.UIElements.Controls
                 if (e == ancestor)
                     return true;
             return false;
-        }
-
-        /// <summary>
-        /// Sends a key to the focused element of the control that last gave focus to an element (used
-        /// by the on-screen keyboard): KeyDown, then KeyPress when keyChar is not '\0', then KeyUp.
-        /// Returns false when no element has the focus.
-        /// </summary>
-        internal static bool SendKeyToFocusedElement(Keys key, char keyChar)
-        {
-            UIElementControl c = lastFocusedControl;
-            if (c == null || c.IsDisposed || c.focused == null)
-                return false;
-            UIElement e = c.focused;
-            e.RaiseKeyDown(new KeyEventArgs(key));
-            if (keyChar != '\0')
-                e.RaiseKeyPress(new KeyPressEventArgs(keyChar));
-            e.RaiseKeyUp(new KeyEventArgs(key));
-            return true;
         }
 
         protected override void OnLostFocus(EventArgs e)
