@@ -40,7 +40,7 @@ namespace Resco.UIElements
 
         public string PropertyName { get; private set; }
         public string DataMember { get; private set; }
-        public DataSourceUpdateMode DataSourceUpdateMode { get; private set; }
+        internal DataSourceUpdateMode DataSourceUpdateMode { get; private set; }
 
         internal void Attach(UIElement owner)
         {
@@ -217,22 +217,17 @@ namespace Resco.UIElements
 
         public event CollectionChangeEventHandler CollectionChanged;
 
-        public ElementBinding this[string propertyName]
-        {
-            get
-            {
-                foreach (ElementBinding b in this)
-                    if (b.PropertyName == propertyName)
-                        return b;
-                return null;
-            }
-        }
-
+        /// <summary>Removes the binding of the named element property.</summary>
         public void Remove(string propertyName)
         {
-            ElementBinding b = this[propertyName];
-            if (b != null)
-                Remove(b);
+            foreach (ElementBinding b in this)
+            {
+                if (b.PropertyName == propertyName)
+                {
+                    Remove(b);
+                    return;
+                }
+            }
         }
 
         protected override void InsertItem(int index, ElementBinding item)

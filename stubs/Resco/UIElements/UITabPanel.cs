@@ -54,7 +54,7 @@ namespace Resco.UIElements
     }
 
     /// <summary>The button bar on top of a tab panel: a tap on an item shows its page.</summary>
-    public class UITabPanelToolbar : UIBaseButtonBar
+    internal sealed class UITabPanelToolbar : UIBaseButtonBar
     {
         internal UITabPanel panel;
 

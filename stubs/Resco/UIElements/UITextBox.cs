@@ -190,11 +190,6 @@ namespace Resco.UIElements
             set { Select(value, 0); }
         }
 
-        public int SelectionLength
-        {
-            get { return selectionLength; }
-        }
-
         /// <summary>Selects length characters from start (a length of 0 puts the caret at start).</summary>
         public void Select(int start, int length)
         {
