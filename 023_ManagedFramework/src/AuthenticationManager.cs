@@ -60,7 +60,7 @@ namespace ManagedFramework
                 {
                     case ManagedFramework.Protocol.ReplyParser.ErrorType.Network:
                     case ManagedFramework.Protocol.ReplyParser.ErrorType.Execution:
-                        LogFile.StoreMessage(eventSubscription, DebugLVL.Error);
+                        LogFile.StoreMessage(eventSubscription, DebugLVL.ERROR);
                         break;
                     case ManagedFramework.Protocol.ReplyParser.ErrorType.None:
                     default:
@@ -72,7 +72,7 @@ namespace ManagedFramework
                         {
                             case ManagedFramework.Protocol.ReplyParser.ErrorType.Network:
                             case ManagedFramework.Protocol.ReplyParser.ErrorType.Execution:
-                                LogFile.StoreMessage(executeCommand, DebugLVL.Error);
+                                LogFile.StoreMessage(executeCommand, DebugLVL.ERROR);
                                 break;
                             case ManagedFramework.Protocol.ReplyParser.ErrorType.None:
                             default:

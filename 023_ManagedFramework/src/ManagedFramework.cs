@@ -23,7 +23,7 @@ namespace ManagedFramework
             :
             base(Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework", (int)Index.CB_Area.MANAGEDFRAMEWORK, (int)category)
         {
-            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.ERROR);
         }
 
         public Exception(ExceptionCategory category,
@@ -31,7 +31,7 @@ namespace ManagedFramework
             :
             base(Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework", (int)Index.CB_Area.MANAGEDFRAMEWORK, (int)category, detailsMessage)
         {
-            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.ERROR);
         }
 
 
@@ -39,14 +39,14 @@ namespace ManagedFramework
             :
             base(Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework", (int)Index.CB_Area.MANAGEDFRAMEWORK, (int)category, (int)details, detailsMessage)
         {
-            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.ERROR);
         }
 
         public Exception(ExceptionCategory category, ExceptionDetail details)
             :
             base(Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework", (int)Index.CB_Area.MANAGEDFRAMEWORK, (int)category, (int)details)
         {
-            Log.LogFile.StoreMessage(this.Message, Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage(this.Message, Log.DebugLVL.ERROR);
         }
         
 
@@ -54,14 +54,14 @@ namespace ManagedFramework
             : 
             base(Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework", (int)Index.CB_Area.MANAGEDFRAMEWORK, (int)category, categoryMessage, detailsMessage)
         {
-            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.ERROR);
         }
 
         public Exception(ExceptionCategory category, string categoryMessage, ExceptionDetail details)
             :
             base(Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework", (int)Index.CB_Area.MANAGEDFRAMEWORK, (int)category, categoryMessage, (int)details)
         {
-            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.ERROR);
         }
 
 
@@ -69,14 +69,14 @@ namespace ManagedFramework
             :
             base(Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework", (int)Index.CB_Area.MANAGEDFRAMEWORK, (int)category, details, detailsMessage)
         {
-            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.ERROR);
         }
 
         public Exception(ExceptionCategory category, string categoryMessage, int details, string detailsMessage)
             :
             base(Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework", (int)Index.CB_Area.MANAGEDFRAMEWORK, (int)category, categoryMessage, details, detailsMessage)
         {
-            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.ERROR);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace ManagedFramework
             :
             base(Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework", (int)Index.CB_Area.MANAGEDFRAMEWORK, category, details, detailsMessagge)
         {
-            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.ERROR);
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace ManagedFramework
             :
             base(indexError, areaMsg, categoryMsg, detailsMsg)
         {
-            Log.LogFile.StoreMessage( this.Message, Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message, Log.DebugLVL.ERROR);
         }
 
         /// <summary>

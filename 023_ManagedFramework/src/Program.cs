@@ -14,7 +14,6 @@ using ManagedFramework.Sys;
 using ManagedFramework.TcpIp;
 using ManagedFramework.Protocol;
 using ManagedFramework.Load;
-using ManagedFramework.TaskManager;
 
 using Network;
 
@@ -44,7 +43,7 @@ namespace ManagedFramework
                System.Threading.Thread.Sleep(6000);
             }
 
-            LogFile.StoreMessage("Device switch on", DebugLVL.Medium);
+            LogFile.StoreMessage("Device switch on", DebugLVL.INFO);
             // Unhandled exceptions on any thread are logged; the process is not kept alive by this
             // handler.
             AppDomain.CurrentDomain.UnhandledException +=

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using ManagedFramework;
 using ManagedFramework.Logger;
-using ManagedFramework.Devices;
 using ManagedFramework.Sys;
 using ManagedFramework.ConfigurationSystem;
 using ManagedFramework.Sys.DataTypes;

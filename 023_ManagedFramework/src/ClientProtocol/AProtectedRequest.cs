@@ -2,9 +2,8 @@ using System;
 using ManagedFramework.Sys;
 using ManagedFramework.Utility.Cryptography.Hash;
 using ManagedFramework.Utility;
-using ManagedFramework.Path;
+using Path;
 using ManagedFramework.Metrology;
-using ManagedFramework.ClientProtocol.Extensions;
 using EVDELIX;
 
 namespace ManagedFramework.ClientProtocol

@@ -1,8 +1,7 @@
 using System;
-using ManagedFramework.Log;
-using ManagedFramework.Path;
+using Log;
+using Path;
 using ManagedFramework.Utility;
-using AdvUIDataManager.Connector.BL.Protocol;
 using ManagedFramework.ClientServer;
 
 
@@ -42,7 +41,7 @@ namespace ManagedFramework.ClientProtocol
         /// </summary>
         public virtual string Parse(string dataReceived)
         {
-            if (!XmlValidator.Instance.ValidateWithFile(dataReceived, EnvironmentInfo.Instance.ApplicationFolder + "\\Protocol\\Client\\QueryReply.xsd"))
+            if (!XmlValidator.Instance.ValidateWithFile(dataReceived, Path.EnvironmentInfo.Instance.ApplicationFolder + "\\Protocol\\Client\\QueryReply.xsd"))
             {
                 LogFile.ReportError(new Exception(GetExceptionCategory(), XmlValidator.Instance.ErrorMessage));
                 return null; 

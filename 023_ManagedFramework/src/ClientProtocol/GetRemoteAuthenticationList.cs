@@ -1,4 +1,4 @@
-using ManagedFramework.Log;
+using Log;
 
 namespace ManagedFramework.ClientProtocol
 {

@@ -1,4 +1,3 @@
-using ManagedFramework.Utility.Exceptions;
 
 namespace ManagedFramework.ClientProtocol
 {

@@ -1,8 +1,6 @@
 #region Using Directives
 
 using ManagedFramework.Except;
-using ManagedFramework.Diagnostics;
-using ManagedFramework.Data;
 
 
 #endregion

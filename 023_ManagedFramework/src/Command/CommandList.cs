@@ -39,7 +39,7 @@ namespace ManagedFramework.Command
                 // Dictionary.Add throws on a duplicate key, so a command can be registered only
                 // once and cannot be replaced.
                 list.Add(key, value);
-                Log.LogFile.StoreMessage("Command " + key + " added to collection", Log.DebugLVL.Verbose);
+                Log.LogFile.StoreMessage("Command " + key + " added to collection", Log.DebugLVL.TRACE);
             }
         }
 

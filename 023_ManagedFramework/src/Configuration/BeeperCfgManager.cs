@@ -116,7 +116,7 @@ namespace ManagedFramework.Configuration
         private static void defaultCfg(StreamWriter sw)
         {
             string StorageDevice = string.Empty;
-            List<string> devs = ManagedFramework.Path.StorageDevice.GetDeviceList();
+            List<string> devs = Path.StorageDevice.GetDeviceList();
             if (devs != null && devs.Count > 0)
             {
                 StorageDevice = devs.ToArray()[0];
@@ -148,7 +148,7 @@ namespace ManagedFramework.Configuration
 
         public BeeperCfgManager()
         {
-            pConfigFile = ManagedFramework.Path.EnvironmentInfo.Instance.ConfigFolder + @"\BeeperCfg.xml";
+            pConfigFile = Path.EnvironmentInfo.Instance.ConfigFolder + @"\BeeperCfg.xml";
             CurrentCfg = this.Load();
         }
         #endregion

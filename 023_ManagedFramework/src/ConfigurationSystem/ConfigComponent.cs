@@ -457,7 +457,7 @@ namespace ManagedFramework.ConfigurationSystem
 					{
 						case ReplyParser.ErrorType.Network:
 						case ReplyParser.ErrorType.Execution:
-							Log.LogFile.StoreMessage(string.Format("Delete config file error\nFile: {0}.{1}.xml", this.Name, alias), Log.DebugLVL.WARN);
+							Log.LogFile.StoreMessage(string.Format("Delete config file error\nFile: {0}.{1}.xml", this.Name, alias), Log.DebugLVL.WARNING);
 							break;
 					}
 				}

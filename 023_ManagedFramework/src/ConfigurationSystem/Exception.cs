@@ -1,6 +1,6 @@
 using System;
 
-using ManagedFramework.Path;
+using Path;
 
 namespace ManagedFramework.ConfigurationSystem
 {
@@ -21,7 +21,7 @@ namespace ManagedFramework.ConfigurationSystem
 		/// Category and details texts come from ApplicationName, while area titles come from
 		/// ApplicationFolder in Base.
 		/// </summary>
-		static string resourceFolder = EnvironmentInfo.Instance.ApplicationName;
+		static string resourceFolder = Path.EnvironmentInfo.Instance.ApplicationName;
 
 		protected override string pluginId { get { return "MF.ConfigurationSystem"; } }
 

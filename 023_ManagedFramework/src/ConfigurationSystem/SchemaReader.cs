@@ -97,7 +97,7 @@ namespace ManagedFramework.ConfigurationSystem
 			//
 			if( Validation == true )
 			{
-				string EnvironmentConfigXSD = EnvironmentInfo.Instance.ConfigSchemaXSD;
+				string EnvironmentConfigXSD = Path.EnvironmentInfo.Instance.ConfigSchemaXSD;
 				bool IsXMLValidated = XmlValidator.Instance.ValidateWithFile(XMLStream, EnvironmentConfigXSD);
 				if ( IsXMLValidated == false )
 				{

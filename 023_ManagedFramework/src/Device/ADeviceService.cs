@@ -37,7 +37,7 @@ namespace ManagedFramework.Device
         {
             // The request names this device's service, so only aliases the remote node ties to
             // Name come back.
-            string reply = M.Sys.Application.Instance.Command(nodeName, M.Path.ContentIdentificator.MF,
+            string reply = M.Sys.Application.Instance.Command(nodeName, Path.ContentIdentificator.MF,
                             "ManagedFramework.GetServiceAlias",
                             "<Service Name= \"" + Name + "\"/>");
             List<string> aliases = new List<string>();
@@ -78,7 +78,7 @@ namespace ManagedFramework.Device
                 case M.Protocol.ReplyParser.ErrorType.Network:
                     Log.LogFile.StoreMessage(
                         //gets the node name (client)
-                        string.Format("ServiceAlias {0}", M.Sys.ConnectionManager.Instance.GetClient(nodeName, M.Path.ContentIdentificator.MF).ErrorMessage), Log.DebugLVL.ERROR);
+                        string.Format("ServiceAlias {0}", M.Sys.ConnectionManager.Instance.GetClient(nodeName, Path.ContentIdentificator.MF).ErrorMessage), Log.DebugLVL.ERROR);
                     break;
                 case M.Protocol.ReplyParser.ErrorType.Execution:
                     Log.LogFile.StoreMessage(string.Format("ServiceAlias {0}", M.Protocol.ReplyParser.Instance.GetData(reply)), Log.DebugLVL.ERROR);
@@ -94,7 +94,7 @@ namespace ManagedFramework.Device
         public virtual List<string> GetRemoteNativeServiceAlias(string nodeName)
         {
             List<string> aliases = new List<string>();
-            string _reply = M.Sys.Application.Instance.Command(nodeName, M.Path.ContentIdentificator.UMF, 
+            string _reply = M.Sys.Application.Instance.Command(nodeName, Path.ContentIdentificator.UMF, 
                 "Core.GetAlias");
 
             // The reply is wrapped in a single root so a reply made of several sibling Item
@@ -106,7 +106,7 @@ namespace ManagedFramework.Device
                 case M.Protocol.ReplyParser.ErrorType.Network:
                     Log.LogFile.StoreMessage(
                         //gets the node name (client)
-                        string.Format("GetRemoteNativeServiceAlias {0}", M.Sys.ConnectionManager.Instance.GetClient(nodeName, M.Path.ContentIdentificator.UMF).ErrorMessage), Log.DebugLVL.ERROR);
+                        string.Format("GetRemoteNativeServiceAlias {0}", M.Sys.ConnectionManager.Instance.GetClient(nodeName, Path.ContentIdentificator.UMF).ErrorMessage), Log.DebugLVL.ERROR);
                     break;
                 case M.Protocol.ReplyParser.ErrorType.Execution:
                     Log.LogFile.StoreMessage(string.Format("GetRemoteNativeServiceAlias {0}", M.Protocol.ReplyParser.Instance.GetData(_reply)), Log.DebugLVL.ERROR);

@@ -2,7 +2,7 @@ using System;
 using System.Reflection;
 
 using ManagedFramework.Localization;
-using ManagedFramework.Path;
+using Path;
 
 namespace ManagedFramework.Except
 {
@@ -21,7 +21,7 @@ namespace ManagedFramework.Except
         /// Read once per process. Area titles always come from the application folder, whatever
         /// resourceFolder a subclass passes.
         /// </summary>
-        private static string resourceArea = EnvironmentInfo.Instance.ApplicationFolder;
+        private static string resourceArea = Path.EnvironmentInfo.Instance.ApplicationFolder;
         protected Assembly pCallAssembly;
         #region Properties
         protected abstract string pluginId { get; }

@@ -24,35 +24,35 @@ namespace Gui
             :
             base(Configuration.Instance.ApplicationFolder, (int)ManagedFramework.Except.Index.CB_Area.GUIPLUGIN, (int)category, categoryFeaturesMsg, (int)details, detailsFeaturesMsg)
         {
-            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.ERROR);
         }
 
         public Exception(ExceptionCategory category, ExceptionDetail details, string detailsFeaturesMsg)
             :
             base(Configuration.Instance.ApplicationFolder, (int)ManagedFramework.Except.Index.CB_Area.GUIPLUGIN, (int)category, (int)details, detailsFeaturesMsg)
         {
-            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.ERROR);
         }
 
         public Exception(ExceptionCategory category, ExceptionDetail details)
             :
             base(Configuration.Instance.ApplicationFolder, (int)ManagedFramework.Except.Index.CB_Area.GUIPLUGIN, (int)category, (int)details)
         {
-            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.ERROR);
         }
         // Index Error
         public Exception(ExceptionCategory category, string categoryMessage, int details, string detailsMessage)
             :
             base(Configuration.Instance.ApplicationFolder, (int)ManagedFramework.Except.Index.CB_Area.GUIPLUGIN, (int)category, categoryMessage, details, detailsMessage)
         {
-            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.ERROR);
         }
 
         public Exception(ExceptionCategory category, int details, string detailsMessage)
             :
             base(Configuration.Instance.ApplicationFolder, (int)ManagedFramework.Except.Index.CB_Area.GUIPLUGIN, (int)category, details, detailsMessage)
         {
-            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.Err);
+            Log.LogFile.StoreMessage( this.Message , Log.DebugLVL.ERROR);
         }
     }
 

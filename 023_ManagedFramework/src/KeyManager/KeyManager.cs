@@ -55,14 +55,14 @@ namespace ManagedFramework.KeyManager
         public static bool CheckStoredKey(byte code)
         {
             //cerca nella cartella keys la chiave corrispondente
-            string file = EnvironmentInfo.Instance.CustomKeysFolder + string.Format(@"\{0}.kxx", code.ToString("X2")); //CUSTOM
+            string file = Path.EnvironmentInfo.Instance.CustomKeysFolder + string.Format(@"\{0}.kxx", code.ToString("X2")); //CUSTOM
 
             if (!File.Exists(file))
             {                
-                file = EnvironmentInfo.Instance.SystemFolder + string.Format(@"\{0}.kxx", code.ToString("X2")); //PIA_TMP
+                file = Path.EnvironmentInfo.Instance.SystemFolder + string.Format(@"\{0}.kxx", code.ToString("X2")); //PIA_TMP
                 if (!File.Exists(file))
                 {
-                    file = EnvironmentInfo.Instance.CustomFolder + @"\Keys" + string.Format(@"\{0}.kxx",code.ToString("X2"));//PATH di prod
+                    file = Path.EnvironmentInfo.Instance.CustomFolder + @"\Keys" + string.Format(@"\{0}.kxx",code.ToString("X2"));//PATH di prod
                     if (!File.Exists(file))
                     {
                         return false;
@@ -132,7 +132,7 @@ namespace ManagedFramework.KeyManager
 
         internal static void StoreKey(byte code, string key)
         {
-            string file = EnvironmentInfo.Instance.CustomKeysFolder + string.Format(@"\{0}.kxx", code.ToString("X2"));
+            string file = Path.EnvironmentInfo.Instance.CustomKeysFolder + string.Format(@"\{0}.kxx", code.ToString("X2"));
             
             if (File.Exists(file))
                 File.Delete(file);

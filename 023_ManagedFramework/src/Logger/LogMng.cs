@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ManagedFramework.Path;
+using Path;
 using Log;
 using ManagedFramework.Windows.Forms;
 using ManagedFramework.Localization;
@@ -53,13 +53,13 @@ namespace ManagedFramework.Logger
             switch(index)
             {
                 case 0:
-                    file = EnvironmentInfo.Instance.LogFilePath;
-                    name = EnvironmentInfo.Instance.LogFileName;
+                    file = Path.EnvironmentInfo.Instance.LogFilePath;
+                    name = Path.EnvironmentInfo.Instance.LogFileName;
                     break;
 
                 case 1:
-                    file = EnvironmentInfo.Instance.NativeFrameworkLOGPath;
-                    name = EnvironmentInfo.Instance.NativeLogFileName;
+                    file = Path.EnvironmentInfo.Instance.NativeFrameworkLOGPath;
+                    name = Path.EnvironmentInfo.Instance.NativeLogFileName;
                     break;
             }
             

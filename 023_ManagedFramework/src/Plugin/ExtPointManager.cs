@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using ManagedFramework.Plugin.Registry;
 using ManagedFramework.Utility;
-using ManagedFramework.Path;
-using ManagedFramework.Plugin.DataStructure;
+using Path;
 
 namespace ManagedFramework.Plugin
 {

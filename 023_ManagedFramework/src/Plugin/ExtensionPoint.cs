@@ -1,8 +1,6 @@
 #region usings
 using System.Collections.Generic;
 using ManagedFramework.Utility;
-using ManagedFramework.Database;
-using ManagedFramework.Utility.Exceptions;
 #endregion
 
 namespace ManagedFramework.Plugin

@@ -56,7 +56,7 @@ namespace ManagedFramework.Plugin
                 if (!List.Instance.ContainsPlugin(plugin.Name))
                 {
                     List.Instance.Add(plugin);
-                    LogFile.StoreMessage("Plugin " + plugin.Name + " loaded", DebugLVL.Info);
+                    LogFile.StoreMessage("Plugin " + plugin.Name + " loaded", DebugLVL.INFO);
                     return plugin;
                 }
                 else
@@ -336,7 +336,7 @@ namespace ManagedFramework.Plugin
                     try
                     {
                         plugin.Processor.Stop();
-                        LogFile.StoreMessage("Plugin " + plugin.Name + " stopped", DebugLVL.Info);
+                        LogFile.StoreMessage("Plugin " + plugin.Name + " stopped", DebugLVL.INFO);
 
                     }
                     catch (IndexException ex)
@@ -388,11 +388,11 @@ namespace ManagedFramework.Plugin
                     try
                     {
                         plugin.Processor.Start();
-                        LogFile.StoreMessage("Plugin " + plugin.Name + " started", DebugLVL.Info);
+                        LogFile.StoreMessage("Plugin " + plugin.Name + " started", DebugLVL.INFO);
                     }
                     catch (System.Exception ex)
                     {
-                        LogFile.StoreMessage("Plugin " + plugin.Name + " not started", DebugLVL.Err);
+                        LogFile.StoreMessage("Plugin " + plugin.Name + " not started", DebugLVL.ERROR);
                         LogFile.StoreError(ex);
                     }
                 }
@@ -430,11 +430,11 @@ namespace ManagedFramework.Plugin
                     try
                     {
                         plugin.Processor.Restart();
-                        LogFile.StoreMessage("Plugin " + plugin.Name + " restarted", DebugLVL.Info);
+                        LogFile.StoreMessage("Plugin " + plugin.Name + " restarted", DebugLVL.INFO);
                     }
                     catch (System.Exception ex)
                     {
-                        LogFile.StoreMessage("Plugin " + plugin.Name + " not started", DebugLVL.Err);
+                        LogFile.StoreMessage("Plugin " + plugin.Name + " not started", DebugLVL.ERROR);
                         LogFile.StoreError(ex);
                     }
                 }
@@ -453,11 +453,11 @@ namespace ManagedFramework.Plugin
                 try
                 {
                     plugin.Processor.Restart();
-                    LogFile.StoreMessage("Plugin " + plugin.Name + " restarted", DebugLVL.Info);
+                    LogFile.StoreMessage("Plugin " + plugin.Name + " restarted", DebugLVL.INFO);
                 }
                 catch (System.Exception ex)
                 {
-                    LogFile.StoreMessage("Plugin " + plugin.Name + " not started", DebugLVL.Err);
+                    LogFile.StoreMessage("Plugin " + plugin.Name + " not started", DebugLVL.ERROR);
                     LogFile.StoreError(ex);
                 }
             }
@@ -491,11 +491,11 @@ namespace ManagedFramework.Plugin
                     try
                     {
                         plugin.Processor.SetUp();
-                        LogFile.StoreMessage("Plugin " + plugin.Name + " setup", DebugLVL.Info);
+                        LogFile.StoreMessage("Plugin " + plugin.Name + " setup", DebugLVL.INFO);
                     }
                     catch (System.Exception ex)
                     {
-                        LogFile.StoreMessage("Plugin " + plugin.Name + " not started", DebugLVL.Err);
+                        LogFile.StoreMessage("Plugin " + plugin.Name + " not started", DebugLVL.ERROR);
                         LogFile.StoreError(ex);
                     }
                 }

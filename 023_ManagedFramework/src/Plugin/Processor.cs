@@ -5,9 +5,8 @@ namespace ManagedFramework.Plugin
     using ManagedFramework.Utility;
     using System.Xml;
     using ManagedFramework.Load;
-    using ManagedFramework.Utility.Methods;
     using System.Collections.Generic;
-    using ManagedFramework.Log;
+    using Log;
 
     /// <summary>
     /// Singleton.
@@ -179,7 +178,7 @@ namespace ManagedFramework.Plugin
             {
                 // Every failure is stored and not rethrown, so one bad folder does not stop the
                 // remaining ones.
-                ManagedFramework.Log.LogFile.StoreError(exc);
+                Log.LogFile.StoreError(exc);
             }
             finally
             {

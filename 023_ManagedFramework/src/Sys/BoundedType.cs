@@ -2,13 +2,12 @@ using System;
 using System.Xml;
 using System.Xml.XPath;
 using ManagedFramework;
-using ManagedFramework.Log;
+using Log;
 using ManagedFramework.Utility;
 using ManagedFramework.Metrology;
 using ManagedFramework.Sys;
 using ManagedFramework.Sys.DataTypes;
 using ManagedFramework.ConfigurationSystem;
-using ManagedFramework.Utility.XML;
 
 namespace ManagedFramework.Sys
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Data;
 using Network;
-using ManagedFramework.File;
 using ManagedFramework.Sys.Plan;
 using ManagedFramework.ClientServer;
 using ManagedFramework.ConfigurationSystem;

@@ -64,7 +64,7 @@ namespace ManagedFramework.Sys
             M.ClientProtocol.Subscribe prot = new M.ClientProtocol.Subscribe();
             if (prot == null) return null;
             // The reply address is the local MF port.
-            return this.SendCommand(fullEventName, prot, prot.CreateCommand(GetEventName(fullEventName), M.TcpIp.Port.Instance[M.Path.ContentIdentificator.MF].ToString()),
+            return this.SendCommand(fullEventName, prot, prot.CreateCommand(GetEventName(fullEventName), M.TcpIp.Port.Instance[Path.ContentIdentificator.MF].ToString()),
                 ExceptionCategory.EventRegister);
         }
 
@@ -73,7 +73,7 @@ namespace ManagedFramework.Sys
         {
             M.ClientProtocol.Subscribe prot = this.__Subscribe(fullEventName, eventHandler);
             if (prot == null) return null;
-            return this.SendCommand(fullEventName, prot, prot.CreateCommand(GetEventName(fullEventName), M.TcpIp.Port.Instance[M.Path.ContentIdentificator.MF].ToString()),
+            return this.SendCommand(fullEventName, prot, prot.CreateCommand(GetEventName(fullEventName), M.TcpIp.Port.Instance[Path.ContentIdentificator.MF].ToString()),
                 ExceptionCategory.EventRegister);
         }
 
@@ -82,7 +82,7 @@ namespace ManagedFramework.Sys
             string fullEventName = nodeName + "." + subsystem + "." + commandName;
             M.ClientProtocol.Subscribe prot = this.__Subscribe(fullEventName, eventHandler);
             if (prot == null) return null;
-            return this.SendCommand(fullEventName, prot, prot.CreateCommand(GetEventName(fullEventName), M.TcpIp.Port.Instance[M.Path.ContentIdentificator.MF].ToString()),
+            return this.SendCommand(fullEventName, prot, prot.CreateCommand(GetEventName(fullEventName), M.TcpIp.Port.Instance[Path.ContentIdentificator.MF].ToString()),
                 ExceptionCategory.EventRegister);
         }
 
@@ -91,7 +91,7 @@ namespace ManagedFramework.Sys
             string fullEventName = nodeName + "." + subsystem + "." + commandName;
             M.ClientProtocol.UnSubscribe prot = this.__Unsubscribe(fullEventName, eventHandler);
             if (prot == null) return null;
-            return this.SendCommand(fullEventName, prot, prot.CreateCommand(GetEventName(fullEventName), M.TcpIp.Port.Instance[M.Path.ContentIdentificator.MF].ToString()),
+            return this.SendCommand(fullEventName, prot, prot.CreateCommand(GetEventName(fullEventName), M.TcpIp.Port.Instance[Path.ContentIdentificator.MF].ToString()),
                 ExceptionCategory.EventUnRegister);
         }
 
@@ -114,7 +114,7 @@ namespace ManagedFramework.Sys
         {
             M.ClientProtocol.UnSubscribe prot = this.__Unsubscribe(fullEventName, eventHandler);
             if (prot == null) return null;
-            return this.SendCommand(fullEventName, prot, prot.CreateCommand(GetEventName(fullEventName), M.TcpIp.Port.Instance[M.Path.ContentIdentificator.MF].ToString()),
+            return this.SendCommand(fullEventName, prot, prot.CreateCommand(GetEventName(fullEventName), M.TcpIp.Port.Instance[Path.ContentIdentificator.MF].ToString()),
                 ExceptionCategory.EventUnRegister);
         }
 
@@ -164,7 +164,7 @@ namespace ManagedFramework.Sys
         {   //si es local, extraer el mensaje
             // A local event, whose server port equals the DbEnv environment, sends only its local
             // name; otherwise the first name part is removed.
-            if (M.Utility.Naming.Instance.GetServerPortName(fullEventName) == M.Path.EnvironmentInfo.Instance.DbEnv)
+            if (M.Utility.Naming.Instance.GetServerPortName(fullEventName) == Path.EnvironmentInfo.Instance.DbEnv)
                 return M.Utility.Naming.Instance.GetLocalName(fullEventName);
             else
                 return M.Utility.Naming.Instance.Remove(fullEventName, 1);

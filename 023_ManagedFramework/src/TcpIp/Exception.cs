@@ -1,6 +1,6 @@
 using System;
 using System.Net;
-using ManagedFramework.Log;
+using Log;
 
 namespace ManagedFramework.TcpIp
 {
@@ -22,7 +22,7 @@ namespace ManagedFramework.TcpIp
         {
             // Logging happens at construction, so creating this exception writes an Error entry
             // even if it is never thrown.
-            LogFile.StoreMessage(this.Message, ManagedFramework.Log.DebugLVL.Error);
+            LogFile.StoreMessage(this.Message, Log.DebugLVL.ERROR);
         }
         /// <summary>
         /// General Exception constructor only with the detail index and the category 
@@ -35,7 +35,7 @@ namespace ManagedFramework.TcpIp
         public Exception(ExceptionCategory categoria, int detailIndex)
             : base(resourceFolder, ambito, (int)categoria, detailIndex )
         {
-            LogFile.StoreMessage(this.Message, ManagedFramework.Log.DebugLVL.Error);
+            LogFile.StoreMessage(this.Message, Log.DebugLVL.ERROR);
         }
         /// <summary>
         /// General psz constructor for the exception
@@ -48,7 +48,7 @@ namespace ManagedFramework.TcpIp
         public Exception(ExceptionCategory categoria, int detailIndex, string detailsMessage)
             : base(resourceFolder, ambito, (int)categoria, detailIndex, detailsMessage )
         {
-            LogFile.StoreMessage(this.Message, ManagedFramework.Log.DebugLVL.Error);
+            LogFile.StoreMessage(this.Message, Log.DebugLVL.ERROR);
         }
         /// <summary>
         /// General constructor for the exception
@@ -62,7 +62,7 @@ namespace ManagedFramework.TcpIp
         public Exception(ExceptionCategory categoria, string msgBase, int detailIndex, string detailsMessage)
             : base(resourceFolder, ambito, (int)categoria, msgBase, detailIndex, detailsMessage )
         {
-            LogFile.StoreMessage(this.Message, ManagedFramework.Log.DebugLVL.Error);
+            LogFile.StoreMessage(this.Message, Log.DebugLVL.ERROR);
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace ManagedFramework.TcpIp
 
             // Logged after the address and port are stored. The logged Message does not include
             // them; only CompleteMessage does.
-            LogFile.StoreMessage(this.Message, ManagedFramework.Log.DebugLVL.Error);
+            LogFile.StoreMessage(this.Message, Log.DebugLVL.ERROR);
         }
         /// <summary>
         /// Complete Message containing not only the message

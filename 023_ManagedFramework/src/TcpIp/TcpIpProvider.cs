@@ -2,10 +2,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Runtime.Remoting.Messaging;
 using ManagedFramework;
-using ManagedFramework.Thread;
 using ManagedFramework.KeyManager;
-using ManagedFramework.Exceptions;
-using ManagedFramework.UMF;
 using ManagedFramework.ServerProtocol;
 
 namespace ManagedFramework.TcpIp

@@ -49,7 +49,7 @@ namespace ManagedFramework.TestManager
             // Without a path nothing is started and only an error is logged.
             if (string.IsNullOrEmpty(pProcedurePath))
             {
-               LogFile.StoreMessage("Test procedure not setted!", DebugLVL.Error);
+               LogFile.StoreMessage("Test procedure not setted!", DebugLVL.ERROR);
                return;
             }
 

@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 
-using ManagedFramework.Log;
+using Log;
 
 
 namespace ManagedFramework.Utility

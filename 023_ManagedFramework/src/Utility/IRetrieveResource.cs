@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using ManagedFramework;
 using ManagedFramework.ConfigurationSystem;
-using ManagedFramework.Exceptions;
 using ManagedFramework.Sys;
 using ManagedFramework.Sys.DataTypes;
 

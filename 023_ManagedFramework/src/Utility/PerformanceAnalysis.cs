@@ -65,7 +65,7 @@ namespace ManagedFramework.Utility
         {
             double lapsedTime = GetElapsedTime();
             // Appends to the log file, creating it if needed.
-            using (StreamWriter Sw = new StreamWriter(ManagedFramework.Path.EnvironmentInfo.Instance.ExternFolder + "PerformaceLog.txt", true))
+            using (StreamWriter Sw = new StreamWriter(Path.EnvironmentInfo.Instance.ExternFolder + "PerformaceLog.txt", true))
             {
                 Sw.WriteLine(string.Format("{0} : {1} msec", Label, lapsedTime));
                 Sw.Close();

@@ -1,8 +1,7 @@
 using System;
-using ManagedFramework.Resource;
 using ManagedFramework.ConfigurationSystem;
 using ManagedFramework.Plugin;
-using ManagedFramework.Path;
+using Path;
 using System.Reflection;
 using ManagedFramework.Localization;
 using System.Drawing;
@@ -274,7 +273,7 @@ namespace ManagedFramework.Utility
 					if(ManagedFramework.Plugin.List.Instance[plugin] != null)
 						assembly = ManagedFramework.Plugin.List.Instance[plugin].Assembly;
 					else
-						assembly = Assembly.LoadFrom(string.Format(@"{0}\{1}.dll", EnvironmentInfo.Instance.ApplicationFolder, plugin));
+						assembly = Assembly.LoadFrom(string.Format(@"{0}\{1}.dll", Path.EnvironmentInfo.Instance.ApplicationFolder, plugin));
 					
 					if (string.IsNullOrEmpty(param))
 					{

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 
 using Log;
-using ManagedFramework.Path;
+using Path;
 using ManagedFramework.Plugin;
 using ManagedFramework.Protocol;
 using ManagedFramework.Sys;
@@ -30,7 +30,7 @@ namespace ManagedFramework.Utility
         public void UMFStart()
         {
             Process nativeProcess = new Process();
-			nativeProcess.StartInfo.FileName = EnvironmentInfo.Instance.NativeFrameworkPath;
+			nativeProcess.StartInfo.FileName = Path.EnvironmentInfo.Instance.NativeFrameworkPath;
 			
             if (!nativeProcess.Start())
             {

@@ -1,8 +1,7 @@
 using System;
 using ManagedFramework.Utility;
 using ManagedFramework.Plugin;
-using ManagedFramework.Path;
-using ManagedFramework.ClientProtocol.Db.Extensions;
+using Path;
 
 namespace ManagedFramework.ClientProtocol.Db
 {

@@ -1,7 +1,6 @@
 using ManagedFramework.Utility;
 using ManagedFramework.Plugin;
-using ManagedFramework.Path;
-using ManagedFramework.ClientProtocol.Db.Extensions;
+using Path;
 
 namespace ManagedFramework.ClientProtocol.Db
 {

@@ -152,11 +152,11 @@ namespace ManagedFramework.Device.IO
                     break;
                 case ReplyParser.ErrorType.Network:
                     response = string.Format("IOManager - InputEdge event registration error\n{0}", ConnectionManager.Instance.GetClient("localhost", "UMF").ErrorMessage);
-                    LogFile.StoreMessage(response, Log.DebugLVL.ALERT);
+                    LogFile.StoreMessage(response, Log.DebugLVL.ERROR);
                     break;
                 case ReplyParser.ErrorType.Execution:
                     response = string.Format("IOManager - InputEdge event registration error\n{0}", ReplyParser.Instance.GetData(request));
-                    LogFile.StoreMessage(response, Log.DebugLVL.ALERT);
+                    LogFile.StoreMessage(response, Log.DebugLVL.ERROR);
                     break;
             }
             return;
@@ -181,11 +181,11 @@ namespace ManagedFramework.Device.IO
                     break;
                 case ReplyParser.ErrorType.Network:
                     response = string.Format("IOManager - InputEdge event registration error\n{0}", ConnectionManager.Instance.GetClient("localhost", "UMF").ErrorMessage);
-                    LogFile.StoreMessage(response, Log.DebugLVL.ALERT);
+                    LogFile.StoreMessage(response, Log.DebugLVL.ERROR);
                     break;
                 case ReplyParser.ErrorType.Execution:
                     response = string.Format("IOManager - InputEdge event registration error\n{0}", ReplyParser.Instance.GetData(request));
-                    LogFile.StoreMessage(response, Log.DebugLVL.ALERT);
+                    LogFile.StoreMessage(response, Log.DebugLVL.ERROR);
                     break;
             }
             return;

@@ -113,10 +113,10 @@ namespace ManagedFramework.Device.InputOutput
                     parser.Close();
                     break;
                 case ReplyParser.ErrorType.Network:
-                    Log.LogFile.StoreMessage(ConnectionManager.Instance.GetClient(NodeName, "UMF").ErrorMessage, Log.DebugLVL.Error1);
+                    Log.LogFile.StoreMessage(ConnectionManager.Instance.GetClient(NodeName, "UMF").ErrorMessage, Log.DebugLVL.ERROR);
                     break;
                 case ReplyParser.ErrorType.Execution:
-                    Log.LogFile.StoreMessage(ReplyParser.Instance.GetData(reply), Log.DebugLVL.Error1);
+                    Log.LogFile.StoreMessage(ReplyParser.Instance.GetData(reply), Log.DebugLVL.ERROR);
                     break;
             }
             return list;
@@ -162,7 +162,7 @@ namespace ManagedFramework.Device.InputOutput
 
             public override List<string> GetLocalAliasList()
             {
-                return IOService.InputList(ManagedFramework.Path.NetInfo.LOCALHOST);
+                return IOService.InputList(Path.NetInfo.LOCALHOST);
             }
 
             public override List<string> GetRemoteNativeServiceAlias(string nodeName)
@@ -212,7 +212,7 @@ namespace ManagedFramework.Device.InputOutput
 
             public override List<string> GetLocalAliasList()
             {
-                return IOService.OutputList(ManagedFramework.Path.NetInfo.LOCALHOST);
+                return IOService.OutputList(Path.NetInfo.LOCALHOST);
             }
 
             public override List<string> GetRemoteNativeServiceAlias(string nodeName)

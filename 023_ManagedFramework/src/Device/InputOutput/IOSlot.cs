@@ -2,7 +2,7 @@ using System;
 
 using Log;
 using ManagedFramework.Command;
-using ManagedFramework.Path;
+using Path;
 using ManagedFramework.Sys;
 using ManagedFramework.Utility;
 using ManagedFramework.Protocol;

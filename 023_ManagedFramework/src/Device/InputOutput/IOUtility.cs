@@ -113,10 +113,10 @@ namespace ManagedFramework.Device.InputOutput
 					x.Close();
 					break;
 				case ReplyParser.ErrorType.Network:
-					LogFile.StoreMessage(ManagedFramework.Sys.ConnectionManager.Instance.GetClient(NodeName, "UMF").ErrorMessage, DebugLVL.Error);
+					LogFile.StoreMessage(ManagedFramework.Sys.ConnectionManager.Instance.GetClient(NodeName, "UMF").ErrorMessage, DebugLVL.ERROR);
 					break;
 				case ReplyParser.ErrorType.Execution:
-					LogFile.StoreMessage(ReplyParser.Instance.GetData(remFrom), DebugLVL.Error);
+					LogFile.StoreMessage(ReplyParser.Instance.GetData(remFrom), DebugLVL.ERROR);
 					break;
 			}
 			return ret;

@@ -15,7 +15,7 @@ namespace ManagedFramework.Device.Plc
         public Command()
         {
             // Schema path is built from the plugin folder and this assembly's name.
-            xsdFileName = MF.Path.EnvironmentInfo.Instance.PluginFolder + "\\" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + "\\Command\\PlcCommand_setting.xsd";
+            xsdFileName = Path.EnvironmentInfo.Instance.PluginFolder + "\\" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + "\\Command\\PlcCommand_setting.xsd";
         }
 
         protected override List<string> ProcessParameters(string args)
@@ -67,11 +67,11 @@ namespace ManagedFramework.Device.Plc
                 {
                     paramXml += "<Param Value=\"" + System.Security.SecurityElement.Escape(parameters[i]) + "\"/>";
                 }
-                return MF.Sys.Application.Instance.Command(MF.Path.NetInfo.LOCALHOST, "UMF", "CbRTLManager." + parameters[0], paramXml);
+                return MF.Sys.Application.Instance.Command(Path.NetInfo.LOCALHOST, "UMF", "CbRTLManager." + parameters[0], paramXml);
             }
             else
             {
-                return MF.Sys.Application.Instance.Command(MF.Path.NetInfo.LOCALHOST, "UMF", "CbRTLManager." + parameters[0]);
+                return MF.Sys.Application.Instance.Command(Path.NetInfo.LOCALHOST, "UMF", "CbRTLManager." + parameters[0]);
             }
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ManagedFramework;
 using ManagedFramework.Logger;
 using ManagedFramework.Device.Printer.Command;
-using ManagedFramework.Exceptions;
 
 namespace ManagedFramework.Device.Printer
 {

@@ -126,7 +126,7 @@ namespace ManagedFramework.Device.Printer
         /// <summary>
         /// Set before the constructor body runs, which reads this path.
         /// </summary>
-        private string XML_PATH = ManagedFramework.Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + @"\StoreXmlLayouts.xml";
+        private string XML_PATH = Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + @"\StoreXmlLayouts.xml";
 
         private static readonly LayoutInfoStore instance;
         private Dictionary<string, LayoutInfoStore.LayoutInfo> pTestedLayout;

@@ -274,11 +274,11 @@ namespace ManagedFramework.Device.Printer
         public static List<string> GetLayoutsList()
         {
             List<string> res = new List<string>();
-            string[] names = Directory.GetFiles(EnvironmentInfo.Instance.CustomPrintLayoutFolder, "*.xml");
+            string[] names = Directory.GetFiles(Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder, "*.xml");
             foreach (string name in names)
                 res.Add(getFileName(name));
 
-            names = Directory.GetFiles(EnvironmentInfo.Instance.CustomPrintLayoutFolder, "*.bpl");
+            names = Directory.GetFiles(Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder, "*.bpl");
             foreach (string name in names)
                 res.Add(getFileName(name));
 
@@ -293,14 +293,14 @@ namespace ManagedFramework.Device.Printer
             // "ticket*.bpl". A filter that already contains the pattern is used as it is.
             if (!query.Contains("*.xml"))
                 query += "*.xml";
-            string[] names = Directory.GetFiles(EnvironmentInfo.Instance.CustomPrintLayoutFolder, query);
+            string[] names = Directory.GetFiles(Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder, query);
             foreach (string name in names)
                 res.Add(getFileName(name));
 
             query = filter;
             if (!query.Contains("*.bpl"))
                 query += "*.bpl";
-            names = Directory.GetFiles(EnvironmentInfo.Instance.CustomPrintLayoutFolder, query);
+            names = Directory.GetFiles(Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder, query);
             foreach (string name in names)
                 res.Add(getFileName(name));
 

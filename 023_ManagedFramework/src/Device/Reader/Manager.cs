@@ -9,7 +9,6 @@ using Resco.Controls.CommonControls;
 using ManagedFramework.Sys;
 using ManagedFramework.Command;
 using ManagedFramework.Utility;
-using ManagedFramework.UMF;
 using ManagedFramework.Protocol;
 
 namespace ManagedFramework.Device.Reader

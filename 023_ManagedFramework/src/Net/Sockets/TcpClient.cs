@@ -1,5 +1,5 @@
 using ManagedFramework.ClientServer;
-using ManagedFramework.Log;
+using Log;
 using System;
 using System.Net.Sockets;
 using System.Threading;

@@ -59,7 +59,7 @@ namespace ManagedFramework.Net.Sockets
                     catch (Exception ex)
                     {
                         // Per-connection failures are logged so that the loop keeps accepting.
-                        LogFile.StoreMessage(ex.Message, DebugLVL.Error);
+                        LogFile.StoreMessage(ex.Message, DebugLVL.ERROR);
                     }
                 } while (!stop);
             }
@@ -71,7 +71,7 @@ namespace ManagedFramework.Net.Sockets
                 }
                 catch (Exception ex)
                 {
-                    LogFile.StoreMessage(ex.Message, DebugLVL.Error);
+                    LogFile.StoreMessage(ex.Message, DebugLVL.ERROR);
                 }
             }
         }

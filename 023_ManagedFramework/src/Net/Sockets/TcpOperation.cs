@@ -2,7 +2,7 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using ManagedFramework.Log;
+using Log;
 using ManagedFramework.Utility;
 using ManagedFramework.Localization.Resources;
 using ManagedFramework.Metrology;

@@ -1,6 +1,6 @@
 #region Using Directives
 
-using ManagedFramework.Path;
+using Path;
 
 #endregion
 
@@ -13,7 +13,7 @@ namespace ManagedFramework.ServerProtocol.Command
     {
       // The schema comes from a fixed path under the application folder and must be set before the
       // base Parse runs.
-      schemaFileName = EnvironmentInfo.Instance.ApplicationFolder + @"" + @"\Protocol\Server\Command\Schema.xsd";
+      schemaFileName = Path.EnvironmentInfo.Instance.ApplicationFolder + @"" + @"\Protocol\Server\Command\Schema.xsd";
 
       return base.Parse(data);
     }

@@ -1,6 +1,5 @@
 using ManagedFramework.Sys;
 using ManagedFramework.Utility;
-using ManagedFramework.Protocol.Server.Extensions;
 using ManagedFramework.Protocol.Server;
 
 namespace ManagedFramework.ServerProtocol.SubscribeEvent
@@ -19,7 +18,7 @@ namespace ManagedFramework.ServerProtocol.SubscribeEvent
         {
             // The schema folder is "Subscribe", not the namespace name. It is set before
             // base.Parse on every call, for example "\App\Protocol\Server\Subscribe\Schema.xsd".
-            schemaFileName = ManagedFramework.Path.EnvironmentInfo.Instance.ApplicationFolder + 
+            schemaFileName = Path.EnvironmentInfo.Instance.ApplicationFolder + 
                 "\\Protocol\\Server\\Subscribe\\Schema.xsd";
             return base.Parse(data);
         }

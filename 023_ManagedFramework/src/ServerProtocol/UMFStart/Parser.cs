@@ -1,6 +1,5 @@
 using ManagedFramework.Sys;
 using ManagedFramework.Utility;
-using ManagedFramework.Protocol.Server.Extensions;
 using ManagedFramework.Protocol.Server;
 
 namespace ManagedFramework.ServerProtocol.UMFStart
@@ -19,7 +18,7 @@ namespace ManagedFramework.ServerProtocol.UMFStart
         {
             // Set on every call before delegating, so it is in place when base.Parse runs. For
             // example, ApplicationFolder "\App" gives "\App\Protocol\Server\UMFStart\Schema.xsd".
-            schemaFileName = ManagedFramework.Path.EnvironmentInfo.Instance.ApplicationFolder + "\\Protocol\\Server\\UMFStart\\Schema.xsd";
+            schemaFileName = Path.EnvironmentInfo.Instance.ApplicationFolder + "\\Protocol\\Server\\UMFStart\\Schema.xsd";
             return base.Parse(data);
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using ManagedFramework.Sys;
 using ManagedFramework.Utility;
-using ManagedFramework.RtReport;
 
 namespace ManagedFramework.ServerProtocol.UnSubscribeEvent
 {

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Xml;
 using System.Xml.XPath;
 using ManagedFramework;
-using ManagedFramework.Log;
+using Log;
 using ManagedFramework.Utility;
 using ManagedFramework.Metrology;
 using ManagedFramework.Sys;

@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using ManagedFramework.Metrology;
-using ManagedFramework.Log;
+using Log;
 
 
 using ManagedFramework.Utility;

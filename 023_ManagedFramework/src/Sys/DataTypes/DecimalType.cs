@@ -1,7 +1,6 @@
 #region usings
 using System;
 using System.Xml;
-using ManagedFramework.Utility.Exceptions;
 using ManagedFramework.Utility;
 #endregion
 

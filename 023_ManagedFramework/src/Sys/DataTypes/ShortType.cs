@@ -1,6 +1,5 @@
 #region usings
 using System;
-using ManagedFramework.Utility.Exceptions;
 #endregion
 
 namespace ManagedFramework.Sys.DataTypes

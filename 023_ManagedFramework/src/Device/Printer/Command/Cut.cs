@@ -1,6 +1,5 @@
 using System;
 using ManagedFramework.Device.Printer.LayoutV2;
-using LayoutManager;
 
 namespace ManagedFramework.Device.Printer.Command
 {

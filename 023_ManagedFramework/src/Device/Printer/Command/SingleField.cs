@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ManagedFramework.Device.Printer.Field;
-using ManagedFramework.Device.Printer.Field.DataSource;
 
 namespace ManagedFramework.Device.Printer.Command
 {

@@ -1,6 +1,5 @@
 using System;
 using ManagedFramework.Device.Printer.Command;
-using ManagedFramework.Exceptions;
 
 namespace ManagedFramework.Device.Printer.Field
 {

@@ -14,7 +14,7 @@ namespace ManagedFramework.Device.Printer.LayoutV2
     {
         private static readonly LayoutMng instance;
         private const string FILE_FILTER = "*.bpl";
-        private string XSD_PATH = EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework\\SharedSchema\\PrintLayoutV2.xsd";
+        private string XSD_PATH = Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework\\SharedSchema\\PrintLayoutV2.xsd";
         private Dictionary<string, Layout> pLayoutList = new Dictionary<string, Layout>();
 
 
@@ -37,26 +37,26 @@ namespace ManagedFramework.Device.Printer.LayoutV2
             this.pLayoutList.Clear();
 
             //Dir exists check
-            if (Directory.Exists(EnvironmentInfo.Instance.PrintLayoutFolder + "\\"))
+            if (Directory.Exists(Path.EnvironmentInfo.Instance.PrintLayoutFolder + "\\"))
             {
-                DirectoryInfo folder = new DirectoryInfo(EnvironmentInfo.Instance.PrintLayoutFolder);
+                DirectoryInfo folder = new DirectoryInfo(Path.EnvironmentInfo.Instance.PrintLayoutFolder);
                 FileInfo[] files = folder.GetFiles(FILE_FILTER);
                 foreach (FileInfo file in files)
                 {
                     // Existing custom files are never overwritten, so edited layouts survive.
                     // File.Copy would also throw if the target existed.
                     if (!File.Exists
-                        (EnvironmentInfo.Instance.CustomPrintLayoutFolder + '\\' + file.Name))
+                        (Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + '\\' + file.Name))
                     {
                         File.Copy(file.FullName,
-                        EnvironmentInfo.Instance.CustomPrintLayoutFolder
+                        Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder
                         +'\\'+file.Name);
                     }
                 }
 
                 // Layouts are loaded only from the custom folder. Defaults reach it through the
                 // copy above.
-                folder = new DirectoryInfo(EnvironmentInfo.Instance.CustomPrintLayoutFolder);
+                folder = new DirectoryInfo(Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder);
                 files = folder.GetFiles(FILE_FILTER);
                 foreach (FileInfo file in files)
                 {
@@ -91,17 +91,17 @@ namespace ManagedFramework.Device.Printer.LayoutV2
 
         private void loadLayoutManager()
         {
-            if (Directory.Exists(EnvironmentInfo.Instance.LayoutManagerFolder + "\\"))
+            if (Directory.Exists(Path.EnvironmentInfo.Instance.LayoutManagerFolder + "\\"))
             {
-                DirectoryInfo folder = new DirectoryInfo(EnvironmentInfo.Instance.LayoutManagerFolder);
+                DirectoryInfo folder = new DirectoryInfo(Path.EnvironmentInfo.Instance.LayoutManagerFolder);
                 FileInfo[] files = folder.GetFiles();
                 foreach (FileInfo file in files)
                 {
                     if (!File.Exists
-                        (EnvironmentInfo.Instance.CustomLayoutManagerFolder + '\\' + file.Name))
+                        (Path.EnvironmentInfo.Instance.CustomLayoutManagerFolder + '\\' + file.Name))
                     {
                         File.Copy(file.FullName,
-                        EnvironmentInfo.Instance.CustomLayoutManagerFolder
+                        Path.EnvironmentInfo.Instance.CustomLayoutManagerFolder
                         + '\\' + file.Name);
                     }
                 }
@@ -121,14 +121,14 @@ namespace ManagedFramework.Device.Printer.LayoutV2
             }
 
             FileInfo file;
-            if (File.Exists(EnvironmentInfo.Instance.CustomPrintLayoutFolder + '\\' + name))
+            if (File.Exists(Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + '\\' + name))
             {
-                file = new FileInfo(EnvironmentInfo.Instance.CustomPrintLayoutFolder + '\\' + name);
+                file = new FileInfo(Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + '\\' + name);
             }
             else if 
-                (File.Exists(EnvironmentInfo.Instance.PrintLayoutFolder + '\\' + name))
+                (File.Exists(Path.EnvironmentInfo.Instance.PrintLayoutFolder + '\\' + name))
             {
-                file = new FileInfo(EnvironmentInfo.Instance.PrintLayoutFolder + '\\' + name);
+                file = new FileInfo(Path.EnvironmentInfo.Instance.PrintLayoutFolder + '\\' + name);
             }
             else
             {

@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using ManagedFramework.Logger;
 using ManagedFramework;
-using ManagedFramework.Exceptions;
 
 namespace ManagedFramework.Device.Printer.LayoutV2.Command
 {
