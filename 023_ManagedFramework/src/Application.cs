@@ -100,7 +100,7 @@ namespace ManagedFramework
             /// <returns>reply from command.</returns>
             public string CommandAnonymous(string nodeName, string subsystem, string commandName, string xmlData)
             {
-                Command command = new Command();
+                ClientProtocol.Command command = new ClientProtocol.Command();
                 return this.SendCommand(nodeName, subsystem, commandName, command, command.CreateCommand(nodeName, commandName, xmlData));
             }
 

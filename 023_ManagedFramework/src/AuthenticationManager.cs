@@ -168,7 +168,7 @@ namespace ManagedFramework
             /// </summary>
             /// <param name="tmpCommand">String.</param>
             /// <returns>Sum.</returns>
-            private static int GetStringValue(string tmpCommand)
+            internal static int GetStringValue(string tmpCommand)
             {
                 int maxlength = tmpCommand.Length;
                 int value = 0;

@@ -76,6 +76,7 @@ namespace ManagedFramework
             loadConfigMF();
             // Registers the Error command between the two config loads.
             ManagedFramework.Command.CommandList.Instance["Error"] = new ManagedFramework.Command.Error();
+            ManagedFramework.Command.CommandList.Instance["ManagedFramework.Change_UI_Language"] = new Localization.ChangeUILanguage();
             // The UMF load depends on the MF configuration loaded just before.
             loadConfigUMF();
 

@@ -30,7 +30,7 @@ namespace ManagedFramework
 
 		public void Restart()
 		{
-			PluginDefinition def = List.Instance["ManagedFramework"];
+			IPlugin def = List.Instance["ManagedFramework"];
 			Sys.ConnectionManager.Instance.Refresh();
 			Device.Printer.PrinterService.Instance.Init();
 			Device.Printer.PrinterService.Instance.ResetInitPrinter();

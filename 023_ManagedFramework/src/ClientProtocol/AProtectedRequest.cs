@@ -1,6 +1,5 @@
 using System;
 using ManagedFramework.Sys;
-using ManagedFramework.Utility.Cryptography.Hash;
 using ManagedFramework.Utility;
 using Path;
 using ManagedFramework.Metrology;

@@ -31,7 +31,7 @@ namespace ManagedFramework.ClientProtocol
         /// </summary>
         internal override string CreateCommand(string destnode, string query)
         {
-            throw new Exception("The method or operation is not implemented.");
+            throw new System.Exception("The method or operation is not implemented.");
         }
     }
 }

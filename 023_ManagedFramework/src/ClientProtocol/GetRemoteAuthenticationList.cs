@@ -11,9 +11,9 @@ namespace ManagedFramework.ClientProtocol
         {
         }
 
-        protected override ManagedFramework.Utility.Exceptions.ExceptionCategory GetExceptionCategory()
+        protected override ExceptionCategory GetExceptionCategory()
         {
-            return ManagedFramework.Utility.Exceptions.ExceptionCategory.GetNodeList;
+            return ExceptionCategory.GetNodeList;
         }
 
         internal override string CreateCommand(string destnode, string ipClient)

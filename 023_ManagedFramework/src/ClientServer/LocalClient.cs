@@ -42,7 +42,7 @@ namespace ManagedFramework.ClientServer
 
         public bool Test()
         {
-            throw new Exception("The method or operation is not implemented.");
+            throw new System.Exception("The method or operation is not implemented.");
         }
 
         #endregion

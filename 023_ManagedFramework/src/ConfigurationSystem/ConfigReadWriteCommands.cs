@@ -42,6 +42,10 @@ namespace ManagedFramework.ConfigurationSystem
 					{
 					configString += readXML(xmlFile);
 					}
+				// the system tables that WriteCommand keeps in their own subfolder
+				if (Directory.Exists(Path.EnvironmentInfo.Instance.ConfigFolder + "SystemTables"))
+					foreach (string xmlFile in Directory.GetFiles(Path.EnvironmentInfo.Instance.ConfigFolder + "SystemTables", "*.xml"))
+						configString += readXML(xmlFile);
 
 				configString += "</Configuration>";
 				return configString;

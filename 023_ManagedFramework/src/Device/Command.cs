@@ -36,7 +36,7 @@ namespace ManagedFramework.Device
 
         public string GetParameter(string paramName)
         {
-            ConfigurationSystem.ParameterCollection parameters = 
+            System.Data.DataRow parameters = 
                 ConfigurationSystem.ConfigurationManager.Instance.GetParameters(serviceName, instanceName);
             object param = parameters[paramName];
 

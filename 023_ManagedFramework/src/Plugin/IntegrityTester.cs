@@ -80,7 +80,7 @@ namespace ManagedFramework.Plugin
                     {
                         throw new IndexException(
                             ExceptionCategory.PluginTester,
-                            ExceptionDetail.PluginNotFinded,
+                            ExceptionDetail.PluginNameNotFound,
                             "plugin " + BaseTypeName + " " +
                             folder + @"\" + Path.EnvironmentInfo.Instance.ManifestFileName);
                     }
@@ -126,7 +126,7 @@ namespace ManagedFramework.Plugin
                     {
                         throw new IndexException(
                             ExceptionCategory.PluginTester,
-                            ExceptionDetail.ExtensionNotFinded,
+                            ExceptionDetail.ExtensionPointNotValid,
                             BaseTypeName + "." + BasePoint + " " +
                             folder + @"\" + Path.EnvironmentInfo.Instance.ManifestFileName);
                     }

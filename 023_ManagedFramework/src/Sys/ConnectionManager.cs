@@ -266,9 +266,8 @@ namespace ManagedFramework.Sys
 
         public IClient GetClient(string fullName)
         {          
-            // Splits the full name into node and port names, then resolves the port number. This
-            // call therefore goes to the address overload, not the node-name one.
-            return GetClient(Utility.Naming.Instance.GetNodeName(fullName), TcpIp.Port.Instance[Utility.Naming.Instance.GetServerPortName(fullName)]);
+            // Splits the full name into node and port names.
+            return GetClient(Utility.Naming.Instance.GetNodeName(fullName), Utility.Naming.Instance.GetServerPortName(fullName));
         }
         
         // Chiave = indirizzo IP:porta e Valore = client

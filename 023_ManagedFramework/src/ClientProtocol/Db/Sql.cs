@@ -19,7 +19,7 @@ namespace ManagedFramework.ClientProtocol.Db
         {
             // The query text is inserted as is. The checksum is computed over this whole envelope,
             // not the bare query.
-            string toSend = String.Format("<SQL><Query>{0}</Query><SQL>", query);
+            string toSend = String.Format("<SQL><Query>{0}</Query></SQL>", query);
 
             return base.WrapCommand(destnode, toSend);
         }

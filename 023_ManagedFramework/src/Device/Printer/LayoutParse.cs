@@ -845,7 +845,7 @@ namespace ManagedFramework.Device.Printer
                         // Wrapping and then catching immediately means the error is only logged
                         // here; append may still be null at this point, in which case building the
                         // message throws again and that exception is what gets logged.
-                        Exception uex=new Exception(ExceptionCategory.UpperLayer, ExceptionDetail.PrinterAppendError, reader.LocalName +" "+ append.Value+" "+ex.Message);
+                        Exception uex=new Exception(ExceptionCategory.PrinterParse, ExceptionDetail.CommandAppend, reader.LocalName +" "+ append.Value+" "+ex.Message);
                         uex.StackTrace = ex.StackTrace;
                         throw uex;
                     }

@@ -44,7 +44,7 @@ namespace ManagedFramework.Net.Sockets
                     {
                         // This call blocks, so setting stop takes effect only after another client
                         // connects or the accept throws.
-                        TcpClient client = this.AcceptTcpClient();
+                        System.Net.Sockets.TcpClient client = this.AcceptTcpClient();
 
                         string remoteIpAddress = ((IPEndPoint)client.Client.RemoteEndPoint).Address.ToString();
 

@@ -38,11 +38,11 @@ namespace ManagedFramework.Net.Sockets
         /// <param name="ipAddress">Ip address</param>
         /// <param name="port">port</param>
         /// <returns>if success return true else return false</returns>
-        public bool Open(out TcpClient item,string ipAddress,int port)
+        public bool Open(out System.Net.Sockets.TcpClient item,string ipAddress,int port)
         {
             // On failure item is set to null, so callers must check the return value before using
             // it.
-            item = new TcpClient();
+            item = new System.Net.Sockets.TcpClient();
             try
             {
                 item.Connect(new IPEndPoint(IPAddress.Parse(ipAddress), port));
@@ -62,7 +62,7 @@ namespace ManagedFramework.Net.Sockets
         /// <param name="item">TcpClient</param>
         /// <param name="message">Message to write</param>
         /// <returns>if success return true else return false</returns>
-        public bool Write(TcpClient item, String message)
+        public bool Write(System.Net.Sockets.TcpClient item, String message)
         {
             // Every message is sent as UTF-8 followed by a single zero byte, which the receiver
             // uses as the terminator.
@@ -99,7 +99,7 @@ namespace ManagedFramework.Net.Sockets
         /// </summary>
         /// <param name="client">TcpClient</param>
         /// <returns>if success return true else return false</returns>
-        public bool Test(TcpClient client)
+        public bool Test(System.Net.Sockets.TcpClient client)
         {
             Byte[] readBuffer=new Byte[1];
             int i=0;
@@ -140,7 +140,7 @@ namespace ManagedFramework.Net.Sockets
         /// </summary>
         /// <param name="item">TcpClient</param>
         /// <returns> if success return string with response message else return an empty string if any error occurs return null </returns>
-        public string Read(TcpClient item)
+        public string Read(System.Net.Sockets.TcpClient item)
         {
 
             Byte[] readBuffer=new Byte[1024];
@@ -209,7 +209,7 @@ namespace ManagedFramework.Net.Sockets
         /// <param name="timeout">timeout to read data ms</param>
         /// <param name="looptime">Time to check if data is present</param>
         /// <returns> if success return string with response message else return an empty string if any error occurs return null </returns>
-        public string Read(TcpClient item, int timeout, int looptime)
+        public string Read(System.Net.Sockets.TcpClient item, int timeout, int looptime)
         {
             Byte[] readBuffer=new Byte[1024];
             int i=0; 
@@ -284,7 +284,7 @@ namespace ManagedFramework.Net.Sockets
         /// </summary>
         /// <param name="item">TcpClient</param>
         /// <returns>if success return true else return false</returns>
-        public bool Close(TcpClient item)
+        public bool Close(System.Net.Sockets.TcpClient item)
         {
             try
             {

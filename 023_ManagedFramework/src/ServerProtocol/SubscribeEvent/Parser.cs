@@ -17,9 +17,9 @@ namespace ManagedFramework.ServerProtocol.SubscribeEvent
         public override string Parse(string data)
         {
             // The schema folder is "Subscribe", not the namespace name. It is set before
-            // base.Parse on every call, for example "\App\Protocol\Server\Subscribe\Schema.xsd".
+            // base.Parse on every call, for example "\App\Protocol\Server\SubscribeEvent\Schema.xsd".
             schemaFileName = Path.EnvironmentInfo.Instance.ApplicationFolder + 
-                "\\Protocol\\Server\\Subscribe\\Schema.xsd";
+                "\\Protocol\\Server\\SubscribeEvent\\Schema.xsd";
             return base.Parse(data);
         }
     }

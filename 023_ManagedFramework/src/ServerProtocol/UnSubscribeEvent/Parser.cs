@@ -8,7 +8,7 @@ namespace ManagedFramework.ServerProtocol.UnSubscribeEvent
 		{
 			// The schema path is fixed below the application folder and set again on every call
 			// before the base validation runs.
-			schemaFileName = Path.EnvironmentInfo.Instance.ApplicationFolder + "\\Protocol\\Server\\UnSubscribe\\Schema.xsd";
+			schemaFileName = Path.EnvironmentInfo.Instance.ApplicationFolder + "\\Protocol\\Server\\UnSubscribeEvent\\Schema.xsd";
 
 			return base.Parse(data);
 		}

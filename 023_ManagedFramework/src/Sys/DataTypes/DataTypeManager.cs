@@ -75,10 +75,10 @@ namespace ManagedFramework.Sys.DataTypes
                         data = new DecimalType();
                         break;
                     case _weight:
-                        data = new WeightType();
+                        data = new WeightUMType();
                         break;
                     case _currency:
-                        data = new CurrencyType();
+                        data = new CurrencyUMType();
                         break;
                     case _weightUM:
                         data = new WeightUMType();
@@ -181,11 +181,11 @@ namespace ManagedFramework.Sys.DataTypes
                 {
                     data = _decimal;
                 }
-                if (type is WeightType)
+                if (type is WeightUMType)
                 {
                     data = _weight;
                 }
-                if (type is CurrencyType)
+                if (type is CurrencyUMType)
                 {
                     data = _currency;
                 }

@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using RescoDataManager;
 using ManagedFramework.Utility;
 namespace ManagedFramework.Sys.DataTypes
 {

@@ -27,7 +27,7 @@ namespace ManagedFramework.Device.Printer.Command
         /// <summary>
         /// A full cut unless set to Partial.
         /// </summary>
-        private CutType type = CutType.Default;
+        private CutType type = CutType.Full;
 
         /// <summary>
         /// Gets or sets the type of the cut.

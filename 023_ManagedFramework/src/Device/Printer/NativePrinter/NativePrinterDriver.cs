@@ -32,13 +32,13 @@ namespace ManagedFramework.Device.Printer.NativePrinter
 
         public static string GetCommand(CommandType type) { return commandList[(int)type]; }
 
-        private Device.Command pCommand;
+        private ManagedFramework.Device.Command pCommand;
         private NativePrinterParser pParser = new NativePrinterParser();
         private bool pDispenser;
 
         public NativePrinterDriver(string serviceName, string instanceName)
         {
-            pCommand = new Device.Command(Path.NetInfo.LOCALHOST, "UMF", serviceName, instanceName);
+            pCommand = new ManagedFramework.Device.Command(Path.NetInfo.LOCALHOST, "UMF", serviceName, instanceName);
             DataRow r = ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.GetParameters(
                 "CBPrinter.PrinterCB", instanceName);
 
