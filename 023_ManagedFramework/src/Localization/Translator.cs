@@ -66,7 +66,7 @@ namespace ManagedFramework.Localization
                 errorMessage = ex.Message;
                 return null;
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 errorMessage = ex.Message;
                 return null;
@@ -105,7 +105,7 @@ namespace ManagedFramework.Localization
                 errorMessage = ex.Message;
                 return null;
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 errorMessage = ex.Message;
                 return null;
@@ -144,7 +144,7 @@ namespace ManagedFramework.Localization
                 errorMessage = ex.Message;
                 return null;
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 errorMessage = ex.Message;
                 return null;
@@ -176,7 +176,7 @@ namespace ManagedFramework.Localization
                 errorMessage = ex.Message;
                 return null;
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 errorMessage = ex.Message;
                 return null;
@@ -208,7 +208,7 @@ namespace ManagedFramework.Localization
                 errorMessage = ex.Message;
                 return null;
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 errorMessage = ex.Message;
                 return null;

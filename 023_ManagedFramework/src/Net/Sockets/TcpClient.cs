@@ -241,7 +241,7 @@ namespace ManagedFramework.Net.Sockets
                     ret = protocolManager.Process(protocolManager.Parse(res));
                     return ret;
                 }
-                catch (Exception exept)
+                catch (System.Exception exept)
                 {
                     LogFile.StoreError(exept);
                 }

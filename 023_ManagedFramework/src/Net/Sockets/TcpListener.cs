@@ -56,7 +56,7 @@ namespace ManagedFramework.Net.Sockets
                         tcpServer.ServiceClosed += server_ServiceClosed;
                         tcpServerList.Add(tcpServer);
                     }
-                    catch (Exception ex)
+                    catch (System.Exception ex)
                     {
                         // Per-connection failures are logged so that the loop keeps accepting.
                         LogFile.StoreMessage(ex.Message, DebugLVL.ERROR);
@@ -69,7 +69,7 @@ namespace ManagedFramework.Net.Sockets
                 {
                     this.Stop();
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     LogFile.StoreMessage(ex.Message, DebugLVL.ERROR);
                 }

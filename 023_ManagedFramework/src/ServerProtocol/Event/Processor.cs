@@ -46,7 +46,7 @@ namespace ManagedFramework.ServerProtocol.Event
 					thisEvent.OnDataModified();
 				}
 			}
-			catch (Exception e)
+			catch (System.Exception e)
 			{
 				Log.LogFile.StoreError(e);
 			}
@@ -88,7 +88,7 @@ namespace ManagedFramework.ServerProtocol.Event
 
 				return name;
 			}
-			catch (Exception e) 
+			catch (System.Exception e) 
 			{
                 Log.LogFile.StoreError(e); 
                 return null; 
