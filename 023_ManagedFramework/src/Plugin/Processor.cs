@@ -380,9 +380,9 @@ namespace ManagedFramework.Plugin
 
         private string GetLocalFolderName(string name)
         {
-            // Text after the last backslash: "\A\B\Scanner" gives "Scanner", a trailing backslash
-            // gives "", and a name without backslashes comes back whole.
-            return name.Substring(name.LastIndexOf('\\')+1);
+            // Text after the last separator ("\" or, as folder lists give it on Linux, "/"):
+            // "\A\B\Scanner" gives "Scanner", and a name without separators comes back whole.
+            return name.Substring(name.LastIndexOfAny(new char[] { '\\', '/' })+1);
         }
     }
 }
