@@ -16,7 +16,7 @@ namespace ManagedFramework.ServerProtocol.SubscribeEvent
         /// <returns>Parsed string</returns>
         public override string Parse(string data)
         {
-            // The schema folder is "Subscribe", not the namespace name. It is set before
+            // The schema folder is named after the request. It is set before
             // base.Parse on every call, for example "\App\Protocol\Server\SubscribeEvent\Schema.xsd".
             schemaFileName = Path.EnvironmentInfo.Instance.ApplicationFolder + 
                 "\\Protocol\\Server\\SubscribeEvent\\Schema.xsd";
