@@ -5,9 +5,8 @@ namespace ManagedFramework.Plugin
     using ManagedFramework.Utility;
     using System.Xml;
     using ManagedFramework.Load;
-    using ManagedFramework.Utility.Methods;
     using System.Collections.Generic;
-    using ManagedFramework.Log;
+    using Log;
 
     /// <summary>
     /// Singleton.
@@ -179,7 +178,7 @@ namespace ManagedFramework.Plugin
             {
                 // Every failure is stored and not rethrown, so one bad folder does not stop the
                 // remaining ones.
-                ManagedFramework.Log.LogFile.StoreError(exc);
+                Log.LogFile.StoreError(exc);
             }
             finally
             {
@@ -381,9 +380,9 @@ namespace ManagedFramework.Plugin
 
         private string GetLocalFolderName(string name)
         {
-            // Text after the last backslash: "\A\B\Scanner" gives "Scanner", a trailing backslash
-            // gives "", and a name without backslashes comes back whole.
-            return name.Substring(name.LastIndexOf('\\')+1);
+            // Text after the last separator ("\" or, as folder lists give it on Linux, "/"):
+            // "\A\B\Scanner" gives "Scanner", and a name without separators comes back whole.
+            return name.Substring(name.LastIndexOfAny(new char[] { '\\', '/' })+1);
         }
     }
 }
