@@ -7,10 +7,7 @@ using DesignPatterns;
 using AdvUIDataManager.Editor;
 using DBLib.DataManager;
 using System.Drawing;
-using DBLib.Data.Objects;
 using AdvUIDataManager.List;
-using DBLib.Data;
-using DBLib.Language;
 
 namespace AdvUIDataManager
 {

@@ -36,9 +36,9 @@ namespace AccessLvl
 
 		private Resco.UIElements.UIGridPanel uiGridPanelBack;
 		private AdvUIControls.AdvUIButton uiButtonClose;
-		private AdvUIControls.AdvUIButton uiButtonDelete;
-		private AdvUIControls.AdvUIButton uiButtonModify;
-		private AdvUIControls.AdvUIButton uiButtonAdd;
+		private AdvUIButton uiButtonDelete;
+		private AdvUIButton uiButtonModify;
+		private AdvUIButton uiButtonAdd;
 		private global::Resco.UIElements.UIPagePanel uiPagePanel;
 		private Resco.UIElements.UIUniformGrid uiUniformGrid1;
 		private AdvUIControls.AdvUIButton uiButtonFirst;
@@ -591,7 +591,7 @@ namespace AccessLvl
 				//
 				// uiButtonAdd
 				//
-				this.uiButtonAdd = new AdvUIControls.AdvUIButton();
+				this.uiButtonAdd = new AdvUIButton();
 				// Add is tied to ADVANCED access, while Modify and Delete below use SETUP. Sort
 				// and the navigation buttons set no access level.
 				this.uiButtonAdd.AccessLevel = AccessLevelEnum.ADVANCED;
@@ -615,7 +615,7 @@ namespace AccessLvl
 				//
 				// uiButtonModify
 				//
-				this.uiButtonModify = new AdvUIControls.AdvUIButton();
+				this.uiButtonModify = new AdvUIButton();
 				this.uiButtonModify.AccessLevel = AccessLevelEnum.SETUP;
 				this.uiButtonModify.AutoColors = true;
 				this.uiButtonModify.BackColor = System.Drawing.Color.Transparent;
@@ -637,7 +637,7 @@ namespace AccessLvl
 				//
 				// uiButtonDelete
 				//
-				this.uiButtonDelete = new AdvUIControls.AdvUIButton();
+				this.uiButtonDelete = new AdvUIButton();
 				this.uiButtonDelete.AccessLevel = AccessLevelEnum.SETUP;
 				this.uiButtonDelete.AutoColors = true;
 				this.uiButtonDelete.BackColor = System.Drawing.Color.Transparent;

@@ -21,7 +21,7 @@ namespace AdvUIDataManager.Editor
     /// Generic editor for one EditableObject: begins an edit on assignment, saves it as an insert
     /// or an update, and decides the form's DialogResult when it closes.
     /// </summary>
-    public class EditorForm<T> : AdvUIForm where T : EditableObject
+    public class EditorForm<T> : Form where T : EditableObject
     {
 
 		#region Properties

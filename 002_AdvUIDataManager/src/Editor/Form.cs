@@ -5,7 +5,7 @@ using System.Drawing;
 
 using Resco.UIElements;
 using AdvUIControls;
-using AdvUIDataManager.Log;
+using Log;
 
 namespace AdvUIDataManager.Editor
 {

@@ -11,7 +11,6 @@ using Resco.UIElements;
 using DesignPatterns;
 using AccessLvl;
 using AdvUIControls;
-using DBLib.Cpr;
 using AdvUIDataManager.Search;
 using AdvUIDataManager.Sort;
 using AdvUIDataManager.Editor;
@@ -470,7 +469,7 @@ namespace AdvUIDataManager.List
             {
                 // Opens the search dialog at once. Records are loaded only after a search is
                 // confirmed.
-                tableCmd_Click(Button.SearchCmd);
+                tableCmd_Click(Button.SEARCH);
             }
         }
 
@@ -479,7 +478,7 @@ namespace AdvUIDataManager.List
             // Reset on every command.
             ButtonPressed = String.Empty;
             Boolean useTransaction = false;
-            if (buttonClick == Button.Exit)
+            if (buttonClick == Button.CLOSE)
             {
                 // In details mode, Exit returns to the list view instead of closing the form.
                 if (pDetailsMode)
@@ -513,7 +512,7 @@ namespace AdvUIDataManager.List
             }
 
             // Only Delete runs inside a transaction. All other commands use a plain command.
-            useTransaction = (buttonClick == Button.DeleteCmd);
+            useTransaction = (buttonClick == Button.DELETE);
 
             IDbCommand command = null;
             try
@@ -540,7 +539,7 @@ namespace AdvUIDataManager.List
                 }
                 switch (buttonClick)
                 {
-                    case Button.PrevCmd:
+                    case Button.NEXT:
                         IEnumerable list = ((ScrollEditableObject<T>)ScrollDataManager).LoadNextPage(command);
                         if (list != null)
                         {
@@ -552,7 +551,7 @@ namespace AdvUIDataManager.List
                             updateCaption(command);
                         }
                         break;
-                    case Button.NextCmd:
+                    case Button.PREV:
                         list = ((ScrollEditableObject<T>)ScrollDataManager).LoadPrevPage(command);
                         if (list != null)
                         {
@@ -561,7 +560,7 @@ namespace AdvUIDataManager.List
                             updateCaption(command);
                         }
                         break;
-                    case Button.LastCmd:
+                    case Button.LAST:
                         list = ((ScrollEditableObject<T>)ScrollDataManager).LoadLastPage(command);
                         if (list != null)
                         {
@@ -570,7 +569,7 @@ namespace AdvUIDataManager.List
                             updateCaption(command);
                         }
                         break;
-                    case Button.FirstCmd:
+                    case Button.FIRST:
                         list = ((ScrollEditableObject<T>)ScrollDataManager).LoadFirstPage(command);
                         if (list != null)
                         {
@@ -579,7 +578,7 @@ namespace AdvUIDataManager.List
                             updateCaption(command);
                         }
                         break;
-                    case Button.AddCmd:
+                    case Button.INSERT:
                         if (EditorForm != null)
                         {
                             // A null current item puts the editor form in new-record mode.
@@ -631,7 +630,7 @@ namespace AdvUIDataManager.List
                             CaptionPage = ScrollDataManager.GetPagesNumberStringFormat(DataManager.Count(Filter, command));
                         }
                         break;
-                    case Button.ModifyCmd:
+                    case Button.UPDATE:
                         if (EditorForm != null)
                         {
                             // Modify is only enabled in details mode, where the view holds exactly
@@ -653,7 +652,7 @@ namespace AdvUIDataManager.List
                             }
                         }
                         break;
-                    case Button.DeleteCmd:
+                    case Button.DELETE:
                         bool updateData = false;
                         bool showMessageBox = true;
                         // In details mode only the record on display is deleted. In list mode
@@ -698,7 +697,7 @@ namespace AdvUIDataManager.List
                             CaptionPage = ScrollDataManager.GetPagesNumberStringFormat(DataManager.Count(Filter, command));
                         }
                         break;
-                    case Button.PrintCmd:
+                    case Button.PRINT:
                         // Details mode prints the current record. List mode prints every record
                         // matching the filter in the current sort order and reports how many were
                         // printed.
@@ -735,7 +734,7 @@ namespace AdvUIDataManager.List
                             }
                         }
                         break;
-                    case Button.SortCmd:
+                    case Button.SORT:
                         // The dialog is seeded with the current settings. Only a Yes result
                         // applies them and reloads from the first page.
                         pSortManager.Ascending = AscSorting;
@@ -748,7 +747,7 @@ namespace AdvUIDataManager.List
                             loadDataSource(PageItemsNumber, command);
                         }
                         break;
-                    case Button.SearchCmd:
+                    case Button.SEARCH:
                         // The search dialog keeps its own sort, so search results come back in the
                         // current order.
                         pSearchManager.Ascending = AscSorting;
@@ -787,7 +786,7 @@ namespace AdvUIDataManager.List
                             Close();
                         }
                         break;
-                    case Button.ExportCSVCmd:
+                    case Button.EXPORT:
                         {
                             var pathList = new List<string>();
                             // Entry 0 is the cancel choice, and the default folder is always entry
@@ -1039,7 +1038,7 @@ namespace AdvUIDataManager.List
                         {
                             switch (DetailsScrollMode)
                             {
-                                case DetailsScrollMode.Button:
+                                case DetailsScrollMode.NEXT_PREV:
                                     ComponentResourceManager resources = new ComponentResourceManager(typeof(Form));
                                     if (uiButtonPrevTemplate == null)
                                     {

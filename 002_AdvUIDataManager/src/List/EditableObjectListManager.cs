@@ -119,7 +119,7 @@ namespace AdvUIDataManager.List
 
                 // An offline connection always disables printing. Setting PrintEnabled afterwards
                 // can turn it back on.
-                if (value != null && value.ConnectionManager != null && value.ConnectionManager.ConnectionType == DBLib.ConnectionManger.ConnectionTypeEnum.Offline)
+                if (value != null && value.ConnectionManager != null && value.ConnectionManager.ConnectionType == DBLib.ConnectionManger.ConnectionTypeEnum.REMOTE_DEVICE)
                 {
                     ((EditableObjectForm<T>)Form).PrintEnabled = false;
                 }

@@ -7,7 +7,7 @@ namespace AdvUIDataManager.List
     /// <summary>
     /// Make visible when IEditorForm class is not visible
     /// </summary>
-    public class IEditorForm : Form
+    public class IEditorForm : System.Windows.Forms.Form
     {
         /// <summary>
         /// Default constructor

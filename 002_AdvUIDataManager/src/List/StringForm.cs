@@ -92,7 +92,7 @@ namespace AdvUIDataManager.List
                 IEnumerable pData;
                 switch (buttonClick)
                 {
-                    case TableCmd.Button.Next:
+                    case TableCmd.Button.NEXT:
                         pData = ((ScrollString)ScrollDataManager).LoadNextPage();
 
                         // Null means the move did not happen, for example Next on the last page,
@@ -104,7 +104,7 @@ namespace AdvUIDataManager.List
                         }
 
                         break;
-                    case TableCmd.Button.Prev:                      
+                    case TableCmd.Button.PREV:                      
                         pData = ((ScrollString)ScrollDataManager).LoadPrevPage();
 
                         if (pData != null)
@@ -114,7 +114,7 @@ namespace AdvUIDataManager.List
                         }
 
                         break;
-                    case TableCmd.Button.Last:
+                    case TableCmd.Button.LAST:
                         pData = ((ScrollString)ScrollDataManager).LoadLastPage();
 
                         if (pData != null)
@@ -123,7 +123,7 @@ namespace AdvUIDataManager.List
                             CaptionPage = ScrollDataManager.GetPagesNumberStringFormat(StringData.Length);
                         }
                         break;
-                    case TableCmd.Button.Top:
+                    case TableCmd.Button.FIRST:
 
                         pData = ((ScrollString)ScrollDataManager).LoadFirstPage();
 
@@ -133,7 +133,7 @@ namespace AdvUIDataManager.List
                              CaptionPage = ScrollDataManager.GetPagesNumberStringFormat(StringData.Length);
                         }
                         break;
-                    case TableCmd.Button.Close:
+                    case TableCmd.Button.CLOSE:
                         Close();
                         break;
                 }

@@ -18,6 +18,18 @@ namespace DBLib.DB
     public class DBCfg : EditableObject, IInstanceObject
     {
         /// <summary>
+        /// Where the database is, as param_Remote stores it (the order of DBCfgForm's combo
+        /// Local, Remote, PC and of ConnectionManger.ConnectionTypeEnum): on this terminal, on a
+        /// remote terminal over the network, on a PC's SQL Server.
+        /// </summary>
+        public enum Remote
+        {
+            None = (int)ConnectionManger.ConnectionTypeEnum.LOCAL,
+            SSH = (int)ConnectionManger.ConnectionTypeEnum.REMOTE_DEVICE,
+            ActiveSync = (int)ConnectionManger.ConnectionTypeEnum.REMOTE_SQLSERVER
+        }
+
+        /// <summary>
         /// Only Instance checks its length in this class. The other _Max_Length limits are not
         /// applied by the property setters here.
         /// </summary>

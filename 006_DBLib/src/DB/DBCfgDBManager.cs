@@ -23,6 +23,14 @@ namespace DBLib.DB
 
         static DBCfgDbManager pDBCfgDbMgr;
 
+        /// <summary>
+        /// Database file of the connection settings.
+        /// </summary>
+        public static string FileName
+        {
+            get { return Path.EnvironmentInfo.Instance.ConfigFolder + "DBCfg.sdf"; }
+        }
+
         internal DBCfgDbManager()
         {
         }
@@ -34,6 +42,9 @@ namespace DBLib.DB
                 if (pDBCfgDbMgr == null)
                 {
                     pDBCfgDbMgr = new DBCfgDbManager();
+                    // The connection settings live in their own local database, opened the first
+                    // time a connection manager or the settings form asks for them.
+                    pDBCfgDbMgr.Init(new ConnectionManger(ConnectionManger.ConnectionTypeEnum.LOCAL, FileName, true));
                 }
                 return pDBCfgDbMgr;
             }

@@ -18,14 +18,14 @@ namespace DBLib.DataManager
 
         public override void Init(ConnectionManger connectionManager)
         {
-            IDbCommand command = pConnectionManager.CreateCommand();
+            IDbCommand command = connectionManager.CreateCommand();
             try
             {
                 Init(connectionManager, command);
             }
             finally
             {
-                pConnectionManager.Close(command);
+                connectionManager.Close(command);
             }
         }
 
@@ -309,8 +309,8 @@ namespace DBLib.DataManager
             return defaultName.ToString();
         }
 
-        protected abstract void writeCSVHeader(System.IO.StreamWriter file);
-        protected abstract void writeCSVItem(System.IO.StreamWriter file, T item);
+        protected abstract override void writeCSVHeader(System.IO.StreamWriter file);
+        protected abstract override void writeCSVItem(System.IO.StreamWriter file, T item);
         #endregion
     }
 }

@@ -181,8 +181,8 @@ namespace DBLib.DataManager
 		#region Abstract member
 
 		protected abstract List<T> init(string sortBy, bool ascending, string where, IDbCommand command);
-		protected abstract void writeCSVHeader(StreamWriter sw);
-		protected abstract void writeCSVItem(StreamWriter sw, T item);
+		protected abstract override void writeCSVHeader(StreamWriter sw);
+		protected abstract override void writeCSVItem(StreamWriter sw, T item);
 		#endregion
 
 		#region Implementation on IDataManager interface

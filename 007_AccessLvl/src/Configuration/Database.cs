@@ -21,7 +21,7 @@ namespace AccessLvl.Configuration
             string pVersionFile = Path.EnvironmentInfo.Instance.ConfigFolder + "AccessLevel.sdf";
             try
             {
-                pManager = new ConnectionManger(ConnectionManger.ConnectionTypeEnum.SqlCE35, pVersionFile, true);
+                pManager = new ConnectionManger(ConnectionManger.ConnectionTypeEnum.LOCAL, pVersionFile, true);
                 this.Repository = new Repository(pManager);
             }
             catch (Exception ex)
@@ -82,7 +82,7 @@ namespace AccessLvl.Configuration
             {
                 try
                 {
-                    connectionManager = new ConnectionManger(ConnectionManger.ConnectionTypeEnum.SqlCE35,
+                    connectionManager = new ConnectionManger(ConnectionManger.ConnectionTypeEnum.LOCAL,
                                                 Path.EnvironmentInfo.Instance.ConfigFolder + "\\MF_DB.sdf",
                                                 false);
                     repository = new Repository(connectionManager);

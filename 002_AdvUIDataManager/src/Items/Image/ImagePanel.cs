@@ -45,7 +45,7 @@ namespace AdvUIDataManager.Items.Image
                     return;
                 }
 
-                EditableObjectListManager<Environment.Image> lm = new EditableObjectListManager<Environment.Image>();
+                EditableObjectListManager<Image> lm = new EditableObjectListManager<Image>();
 
                 lm.Caption = "Img";
 
