@@ -57,9 +57,8 @@ namespace CaldaRel
                     int p = line.IndexOf('=');
                     string key = line.Substring(0, p);
                     p = p + 1;
-                    // The value runs from after '=' up to the last two characters of the line,
-                    // which are dropped.
-                    string val = line.Substring(p, line.Length - 2 - p);
+                    // The value runs from after '=' up to the closing ';', which is dropped.
+                    string val = line.Substring(p, line.Length - 1 - p);
                     switch (key)
                     {
                         case "Baud":

@@ -78,7 +78,7 @@ namespace CaldaRel
             foreach (string line in res)
             {
                 if (line.IndexOf("Instance") > 0)
-                    r.Add(line.Substring(line.IndexOf("\"") + 1, line.Length - line.LastIndexOf("\"") - 1));
+                    r.Add(line.Substring(line.IndexOf("\"") + 1, line.LastIndexOf("\"") - line.IndexOf("\"") - 1));
             }
             return r;
         }
@@ -92,7 +92,7 @@ namespace CaldaRel
             foreach (string line in res)
             {
                 if (line.IndexOf("Instance") > 0)
-                    r.Add(line.Substring(line.IndexOf("\"") + 1, line.Length - line.LastIndexOf("\"") - 1));
+                    r.Add(line.Substring(line.IndexOf("\"") + 1, line.LastIndexOf("\"") - line.IndexOf("\"") - 1));
             }
             return r;
         }
