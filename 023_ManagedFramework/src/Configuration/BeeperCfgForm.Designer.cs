@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using AdvUIControls.Icons;
 using Resco.UIElements.Controls;
 using ManagedFramework.Localization.Resources;
-using ManagedFramework.UI;
 using Resco.UIElements;
 using Resco.Drawing;
 

@@ -28,7 +28,7 @@ namespace ManagedFramework.Configuration
             // Every construction reports an open to the configuration manager. Only the Close
             // button reports the matching close, so closing the form any other way leaves the open
             // unmatched.
-            LogFile.StoreMessage("Open config form", DebugLVL.Debug);
+            LogFile.StoreMessage("Open config form", DebugLVL.DEBUG);
             ConfigurationSystem.ConfigurationManager.Instance.OnConfigFormOpen();
         }
 
@@ -59,7 +59,7 @@ namespace ManagedFramework.Configuration
             // rather than being filled by another button.
             pBtnDateTime.Visible = showSetDateTime;
 
-            LogFile.StoreMessage("Open config form", DebugLVL.Debug);
+            LogFile.StoreMessage("Open config form", DebugLVL.DEBUG);
             ConfigurationSystem.ConfigurationManager.Instance.OnConfigFormOpen();
         }
 
@@ -72,7 +72,7 @@ namespace ManagedFramework.Configuration
             try
             {
                 Close();
-                LogFile.StoreMessage("Close config form", DebugLVL.Debug);
+                LogFile.StoreMessage("Close config form", DebugLVL.DEBUG);
                 ConfigurationSystem.ConfigurationManager.Instance.OnConfigFormClose();
             }
             catch (Exception ex)

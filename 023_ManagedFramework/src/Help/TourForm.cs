@@ -21,7 +21,7 @@ namespace ManagedFramework.Help
         private AdvUIElementPanelControl uiElementPanelControl;
         private UIPagePanel uiPagePanel;
         private UIScrollIndicator uiScrollIndicator;
-        private AdvUIButton uiButtonBack;
+        private AccessLvl.AdvUIButton uiButtonBack;
   
 
 		protected override void Dispose( bool disposing )

@@ -3,7 +3,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ManagedFramework.Diagnostics;
 using ManagedFramework.Localization.Resources;
 using Resco.Controls.KeyboardPro;
 using Resco.Drawing;
@@ -155,7 +154,7 @@ namespace ManagedFramework.KeyManager
       this.uiTextKey.AutoColors = true;
       this.uiTextKey.BorderColor = System.Drawing.Color.Black;
       this.uiTextKey.Buttons.Add(this.uiTextBoxButtonKeyDelete);
-      this.uiTextKey.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.INTEGER;
+      this.uiTextKey.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
       this.uiTextKey.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.uiTextKey.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
       this.uiTextKey.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Bottom, 2, 2, 2, 2, 378, 63);

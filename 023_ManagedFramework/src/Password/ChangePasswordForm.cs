@@ -7,9 +7,9 @@ namespace ManagedFramework.Password
     using AdvUIControls;
     using AdvUIControls.Messagebox;
     using Resco.Controls.DetailView;
-    using ManagedFramework.Utility.Methods;
     using ManagedFramework.ConfigurationSystem;
     using ManagedFramework.Windows.Forms;
+    using Utility = ManagedFramework.Windows.Forms.Utility;
     using ManagedFramework;
     using ManagedFramework.Utility;
     using System.Resources;

@@ -1,5 +1,6 @@
 using Resco.Controls.AdvancedTree;
 using System.Data;
+using Resco.Drawing;
 
 using AdvUIControls.Messagebox;
 namespace ManagedFramework.ConfigurationSystem.Graphics

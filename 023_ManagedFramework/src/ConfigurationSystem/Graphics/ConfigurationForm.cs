@@ -4,10 +4,10 @@ namespace ManagedFramework.ConfigurationSystem.Graphics {
     using System.ComponentModel;
     using System.Windows.Forms;
     using AdvUIControls;
-    using AdvUIControls.Controls;
     using Resco.Controls.CommonControls;
     using ManagedFramework.Windows.Forms;
     using RM = ManagedFramework.Windows.Forms.Utility;
+    using Utility = ManagedFramework.Windows.Forms.Utility;
     using ManagedFramework.ConfigurationSystem;
 
     public class ConfigurationForm : Form {
@@ -210,7 +210,7 @@ namespace ManagedFramework.ConfigurationSystem.Graphics {
                 // This clears the toolbar selection after every handled or ignored button. It is
                 // skipped when an action throws, since control then jumps to the catch block.
                 this.pToolbar.SelectedIndex = -1;
-            } catch (Exception ex) {
+            } catch (System.Exception ex) {
                 // Any exception from an action is logged and swallowed, so the form stays open.
                 // The finally block still restores the cursor that an action set to wait.
                 Log.LogFile.ReportError(ex);

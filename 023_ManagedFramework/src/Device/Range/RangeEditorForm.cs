@@ -4,6 +4,7 @@ using AccessLvl;
 using AdvUIControls;
 
 using ManagedFramework.Localization.Resources;
+using Resource = ManagedFramework.Localization.Resources.Resource;
 
 using Resco.UIElements;
 
@@ -212,7 +213,7 @@ namespace ManagedFramework.Device.Range
             ((Resco.UIElements.UIElement)(this.uiTextBoxLowerWeight)).BorderThickness = 0;
             ((Resco.UIElements.UITextBox)(this.uiTextBoxLowerWeight)).Buttons.Add(this.uiTextBoxButtonClearDescription);
             ((Resco.UIElements.UIControl)(this.uiTextBoxLowerWeight)).DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "WeightMin", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxLowerWeight.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.uiTextBoxLowerWeight.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             ((Resco.UIElements.UITextBox)(this.uiTextBoxLowerWeight)).DefaultTextFont = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Italic);
             ((Resco.UIElements.UIControl)(this.uiTextBoxLowerWeight)).Font = new System.Drawing.Font("Tahoma", 16F);
             ((Resco.UIElements.UIControl)(this.uiTextBoxLowerWeight)).ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
@@ -257,7 +258,7 @@ namespace ManagedFramework.Device.Range
             ((Resco.UIElements.UIElement)(this.uiTextBoxUpperWeight)).BorderThickness = 0;
             ((Resco.UIElements.UITextBox)(this.uiTextBoxUpperWeight)).Buttons.Add(this.uiTextBoxButton1);
             ((Resco.UIElements.UIControl)(this.uiTextBoxUpperWeight)).DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "WeightMax", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxUpperWeight.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.uiTextBoxUpperWeight.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             ((Resco.UIElements.UITextBox)(this.uiTextBoxUpperWeight)).DefaultTextFont = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Italic);
             ((Resco.UIElements.UIControl)(this.uiTextBoxUpperWeight)).Font = new System.Drawing.Font("Tahoma", 16F);
             ((Resco.UIElements.UIControl)(this.uiTextBoxUpperWeight)).ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
@@ -329,8 +330,8 @@ namespace ManagedFramework.Device.Range
             // One keyboard instance serves both weight boxes.
             uiTextBoxLowerWeight.SetVirtualKeyboard(advKeyboard);
             uiTextBoxUpperWeight.SetVirtualKeyboard(advKeyboard);
-            // Only the max box opens its keyboard on the left.
-            uiTextBoxUpperWeight.KeyboardPosition = AdvUITextBox.KeyboardPositionEnum.Left;
+            // Only the max box places its keyboard away from the field.
+            uiTextBoxUpperWeight.KeyboardPosition = AdvUITextBox.KeyboardPositionEnum.AUTO;
         }
 
         #endregion

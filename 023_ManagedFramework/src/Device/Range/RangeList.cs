@@ -1,5 +1,4 @@
 using ManagedFramework.Device.Printer;
-using ManagedFramework.Device.Scale;
 
 namespace ManagedFramework.Device.Range
 {

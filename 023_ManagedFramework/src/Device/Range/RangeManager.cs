@@ -149,10 +149,10 @@ namespace ManagedFramework.Device.Range
         // success.
         if (ReplyParser.Instance.Error(v) == ReplyParser.ErrorType.Execution)
         {
-          throw new Exception(ReplyParser.Instance.GetData(v));
+          throw new System.Exception(ReplyParser.Instance.GetData(v));
         }
       }
-      catch (Exception ex)
+      catch (System.Exception ex)
       {
         //Annullo le modifiche
         Log.LogFile.ReportError(ex);

@@ -178,7 +178,7 @@ namespace ManagedFramework.Device.Setpoint
         	this.uiTextBoxWeightValue.BorderThickness = 0;
         	this.uiTextBoxWeightValue.Buttons.Add(this.uiTextBoxButtonClearDescription);
         	this.uiTextBoxWeightValue.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "Threshold", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-        	this.uiTextBoxWeightValue.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Float;
+        	this.uiTextBoxWeightValue.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
         	this.uiTextBoxWeightValue.DefaultTextFont = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Italic);
         	this.uiTextBoxWeightValue.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
         	this.uiTextBoxWeightValue.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));

@@ -30,7 +30,7 @@ namespace ManagedFramework.Device.Setpoint
 			// autoshow keyboard
 			AdvUIControls.AdvKeyboard kbd = new AdvUIControls.AdvKeyboard(this);
 			uiTextBoxWeightValue.SetVirtualKeyboard(kbd);
-			uiTextBoxWeightValue.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.RelativeToTextBox;
+			uiTextBoxWeightValue.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
 		}
 
 		#endregion

@@ -7,10 +7,11 @@ using AdvUIDataManager.List;
 using ManagedFramework.Device.Printer;
 using Log;
 using ManagedFramework.Localization.Resources;
+using Resource = ManagedFramework.Localization.Resources.Resource;
 
 namespace ManagedFramework.Device.Setpoint
 {
-	internal class SetpointListForm : Form
+	internal class SetpointListForm : System.Windows.Forms.Form
 	{
 		#region Initialization
 
@@ -55,7 +56,7 @@ namespace ManagedFramework.Device.Setpoint
 
 			this.uiLabelCaption.AutoColors = true;
 			this.uiLabelCaption.AutoSize = false;
-			this.uiLabelCaption.Font = new Font("Tahoma", 16F, FontStyle.Bold);
+			this.uiLabelCaption.Font = new System.Drawing.Font("Tahoma", 16F, FontStyle.Bold);
 			this.uiLabelCaption.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Top, 5, 5, 5, 5, 630, 24);
 			this.uiLabelCaption.Name = "uiLabelCaption";
 			this.uiLabelCaption.Padding = new Resco.UIElements.Thickness(3);
@@ -146,12 +147,12 @@ namespace ManagedFramework.Device.Setpoint
 		{
 			switch (buttonClick)
 			{
-				case TableCmd.Button.Next: loadNextPage(); break;
-				case TableCmd.Button.Prev: loadPrevPage(); break;
-				case TableCmd.Button.Last: loadLastPage(); break;
-				case TableCmd.Button.First: loadFirstPage(); break;
-				case TableCmd.Button.Back: Close(); break;
-				case TableCmd.Button.Print:
+				case TableCmd.Button.NEXT: loadNextPage(); break;
+				case TableCmd.Button.PREV: loadPrevPage(); break;
+				case TableCmd.Button.LAST: loadLastPage(); break;
+				case TableCmd.Button.FIRST: loadFirstPage(); break;
+				case TableCmd.Button.CLOSE: Close(); break;
+				case TableCmd.Button.PRINT:
 					ManagedFramework.Device.Printer.PrinterManager.Print(ManagedFramework.Device.Printer.PrinterManager.SelectPrint(),
 													"Setpoint.xml",
 													SetpointManager.Instance.Rows,

@@ -57,27 +57,27 @@ namespace ManagedFramework.Device.Setpoint
     {
       switch (buttonClick)
       {
-        case AccessLvl.TableCmd.Button.Next:
+        case AccessLvl.TableCmd.Button.NEXT:
           this.loadNextPage();
           break;
-        case AccessLvl.TableCmd.Button.Prev:
+        case AccessLvl.TableCmd.Button.PREV:
           this.loadPrevPage();
           break;
-        case AccessLvl.TableCmd.Button.Last:
+        case AccessLvl.TableCmd.Button.LAST:
           this.loadLastPage();
           break;
-        case AccessLvl.TableCmd.Button.First:
+        case AccessLvl.TableCmd.Button.FIRST:
           this.loadFirstPage();
           break;
-        case AccessLvl.TableCmd.Button.Close:
+        case AccessLvl.TableCmd.Button.CLOSE:
           this.Close();
           break;
-        case AccessLvl.TableCmd.Button.Print:
+        case AccessLvl.TableCmd.Button.PRINT:
           // Prints the current row with the Setpoint.xml layout, though the print button is
           // disabled after each click.
           PrinterManager.Print(PrinterManager.SelectPrint(), "Setpoint.xml", SetpointManager.Instance.CurrentRow, false);
           break;
-        case AccessLvl.TableCmd.Button.Edit:
+        case AccessLvl.TableCmd.Button.UPDATE:
           Setpoint cur = SetpointManager.Instance.Current;
           if (cur != null)
           {
@@ -130,7 +130,7 @@ namespace ManagedFramework.Device.Setpoint
       else
       {
         // An empty page closes the form through the same path as the close button.
-        this.tableCmd_Click(AccessLvl.TableCmd.Button.Close);
+        this.tableCmd_Click(AccessLvl.TableCmd.Button.CLOSE);
       }
       updatePagesNumber();
     }

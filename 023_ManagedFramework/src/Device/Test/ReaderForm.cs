@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using AdvUIControls;
 using Resco.UIElements;
 using ManagedFramework.Localization.Resources;
+using Resource = ManagedFramework.Localization.Resources.Resource;
 using ManagedFramework.Device.Reader;
 using System.IO.Ports;
 

@@ -10,13 +10,8 @@ using AdvUIControls.Messagebox;
 
 using Resco.UIElements;
 using Resco.UIElements.Controls;
-using ManagedFramework.Components.PluginManager.Configuration;
-using ManagedFramework.Components.PluginManager.Runtime;
 using Resco.ProgressBar;
 using ManagedFramework.Localization;
-using ManagedFramework.Components.PluginManager.Verification;
-using ManagedFramework.Components.PluginManager.Model;
-using ManagedFramework.Utils.Environment;
 using System.IO.Compression;
 
 using ManagedFramework.Device.Printer;
@@ -29,7 +24,7 @@ using DesignPatterns;
 
 namespace ManagedFramework.Device.Test
 {
-    class TestMenu : Form
+    class TestMenu : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;
         private AdvUIControls.AdvUIElementPanelControl uiElementPanelControl;
@@ -125,7 +120,7 @@ namespace ManagedFramework.Device.Test
             this.uiButtonClose.AutoColors = true;
             this.uiButtonClose.BorderColor = Color.Black;            
             this.uiButtonClose.DisabledBackground.BorderThickness = 0;
-            this.uiButtonClose.Font = new Font("Tahoma", 16F);
+            this.uiButtonClose.Font = new System.Drawing.Font("Tahoma", 16F);
             this.uiButtonClose.ForeColor = Color.FromArgb(0, 0, 0);
             this.uiButtonClose.Image = (Image)resources.GetObject("uiButtonClose.Image");
             this.uiButtonClose.ImageTransparentColor = Color.Fuchsia;
@@ -258,7 +253,7 @@ namespace ManagedFramework.Device.Test
             // 
             this.uiCaption.AutoColors = true;
             this.uiCaption.AutoSize = false;
-            this.uiCaption.Font = new Font("Tahoma", 16F, FontStyle.Bold);
+            this.uiCaption.Font = new System.Drawing.Font("Tahoma", 16F, FontStyle.Bold);
             this.uiCaption.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Top, 5, 5, 5, 5, 630, 35);
             this.uiCaption.Name = "uiCaption";
             this.uiCaption.Padding = new Resco.UIElements.Thickness(3);
@@ -366,7 +361,7 @@ namespace ManagedFramework.Device.Test
             pEditor = new EditorManager<Print>();
             pEditor.EditorCaption = ManagedFramework.Localization.Translator.Instance.GetText("ManagedFramework.printer");
             pEditor.SaveBtnText = ManagedFramework.Localization.Translator.Instance.GetText("ManagedFramework.print");
-            pEditor.SaveBtnIcon = SaveBtnIconEnum.Tick;
+            pEditor.SaveBtnIcon = SaveBtnIconEnum.SAVE;
             // The dialog stays open after Print, so the technician can print again with another
             // printer or layout without reopening it.
             pEditor.CloseAfterSave = false;
@@ -472,7 +467,7 @@ namespace ManagedFramework.Device.Test
             pEditor = new EditorManager<Print>();
             pEditor.EditorCaption = ManagedFramework.Localization.Resources.Resource.txt_CheckPrinterStatus;
             pEditor.SaveBtnText = ManagedFramework.Localization.Resources.Resource.txt_CheckStatus;
-            pEditor.SaveBtnIcon = SaveBtnIconEnum.Tick;
+            pEditor.SaveBtnIcon = SaveBtnIconEnum.SAVE;
             // The dialog stays open after each check, so the status can be checked again or for
             // another printer.
             pEditor.CloseAfterSave = false;

@@ -3,9 +3,10 @@ using System.Windows.Forms;
 using Resco.UIElements; 
 using AccessLvl;
 using AdvUIControls;
-using ManagedFramework.Path;
+using Path;
 using ManagedFramework.Logger;
 using ManagedFramework.Localization.Resources;
+using Resource = ManagedFramework.Localization.Resources.Resource;
 
 namespace ManagedFramework.SysManagers.LogManager
 {
@@ -22,7 +23,7 @@ namespace ManagedFramework.SysManagers.LogManager
 			InitializeComponent();
 			// Runs after InitializeComponent so the localized texts replace the designer texts.
 			initResources();
-			uiTextBoxMF.Text = LogMng.ReadLog(EnvironmentInfo.Instance.LogFilePath);
+			uiTextBoxMF.Text = LogMng.ReadLog(Path.EnvironmentInfo.Instance.LogFilePath);
 		}
 
 		private void initResources()
@@ -51,13 +52,13 @@ namespace ManagedFramework.SysManagers.LogManager
 			switch (this.uiTabPanel.SelectedIndex)
 			{
 				case 0:
-					uiTextBoxMF.Text = LogMng.ReadLog(EnvironmentInfo.Instance.LogFilePath);
+					uiTextBoxMF.Text = LogMng.ReadLog(Path.EnvironmentInfo.Instance.LogFilePath);
 					break;
 
 				case 1:
 					// The native log is read with bare newlines, so they are widened to CRLF for
 					// the multiline box to break lines.
-					uiTextBoxNF.Text = LogMng.ReadLog(EnvironmentInfo.Instance.NativeFrameworkLOGPath).Replace("\n","\r\n");
+					uiTextBoxNF.Text = LogMng.ReadLog(Path.EnvironmentInfo.Instance.NativeFrameworkLOGPath).Replace("\n","\r\n");
 					break;
 			}
 		}
@@ -81,11 +82,11 @@ namespace ManagedFramework.SysManagers.LogManager
 			switch (this.uiTabPanel.SelectedIndex)
 			{
 				case 0:
-					LogMng.ExportFile(EnvironmentInfo.Instance.LogFilePath, uiFolderList.CurrentRoot);
+					LogMng.ExportFile(Path.EnvironmentInfo.Instance.LogFilePath, uiFolderList.CurrentRoot);
 					break;
 
 				case 1:
-					LogMng.ExportFile(EnvironmentInfo.Instance.NativeFrameworkLOGPath, uiFolderList.CurrentRoot);
+					LogMng.ExportFile(Path.EnvironmentInfo.Instance.NativeFrameworkLOGPath, uiFolderList.CurrentRoot);
 					break;
 			}
 		}

@@ -226,7 +226,7 @@ namespace ManagedFramework.Windows.Forms
 				// A failed paint clears Text before logging, so the next paint does not repeat the
 				// same failure.
 				Text = string.Empty;
-				Log.LogFile.StoreMessage(Excep.Message, Log.DebugLVL.WARN);
+				Log.LogFile.StoreMessage(Excep.Message, Log.DebugLVL.WARNING);
 			}
 		}
 		#endregion Event Handlers

@@ -92,28 +92,28 @@ namespace ManagedFramework.Windows.Forms
                     {
                         if (((ItemNumeric)e.item).Minimum < 0)
                         {
-                            pVirtualKeyboard.Style = AdvUIControls.Map.SelectedNumberAllowNegative;
+                            pVirtualKeyboard.Style = AdvUIControls.Map.NUMERIC_INT_MINUS;
                         }
                         else
                         {
-                            pVirtualKeyboard.Style = AdvUIControls.Map.SelectedNumber;
+                            pVirtualKeyboard.Style = AdvUIControls.Map.NUMERIC_INT;
                         }
                     }
                     else
                     {
                         if (((ItemNumeric)e.item).Minimum < 0)
                         {
-                            pVirtualKeyboard.Style = AdvUIControls.Map.SelectedDecimalAllowNegative;
+                            pVirtualKeyboard.Style = AdvUIControls.Map.NUMERIC_DEC_MINUS;
                         }
                         else
                         {
-                            pVirtualKeyboard.Style = AdvUIControls.Map.SelectedDecimal;
+                            pVirtualKeyboard.Style = AdvUIControls.Map.NUMERIC_DEC;
                         }
                     }
                 }
                 else
                 {
-                    pVirtualKeyboard.Style = AdvUIControls.Map.SelectedDecimal; 
+                    pVirtualKeyboard.Style = AdvUIControls.Map.NUMERIC_DEC; 
                 }
 
                 pVirtualKeyboard.Show(true);
@@ -148,7 +148,7 @@ namespace ManagedFramework.Windows.Forms
                 // The field is emptied so that editWeght rebuilds it from the keys pressed.
                 e.item.Text = string.Empty;
 
-                pVirtualKeyboard.Style = AdvUIControls.Map.SelectedWeight;
+                pVirtualKeyboard.Style = AdvUIControls.Map.WEIGHT;
                 pVirtualKeyboard.Show(true);
                 return;
             }
@@ -171,7 +171,7 @@ namespace ManagedFramework.Windows.Forms
                 // Read-only text boxes still get the keyboard shown, but with its previous style.
                 if (!((ItemTextBox)e.item).ReadOnly)
                 {
-                    pVirtualKeyboard.Style = AdvUIControls.Map.Alpha;
+                    pVirtualKeyboard.Style = AdvUIControls.Map.DEFAULT;
                 }
                 pVirtualKeyboard.Show(true);
                 return;
@@ -192,7 +192,7 @@ namespace ManagedFramework.Windows.Forms
 
                 // While the weight layout is active, every key goes to editWeght, including Enter
                 // and Escape.
-                if (pVirtualKeyboard != null && pVirtualKeyboard.Style == AdvUIControls.Map.SelectedWeight)
+                if (pVirtualKeyboard != null && pVirtualKeyboard.Style == AdvUIControls.Map.WEIGHT)
                 {
                     editWeght(e.KeyValue);
                     return;
@@ -384,14 +384,14 @@ namespace ManagedFramework.Windows.Forms
             base.Dispose(disposing);
         }
 
-        public delegate void SetItemVisibility(Item item, bool visible);
-        private void SetVisibility(Item item, bool value)
+        public delegate void SetItemVisibility(Resco.Controls.DetailView.Item item, bool visible);
+        private void SetVisibility(Resco.Controls.DetailView.Item item, bool value)
         {
             item.Visible = value;
         }
-        public delegate void SetItem(Item item, object value);
+        public delegate void SetItem(Resco.Controls.DetailView.Item item, object value);
 
-        public new void Add(Item item)
+        public new void Add(Resco.Controls.DetailView.Item item)
         {
             // For a link or remote-service combo box, its companion item is added directly after
             // it, so each one takes two slots in Items.
@@ -436,7 +436,7 @@ namespace ManagedFramework.Windows.Forms
             // Labels are matched to Items by position and stop at the shorter of the two lists.
             // The companion items added by Add take their own entries.
             int i = 0;
-            foreach (Item item in Items)
+            foreach (Resco.Controls.DetailView.Item item in Items)
             {
                 item.Label = Utility.Instance.GetLocalizableText(pLabelLocalizableText[i]);
 

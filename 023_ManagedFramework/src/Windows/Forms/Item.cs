@@ -245,7 +245,7 @@ namespace ManagedFramework.Windows.Forms
 
                 #region Weight
                 case CB_EnumType.Weight:
-                    item = CreateItem((WeightType)columnType);
+                    item = CreateItem((WeightUMType)columnType);
                     break;
                 #endregion
 
@@ -386,7 +386,7 @@ namespace ManagedFramework.Windows.Forms
 
                 #region Weight
                 case CB_EnumType.Weight:
-                    item = CreateItem((WeightType)columnType);
+                    item = CreateItem((WeightUMType)columnType);
                     break;
                 #endregion
 
@@ -453,11 +453,10 @@ namespace ManagedFramework.Windows.Forms
 
 
         #region Item Factory
-        private static Resco.Controls.DetailView.Item CreateItem(WeightType item)
+        private static Resco.Controls.DetailView.Item CreateItem(WeightUMType item)
         {
             ItemWeight retValue = new ItemWeight();
             retValue.DisplayFormat = item.Format;
-            retValue.MaxLength = item.Length;
             return retValue;
         }
 
@@ -540,7 +539,7 @@ namespace ManagedFramework.Windows.Forms
             retValue.ShowArrows = false;
 
             if (!string.IsNullOrEmpty(item.Default))
-                retValue.NumericValue = Utility.CB_Convert.ToDecimalNumber(item.Default);
+                retValue.NumericValue = ManagedFramework.Utility.CB_Convert.ToDecimalNumber(item.Default);
 
             retValue.AllowNoneValue = item.Nullable;
 

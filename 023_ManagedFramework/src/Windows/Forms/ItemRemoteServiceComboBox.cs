@@ -35,7 +35,7 @@ namespace ManagedFramework.Windows.Forms
         {
             pLocal = local;
 
-            DefaultFormatItem(ItemAlias);
+            Item.DefaultFormatItem(ItemAlias);
             ItemAlias.Label = "Alias";
             ItemAlias.DropDownStyle = RescoComboBoxStyle.List;
 

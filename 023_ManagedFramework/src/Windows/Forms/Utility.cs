@@ -6,7 +6,6 @@ using System.IO;
 using System.Drawing;
 
 using ManagedFramework.Localization;
-using ManagedFramework.Notification;
 using Path;
 using System.ComponentModel;
 using Resco.UIElements;
@@ -209,7 +208,7 @@ namespace ManagedFramework.Windows.Forms
         {
             // name must be a bare file name. SelectImage strips the folder part before calling
             // this.
-            string filename = @"" + EnvironmentInfo.Instance.CustomImageFolder + "\\" + name;
+            string filename = @"" + Path.EnvironmentInfo.Instance.CustomImageFolder + "\\" + name;
 
             if (!File.Exists(filename))
                 return null;
