@@ -166,7 +166,7 @@ namespace FtpClient.Config
             this.uiTextBoxPassword.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "Password", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
             this.uiTextBoxPassword.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.uiTextBoxPassword.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
-            this.uiTextBoxPassword.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Auto;
+            this.uiTextBoxPassword.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.uiTextBoxPassword.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 422, 92);
             this.uiTextBoxPassword.Name = "uiTextBoxPassword";
             this.uiTextBoxPassword.Padding = new Resco.UIElements.Thickness(5, 3, 5, 3);
@@ -206,10 +206,10 @@ namespace FtpClient.Config
             this.uiTextBoxPort.BorderThickness = 0;
             this.uiTextBoxPort.Buttons.Add(this.uiTextBoxButton4);
             this.uiTextBoxPort.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "Port", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxPort.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.uiTextBoxPort.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.uiTextBoxPort.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.uiTextBoxPort.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
-            this.uiTextBoxPort.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Auto;
+            this.uiTextBoxPort.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.uiTextBoxPort.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 422, 92);
             this.uiTextBoxPort.Name = "uiTextBoxPort";
             this.uiTextBoxPort.Padding = new Resco.UIElements.Thickness(5, 3, 5, 3);
