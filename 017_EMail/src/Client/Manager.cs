@@ -1,6 +1,3 @@
-using UltimateProxy;
-using UltimateMail;
-
 namespace EMail.Client
 {
     /// <summary>

@@ -18,7 +18,7 @@ namespace EMail.Configuration
         public ConfigEmailClientRepository()
         {
             string ldbFile = Path.EnvironmentInfo.Instance.ConfigFolder + "ConfigEmail.sdf";
-            pConnectionManager = new ConnectionManger(ConnectionManger.ConnectionTypeEnum.sqlce, ldbFile, true);
+            pConnectionManager = new ConnectionManger(ConnectionManger.ConnectionTypeEnum.LOCAL, ldbFile, true);
             // The table is created or upgraded and seeded on every construction, so callers can
             // assume the row exists unless that step failed and was only logged.
             CreateTable();

@@ -16,7 +16,7 @@ namespace EMail.Configuration
         private AdvUIControls.AdvUILabel pLblSender;
         private AdvUIControls.AdvUILabel pLblPwd4;
         /// <summary>
-        /// Bound to param_Port with DataType Int, so the box accepts whole numbers only.
+        /// Bound to param_Port with DataType NUMERIC, so the box accepts whole numbers only.
         /// </summary>
         private AdvUIControls.AdvUITextBox pTxtPort;
         private Resco.UIElements.UITextBoxButton uiTextBoxButton1;
@@ -157,7 +157,7 @@ namespace EMail.Configuration
             this.pTxtPort.BorderThickness = 0;
             this.pTxtPort.Buttons.Add(this.uiTextBoxButton1);
             this.pTxtPort.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_Port", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtPort.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtPort.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtPort.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.pTxtPort.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.pTxtPort.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 316, 69);
@@ -185,7 +185,7 @@ namespace EMail.Configuration
             this.pTxtFrom.DefaultTextFont = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Regular);
             this.pTxtFrom.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.pTxtFrom.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.pTxtFrom.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Bottom;
+            this.pTxtFrom.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.pTxtFrom.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 316, 69);
             this.pTxtFrom.Name = "pTxtFrom";
             this.pTxtFrom.Padding = new Resco.UIElements.Thickness(5, 3, 5, 3);
@@ -235,7 +235,7 @@ namespace EMail.Configuration
             this.pTxtPwd.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_Password", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
             this.pTxtPwd.DefaultTextFont = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.pTxtPwd.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.pTxtPwd.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Bottom;
+            this.pTxtPwd.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.pTxtPwd.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 316, 69);
             this.pTxtPwd.Name = "pTxtPwd";
             this.pTxtPwd.Padding = new Resco.UIElements.Thickness(5, 3, 5, 3);

@@ -22,7 +22,7 @@ namespace EMail.Test
                                     + "ConfigEmail.sdf";
             // Creating the repository also makes sure the table exists and holds its default row,
             // so reads never find an empty table on first run.
-            pConnectionManager = new ConnectionManger(ConnectionManger.ConnectionTypeEnum.SqlCe, DatabaseName, true);
+            pConnectionManager = new ConnectionManger(ConnectionManger.ConnectionTypeEnum.LOCAL, DatabaseName, true);
             CreateTable();
         }
 

@@ -135,7 +135,7 @@ namespace EMail.Test
             this.pTxtMailTo.BorderColor = System.Drawing.Color.Black;
             this.pTxtMailTo.BorderThickness = 0;
             this.pTxtMailTo.Buttons.Add(this.uiTextBoxButton1);
-            this.pTxtMailTo.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "to", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.pTxtMailTo.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "To", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.pTxtMailTo.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.pTxtMailTo.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             this.pTxtMailTo.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 508, 66);
@@ -164,7 +164,7 @@ namespace EMail.Test
             this.pTxtMailCc.BorderColor = System.Drawing.Color.Black;
             this.pTxtMailCc.BorderThickness = 0;
             this.pTxtMailCc.Buttons.Add(this.uiTextBoxButton2);
-            this.pTxtMailCc.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "cc", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.pTxtMailCc.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "CC", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.pTxtMailCc.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.pTxtMailCc.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             this.pTxtMailCc.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 508, 66);
@@ -193,7 +193,7 @@ namespace EMail.Test
             this.pTxtMailBcc.BorderColor = System.Drawing.Color.Black;
             this.pTxtMailBcc.BorderThickness = 0;
             this.pTxtMailBcc.Buttons.Add(this.uiTextBoxButton3);
-            this.pTxtMailBcc.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "bcc", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.pTxtMailBcc.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "Bcc", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.pTxtMailBcc.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.pTxtMailBcc.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             this.pTxtMailBcc.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 508, 66);
@@ -235,10 +235,10 @@ namespace EMail.Test
             this.pTxtObject.BorderColor = System.Drawing.Color.Black;
             this.pTxtObject.BorderThickness = 0;
             this.pTxtObject.Buttons.Add(this.uiTextBoxButton4);
-            this.pTxtObject.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "subject", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.pTxtObject.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "Subject", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.pTxtObject.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.pTxtObject.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
-            this.pTxtObject.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Relative;
+            this.pTxtObject.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.pTxtObject.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 508, 66);
             this.pTxtObject.MaxLength = 200;
             this.pTxtObject.Name = "pTxtObject";
@@ -278,10 +278,10 @@ namespace EMail.Test
             this.pTxtText.BorderColor = System.Drawing.Color.Black;
             this.pTxtText.BorderThickness = 0;
             this.pTxtText.Buttons.Add(this.uiTextBoxButton5);
-            this.pTxtText.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "text", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.pTxtText.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "Text", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.pTxtText.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.pTxtText.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
-            this.pTxtText.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Relative;
+            this.pTxtText.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.pTxtText.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 508, 101);
             this.pTxtText.MaxLength = 200;
             this.pTxtText.Name = "pTxtText";

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using AdvUIControls;
+using Messagebox = AdvUIControls.Messagebox;
 using Resco.UIElements;
 using Log;
 
@@ -49,7 +50,7 @@ namespace EMail.Test
                 pRepository = new ConfigTestRepository();
             }
 
-            // The text boxes bind to the to, cc, bcc, subject and text members of this object and
+            // The text boxes bind to the To, CC, Bcc, Subject and Text members of this object and
             // write back on each change, so it holds the edits that Close saves.
             this.uiGridPanel1.DataContext = pRepository.SelectByInstance();
         }
