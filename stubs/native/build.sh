@@ -23,3 +23,5 @@ lib libtoolhelp.so "$here/toolhelp.c" "$here/common.c"
 lib libframeworklib.so "$here/frameworklib.c" "$here/common.c"
 lib libNativeCore.so "$here/nativecore.c" "$here/common.c"
 lib libPluginBilancia.so "$here/pluginbilancia.c" "$here/common.c"
+# Not a Windows CE library: the modem lines of pty serial ports, loaded with LD_PRELOAD (ptymodem.c).
+lib libptymodem.so "$here/ptymodem.c" -ldl
