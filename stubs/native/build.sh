@@ -18,7 +18,7 @@ lib() {
     mv -f "$out/$name.tmp" "$out/$name"
 }
 
-lib libcoredll.so "$here/coredll.c" "$here/devices.c" "$here/common.c"
+lib libcoredll.so "$here/coredll.c" "$here/devices.c" "$here/scaleboard.c" "$here/common.c"
 lib libtoolhelp.so "$here/toolhelp.c" "$here/common.c"
 lib libframeworklib.so "$here/frameworklib.c" "$here/common.c"
 lib libNativeCore.so "$here/nativecore.c" "$here/common.c"

@@ -18,14 +18,26 @@
  *                    board family: 0xC0 on a DD1010, 0xD0 on a DD1050X/DD2050X.
  *   GIOn:            GPIO lines. Functions 2088 or 2072 set a line (in: DWORD line, int
  *                    direction, int value), 2089 or 2073 read it (in: int line, out: int value).
- *   I2Cn:            I2C bus; each 7-bit address is a device of 256 8-bit registers with a
- *                    register pointer. Function 0x810 or 0x820 runs a transaction: lpInBuffer
- *                    holds an I2CTRANSACTION (030's i2c_slot layout, with native pointers) whose
+ *   I2Cn:            I2C bus. Function 0x810 or 0x820 runs a transaction: lpInBuffer holds an
+ *                    I2CTRANSACTION (030's i2c_slot layout, with native pointers) whose
  *                    mTransactions operations each have an opcode (0 = write, 1 = read), an offset
- *                    into mBuffer and a length. A write sets the register pointer from its first
- *                    byte and stores the rest from there on; a read returns bytes from the
- *                    register pointer on. mErrorCode is set to 0, and the structure is also
- *                    copied to lpOutBuffer when one is given.
+ *                    into mBuffer and a length, all to the 7-bit address mDeviceAddr. A device
+ *                    there gives mErrorCode 0 (the structure is also copied to lpOutBuffer when
+ *                    one is given); an address with no device does not acknowledge: mErrorCode
+ *                    is 1 and the call fails. The devices fitted at power-up:
+ *                      - register devices of 256 8-bit registers and a register pointer: a write
+ *                        sets the pointer from its first byte and stores the rest from there on,
+ *                        a read returns bytes from the pointer on. They are the keypad (0x10),
+ *                        the backlight and contrast DACs (0x18, 0x1A, 0x4C; register 0 at 0x80,
+ *                        half brightness) and the option cards of slots 1 to 3 (0x70 to 0x72;
+ *                        register 0 holds the card type, see SLOT_CARDS);
+ *                      - scale boards (scaleboard.c) at the addresses SCALE_BOARDS lists: a
+ *                        write is a command frame, the reads after it return the reply.
+ *
+ * SLOT_CARDS sets the option cards fitted: the card type of slots 1, 2 and 3 (030's
+ * i2c_slot.tipo_espansione), separated by commas, "-" for an empty slot; default "0x40,0x10,0x20"
+ * (DAC/ADC/counter card, serial card, Profibus card). SCALE_BOARDS lists the scale boards' bus
+ * addresses (1 to 9); default "1".
  *
  * When the environment variable DEVICE_MEMORY_DIR names a folder, each device's memory is the
  * file <folder>/<DEVICE>.mem (OPB1.mem, CIO1.mem, I2C1.mem...) shared with every process that
@@ -33,6 +45,7 @@
  */
 #define _GNU_SOURCE
 #include "common.h"
+#include "scaleboard.h"
 
 #include <ctype.h>
 #include <fcntl.h>
@@ -65,9 +78,17 @@ typedef struct {
     int32_t val[GPIO_LINES];
 } gpio_memory;
 
+#define I2C_KEYPAD 0x10
+#define I2C_SLOT1 0x70
+#define I2C_SLOTS 3
+#define I2C_DEFAULT_SLOT_CARDS "0x40,0x10,0x20"
+#define I2C_DEFAULT_SCALE_BOARDS "1"
+
 typedef struct {
     uint8_t reg[I2C_ADDRESSES][256];
     uint8_t pointer[I2C_ADDRESSES];
+    uint8_t present[I2C_ADDRESSES]; /* a register device answers there */
+    scale_board board[SCALE_BOARD_LAST_ADDRESS];
 } i2c_memory;
 
 typedef struct {
@@ -105,12 +126,52 @@ static int is_xx50(void)
 }
 
 /* What a device holds when it is first powered. */
+static void i2c_reset(i2c_memory *m)
+{
+    static const uint8_t dacs[] = { 0x18, 0x1A, 0x4C };
+    const char *v = getenv("SLOT_CARDS");
+    const char *p;
+    char *end;
+    int i, n;
+
+    m->present[I2C_KEYPAD] = 1;
+    for (i = 0; i < (int)sizeof dacs; i++) {
+        m->present[dacs[i]] = 1;
+        m->reg[dacs[i]][0] = 0x80;
+    }
+    p = v != NULL ? v : I2C_DEFAULT_SLOT_CARDS;
+    for (i = 0; i < I2C_SLOTS && *p != '\0'; i++) {
+        long type = strtol(p, &end, 0);
+        if (end != p) {
+            m->present[I2C_SLOT1 + i] = 1;
+            m->reg[I2C_SLOT1 + i][0] = (uint8_t)type;
+        }
+        p = strchr(p, ',');
+        if (p == NULL)
+            break;
+        p++;
+    }
+    v = getenv("SCALE_BOARDS");
+    p = v != NULL ? v : I2C_DEFAULT_SCALE_BOARDS;
+    for (n = 0; n < SCALE_BOARD_LAST_ADDRESS && *p != '\0'; p = end) {
+        long addr = strtol(p, &end, 0);
+        if (end == p) {
+            end++;
+            continue;
+        }
+        if (addr >= SCALE_BOARD_FIRST_ADDRESS && addr <= SCALE_BOARD_LAST_ADDRESS)
+            scale_board_power_up(&m->board[n++], (uint8_t)addr);
+    }
+}
+
 static void device_reset(device *d)
 {
     if (d->kind == KIND_CPLD) {
         cpld_memory *c = (cpld_memory *)d->mem;
         int t = ce_device_type();
         c->reg[0] = t == 4 ? 0xC0 : (t == 5 || t == 6) ? 0xD0 : 0x00;
+    } else if (d->kind == KIND_I2C) {
+        i2c_reset((i2c_memory *)d->mem);
     }
 }
 
@@ -395,11 +456,24 @@ typedef struct {
 
 #define I2C_OPCODE_WRITE 0
 #define I2C_OPCODE_READ 1
+/* mErrorCode of a transaction that no device acknowledged. */
+#define I2C_ERROR_NO_ACK 1
+#define ERROR_IO_DEVICE 1117
 
-static BOOL i2c_ioctl(device *d, DWORD op, uint8_t *in, DWORD inSize, uint8_t *out, DWORD outSize, DWORD *ret)
+static scale_board *board_at(i2c_memory *m, uint8_t addr)
+{
+    int i;
+    for (i = 0; i < SCALE_BOARD_LAST_ADDRESS; i++)
+        if (m->board[i].address != 0 && m->board[i].address == addr)
+            return &m->board[i];
+    return NULL;
+}
+
+static BOOL i2c_ioctl(device *d, DWORD op, uint8_t *in, DWORD inSize, uint8_t *out, DWORD outSize, DWORD *ret, int *error)
 {
     i2c_memory *m = (i2c_memory *)d->mem;
     I2CTRANSACTION t;
+    scale_board *board;
     uint32_t i, j;
     uint8_t addr;
 
@@ -409,29 +483,38 @@ static BOOL i2c_ioctl(device *d, DWORD op, uint8_t *in, DWORD inSize, uint8_t *o
     addr = t.mDeviceAddr & 0x7F;
     if (t.mTransactions > 0 && (t.mOpCode == NULL || t.mBufferOffset == NULL || t.mTransLen == NULL || t.mBuffer == NULL))
         return FALSE;
-    for (i = 0; i < t.mTransactions; i++) {
+    board = board_at(m, addr);
+    t.mErrorCode = 0;
+    if (board == NULL && !m->present[addr]) {
+        t.mErrorCode = I2C_ERROR_NO_ACK;
+        *error = ERROR_IO_DEVICE;
+    }
+    for (i = 0; i < t.mTransactions && t.mErrorCode == 0; i++) {
         uint8_t *buf = t.mBuffer + t.mBufferOffset[i];
         uint32_t len = t.mTransLen[i];
-        if (t.mOpCode[i] == I2C_OPCODE_WRITE) {
+        if (t.mOpCode[i] != I2C_OPCODE_WRITE && t.mOpCode[i] != I2C_OPCODE_READ)
+            return FALSE;
+        if (board != NULL && t.mOpCode[i] == I2C_OPCODE_WRITE) {
+            scale_board_frame(board, buf, len);
+        } else if (board != NULL) {
+            scale_board_read(board, buf, len);
+        } else if (t.mOpCode[i] == I2C_OPCODE_WRITE) {
             if (len == 0)
                 continue;
             m->pointer[addr] = buf[0];
             for (j = 1; j < len; j++)
                 m->reg[addr][m->pointer[addr]++] = buf[j];
-        } else if (t.mOpCode[i] == I2C_OPCODE_READ) {
+        } else {
             for (j = 0; j < len; j++)
                 buf[j] = m->reg[addr][m->pointer[addr]++];
-        } else {
-            return FALSE;
         }
     }
-    t.mErrorCode = 0;
     memcpy(in, &t, sizeof t);
     if (out != NULL && outSize >= sizeof t) {
         memcpy(out, &t, sizeof t);
         *ret = sizeof t;
     }
-    return TRUE;
+    return t.mErrorCode == 0;
 }
 
 CE_EXPORT BOOL DeviceIoControl(intptr_t hDevice, DWORD ioControlCode, void *inBuffer, DWORD inBufferSize,
@@ -440,6 +523,7 @@ CE_EXPORT BOOL DeviceIoControl(intptr_t hDevice, DWORD ioControlCode, void *inBu
     DWORD function = (ioControlCode >> 2) & 0xFFF;
     DWORD ret = 0, op = 0xFFFF;
     BOOL ok = FALSE;
+    int error = ERROR_INVALID_PARAMETER;
     device *d;
     (void)overlapped;
 
@@ -475,7 +559,7 @@ CE_EXPORT BOOL DeviceIoControl(intptr_t hDevice, DWORD ioControlCode, void *inBu
         case KIND_I2C:
             if (function == 0x810 || function == 0x820)
                 op = 0;
-            ok = i2c_ioctl(d, op, inBuffer, inBufferSize, outBuffer, outBufferSize, &ret);
+            ok = i2c_ioctl(d, op, inBuffer, inBufferSize, outBuffer, outBufferSize, &ret, &error);
             break;
         default:
             break;
@@ -485,6 +569,6 @@ CE_EXPORT BOOL DeviceIoControl(intptr_t hDevice, DWORD ioControlCode, void *inBu
     if (bytesReturned != NULL)
         *bytesReturned = ret;
     if (!ok)
-        ce_set_last_error(op == 0xFFFF ? ERROR_NOT_SUPPORTED : ERROR_INVALID_PARAMETER);
+        ce_set_last_error(op == 0xFFFF ? ERROR_NOT_SUPPORTED : error);
     return ok;
 }
