@@ -730,7 +730,7 @@ namespace TestDxxx
         {
             Int32 bytesret = 0;
             Int32 temp = nlin;
-            CPLD_VALUE val=CPLD_VALUE.CPLD_LOW;
+            int val=(int)CPLD_VALUE.CPLD_LOW;
 
             IntPtr pVal = Marshal.AllocCoTaskMem(Marshal.SizeOf(val));
             IntPtr pAdd = Marshal.AllocCoTaskMem(Marshal.SizeOf(temp));
@@ -809,7 +809,7 @@ namespace TestDxxx
         {
             Int32 bytesret = 0;
             Int32 temp = nlin;
-            CPLD_VALUE val = CPLD_VALUE.CPLD_LOW;
+            int val = (int)CPLD_VALUE.CPLD_LOW;
 
             IntPtr pVal = Marshal.AllocCoTaskMem(Marshal.SizeOf(val));
             IntPtr pAdd = Marshal.AllocCoTaskMem(Marshal.SizeOf(temp));
@@ -961,7 +961,7 @@ namespace TestDxxx
         {
             Int32 bytesret = 0;
             Int32 temp = (int)line;
-            GPIO_VALUE val = GPIO_VALUE.GPIO_LOW;
+            int val = (int)GPIO_VALUE.GPIO_LOW;
 
             IntPtr pVal = Marshal.AllocCoTaskMem(Marshal.SizeOf(val));
             IntPtr pAdd = Marshal.AllocCoTaskMem(Marshal.SizeOf(temp));
