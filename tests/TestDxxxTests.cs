@@ -247,6 +247,28 @@ namespace Tests
         }
 
         [Fact]
+        public void CellsScreenOffersTheCoefficientOnceTheCalibrationSwitchIsOn()
+        {
+            option_io.Instance.set_output_gpio(option_io.gpio_line.INPUT_KEY_CALIB, 1);
+            try
+            {
+                // Read first as the screen's poll reads it: a failing read would show a message box
+                // on every tick of the screen.
+                Assert.True(option_io.Instance.test_input_gpio(option_io.gpio_line.INPUT_KEY_CALIB));
+                using (set_scale_board_no.CellsDiag f = new set_scale_board_no.CellsDiag())
+                {
+                    f.Show();
+                    Button coeff = Find<Button>(Find<Control>(f, "dati_cella1"), "btnChangeCoeff");
+                    Assert.True(PumpUntil(() => coeff.Visible, 3000));
+                }
+            }
+            finally
+            {
+                option_io.Instance.set_output_gpio(option_io.gpio_line.INPUT_KEY_CALIB, 0);
+            }
+        }
+
+        [Fact]
         public void ProfibusTestWritesAndReadsBackBothAreas()
         {
             using (test_HMS f = new test_HMS(1, "\\Drivers\\HMS0\\"))
