@@ -32,6 +32,8 @@ case "$prog" in
 esac
 
 export MONO_IOMAP=all PATH="/windows:$PATH"
+# Serial ports on ptys: the stand-in answers the modem-line requests a pty refuses (stubs/native/README.md).
+export LD_PRELOAD="$app/libptymodem.so"
 cd "$dir"
 if [ "$prog" != StartUpdater ] && [ -z "$DISPLAY" ]; then
   exec xvfb-run -a mono "$prog.exe" "$@"
