@@ -1,3 +1,5 @@
+using System;
+
 namespace EMail.Client
 {
     /// <summary>
@@ -34,12 +36,25 @@ namespace EMail.Client
             Log.LogFile.SendMessage += new Log.LogFile.SendMessageHandler(LogFile_SendMessage);
         }
 
+        [ThreadStatic]
+        static bool pMailingReport;
+
         /// <summary>
-        /// Log reports go out without attachments, and the send result is dropped.
+        /// Log reports go out without attachments, and the send result is dropped. A failed send
+        /// is itself logged: that report is not mailed again, or it would go round in circles.
         /// </summary>
         static void LogFile_SendMessage(string[] mailTo, string[] mailCc, string[] mailBcc, string subject, string body)
         {
-            SendEmail(mailTo, mailCc, mailBcc, subject, body);
+            if (pMailingReport) return;
+            pMailingReport = true;
+            try
+            {
+                SendEmail(mailTo, mailCc, mailBcc, subject, body);
+            }
+            finally
+            {
+                pMailingReport = false;
+            }
         }
     }
 }
