@@ -57,7 +57,7 @@ namespace EMail.Configuration
             this.uiUniformGrid1.BorderThickness = 1;
             this.uiUniformGrid1.Children.Add(this.pBtnCancel);
             this.uiUniformGrid1.Children.Add(this.pBtnSave);
-            this.uiUniformGrid1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Top, 5, 5, 5, 5, 630, 60);
+            this.uiUniformGrid1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Bottom, 5, 5, 5, 5, 630, 60);
             this.uiUniformGrid1.Name = "uiUniformGrid1";
             this.uiUniformGrid1.Padding = new Resco.UIElements.Thickness(3);
             this.uiUniformGrid1.RoundedCornerRadius = 10;
