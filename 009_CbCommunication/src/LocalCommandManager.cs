@@ -96,6 +96,10 @@ namespace CbCommunication
                 sendBuffer[data.Length] = 0; //Objective: this is special terminator caracter, we have to append to flag the end of the string 
                 try
                 {
+                    // A connection the engine has closed still takes a write and then reads
+                    // nothing; it shows as readable with no data, and is reopened like a failed write.
+                    if (client.Client.Poll(0, SelectMode.SelectRead) && client.Client.Available == 0)
+                        throw new SocketException((int)SocketError.ConnectionReset);
                     serverStream.Write(sendBuffer, 0, data.Length + 1);
                 }
                 catch (Exception ex)
