@@ -8,6 +8,7 @@ namespace CbScaleConfiguration.Panel
     using System.Windows.Forms;
     using Resco.Drawing;
     using Log;
+    using Resource = CbScaleConfiguration.Resource;
 
     internal partial class ScaleErroListPanel : UIUserPanel
     {

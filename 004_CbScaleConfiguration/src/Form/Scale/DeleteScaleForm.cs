@@ -2,18 +2,12 @@ namespace CbScaleConfiguration.Form.Scale
 {
     using AdvUIControls.Messagebox;
     using CaldaRel;
-    using CaldaRel.Enum;
-    using CaldaRel.ObjectClass;
-    using CaldaRel.WeightScale;
-    using CaldaRel.WeightScale.CIS;
     using TelriVan;
-    using TelriVan.ObjectClass;
     using CbScaleConfiguration.Panel;
     using CbScaleConfiguration.Resource;
-    using CbScaleConfiguration.UiTemplate;
+    using Resource = CbScaleConfiguration.Resource.Resource;
     using Log;
     using RalneNia;
-    using PluginCbWeightViewer.Communication;
     using Resco.UIElements;
     using Resco.UIElements.Controls;
     using ScaleDefinition;

@@ -9,6 +9,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
     using Resco.UIElements;
     using Resco.UIElements.Controls;
     using Resco.Drawing;
+    using Resource = CbScaleConfiguration.Resource;
 
     internal partial class FormHysteresis1PT : System.Windows.Forms.Form
     {
