@@ -178,7 +178,7 @@ namespace CbScaleConfiguration.Panel
             this.pTxtMin.BorderColor = System.Drawing.Color.Black;
             this.pTxtMin.Buttons.Add(this.uiTextBoxButton4);
             this.pTxtMin.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_PESMIN", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.pTxtMin.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.INTEGER;
+            this.pTxtMin.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtMin.DefaultText = "20";
             this.pTxtMin.DefaultTextColor = new Resco.Drawing.AlternatingColor(System.Drawing.Color.Black);
             this.pTxtMin.DefaultTextFont = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Italic);

@@ -216,7 +216,7 @@ namespace CbScaleConfiguration.Panel
             this.pTxtFiled1Capacity.BorderColor = System.Drawing.Color.Black;
             this.pTxtFiled1Capacity.Buttons.Add(this.uiTextBoxButton9);
             this.pTxtFiled1Capacity.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_MAX1", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtFiled1Capacity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.pTxtFiled1Capacity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtFiled1Capacity.DefaultText = "0";
             this.pTxtFiled1Capacity.DefaultTextColor = System.Drawing.Color.Black;
             this.pTxtFiled1Capacity.DefaultTextFont = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
@@ -263,7 +263,7 @@ namespace CbScaleConfiguration.Panel
             this.pTxtFiled2Capacity.BorderColor = System.Drawing.Color.Black;
             this.pTxtFiled2Capacity.Buttons.Add(this.uiTextBoxButton10);
             this.pTxtFiled2Capacity.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_MAX2", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtFiled2Capacity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.pTxtFiled2Capacity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtFiled2Capacity.DefaultText = "0";
             this.pTxtFiled2Capacity.DefaultTextColor = System.Drawing.Color.Black;
             this.pTxtFiled2Capacity.DefaultTextFont = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
@@ -273,7 +273,7 @@ namespace CbScaleConfiguration.Panel
             this.pTxtFiled2Capacity.DisabledText.ForeColor = System.Drawing.Color.Black;
             Resources.ApplyResources(this.pTxtFiled2Capacity, "pTxtFiled2Capacity");
             this.pTxtFiled2Capacity.ForeColor = System.Drawing.Color.Black;
-            this.pTxtFiled2Capacity.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Bottom;
+            this.pTxtFiled2Capacity.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.pTxtFiled2Capacity.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 294, 79);
             this.pTxtFiled2Capacity.MaxLength = 15;
             this.pTxtFiled2Capacity.MinValue = 0;
@@ -311,7 +311,7 @@ namespace CbScaleConfiguration.Panel
             this.pTxtW1ExtFeed.BorderColor = System.Drawing.Color.Black;
             this.pTxtW1ExtFeed.Buttons.Add(this.uiTextBoxButton11);
             this.pTxtW1ExtFeed.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_NCAM1EST", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtW1ExtFeed.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.FraggedInteger;
+            this.pTxtW1ExtFeed.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtW1ExtFeed.DefaultText = "0";
             this.pTxtW1ExtFeed.DefaultTextColor = System.Drawing.Color.Black;
             this.pTxtW1ExtFeed.DefaultTextFont = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
@@ -321,7 +321,7 @@ namespace CbScaleConfiguration.Panel
             this.pTxtW1ExtFeed.DisabledText.ForeColor = System.Drawing.Color.Black;
             Resources.ApplyResources(this.pTxtW1ExtFeed, "pTxtW1ExtFeed");
             this.pTxtW1ExtFeed.ForeColor = System.Drawing.Color.Black;
-            this.pTxtW1ExtFeed.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Left;
+            this.pTxtW1ExtFeed.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.pTxtW1ExtFeed.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 294, 79);
             this.pTxtW1ExtFeed.MaxLength = 3;
             this.pTxtW1ExtFeed.MaxValue = 255;

@@ -216,7 +216,7 @@ namespace CbScaleConfiguration.Panel
 			this.pTxt2Max.BorderColor = Color.Black;
 			this.pTxt2Max.Buttons.Add(this.uiTextBoxButton3);
 			this.pTxt2Max.DataBindings.Add(new ElementBinding("Text", "PARAM_2_MAX", DataSourceUpdateMode.OnPropertyChanged, false));
-			this.pTxt2Max.DataType = AdvUITextBox.DataTypeEnum.Decimal;
+			this.pTxt2Max.DataType = AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
 			this.pTxt2Max.DisabledBackground.BackColor = Color.Gainsboro;
 			this.pTxt2Max.DisabledBackground.BorderThickness = 0;
 			this.pTxt2Max.DisabledText.Font = new Font("Tahoma", 16f, FontStyle.Regular);
@@ -251,7 +251,7 @@ namespace CbScaleConfiguration.Panel
 			this.pTxt2Max1.BorderColor = Color.Black;
 			this.pTxt2Max1.Buttons.Add(this.uiTextBoxButton5);
 			this.pTxt2Max1.DataBindings.Add(new ElementBinding("Text", "PARAM_2_MAX1", DataSourceUpdateMode.OnPropertyChanged, false));
-			this.pTxt2Max1.DataType = AdvUITextBox.DataTypeEnum.Decimal;
+			this.pTxt2Max1.DataType = AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
 			this.pTxt2Max1.DisabledBackground.BackColor = Color.Gainsboro;
 			this.pTxt2Max1.DisabledBackground.BorderThickness = 0;
 			this.pTxt2Max1.DisabledText.Font = new Font("Tahoma", 16f, FontStyle.Regular);
@@ -285,7 +285,7 @@ namespace CbScaleConfiguration.Panel
 			this.pTxt2Max2.BorderColor = Color.Black;
 			this.pTxt2Max2.Buttons.Add(this.uiTextBoxButton6);
 			this.pTxt2Max2.DataBindings.Add(new ElementBinding("Text", "PARAM_2_MAX2", DataSourceUpdateMode.OnPropertyChanged, false));
-			this.pTxt2Max2.DataType = AdvUITextBox.DataTypeEnum.Decimal;
+			this.pTxt2Max2.DataType = AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
 			this.pTxt2Max2.DisabledBackground.BackColor = Color.Gainsboro;
 			this.pTxt2Max2.DisabledBackground.BorderThickness = 0;
 			this.pTxt2Max2.DisabledText.Font = new Font("Tahoma", 16f, FontStyle.Regular);

@@ -364,7 +364,7 @@ namespace CbScaleConfiguration.Panel
             this.pTxtFilt_Som.BorderColor = System.Drawing.Color.Black;
             this.pTxtFilt_Som.Buttons.Add(this.uiTextBoxButton1);
             this.pTxtFilt_Som.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_FILT_SOM", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtFilt_Som.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.IntegerPositive;
+            this.pTxtFilt_Som.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtFilt_Som.DefaultText = "0";
             resources.ApplyResources(this.pTxtFilt_Som, "pTxtFilt_Som");
             this.pTxtFilt_Som.ForeColor = System.Drawing.Color.Black;
@@ -407,11 +407,11 @@ namespace CbScaleConfiguration.Panel
             this.pTxtFilt_Mon.BorderColor = System.Drawing.Color.Black;
             this.pTxtFilt_Mon.Buttons.Add(this.uiTextBoxButton2);
             this.pTxtFilt_Mon.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_FILT_MON", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtFilt_Mon.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.IntegerPositive;
+            this.pTxtFilt_Mon.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtFilt_Mon.DefaultText = "0";
             resources.ApplyResources(this.pTxtFilt_Mon, "pTxtFilt_Mon");
             this.pTxtFilt_Mon.ForeColor = System.Drawing.Color.Black;
-            this.pTxtFilt_Mon.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Up;
+            this.pTxtFilt_Mon.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TOP;
             this.pTxtFilt_Mon.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 310, 53);
             this.pTxtFilt_Mon.MaxLength = 3;
             this.pTxtFilt_Mon.MaxValue = 128;

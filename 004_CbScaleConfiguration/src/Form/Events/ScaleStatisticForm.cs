@@ -336,7 +336,7 @@ namespace CbScaleConfiguration.Form.Events
 			this.pTxtTH.BackColor = System.Drawing.Color.Transparent;
 			this.pTxtTH.BorderColor = System.Drawing.Color.Black;
 			this.pTxtTH.Buttons.Add(this.uiTextBoxButton2);
-			this.pTxtTH.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.IntegerNumber;
+			this.pTxtTH.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
 			this.pTxtTH.DefaultText = "200";
 			this.pTxtTH.DefaultTextColor = System.Drawing.Color.Black;
 			this.pTxtTH.DefaultTextFont = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Regular);
@@ -346,7 +346,7 @@ namespace CbScaleConfiguration.Form.Events
 			this.pTxtTH.DisabledText.ForeColor = System.Drawing.Color.Black;
 			resources.ApplyResources(this.pTxtTH, "pTxtTH");
 			this.pTxtTH.ForeColor = System.Drawing.Color.Black;
-			this.pTxtTH.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TopLeft;
+			this.pTxtTH.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
 			this.pTxtTH.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 5, 5, 5, 5, 110, 64);
 			this.pTxtTH.MaxLength = 5;
 			this.pTxtTH.MinValue = 0;
@@ -518,7 +518,7 @@ namespace CbScaleConfiguration.Form.Events
 			this.pTextYear.BackColor = System.Drawing.Color.Transparent;
 			this.pTextYear.BorderColor = System.Drawing.Color.Black;
 			this.pTextYear.Buttons.Add(this.uiTextBoxButton4);
-			this.pTextYear.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.IntegerNumber;
+			this.pTextYear.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
 			this.pTextYear.DefaultText = "200";
 			this.pTextYear.DefaultTextColor = System.Drawing.Color.Black;
 			this.pTextYear.DefaultTextFont = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Regular);

@@ -220,7 +220,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtC_ZERO.BorderColor = System.Drawing.Color.Black;
             this.pTxtC_ZERO.Buttons.Add(this.uiTextBoxButton7);
             this.pTxtC_ZERO.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_C_ZERO", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtC_ZERO.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtC_ZERO.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtC_ZERO.DefaultText = "0";
             resources.ApplyResources(this.pTxtC_ZERO, "pTxtC_ZERO");
             this.pTxtC_ZERO.ForeColor = System.Drawing.Color.Black;
@@ -258,7 +258,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtC_FS.BorderColor = System.Drawing.Color.Black;
             this.pTxtC_FS.Buttons.Add(this.uiTextBoxButton8);
             this.pTxtC_FS.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_C_FS", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtC_FS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtC_FS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtC_FS.DefaultText = "350000";
             resources.ApplyResources(this.pTxtC_FS, "pTxtC_FS");
             this.pTxtC_FS.ForeColor = System.Drawing.Color.Black;
@@ -286,7 +286,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtP_FS.BorderColor = System.Drawing.Color.Black;
             this.pTxtP_FS.Buttons.Add(this.uiTextBoxButton14);
             this.pTxtP_FS.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_P_FS", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtP_FS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtP_FS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtP_FS.DefaultText = "20000";
             resources.ApplyResources(this.pTxtP_FS, "pTxtP_FS");
             this.pTxtP_FS.ForeColor = System.Drawing.Color.Black;
@@ -324,7 +324,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtP_INTC.BorderColor = System.Drawing.Color.Black;
             this.pTxtP_INTC.Buttons.Add(this.uiTextBoxButton15);
             this.pTxtP_INTC.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_P_INTC", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtP_INTC.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtP_INTC.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtP_INTC.DefaultText = "0";
             resources.ApplyResources(this.pTxtP_INTC, "pTxtP_INTC");
             this.pTxtP_INTC.ForeColor = System.Drawing.Color.Black;
@@ -352,7 +352,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtC_INTC.BorderColor = System.Drawing.Color.Black;
             this.pTxtC_INTC.Buttons.Add(this.uiTextBoxButton16);
             this.pTxtC_INTC.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_C_INTC", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtC_INTC.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtC_INTC.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtC_INTC.DefaultText = "0";
             resources.ApplyResources(this.pTxtC_INTC, "pTxtC_INTC");
             this.pTxtC_INTC.ForeColor = System.Drawing.Color.Black;
@@ -390,7 +390,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtP_INT2C.BorderColor = System.Drawing.Color.Black;
             this.pTxtP_INT2C.Buttons.Add(this.uiTextBoxButton17);
             this.pTxtP_INT2C.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_P_INT2C", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtP_INT2C.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtP_INT2C.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtP_INT2C.DefaultText = "0";
             resources.ApplyResources(this.pTxtP_INT2C, "pTxtP_INT2C");
             this.pTxtP_INT2C.ForeColor = System.Drawing.Color.Black;
@@ -418,7 +418,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtC_INT2C.BorderColor = System.Drawing.Color.Black;
             this.pTxtC_INT2C.Buttons.Add(this.uiTextBoxButton18);
             this.pTxtC_INT2C.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_C_INT2C", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtC_INT2C.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtC_INT2C.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtC_INT2C.DefaultText = "0";
             resources.ApplyResources(this.pTxtC_INT2C, "pTxtC_INT2C");
             this.pTxtC_INT2C.ForeColor = System.Drawing.Color.Black;
@@ -456,11 +456,11 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtP_INT2S.BorderColor = System.Drawing.Color.Black;
             this.pTxtP_INT2S.Buttons.Add(this.uiTextBoxButton21);
             this.pTxtP_INT2S.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_P_INT2S", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtP_INT2S.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtP_INT2S.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtP_INT2S.DefaultText = "0";
             resources.ApplyResources(this.pTxtP_INT2S, "pTxtP_INT2S");
             this.pTxtP_INT2S.ForeColor = System.Drawing.Color.Black;
-            this.pTxtP_INT2S.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Upper;
+            this.pTxtP_INT2S.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TOP;
             this.pTxtP_INT2S.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 1, 1, 1, 1, 205, 68);
             this.pTxtP_INT2S.MaxLength = 20;
             this.pTxtP_INT2S.Name = "pTxtP_INT2S";
@@ -485,11 +485,11 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtC_INT2S.BorderColor = System.Drawing.Color.Black;
             this.pTxtC_INT2S.Buttons.Add(this.uiTextBoxButton22);
             this.pTxtC_INT2S.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_C_INT2S", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtC_INT2S.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtC_INT2S.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtC_INT2S.DefaultText = "0";
             resources.ApplyResources(this.pTxtC_INT2S, "pTxtC_INT2S");
             this.pTxtC_INT2S.ForeColor = System.Drawing.Color.Black;
-            this.pTxtC_INT2S.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Upper;
+            this.pTxtC_INT2S.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TOP;
             this.pTxtC_INT2S.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 1, 1, 1, 1, 205, 68);
             this.pTxtC_INT2S.MaxLength = 20;
             this.pTxtC_INT2S.Name = "pTxtC_INT2S";
@@ -524,11 +524,11 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtP_INTS.BorderColor = System.Drawing.Color.Black;
             this.pTxtP_INTS.Buttons.Add(this.uiTextBoxButton19);
             this.pTxtP_INTS.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_P_INTS", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtP_INTS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtP_INTS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtP_INTS.DefaultText = "0";
             resources.ApplyResources(this.pTxtP_INTS, "pTxtP_INTS");
             this.pTxtP_INTS.ForeColor = System.Drawing.Color.Black;
-            this.pTxtP_INTS.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Upper;
+            this.pTxtP_INTS.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TOP;
             this.pTxtP_INTS.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 1, 1, 1, 1, 205, 68);
             this.pTxtP_INTS.MaxLength = 20;
             this.pTxtP_INTS.Name = "pTxtP_INTS";
@@ -553,11 +553,11 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtC_INTS.BorderColor = System.Drawing.Color.Black;
             this.pTxtC_INTS.Buttons.Add(this.uiTextBoxButton20);
             this.pTxtC_INTS.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_C_INTS", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtC_INTS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtC_INTS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtC_INTS.DefaultText = "0";
             resources.ApplyResources(this.pTxtC_INTS, "pTxtC_INTS");
             this.pTxtC_INTS.ForeColor = System.Drawing.Color.Black;
-            this.pTxtC_INTS.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Upper;
+            this.pTxtC_INTS.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TOP;
             this.pTxtC_INTS.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 1, 1, 1, 1, 205, 68);
             this.pTxtC_INTS.MaxLength = 20;
             this.pTxtC_INTS.Name = "pTxtC_INTS";

@@ -173,7 +173,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtC_ZERO.BorderColor = System.Drawing.Color.Black;
             this.pTxtC_ZERO.Buttons.Add(this.uiTextBoxButton7);
             this.pTxtC_ZERO.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_C_ZERO", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtC_ZERO.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtC_ZERO.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtC_ZERO.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pTxtC_ZERO.ForeColor = System.Drawing.Color.Black;
             this.pTxtC_ZERO.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 108, 86);
@@ -212,7 +212,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtC_FS.BorderColor = System.Drawing.Color.Black;
             this.pTxtC_FS.Buttons.Add(this.uiTextBoxButton8);
             this.pTxtC_FS.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_C_FS", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtC_FS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtC_FS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtC_FS.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pTxtC_FS.ForeColor = System.Drawing.Color.Black;
             this.pTxtC_FS.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Top, 5, 5, 5, 5, 108, 86);
@@ -251,7 +251,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtP_FS.BorderColor = System.Drawing.Color.Black;
             this.pTxtP_FS.Buttons.Add(this.uiTextBoxButton14);
             this.pTxtP_FS.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_P_FS", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtP_FS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtP_FS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtP_FS.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pTxtP_FS.ForeColor = System.Drawing.Color.Black;
             this.pTxtP_FS.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 108, 86);
@@ -290,10 +290,10 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtP_INTC.BorderColor = System.Drawing.Color.Black;
             this.pTxtP_INTC.Buttons.Add(this.uiTextBoxButton15);
             this.pTxtP_INTC.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_P_INTC", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtP_INTC.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtP_INTC.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtP_INTC.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pTxtP_INTC.ForeColor = System.Drawing.Color.Black;
-            this.pTxtP_INTC.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.HiddenKeyboard;
+            this.pTxtP_INTC.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.pTxtP_INTC.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 108, 86);
             this.pTxtP_INTC.MaxLength = 20;
             this.pTxtP_INTC.Name = "pTxtP_INTC";
@@ -331,10 +331,10 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtC_INTC.BorderColor = System.Drawing.Color.Black;
             this.pTxtC_INTC.Buttons.Add(this.uiTextBoxButton16);
             this.pTxtC_INTC.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_C_INTC", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtC_INTC.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtC_INTC.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtC_INTC.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pTxtC_INTC.ForeColor = System.Drawing.Color.Black;
-            this.pTxtC_INTC.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.HiddenKeyboard;
+            this.pTxtC_INTC.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.pTxtC_INTC.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 108, 86);
             this.pTxtC_INTC.MaxLength = 20;
             this.pTxtC_INTC.Name = "pTxtC_INTC";
@@ -371,7 +371,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtP_INT2C.BorderColor = System.Drawing.Color.Black;
             this.pTxtP_INT2C.Buttons.Add(this.uiTextBoxButton17);
             this.pTxtP_INT2C.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_P_INT2C", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtP_INT2C.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtP_INT2C.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtP_INT2C.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pTxtP_INT2C.ForeColor = System.Drawing.Color.Black;
             this.pTxtP_INT2C.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Top, 5, 5, 5, 5, 108, 86);
@@ -410,7 +410,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtC_INT2C.BorderColor = System.Drawing.Color.Black;
             this.pTxtC_INT2C.Buttons.Add(this.uiTextBoxButton18);
             this.pTxtC_INT2C.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_C_INT2C", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtC_INT2C.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtC_INT2C.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtC_INT2C.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pTxtC_INT2C.ForeColor = System.Drawing.Color.Black;
             this.pTxtC_INT2C.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 108, 86);
@@ -449,7 +449,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtP_INTS.BorderColor = System.Drawing.Color.Black;
             this.pTxtP_INTS.Buttons.Add(this.uiTextBoxButton19);
             this.pTxtP_INTS.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_P_INTS", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtP_INTS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtP_INTS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtP_INTS.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pTxtP_INTS.ForeColor = System.Drawing.Color.Black;
             this.pTxtP_INTS.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 108, 86);
@@ -488,10 +488,10 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtC_INTS.BorderColor = System.Drawing.Color.Black;
             this.pTxtC_INTS.Buttons.Add(this.uiTextBoxButton20);
             this.pTxtC_INTS.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_C_INTS", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtC_INTS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtC_INTS.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtC_INTS.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pTxtC_INTS.ForeColor = System.Drawing.Color.Black;
-            this.pTxtC_INTS.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.HiddenKeyboard;
+            this.pTxtC_INTS.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.pTxtC_INTS.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 108, 86);
             this.pTxtC_INTS.MaxLength = 20;
             this.pTxtC_INTS.Name = "pTxtC_INTS";
@@ -528,10 +528,10 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtP_INT2S.BorderColor = System.Drawing.Color.Black;
             this.pTxtP_INT2S.Buttons.Add(this.uiTextBoxButton21);
             this.pTxtP_INT2S.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_P_INT2S", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtP_INT2S.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtP_INT2S.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtP_INT2S.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pTxtP_INT2S.ForeColor = System.Drawing.Color.Black;
-            this.pTxtP_INT2S.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.HiddenKeyboard;
+            this.pTxtP_INT2S.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.pTxtP_INT2S.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 108, 86);
             this.pTxtP_INT2S.MaxLength = 20;
             this.pTxtP_INT2S.Name = "pTxtP_INT2S";
@@ -568,7 +568,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtC_INT2S.BorderColor = System.Drawing.Color.Black;
             this.pTxtC_INT2S.Buttons.Add(this.uiTextBoxButton22);
             this.pTxtC_INT2S.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_C_INT2S", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtC_INT2S.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtC_INT2S.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtC_INT2S.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pTxtC_INT2S.ForeColor = System.Drawing.Color.Black;
             this.pTxtC_INT2S.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 108, 86);

@@ -80,7 +80,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtDest.BorderColor = System.Drawing.Color.Black;
             this.pTxtDest.Buttons.Add(this.uiTextBoxButton1);
             this.pTxtDest.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_DEST", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtDest.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Positive_Integer;
+            this.pTxtDest.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtDest.DefaultText = "0"; 
             resources.ApplyResources(this.pTxtDest, "pTxtDest");
             this.pTxtDest.ForeColor = System.Drawing.Color.Black;
@@ -122,7 +122,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtTempolet.BorderColor = System.Drawing.Color.Black;
             this.pTxtTempolet.Buttons.Add(this.uiTextBoxButton3);
             this.pTxtTempolet.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_TEMPOLET", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtTempolet.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Positive_Integer;
+            this.pTxtTempolet.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtTempolet.DefaultText = "20";
             resources.ApplyResources(this.pTxtTempolet, "pTxtTempolet");
             this.pTxtTempolet.ForeColor = System.Drawing.Color.Black;

@@ -75,7 +75,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtTLet.BorderColor = System.Drawing.Color.Black;
             this.pTxtTLet.Buttons.Add(this.uiTextBoxButton12);
             this.pTxtTLet.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_TEMPOLET", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtTLet.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.pTxtTLet.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtTLet.DefaultText = "50";
             this.pTxtTLet.DisabledBackground.BackColor = System.Drawing.Color.Gainsboro;
             this.pTxtTLet.DisabledBackground.BorderThickness = 0;
@@ -121,7 +121,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtSpeed.BorderColor = System.Drawing.Color.Black;
             this.pTxtSpeed.Buttons.Add(this.uiTextBoxButton13);
             this.pTxtSpeed.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_VCONV", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtSpeed.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.pTxtSpeed.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtSpeed.DefaultText = "25";
             this.pTxtSpeed.DisabledBackground.BackColor = System.Drawing.Color.Gainsboro;
             this.pTxtSpeed.DisabledBackground.BorderThickness = 0;
@@ -166,14 +166,14 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtCellsNr.BackColor = System.Drawing.Color.Transparent;
             this.pTxtCellsNr.BorderColor = System.Drawing.Color.Black;
             this.pTxtCellsNr.Buttons.Add(this.uiTextBoxButton1);
-            this.pTxtCellsNr.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.pTxtCellsNr.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtCellsNr.DisabledBackground.BackColor = System.Drawing.Color.Gainsboro;
             this.pTxtCellsNr.DisabledBackground.BorderThickness = 0;
             this.pTxtCellsNr.DisabledText.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.pTxtCellsNr.DisabledText.ForeColor = System.Drawing.Color.Black;
             resources.ApplyResources(this.pTxtCellsNr, "pTxtCellsNr");
             this.pTxtCellsNr.ForeColor = System.Drawing.Color.Black;
-            this.pTxtCellsNr.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Bottom;
+            this.pTxtCellsNr.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.pTxtCellsNr.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 5, 5, 5, 5, 294, 139);
             this.pTxtCellsNr.MaxLength = 2;
             this.pTxtCellsNr.MaxValue = ((uint)(12u));

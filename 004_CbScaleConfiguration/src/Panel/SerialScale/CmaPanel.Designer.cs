@@ -126,7 +126,7 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pTxtSorg.BorderColor = System.Drawing.Color.Black;
             this.pTxtSorg.Buttons.Add(this.uiTextBoxButton12);
             this.pTxtSorg.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_SORG", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.pTxtSorg.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtSorg.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtSorg.DefaultText = "0";
             resources.ApplyResources(this.pTxtSorg, "pTxtSorg");
             this.pTxtSorg.ForeColor = System.Drawing.Color.Black;
@@ -202,7 +202,7 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pTxtDest.BorderColor = System.Drawing.Color.Black;
             this.pTxtDest.Buttons.Add(this.uiTextBoxButton1);
             this.pTxtDest.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_DEST", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.pTxtDest.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtDest.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtDest.DefaultText = "0";
             resources.ApplyResources(this.pTxtDest, "pTxtDest");
             this.pTxtDest.ForeColor = System.Drawing.Color.Black;
@@ -244,7 +244,7 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pTxtNETERMCMA.BorderColor = System.Drawing.Color.Black;
             this.pTxtNETERMCMA.Buttons.Add(this.uiTextBoxButton2);
             this.pTxtNETERMCMA.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_NTERMCMA", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.pTxtNETERMCMA.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtNETERMCMA.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtNETERMCMA.DefaultText = "1";
             resources.ApplyResources(this.pTxtNETERMCMA, "pTxtNETERMCMA");
             this.pTxtNETERMCMA.ForeColor = System.Drawing.Color.Black;
@@ -286,7 +286,7 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pTxtTempolet.BorderColor = System.Drawing.Color.Black;
             this.pTxtTempolet.Buttons.Add(this.uiTextBoxButton3);
             this.pTxtTempolet.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_TEMPOLET", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.pTxtTempolet.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtTempolet.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtTempolet.DefaultText = "20";
             resources.ApplyResources(this.pTxtTempolet, "pTxtTempolet");
             this.pTxtTempolet.ForeColor = System.Drawing.Color.Black;

@@ -348,7 +348,7 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pTxtSorg.BorderColor = System.Drawing.Color.Black;
             this.pTxtSorg.Buttons.Add(this.uiTextBoxButton12);
             this.pTxtSorg.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_SORG", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtSorg.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.CustomInt;
+            this.pTxtSorg.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtSorg.DefaultText = "0";
             resources.ApplyResources(this.pTxtSorg, "pTxtSorg");
             this.pTxtSorg.ForeColor = System.Drawing.Color.Black;
@@ -379,7 +379,7 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pTxtCanale.BorderColor = System.Drawing.Color.Black;
             this.pTxtCanale.Buttons.Add(this.uiTextBoxButton3);
             this.pTxtCanale.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_NCANALEPGE", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtCanale.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.CustomInt;
+            this.pTxtCanale.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtCanale.DefaultText = "0";
             resources.ApplyResources(this.pTxtCanale, "pTxtCanale");
             this.pTxtCanale.ForeColor = System.Drawing.Color.Black;
@@ -475,11 +475,11 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pTxtMAX2.BorderColor = System.Drawing.Color.Black;
             this.pTxtMAX2.Buttons.Add(this.uiTextBoxButton6);
             this.pTxtMAX2.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_MAX2", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtMAX2.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.CustomInt;
+            this.pTxtMAX2.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtMAX2.DefaultText = "0";
             resources.ApplyResources(this.pTxtMAX2, "pTxtMAX2");
             this.pTxtMAX2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.pTxtMAX2.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Bottom;
+            this.pTxtMAX2.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.pTxtMAX2.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 247, 44);
             this.pTxtMAX2.MaxLength = 20;
             this.pTxtMAX2.MinValue = 0;
@@ -519,11 +519,11 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pTxtCapacity.BorderColor = System.Drawing.Color.Black;
             this.pTxtCapacity.Buttons.Add(this.uiTextBoxButton7);
             this.pTxtCapacity.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_MAX", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtCapacity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtCapacity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtCapacity.DefaultText = "20000";
             resources.ApplyResources(this.pTxtCapacity, "pTxtCapacity");
             this.pTxtCapacity.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.pTxtCapacity.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Bottom;
+            this.pTxtCapacity.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.pTxtCapacity.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 247, 44);
             this.pTxtCapacity.MaxLength = 20;
             this.pTxtCapacity.MinValue = 0;
@@ -562,11 +562,11 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pTxtMAX1.BorderColor = System.Drawing.Color.Black;
             this.pTxtMAX1.Buttons.Add(this.uiTextBoxButton8);
             this.pTxtMAX1.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_MAX1", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtMAX1.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.CustomInt;
+            this.pTxtMAX1.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtMAX1.DefaultText = "0";
             resources.ApplyResources(this.pTxtMAX1, "pTxtMAX1");
             this.pTxtMAX1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.pTxtMAX1.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Bottom;
+            this.pTxtMAX1.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.pTxtMAX1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 247, 44);
             this.pTxtMAX1.MaxLength = 20;
             this.pTxtMAX1.MinValue = 0;
@@ -715,7 +715,7 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.advUITextBox1.BorderColor = System.Drawing.Color.Black;
             this.advUITextBox1.Buttons.Add(this.uiTextBoxButton5);
             this.advUITextBox1.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_CANALE", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.advUITextBox1.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.CustomInt;
+            this.advUITextBox1.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.advUITextBox1.DefaultText = "0";
             resources.ApplyResources(this.advUITextBox1, "advUITextBox1");
             this.advUITextBox1.ForeColor = System.Drawing.Color.Black;

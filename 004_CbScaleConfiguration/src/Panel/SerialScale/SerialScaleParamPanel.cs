@@ -284,7 +284,7 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pTxtCapacity.BorderColor = System.Drawing.Color.Black;
             this.pTxtCapacity.Buttons.Add(this.uiTextBoxButton2);
             this.pTxtCapacity.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_MAX", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.pTxtCapacity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.UInt;
+            this.pTxtCapacity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtCapacity.DefaultText = "20000";
             resources.ApplyResources(this.pTxtCapacity, "pTxtCapacity");
             this.pTxtCapacity.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));

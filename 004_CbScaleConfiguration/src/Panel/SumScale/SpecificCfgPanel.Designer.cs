@@ -114,7 +114,7 @@ namespace CbScaleConfiguration.Panel.SumScale
             this.pTxtTLet.BorderColor = System.Drawing.Color.Black;
             this.pTxtTLet.Buttons.Add(this.uiTextBoxButton12);
             this.pTxtTLet.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_NSOMME", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtTLet.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Unsigned;
+            this.pTxtTLet.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtTLet.DefaultText = "10";
             resources.ApplyResources(this.pTxtTLet, "pTxtTLet");
             this.pTxtTLet.ForeColor = System.Drawing.Color.Black;

@@ -756,7 +756,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiTextBoxScaleBoard1.BackColor = System.Drawing.Color.White;
             this.uiTextBoxScaleBoard1.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard1.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_COEF1", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxScaleBoard1.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Numeric;
+            this.uiTextBoxScaleBoard1.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.uiTextBoxScaleBoard1, "uiTextBoxScaleBoard1");
             this.uiTextBoxScaleBoard1.ForeColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 1, 1, 1, 1, 96, 44);
@@ -784,7 +784,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiTextBoxScaleBoard7.BackColor = System.Drawing.Color.White;
             this.uiTextBoxScaleBoard7.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard7.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_COEF7", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxScaleBoard7.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Numeric;
+            this.uiTextBoxScaleBoard7.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.uiTextBoxScaleBoard7, "uiTextBoxScaleBoard7");
             this.uiTextBoxScaleBoard7.ForeColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard7.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 1, 1, 1, 1, 96, 44);
@@ -812,7 +812,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiTextBoxScaleBoard2.BackColor = System.Drawing.Color.White;
             this.uiTextBoxScaleBoard2.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard2.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_COEF2", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxScaleBoard2.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Numeric;
+            this.uiTextBoxScaleBoard2.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.uiTextBoxScaleBoard2, "uiTextBoxScaleBoard2");
             this.uiTextBoxScaleBoard2.ForeColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard2.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 1, 1, 1, 1, 96, 44);
@@ -840,7 +840,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiTextBoxScaleBoard8.BackColor = System.Drawing.Color.White;
             this.uiTextBoxScaleBoard8.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard8.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_COEF8", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxScaleBoard8.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Numeric;
+            this.uiTextBoxScaleBoard8.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.uiTextBoxScaleBoard8, "uiTextBoxScaleBoard8");
             this.uiTextBoxScaleBoard8.ForeColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard8.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 1, 1, 1, 1, 96, 44);
@@ -868,7 +868,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiTextBoxScaleBoard3.BackColor = System.Drawing.Color.White;
             this.uiTextBoxScaleBoard3.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard3.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_COEF3", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxScaleBoard3.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Numeric;
+            this.uiTextBoxScaleBoard3.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.uiTextBoxScaleBoard3, "uiTextBoxScaleBoard3");
             this.uiTextBoxScaleBoard3.ForeColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard3.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 1, 1, 1, 1, 96, 44);
@@ -896,7 +896,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiTextBoxScaleBoard9.BackColor = System.Drawing.Color.White;
             this.uiTextBoxScaleBoard9.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard9.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_COEF9", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxScaleBoard9.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Numeric;
+            this.uiTextBoxScaleBoard9.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.uiTextBoxScaleBoard9, "uiTextBoxScaleBoard9");
             this.uiTextBoxScaleBoard9.ForeColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard9.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 1, 1, 1, 1, 96, 44);
@@ -924,7 +924,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiTextBoxScaleBoard4.BackColor = System.Drawing.Color.White;
             this.uiTextBoxScaleBoard4.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard4.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_COEF4", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxScaleBoard4.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Numeric;
+            this.uiTextBoxScaleBoard4.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.uiTextBoxScaleBoard4, "uiTextBoxScaleBoard4");
             this.uiTextBoxScaleBoard4.ForeColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard4.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 1, 1, 1, 1, 96, 44);
@@ -952,7 +952,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiTextBoxScaleBoard10.BackColor = System.Drawing.Color.White;
             this.uiTextBoxScaleBoard10.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard10.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_COEF10", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxScaleBoard10.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Numeric;
+            this.uiTextBoxScaleBoard10.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.uiTextBoxScaleBoard10, "uiTextBoxScaleBoard10");
             this.uiTextBoxScaleBoard10.ForeColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard10.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 1, 1, 1, 1, 96, 44);
@@ -980,7 +980,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiTextBoxScaleBoard5.BackColor = System.Drawing.Color.White;
             this.uiTextBoxScaleBoard5.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard5.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_COEF5", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxScaleBoard5.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Numeric;
+            this.uiTextBoxScaleBoard5.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.uiTextBoxScaleBoard5, "uiTextBoxScaleBoard5");
             this.uiTextBoxScaleBoard5.ForeColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard5.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 1, 1, 1, 1, 96, 44);
@@ -1008,7 +1008,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiTextBoxScaleBoard11.BackColor = System.Drawing.Color.White;
             this.uiTextBoxScaleBoard11.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard11.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_COEF11", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxScaleBoard11.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Numeric;
+            this.uiTextBoxScaleBoard11.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.uiTextBoxScaleBoard11, "uiTextBoxScaleBoard11");
             this.uiTextBoxScaleBoard11.ForeColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard11.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 1, 1, 1, 1, 96, 44);
@@ -1036,7 +1036,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiTextBoxScaleBoard6.BackColor = System.Drawing.Color.White;
             this.uiTextBoxScaleBoard6.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard6.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_COEF6", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxScaleBoard6.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Numeric;
+            this.uiTextBoxScaleBoard6.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.uiTextBoxScaleBoard6, "uiTextBoxScaleBoard6");
             this.uiTextBoxScaleBoard6.ForeColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard6.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 1, 1, 1, 1, 96, 44);
@@ -1064,7 +1064,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiTextBoxScaleBoard12.BackColor = System.Drawing.Color.White;
             this.uiTextBoxScaleBoard12.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard12.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_COEF12", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxScaleBoard12.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Numeric;
+            this.uiTextBoxScaleBoard12.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.uiTextBoxScaleBoard12, "uiTextBoxScaleBoard12");
             this.uiTextBoxScaleBoard12.ForeColor = System.Drawing.Color.Black;
             this.uiTextBoxScaleBoard12.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 1, 1, 1, 1, 96, 44);

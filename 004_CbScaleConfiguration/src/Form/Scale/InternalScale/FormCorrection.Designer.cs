@@ -121,7 +121,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.pTxtCorrection.BorderColor = System.Drawing.Color.Black;
             this.pTxtCorrection.Buttons.Add(this.uiTextBoxButton2);
             this.pTxtCorrection.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_CORRECTION", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtCorrection.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Number;
+            this.pTxtCorrection.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.pTxtCorrection, "pTxtCorrection");
             this.pTxtCorrection.ForeColor = System.Drawing.Color.Black;
             this.pTxtCorrection.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 405, 89);

@@ -177,7 +177,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.pTxtCellNr.BackColor = System.Drawing.Color.Transparent;
             this.pTxtCellNr.BorderColor = System.Drawing.Color.Black;
             this.pTxtCellNr.Buttons.Add(this.uiTextBoxButton9);
-            this.pTxtCellNr.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.pTxtCellNr.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtCellNr.DefaultText = "1";
             this.pTxtCellNr.DefaultTextColor = System.Drawing.Color.Black;
             this.pTxtCellNr.DefaultTextFont = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
@@ -218,7 +218,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.pTxtCapacity.BorderColor = System.Drawing.Color.Black;
             this.pTxtCapacity.Buttons.Add(this.uiTextBoxButton1);
             this.pTxtCapacity.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "Capacity"));
-            this.pTxtCapacity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.PositiveFloatingPoint;
+            this.pTxtCapacity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             this.pTxtCapacity.DisabledBackground.BackColor = System.Drawing.Color.Gainsboro;
             this.pTxtCapacity.DisabledBackground.BorderThickness = 0;
             this.pTxtCapacity.DisabledText.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
@@ -254,7 +254,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.pTxtCellMaxLoad.BackColor = System.Drawing.Color.Transparent;
             this.pTxtCellMaxLoad.BorderColor = System.Drawing.Color.Black;
             this.pTxtCellMaxLoad.Buttons.Add(this.uiTextBoxButton2);
-            this.pTxtCellMaxLoad.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.PositiveFloatingPoint;
+            this.pTxtCellMaxLoad.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.pTxtCellMaxLoad, "pTxtCellMaxLoad");
             this.pTxtCellMaxLoad.ForeColor = System.Drawing.Color.Black;
             this.pTxtCellMaxLoad.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 301, 58);
@@ -285,10 +285,10 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.pTxtInitialTare.BackColor = System.Drawing.Color.Transparent;
             this.pTxtInitialTare.BorderColor = System.Drawing.Color.Black;
             this.pTxtInitialTare.Buttons.Add(this.uiTextBoxButton3);
-            this.pTxtInitialTare.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.PositiveFloatingPoint;
+            this.pTxtInitialTare.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.pTxtInitialTare, "pTxtInitialTare");
             this.pTxtInitialTare.ForeColor = System.Drawing.Color.Black;
-            this.pTxtInitialTare.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Bottom;
+            this.pTxtInitialTare.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.pTxtInitialTare.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 301, 58);
             this.pTxtInitialTare.MaxLength = 15;
             this.pTxtInitialTare.MinValue = 0;
@@ -317,10 +317,10 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.pTxtSensitivity.BackColor = System.Drawing.Color.Transparent;
             this.pTxtSensitivity.BorderColor = System.Drawing.Color.Black;
             this.pTxtSensitivity.Buttons.Add(this.uiTextBoxButton4);
-            this.pTxtSensitivity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.PositiveFloatingPoint;
+            this.pTxtSensitivity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             resources.ApplyResources(this.pTxtSensitivity, "pTxtSensitivity");
             this.pTxtSensitivity.ForeColor = System.Drawing.Color.Black;
-            this.pTxtSensitivity.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Bottom;
+            this.pTxtSensitivity.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.pTxtSensitivity.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 301, 58);
             this.pTxtSensitivity.MaxLength = 15;
             this.pTxtSensitivity.MinValue = 0;

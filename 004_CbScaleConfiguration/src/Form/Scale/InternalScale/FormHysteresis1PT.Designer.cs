@@ -101,7 +101,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanel1StLoading.Name = "genericScalePanel1StLoading";
             this.genericScalePanel1StLoading.PointsValue = "";
             this.genericScalePanel1StLoading.TabIndex = 3;
-            this.genericScalePanel1StLoading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Left;
+            this.genericScalePanel1StLoading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.genericScalePanel1StLoading.WeightValue = "";
             this.genericScalePanel1StLoading.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanel1StLoading_ButtonCalibrate_Click);
             // 
@@ -112,7 +112,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanelFullScale.Name = "genericScalePanelFullScale";
             this.genericScalePanelFullScale.PointsValue = "";
             this.genericScalePanelFullScale.TabIndex = 3;
-            this.genericScalePanelFullScale.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Center;
+            this.genericScalePanelFullScale.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.genericScalePanelFullScale.WeightValue = "";
             this.genericScalePanelFullScale.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanelFullScale_ButtonCalibrate_Click);
             // 
@@ -123,7 +123,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanel1StUnloading.Name = "genericScalePanel1StUnloading";
             this.genericScalePanel1StUnloading.PointsValue = "";
             this.genericScalePanel1StUnloading.TabIndex = 3;
-            this.genericScalePanel1StUnloading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Left;
+            this.genericScalePanel1StUnloading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.genericScalePanel1StUnloading.WeightValue = "";
             this.genericScalePanel1StUnloading.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanel1StUnloading_ButtonCalibrate_Click);
             // 

@@ -115,7 +115,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanelZero.PointsValue = "";
             this.genericScalePanelZero.TabIndex = 1;
             this.genericScalePanelZero.WeightEnabled = false;
-            this.genericScalePanelZero.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AdvKeyboardDown;
+            this.genericScalePanelZero.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.genericScalePanelZero.WeightValue = "";
             this.genericScalePanelZero.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanelZero_ButtonCalibrate_Click);
             // 
@@ -126,7 +126,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanel1StLoading.Name = "genericScalePanel1StLoading";
             this.genericScalePanel1StLoading.PointsValue = "";
             this.genericScalePanel1StLoading.TabIndex = 3;
-            this.genericScalePanel1StLoading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AdvKeyboardDown;
+            this.genericScalePanel1StLoading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.genericScalePanel1StLoading.WeightValue = "";
             this.genericScalePanel1StLoading.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanel1StLoading_ButtonCalibrate_Click);
             // 
@@ -137,7 +137,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanel2NdLoading.Name = "genericScalePanel2NdLoading";
             this.genericScalePanel2NdLoading.PointsValue = "";
             this.genericScalePanel2NdLoading.TabIndex = 3;
-            this.genericScalePanel2NdLoading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AdvKeyboardDown;
+            this.genericScalePanel2NdLoading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.genericScalePanel2NdLoading.WeightValue = "";
             this.genericScalePanel2NdLoading.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanel2NdLoading_ButtonCalibrate_Click);
             // 
@@ -148,7 +148,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanelFullScale.Name = "genericScalePanelFullScale";
             this.genericScalePanelFullScale.PointsValue = "";
             this.genericScalePanelFullScale.TabIndex = 3;
-            this.genericScalePanelFullScale.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AdvKeyboardDown;
+            this.genericScalePanelFullScale.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.genericScalePanelFullScale.WeightValue = "";
             this.genericScalePanelFullScale.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanelFullScale_ButtonCalibrate_Click);
             // 
@@ -159,7 +159,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanel2NdUnloading.Name = "genericScalePanel2NdUnloading";
             this.genericScalePanel2NdUnloading.PointsValue = "";
             this.genericScalePanel2NdUnloading.TabIndex = 3;
-            this.genericScalePanel2NdUnloading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AdvKeyboardUp;
+            this.genericScalePanel2NdUnloading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TOP;
             this.genericScalePanel2NdUnloading.WeightValue = "";
             this.genericScalePanel2NdUnloading.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanel2NdUnloading_ButtonCalibrate_Click);
             // 
@@ -170,7 +170,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanel1StUnloading.Name = "genericScalePanel1StUnloading";
             this.genericScalePanel1StUnloading.PointsValue = "";
             this.genericScalePanel1StUnloading.TabIndex = 3;
-            this.genericScalePanel1StUnloading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AdvKeyboardUp;
+            this.genericScalePanel1StUnloading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TOP;
             this.genericScalePanel1StUnloading.WeightValue = "";
             this.genericScalePanel1StUnloading.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanel1StUnloading_ButtonCalibrate_Click);
             // 

@@ -107,7 +107,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale {
             this.genericScalePanelFullScale.Padding = new Resco.UIElements.Thickness(0, 0, 0, 0);
             this.genericScalePanelFullScale.PointsValue = "";
             this.genericScalePanelFullScale.TabIndex = 3;
-            this.genericScalePanelFullScale.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.RIGHT;
+            this.genericScalePanelFullScale.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.genericScalePanelFullScale.WeightValue = "";
             this.genericScalePanelFullScale.ButtonCalibrate_Click+=new EventHandler(genericScalePanelFullScale_ButtonCalibrate_Click);
             // 

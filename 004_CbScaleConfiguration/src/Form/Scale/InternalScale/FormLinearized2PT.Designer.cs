@@ -78,7 +78,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanelZero.PointsValue = "";
             this.genericScalePanelZero.TabIndex = 1;
             this.genericScalePanelZero.WeightEnabled = false;
-            this.genericScalePanelZero.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Bottom;
+            this.genericScalePanelZero.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.genericScalePanelZero.WeightValue = "0";
             this.genericScalePanelZero.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanelZero_ButtonCalibrate_Click);
             // 
@@ -89,7 +89,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanel1StLoading.Name = "genericScalePanel1StLoading";
             this.genericScalePanel1StLoading.PointsValue = "";
             this.genericScalePanel1StLoading.TabIndex = 3;
-            this.genericScalePanel1StLoading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Bottom;
+            this.genericScalePanel1StLoading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.genericScalePanel1StLoading.WeightValue = "";
             this.genericScalePanel1StLoading.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanel1StLoading_ButtonCalibrate_Click);
             // 
@@ -100,7 +100,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanel2NdLoading.Name = "genericScalePanel2NdLoading";
             this.genericScalePanel2NdLoading.PointsValue = "";
             this.genericScalePanel2NdLoading.TabIndex = 3;
-            this.genericScalePanel2NdLoading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Top;
+            this.genericScalePanel2NdLoading.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TOP;
             this.genericScalePanel2NdLoading.WeightValue = "";
             this.genericScalePanel2NdLoading.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanel2NdLoading_ButtonCalibrate_Click);
             // 
@@ -111,7 +111,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanelFullScale.Name = "genericScalePanelFullScale";
             this.genericScalePanelFullScale.PointsValue = "";
             this.genericScalePanelFullScale.TabIndex = 3;
-            this.genericScalePanelFullScale.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Top;
+            this.genericScalePanelFullScale.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TOP;
             this.genericScalePanelFullScale.WeightValue = "";
             this.genericScalePanelFullScale.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanelFullScale_ButtonCalibrate_Click);
             // 

@@ -86,7 +86,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanelInitialWeght.Name = "genericScalePanelInitialWeght";
             this.genericScalePanelInitialWeght.PointsValue = "";
             this.genericScalePanelInitialWeght.TabIndex = 1;
-            this.genericScalePanelInitialWeght.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Up;
+            this.genericScalePanelInitialWeght.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TOP;
             this.genericScalePanelInitialWeght.WeightValue = "";
             this.genericScalePanelInitialWeght.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanelInitialWeight_ButtonCalibrate_Click);
             // 
@@ -98,7 +98,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.genericScalePanelFinalWeight.Name = "genericScalePanelFinalWeight";
             this.genericScalePanelFinalWeight.PointsValue = "";
             this.genericScalePanelFinalWeight.TabIndex = 3;
-            this.genericScalePanelFinalWeight.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Center;
+            this.genericScalePanelFinalWeight.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.genericScalePanelFinalWeight.WeightValue = "";
             this.genericScalePanelFinalWeight.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanelFinalWeight_ButtonCalibrate_Click);
             // 

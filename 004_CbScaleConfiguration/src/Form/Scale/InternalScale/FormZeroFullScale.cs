@@ -265,7 +265,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
       this.genericScalePanelFullScale.Name = "genericScalePanelFullScale";
       this.genericScalePanelFullScale.PointsValue = "";
       this.genericScalePanelFullScale.TabIndex = 3;
-      this.genericScalePanelFullScale.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.DOWN;
+      this.genericScalePanelFullScale.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
       this.genericScalePanelFullScale.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanelFullScale_ButtonCalibrate_Click);
       // 
       // dataCurrentGenericScalePanel1

@@ -134,13 +134,13 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             // 
             this.uiTextBoxWeight.BackColor = Color.White;
             this.uiTextBoxWeight.BorderColor = Color.Black;
-            this.uiTextBoxWeight.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.uiTextBoxWeight.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.uiTextBoxWeight.DisabledBackground.BorderColor = Color.Black;
             this.uiTextBoxWeight.DisabledBackground.BorderThickness = 1;
             this.uiTextBoxWeight.DisabledText.ForeColor = Color.Black;
             resources.ApplyResources(this.uiTextBoxWeight, "uiTextBoxWeight");
             this.uiTextBoxWeight.ForeColor = Color.Black;
-            this.uiTextBoxWeight.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Top;
+            this.uiTextBoxWeight.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TOP;
             this.uiTextBoxWeight.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 3, 0, 3, 0, 144, 78);
             this.uiTextBoxWeight.MaxLength = 16;
             this.uiTextBoxWeight.MinValue = 0;

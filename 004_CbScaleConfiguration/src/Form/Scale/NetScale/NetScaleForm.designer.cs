@@ -245,7 +245,7 @@ namespace CbScaleConfiguration.Form.Scale.NetScale
             this.pTxtPort.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.pTxtPort.Buttons.Add(this.uiTextBoxButton3);
             this.pTxtPort.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_NET_IP_PORT", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtPort.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.pTxtPort.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtPort.DefaultText = "5001";
             this.pTxtPort.DefaultTextColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.pTxtPort.DefaultTextFont = new System.Drawing.Font("Tahoma", 16F);
@@ -292,7 +292,7 @@ namespace CbScaleConfiguration.Form.Scale.NetScale
             this.pTxtAlias.DisabledText.ForeColor = System.Drawing.Color.Black;
             resources.ApplyResources(this.pTxtAlias, "pTxtAlias");
             this.pTxtAlias.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.pTxtAlias.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Top;
+            this.pTxtAlias.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TOP;
             this.pTxtAlias.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 5, 5, 5, 5, 283, 77);
             this.pTxtAlias.MaxLength = 1;
             this.pTxtAlias.MinValue = 0;
