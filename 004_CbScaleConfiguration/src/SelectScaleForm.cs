@@ -6,7 +6,6 @@ namespace CbScaleConfiguration
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using CaldaRel.WeightScale;
 
     /// <summary>
     /// SelectScaleForm class.

@@ -5,7 +5,6 @@ using Resco.UIElements.CF3;
 using Log;
 using ManagedFramework.Sys;
 using ManagedFramework.Protocol;
-using ManagedFramework.Forms;
 using ManagedFramework.Utility;
 using System;
 

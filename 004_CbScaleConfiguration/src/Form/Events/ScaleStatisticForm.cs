@@ -2,7 +2,6 @@
 
 using Log;
 using EVDELIX;
-using ScaleCommunication;
 using System;
 using System.Data;
 using System.Drawing;

@@ -8,7 +8,6 @@ using Log;
 using Resco.UIElements;
 using Resco.UIElements.Controls;
 using CbScaleConfiguration.Resource;
-using CbScaleConfiguration.Form.ProfileManipulation;
 using CbScaleConfiguration.Panel;
 using CbScaleConfiguration.Panel.InternalScale;
 using RalneNia.ScaleDevice;

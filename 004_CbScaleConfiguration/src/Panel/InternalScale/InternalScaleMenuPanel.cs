@@ -6,7 +6,6 @@ using CbScaleConfiguration.Resource;
 using Log;
 using AdvUIControls.Messagebox;
 using TelriVan;
-using TelriVan.Emulator;
 
 namespace CbScaleConfiguration.Panel.InternalScale
 {

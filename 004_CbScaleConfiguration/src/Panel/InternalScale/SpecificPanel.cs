@@ -5,7 +5,6 @@ using AdvUIControls;
 using CaldaRel;
 using TelriVan;
 using CbWeightViewer;
-using Log.Log;
 using Resco.SmartGrid;
 using Resco.UIElements;
 using Scale = TelriVan.Scale;

@@ -5,6 +5,7 @@ using Resco.Controls.CommonControls;
 using Resco.Controls.OutlookControls;
 using Resco.Controls.SmartGrid;
 using AdvUIControls;
+using Messagebox = AdvUIControls.Messagebox;
 
 namespace CbScaleConfiguration.Form.Scale.InternalScale
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Log;
 using AdvUIControls.Messagebox;
 using AdvUIControls;
+using Messagebox = AdvUIControls.Messagebox;
 using CaldaRel;
 
 

@@ -5,6 +5,7 @@ using Log;
 using Resco.UIElements;
 using Resco.UIElements.Controls;
 using AdvUIControls;
+using Messagebox = AdvUIControls.Messagebox;
 using AdvUIControls.Messagebox;
 using CbScaleConfiguration.Resource;
 using Resco.Drawing;

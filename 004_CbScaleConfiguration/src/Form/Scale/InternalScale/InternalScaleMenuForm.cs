@@ -7,13 +7,11 @@ using Resco.UIElements.Selectors;
 
 using CbScaleConfiguration.Panel.InternalScale;
 
-using AdvUIControls.UIData;
 
 using TelriVan;
 using CbScaleConfiguration.Resource;
 
 using Log;
-using CbScaleConfiguration.GlobalSettings;
 using AdvUIControls.Messagebox;
 
 namespace CbScaleConfiguration.Form.Scale.InternalScale

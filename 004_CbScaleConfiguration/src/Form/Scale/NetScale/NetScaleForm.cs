@@ -7,7 +7,6 @@ using Resco.UIElements;
 using Resco.SmartGrid;
 using Resco.Controls.CommonControls;
 using Resco.Controls.OutlookControls;
-using WeightViewer.Configuration;
 using Resco.Messagebox;
 using Log;
 using AdvUIControls.Messagebox;

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using CbScaleConfiguration.Resource;
 using AdvUIControls;
+using Messagebox = AdvUIControls.Messagebox;
 using AdvUIControls.Messagebox;
 using CaldaRel;
 using TelriVan;

@@ -1,5 +1,4 @@
 using Resco.UIElements;
-using CbScaleConfiguration.Property;
 using TelriVan;
 using AdvUIControls.Messagebox;
 using CbScaleConfiguration.Resource;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Resco.UIElements;
-using CbScaleConfiguration.Property;
 using TelriVan;
 using AdvUIControls.Messagebox;
 using Log;
