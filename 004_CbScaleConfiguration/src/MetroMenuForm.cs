@@ -68,13 +68,13 @@ namespace CbScaleConfiguration
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                GraphicCommand.Login _login = GraphicCommand.Login.All;
+                EVDELIX.GraphicCommand.Login _login = EVDELIX.GraphicCommand.Login.Yearly;
 
                 // The password form runs only when configuration passwords are enabled. If it is
                 // cancelled or fails, the scale list never opens. When passwords are off, the
-                // login level stays at All.
+                // login level stays at Yearly, the full access.
                 if (VersionManager.ConfigurationPasswordEnabled
-                    && !GraphicCommand.ShowYearPwdForm(ref _login, GraphicCommand.ModeForm.Scale))
+                    && !EVDELIX.GraphicCommand.ShowYearPwdForm(ref _login, EVDELIX.GraphicCommand.ModeForm.All))
                 {
                     // Returning from inside the try block still leaves the wait cursor on screen,
                     // because the reset below the catch is skipped on this path.
@@ -111,7 +111,7 @@ namespace CbScaleConfiguration
 
             try
             {
-                GraphicCommand.ShowMetroInfo();
+                EVDELIX.GraphicCommand.ShowMetroInfo();
             }
             catch (Exception err)
             {
@@ -131,7 +131,7 @@ namespace CbScaleConfiguration
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                GraphicCommand.ShowSeal();
+                EVDELIX.GraphicCommand.ShowSeal();
             }
             catch (Exception err)
             {
@@ -188,7 +188,7 @@ namespace CbScaleConfiguration
             {
                 try
                 {
-                    GraphicCommand.ShowEventLogger();
+                    EVDELIX.GraphicCommand.ShowEventLogger();
                 }
                 catch (Exception err)
                 {

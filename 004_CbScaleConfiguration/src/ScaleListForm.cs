@@ -7,7 +7,7 @@ using CbScaleConfiguration.Form.Scale;
 using CbScaleConfiguration.Panel;
 using CbScaleConfiguration.Resource;
 using Log;
-using EVDELIX.GraphicCommand;
+using static EVDELIX.GraphicCommand;
 using Resco.Drawing;
 using Resco.UIElements;
 using Resco.UIElements.Controls;
@@ -30,7 +30,7 @@ namespace CbScaleConfiguration
 
         public Login LoginType { set { _loginType = value; } }
 
-        private Login _loginType = Login.NONE;
+        private Login _loginType = Login.Denied;
 
         public ScaleListForm()
         {
@@ -129,8 +129,8 @@ namespace CbScaleConfiguration
             }
 
             pUiSeal.Start();
-            // A company login keeps the password dialog disabled.
-            if (this._loginType == Login.COMPANY)
+            // A one-shot login keeps the password dialog disabled.
+            if (this._loginType == Login.OneShot)
             {
                 this.pBtnCfg.Enabled = false;
             }
@@ -227,7 +227,7 @@ namespace CbScaleConfiguration
             this.pBtnClose.Layout = new ElementLayout(HAlignment.Stretch, VAlignment.Stretch, 5, 0, 5, 5, 118, 85);
             this.pBtnClose.Name = "pBtnClose";
             this.pBtnClose.RoundedCornerRadius = 10;
-            this.pBtnClose.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.pBtnClose.TextImageRelation = Resco.UIElements.TextImageRelation.ImageAboveText;
             this.pBtnClose.Click += new UIMouseEventHandler(this.pBtnClose_Click);
             // 
             // pBtnAdd
@@ -245,7 +245,7 @@ namespace CbScaleConfiguration
             this.pBtnAdd.Name = "pBtnAdd";
             this.pBtnAdd.RoundedCornerRadius = 10;
             this.pBtnAdd.TabIndex = 1;
-            this.pBtnAdd.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.pBtnAdd.TextImageRelation = Resco.UIElements.TextImageRelation.ImageAboveText;
             this.pBtnAdd.Click += new UIMouseEventHandler(this.pBtnAdd_Click);
             // 
             // pBtnDel
@@ -264,7 +264,7 @@ namespace CbScaleConfiguration
             this.pBtnDel.Name = "pBtnDel";
             this.pBtnDel.RoundedCornerRadius = 10;
             this.pBtnDel.TabIndex = 1;
-            this.pBtnDel.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.pBtnDel.TextImageRelation = Resco.UIElements.TextImageRelation.ImageAboveText;
             this.pBtnDel.Click += new UIMouseEventHandler(this.pBtnDel_Click);
             // 
             // pBtnCfg
@@ -280,7 +280,7 @@ namespace CbScaleConfiguration
             this.pBtnCfg.Name = "pBtnCfg";
             this.pBtnCfg.RoundedCornerRadius = 10;
             this.pBtnCfg.TabIndex = 1;
-            this.pBtnCfg.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.pBtnCfg.TextImageRelation = Resco.UIElements.TextImageRelation.ImageAboveText;
             this.pBtnCfg.Click += new UIMouseEventHandler(this.pBtnCfg_Click);
             // 
             // pUiSeal

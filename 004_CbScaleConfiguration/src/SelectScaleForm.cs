@@ -10,7 +10,7 @@ namespace CbScaleConfiguration
     /// <summary>
     /// SelectScaleForm class.
     /// </summary>
-    internal class SelectScaleForm : Form
+    internal class SelectScaleForm : System.Windows.Forms.Form
     {
         /// <summary>
         /// components variable.

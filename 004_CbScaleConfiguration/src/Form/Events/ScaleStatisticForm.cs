@@ -108,13 +108,13 @@ namespace CbScaleConfiguration.Form.Events
 
 		private void pBtnReset_Click(object sender, Resco.UIElements.UIMouseEventArgs e)
 		{
-			GraphicCommand.Login securityLevel = GraphicCommand.Login.Anonymous;
+			EVDELIX.GraphicCommand.Login securityLevel = EVDELIX.GraphicCommand.Login.Denied;
 
 			try
 			{
 				// Deletion goes ahead only when the year password dialog returns true;
-				// securityLevel starts as Anonymous and is filled in by the dialog.
-				if (!GraphicCommand.ShowYearPwdForm(ref securityLevel, GraphicCommand.ModeForm.Edit))
+				// securityLevel starts as Denied and is filled in by the dialog.
+				if (!EVDELIX.GraphicCommand.ShowYearPwdForm(ref securityLevel, EVDELIX.GraphicCommand.ModeForm.All))
 					return;
 
 				// The displayed figures are not reloaded here, so they still show the deleted year

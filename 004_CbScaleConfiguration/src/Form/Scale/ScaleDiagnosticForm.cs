@@ -85,13 +85,13 @@ namespace CbScaleConfiguration.Form.Scale
 
         void uiSwitchButton1_CheckedChanged(object sender, EventArgs e)
         {
-            EVDELIX.GraphicCommand.Login lLogin = EVDELIX.GraphicCommand.Login.Tecnical;
+            EVDELIX.GraphicCommand.Login lLogin = EVDELIX.GraphicCommand.Login.Yearly;
             // This checks the stored setting, not the switch. The switch is only written to
             // StatisticManager on Confirm, so until then turning statistics off always asks for
             // the password.
             if (StatisticManager.IsEnabled)
             {
-                if (EVDELIX.GraphicCommand.ShowYearPwdForm(ref lLogin, EVDELIX.GraphicCommand.ModeForm.ResetCompteur))
+                if (EVDELIX.GraphicCommand.ShowYearPwdForm(ref lLogin, EVDELIX.GraphicCommand.ModeForm.All))
                     this.pSwitchEnableStat.Checked = false;
             }
             else

@@ -85,8 +85,8 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtTLet.ForeColor = System.Drawing.Color.Black;
             this.pTxtTLet.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 5, 5, 5, 5, 294, 139);
             this.pTxtTLet.MaxLength = 3;
-            this.pTxtTLet.MaxValue = ((uint)(255u));
-            this.pTxtTLet.MinValue = ((uint)(0u));
+            this.pTxtTLet.MaxValue = 255;
+            this.pTxtTLet.MinValue = 0;
             this.pTxtTLet.Name = "pTxtTLet";
             this.pTxtTLet.Padding = new Resco.UIElements.Thickness(5, 3, 5, 3);
             this.pTxtTLet.RoundedCornerRadius = 10;
@@ -131,8 +131,8 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtSpeed.ForeColor = System.Drawing.Color.Black;
             this.pTxtSpeed.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 5, 5, 5, 5, 294, 139);
             this.pTxtSpeed.MaxLength = 5;
-            this.pTxtSpeed.MaxValue = ((uint)(1000u));
-            this.pTxtSpeed.MinValue = ((uint)(0u));
+            this.pTxtSpeed.MaxValue = 1000;
+            this.pTxtSpeed.MinValue = 0;
             this.pTxtSpeed.Name = "pTxtSpeed";
             this.pTxtSpeed.Padding = new Resco.UIElements.Thickness(5, 3, 5, 3);
             this.pTxtSpeed.RoundedCornerRadius = 10;
@@ -176,8 +176,8 @@ namespace CbScaleConfiguration.Panel.InternalScale
             this.pTxtCellsNr.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             this.pTxtCellsNr.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 5, 5, 5, 5, 294, 139);
             this.pTxtCellsNr.MaxLength = 2;
-            this.pTxtCellsNr.MaxValue = ((uint)(12u));
-            this.pTxtCellsNr.MinValue = ((uint)(1u));
+            this.pTxtCellsNr.MaxValue = 12;
+            this.pTxtCellsNr.MinValue = 1;
             this.pTxtCellsNr.Name = "pTxtCellsNr";
             this.pTxtCellsNr.Padding = new Resco.UIElements.Thickness(3);
             this.pTxtCellsNr.RoundedCornerRadius = 10;

@@ -5,6 +5,7 @@ namespace CbScaleConfiguration.Panel.SumScale
     using Resource;
     using TelriVan;
     using EVDELIX;
+    using Scale = TelriVan.Scale;
     /// <summary>
     /// Stability settings of the scale
     /// </summary>
