@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Text;
-using RalneNia;
+using ManagedFramework.Utility;
 
 namespace CbScale
 {

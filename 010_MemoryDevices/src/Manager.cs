@@ -33,10 +33,10 @@ namespace MemoryDevices
             string retVal = EventExecutive.Instance.Subscribe("localhost.UMF.CORE.DevMonitor", memDevice);
             switch (ReplyParser.Instance.Error(retVal))
             {
-                case ReplyParser.ErrorType.CONNECTION_ERROR:
+                case ReplyParser.ErrorType.Network:
                     LogFile.StoreMessage(ConnectionManager.Instance.GetClient(NetInfo.LOCALHOST, "UMF").ErrorMessage, DebugLVL.ERROR);
                     break;
-                case ReplyParser.ErrorType.USER_ERROR:
+                case ReplyParser.ErrorType.Execution:
                     LogFile.StoreMessage(ReplyParser.Instance.GetData(retVal), DebugLVL.ERROR);
                     break;
             }

@@ -54,7 +54,7 @@ namespace CbScale.Printing
 
             // A summable scale records every scale in the summable list, not only the scale that
             // was named.
-            if (EVDELIX.Scale.GetScaleType(ScaleName) == ScaleType.Summable)
+            if (EVDELIX.Scale.GetScaleType(ScaleName) == ScaleType.SUM_STD)
             {
                 List<string> ScalesList = ScaleDevice.GetSummableScale();
                 string[] Scales = new string[ScalesList.Count];

@@ -45,25 +45,25 @@ namespace CbScaleConfiguration.Panel
 
                 switch (scale.Type)
                 {
-                    case ScaleDefinition.ScaleType.InternalScale:
+                    case ScaleDefinition.ScaleType.INTERNAL:
                         {
                             Form.Scale.InternalScale.InternalScaleMenuForm _form = new Form.Scale.InternalScale.InternalScaleMenuForm(scale);
                             _form.ShowDialog();
                             break;
                         }
-                    case ScaleDefinition.ScaleType.SumScale:
+                    case ScaleDefinition.ScaleType.SUM_STD:
                         {
                             Form.Scale.SumScale.SumScaleMenuForm _form = new Form.Scale.SumScale.SumScaleMenuForm(scale);
                             _form.ShowDialog();
                             break;
                         }
-                    case ScaleDefinition.ScaleType.ConfigurableSumScale:
+                    case ScaleDefinition.ScaleType.SUM_CFG:
                         {
                             Form.Scale.SumScale.CfgSumScaleMenuForm frm = new Form.Scale.SumScale.CfgSumScaleMenuForm(scale);
                             frm.ShowDialog();
                             break;
                         }
-                    case ScaleDefinition.ScaleType.SerialScale:
+                    case ScaleDefinition.ScaleType.REPEATER:
                         // Protocol names are matched exactly, and any other value, null included,
                         // falls through to the generic serial screen.
                         switch (scale.PARAM_PROTOCOL)
@@ -101,7 +101,7 @@ namespace CbScaleConfiguration.Panel
 
                         }
                         break;
-                    case ScaleDefinition.ScaleType.WebScale:
+                    case ScaleDefinition.ScaleType.REMOTE:
                         {
                             Form.Scale.NetScale.NetScaleForm _NetForm = new Form.Scale.NetScale.NetScaleForm();
                             _NetForm.Init(scale);

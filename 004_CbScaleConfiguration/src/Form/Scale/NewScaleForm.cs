@@ -31,13 +31,13 @@ namespace CbScaleConfiguration.Form.Scale
             this.pBtnSerial.Enabled = !all;
 
             // Summing needs at least two ordinary (non-sum) scales to draw from.
-            bool snum = ScaleManager.Instance.ScaleList.Count(q => q.Type != ScaleType.SUMCFG && q.Type != ScaleType.SUM) >= 2;
+            bool snum = ScaleManager.Instance.ScaleList.Count(q => q.Type != ScaleType.SUM_CFG && q.Type != ScaleType.SUM_STD) >= 2;
             // Only one summing scale of either kind may exist, so this option is offered only when
             // there is no SUM and no SUMCFG scale.
-            pBtnSum.Enabled = snum && !ScaleManager.Instance.ScaleList.Exists(q => q.Type == ScaleType.SUM || q.Type == ScaleType.SUMCFG);
+            pBtnSum.Enabled = snum && !ScaleManager.Instance.ScaleList.Exists(q => q.Type == ScaleType.SUM_STD || q.Type == ScaleType.SUM_CFG);
             // Configurable sums may be added up to four, and only while no plain SUM scale is
             // present.
-            pBtnSumCfg.Enabled = snum && !ScaleManager.Instance.ScaleList.Exists(q => q.Type == ScaleType.SUM) && ScaleManager.Instance.ScaleList.Count(t => t.Type == ScaleType.SUMCFG) < 4;
+            pBtnSumCfg.Enabled = snum && !ScaleManager.Instance.ScaleList.Exists(q => q.Type == ScaleType.SUM_STD) && ScaleManager.Instance.ScaleList.Count(t => t.Type == ScaleType.SUM_CFG) < 4;
         }
 
         private void pBtnCancel_Click(object sender, UIMouseEventArgs e)

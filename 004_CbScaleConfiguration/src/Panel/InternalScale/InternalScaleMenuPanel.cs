@@ -56,7 +56,7 @@ namespace CbScaleConfiguration.Panel.InternalScale
 
             // Serial and network scales also lose calibration and synchronisation, whatever the
             // legal-trade setting.
-            if (pScale.Type == ScaleDefinition.ScaleType.RS232 || pScale.Type == ScaleDefinition.ScaleType.ETHERNET)
+            if (pScale.Type == ScaleDefinition.ScaleType.REPEATER || pScale.Type == ScaleDefinition.ScaleType.REMOTE)
             {
                 pBtnCalibrationProcedure.Visible = false;
                 pBtnSyncronization.Visible = false;
