@@ -203,7 +203,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             // Nota : attendo fine campionamento
             SamplingStatusDCStruct tmpStatus = pScale.GetSamplingStatusDC;
             Thread.Sleep(pWaitInterval);
-            while (tmpStatus.Status == SamplingStatus.InProgress)
+            while (tmpStatus.Status == SamplingStatus.PROCESSING)
             {
                 updateGraphic(tmpStatus);
                 Thread.Sleep(pWaitInterval);
@@ -211,20 +211,20 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             }
             switch (tmpStatus.Status)
             {
-                case SamplingStatus.OK:
+                case SamplingStatus.COEFF_OK:
                     {
                         setNewSample();
                         break;
                     }
-                case SamplingStatus.Error:
+                case SamplingStatus.COEFF_ERR:
                     {
                         throw new Exception(Resource.Resource.err_SamplingProc);
                     }
-                // Off ends the step without recording a sample and without an error; any other
+                // NOACTIVE ends the step without recording a sample and without an error; any other
                 // unexpected status throws.
                 default:
                     {
-                        if (tmpStatus.Status != SamplingStatus.Off)
+                        if (tmpStatus.Status != SamplingStatus.NOACTIVE)
                         {
                             throw new Exception(Resource.Resource.err_UnknownSamplingProc);
                         }

@@ -207,7 +207,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
                 // The first status is read right after the start and is only checked again after
                 // the delay.
                 System.Threading.Thread.Sleep(pWaitInterval);
-                while (tmpStatus.Status == TelriVan.SamplingStatus.CS_INPROGRESS)
+                while (tmpStatus.Status == TelriVan.SamplingStatus.PROCESSING)
                 {
                     updateGraphic(tmpStatus);
                     System.Threading.Thread.Sleep(pWaitInterval);
@@ -217,7 +217,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
 
                 switch (tmpStatus.Status)
                 {
-                    case TelriVan.SamplingStatus.CS_OK:
+                    case TelriVan.SamplingStatus.COEFF_OK:
                         this.setNewSample();
                         // The iterator has passed the last cell, so every cell plus the dead load
                         // has been recorded.
@@ -228,7 +228,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
                             uiButtonCalibrate.Text = Resource.Resource.ButtonNameCalculateCoeff;
                         }
                         break;
-                    case TelriVan.SamplingStatus.CS_FAILED:
+                    case TelriVan.SamplingStatus.COEFF_ERR:
                         throw new Exception(Resource.Resource.err_SamplingProc);
                     default:
                         throw new Exception(Resource.Resource.err_UnknownSamplingProc);
