@@ -112,7 +112,7 @@ namespace CbScaleConfiguration {
                 LogFile.StoreError(ex);
             }
             for(int i = 0; i < fls.Length; i++) {
-                if(fls[i].Contains(EventsFiles) && fls[i].Contains(scaleId)) {
+                if(fls[i].Contains(EventsFiles) && fls[i].Substring(fls[i].LastIndexOfAny(new[] { '\\', '/' }) + 1).Contains(scaleId)) {
                     entryFiles.Add(fls[i]);
                 }
             }
