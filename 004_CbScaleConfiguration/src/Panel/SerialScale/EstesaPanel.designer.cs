@@ -331,6 +331,7 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pComboNrang.Name = "pComboNrang";
             this.pComboNrang.RoundedCornerRadius = 10;
             this.pComboNrang.TabIndex = 3;
+            this.pComboNrang.SelectedIndexChanged += new System.EventHandler(this.pComboNrang_SelectedIndexChanged);
             // 
             // pLblStaut
             // 

@@ -714,7 +714,7 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.advUITextBox1.BackColor = System.Drawing.Color.Transparent;
             this.advUITextBox1.BorderColor = System.Drawing.Color.Black;
             this.advUITextBox1.Buttons.Add(this.uiTextBoxButton5);
-            this.advUITextBox1.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_CANALE", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
+            this.advUITextBox1.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_NCANALEPGE", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
             this.advUITextBox1.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.advUITextBox1.DefaultText = "0";
             resources.ApplyResources(this.advUITextBox1, "advUITextBox1");
