@@ -5,6 +5,7 @@ using Log;
 using Resco.UIElements;
 using Resco.UIElements.Controls;
 using AdvUIControls;
+using Messagebox = AdvUIControls.Messagebox;
 using AdvUIControls.Messagebox;
 using CbScaleConfiguration.Resource;
 using Resco.Drawing;
@@ -265,7 +266,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
       this.genericScalePanelFullScale.Name = "genericScalePanelFullScale";
       this.genericScalePanelFullScale.PointsValue = "";
       this.genericScalePanelFullScale.TabIndex = 3;
-      this.genericScalePanelFullScale.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.DOWN;
+      this.genericScalePanelFullScale.WeightKeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.BOTTOM;
       this.genericScalePanelFullScale.ButtonCalibrate_Click += new System.EventHandler(this.genericScalePanelFullScale_ButtonCalibrate_Click);
       // 
       // dataCurrentGenericScalePanel1
