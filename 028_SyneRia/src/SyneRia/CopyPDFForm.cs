@@ -124,7 +124,7 @@ namespace SyneRia
         {
             // Copy all needs only a device; ButtonRemove is the selection that counts as no usable
             // device.
-            if (memoryDevices.SelectedItem != MemoryDevices.MemoryDevicesPanel.Buttons.ButtonRemove)
+            if (memoryDevices.SelectedItem != MemoryDevices.MemoryDevicesPanel.Buttons.NONE)
             {
                 uiButtonCopyAll.Enabled = true;
             }
@@ -137,7 +137,7 @@ namespace SyneRia
         private void checkButtonCopy()
         {
             // Copy also needs at least one checked file.
-            if (memoryDevices.SelectedItem != MemoryDevices.MemoryDevicesPanel.Buttons.ButtonRemove && checkFilesPanel.ItemChecked)
+            if (memoryDevices.SelectedItem != MemoryDevices.MemoryDevicesPanel.Buttons.NONE && checkFilesPanel.ItemChecked)
             {
                 uiButtonCopy.Enabled = true;
             }

@@ -10,6 +10,7 @@ using ManagedFramework.KeyManager;
 using ManagedFramework.Device.Printer;
 using DesignPatterns;
 using SyneRia.Resource;
+using Exception = System.Exception;
 
 
 namespace SyneRia

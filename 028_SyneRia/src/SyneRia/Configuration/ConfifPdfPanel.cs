@@ -412,10 +412,10 @@ namespace SyneRia.Configuration
 			this.uiTextBoxDelTxPdfAfterDays.AutoColors = true;
 			this.uiTextBoxDelTxPdfAfterDays.BorderThickness = 0;
 			this.uiTextBoxDelTxPdfAfterDays.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_DelTxPdfAfterDays", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-			this.uiTextBoxDelTxPdfAfterDays.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.IntOnly;
+			this.uiTextBoxDelTxPdfAfterDays.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
 			this.uiTextBoxDelTxPdfAfterDays.Font = new System.Drawing.Font("Tahoma", 16F);
 			this.uiTextBoxDelTxPdfAfterDays.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.uiTextBoxDelTxPdfAfterDays.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Center;
+			this.uiTextBoxDelTxPdfAfterDays.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
 			this.uiTextBoxDelTxPdfAfterDays.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 276, 84);
 			this.uiTextBoxDelTxPdfAfterDays.MaxLength = 15;
 			this.uiTextBoxDelTxPdfAfterDays.Name = "uiTextBoxDelTxPdfAfterDays";
@@ -618,7 +618,7 @@ namespace SyneRia.Configuration
 			this.pTxtMailBcc.DisabledBackground.BorderThickness = 0;
 			this.pTxtMailBcc.Font = new System.Drawing.Font("Tahoma", 16F);
 			this.pTxtMailBcc.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.pTxtMailBcc.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Center;
+			this.pTxtMailBcc.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
 			this.pTxtMailBcc.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 262, 69);
 			this.pTxtMailBcc.MaxLength = 400;
 			this.pTxtMailBcc.Name = "pTxtMailBcc";
@@ -650,7 +650,7 @@ namespace SyneRia.Configuration
 			this.pTxtSubject.DisabledBackground.BorderThickness = 0;
 			this.pTxtSubject.Font = new System.Drawing.Font("Tahoma", 16F);
 			this.pTxtSubject.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.pTxtSubject.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Center;
+			this.pTxtSubject.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
 			this.pTxtSubject.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 262, 69);
 			this.pTxtSubject.MaxLength = 100;
 			this.pTxtSubject.Name = "pTxtSubject";
@@ -682,7 +682,7 @@ namespace SyneRia.Configuration
 			this.pTxtText.DisabledBackground.BorderThickness = 0;
 			this.pTxtText.Font = new System.Drawing.Font("Tahoma", 16F);
 			this.pTxtText.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.pTxtText.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Center;
+			this.pTxtText.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
 			this.pTxtText.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 262, 69);
 			this.pTxtText.MaxLength = 400;
 			this.pTxtText.Name = "pTxtText";

@@ -5,10 +5,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Resco.UIElements;
-using ManagedFramework.Application;
 using AdvUIControls;
+using Messagebox = AdvUIControls.Messagebox;
 using PluginSyneRia.DBStore.PluginSyneRia;
-using ManagedFramework.Device.Providers;
 using ManagedFramework.Device.Printer;
 
 namespace SyneRia.Configuration

@@ -111,7 +111,7 @@ namespace SyneRia.Configuration
             this.pTxtPort.AutoColors = true;
             this.pTxtPort.BorderThickness = 0;
             this.pTxtPort.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_Port", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtPort.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.pTxtPort.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtPort.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pTxtPort.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.pTxtPort.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 311, 83);

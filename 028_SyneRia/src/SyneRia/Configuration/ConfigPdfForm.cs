@@ -4,14 +4,13 @@ using System.Windows.Forms;
 using Resco.UIElements;
 using System.ComponentModel;
 using AccessLvl;
+using AdvUIButton = AccessLvl.AdvUIButton;
 using AdvUIControls;
 using Log;
-using DesignPatterns.Observer;
 using DesignPatterns;
 using SyneRia.Resource;
 
 
-using SyneRia.Common;
 
 namespace SyneRia.Configuration
 {
@@ -128,13 +127,13 @@ namespace SyneRia.Configuration
             // 
             // uiUniformGrid1
             // 
-            this.uiUniformGrid1.BorderThickness = ((System.UInt32)(1u));
+            this.uiUniformGrid1.BorderThickness = 1;
             this.uiUniformGrid1.Children.Add(this.pBtnCancel);
             this.uiUniformGrid1.Children.Add(this.pBtnSave);
             this.uiUniformGrid1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Bottom, 5, 5, 5, 5, 630, 60);
             this.uiUniformGrid1.Name = "uiUniformGrid1";
             this.uiUniformGrid1.Padding = new Resco.UIElements.Thickness(3);
-            this.uiUniformGrid1.RoundedCornerRadius = ((System.UInt32)(10u));
+            this.uiUniformGrid1.RoundedCornerRadius = 10;
             this.uiUniformGrid1.Rows = 1;
             this.uiUniformGrid1.TabIndex = 1;
             // 
@@ -142,8 +141,8 @@ namespace SyneRia.Configuration
             // 
             this.pBtnCancel.AutoColors = true;
             this.pBtnCancel.BorderColor = System.Drawing.Color.Black;
-            this.pBtnCancel.BorderThickness = ((System.UInt32)(0u));
-            this.pBtnCancel.DisabledBackground.BorderThickness = ((System.UInt32)(0u));
+            this.pBtnCancel.BorderThickness = 0;
+            this.pBtnCancel.DisabledBackground.BorderThickness = 0;
             this.pBtnCancel.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pBtnCancel.ForeColor = System.Drawing.Color.Black;
             this.pBtnCancel.Image = ((System.Drawing.Image)(resources.GetObject("pBtnCancel.Image")));
@@ -151,7 +150,7 @@ namespace SyneRia.Configuration
             this.pBtnCancel.IsFocusable = false;
             this.pBtnCancel.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 311, 52);
             this.pBtnCancel.Name = "pBtnCancel";
-            this.pBtnCancel.RoundedCornerRadius = ((System.UInt32)(10u));
+            this.pBtnCancel.RoundedCornerRadius = 10;
             this.pBtnCancel.Text = "Close";
             this.pBtnCancel.TextImageSpacing = 5;
             this.pBtnCancel.Click += new Resco.UIElements.UIMouseEventHandler(this.uiButton1_Click);
@@ -160,8 +159,8 @@ namespace SyneRia.Configuration
             // 
             this.pBtnSave.AutoColors = true;
             this.pBtnSave.BorderColor = System.Drawing.Color.Black;
-            this.pBtnSave.BorderThickness = ((System.UInt32)(0u));
-            this.pBtnSave.DisabledBackground.BorderThickness = ((System.UInt32)(0u));
+            this.pBtnSave.BorderThickness = 0;
+            this.pBtnSave.DisabledBackground.BorderThickness = 0;
             this.pBtnSave.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pBtnSave.ForeColor = System.Drawing.Color.Black;
             this.pBtnSave.Image = ((System.Drawing.Image)(resources.GetObject("pBtnSave.Image")));
@@ -169,7 +168,7 @@ namespace SyneRia.Configuration
             this.pBtnSave.IsFocusable = false;
             this.pBtnSave.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 311, 52);
             this.pBtnSave.Name = "pBtnSave";
-            this.pBtnSave.RoundedCornerRadius = ((System.UInt32)(10u));
+            this.pBtnSave.RoundedCornerRadius = 10;
             this.pBtnSave.TabIndex = 1;
             this.pBtnSave.Text = "Save";
             this.pBtnSave.TextImageSpacing = 5;

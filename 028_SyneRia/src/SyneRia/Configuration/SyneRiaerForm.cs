@@ -6,12 +6,12 @@ using System.ComponentModel;
 using AdvUIControls;
 using SyneRia.Resource;
 using AccessLvl;
+using AdvUIButton = AccessLvl.AdvUIButton;
 using Log;
 using Path;
 
 
 using SyneRia.Configuration;
-using SyneRia.Common;
 
 namespace SyneRia.Configuration
 {
@@ -74,7 +74,7 @@ namespace SyneRia.Configuration
             // pBtnClose
             // 
             this.pBtnClose.AutoColors = true;
-            this.pBtnClose.DisabledBackground.BorderThickness = ((System.UInt32)(0u));
+            this.pBtnClose.DisabledBackground.BorderThickness = 0;
             this.pBtnClose.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pBtnClose.ForeColor = System.Drawing.Color.Black;
             this.pBtnClose.Image = ((System.Drawing.Image)(resources.GetObject("pBtnClose.Image")));
@@ -83,7 +83,7 @@ namespace SyneRia.Configuration
             this.pBtnClose.IsFocusable = false;
             this.pBtnClose.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Bottom, 5, 5, 5, 5, 630, 80);
             this.pBtnClose.Name = "pBtnClose";
-            this.pBtnClose.RoundedCornerRadius = ((System.UInt32)(10u));
+            this.pBtnClose.RoundedCornerRadius = 10;
             this.pBtnClose.TabIndex = 4;
             this.pBtnClose.Text = "Close";
             this.pBtnClose.TextImageRelation = Resco.UIElements.TextImageRelation.ImageBeforeText;
@@ -96,7 +96,7 @@ namespace SyneRia.Configuration
             this.pLblTitle.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
             this.pLblTitle.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Top, 5, 5, 5, 5, 630, 30);
             this.pLblTitle.Name = "pLblTitle";
-            this.pLblTitle.RoundedCornerRadius = ((System.UInt32)(10u));
+            this.pLblTitle.RoundedCornerRadius = 10;
             this.pLblTitle.TabIndex = 2;
             this.pLblTitle.Text = "Network and PDF printers";
             this.pLblTitle.TextAlignment = Resco.Drawing.Alignment.TopLeft;
@@ -114,8 +114,8 @@ namespace SyneRia.Configuration
             // uiButtonNetworkPrinter
             // 
             this.uiButtonNetworkPrinter.AutoColors = true;
-            this.uiButtonNetworkPrinter.BorderThickness = ((System.UInt32)(0u));
-            this.uiButtonNetworkPrinter.DisabledBackground.BorderThickness = ((System.UInt32)(0u));
+            this.uiButtonNetworkPrinter.BorderThickness = 0;
+            this.uiButtonNetworkPrinter.DisabledBackground.BorderThickness = 0;
             this.uiButtonNetworkPrinter.Font = new System.Drawing.Font("Tahoma", 14F);
             this.uiButtonNetworkPrinter.ForeColor = System.Drawing.Color.Black;
             this.uiButtonNetworkPrinter.Image = ((System.Drawing.Image)(resources.GetObject("uiButtonNetworkPrinter.Image")));
@@ -124,7 +124,7 @@ namespace SyneRia.Configuration
             this.uiButtonNetworkPrinter.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 311, 83);
             this.uiButtonNetworkPrinter.Name = "uiButtonNetworkPrinter";
             this.uiButtonNetworkPrinter.Padding = new Resco.UIElements.Thickness(3);
-            this.uiButtonNetworkPrinter.RoundedCornerRadius = ((System.UInt32)(10u));
+            this.uiButtonNetworkPrinter.RoundedCornerRadius = 10;
             this.uiButtonNetworkPrinter.TabIndex = 2;
             this.uiButtonNetworkPrinter.Text = "Network printer";
             this.uiButtonNetworkPrinter.TextAlignment = Resco.Drawing.Alignment.TopRight;
@@ -134,8 +134,8 @@ namespace SyneRia.Configuration
             // uiButtonPDF
             // 
             this.uiButtonPDF.AutoColors = true;
-            this.uiButtonPDF.BorderThickness = ((System.UInt32)(0u));
-            this.uiButtonPDF.DisabledBackground.BorderThickness = ((System.UInt32)(0u));
+            this.uiButtonPDF.BorderThickness = 0;
+            this.uiButtonPDF.DisabledBackground.BorderThickness = 0;
             this.uiButtonPDF.Font = new System.Drawing.Font("Tahoma", 14F);
             this.uiButtonPDF.ForeColor = System.Drawing.Color.Black;
             this.uiButtonPDF.Image = ((System.Drawing.Image)(resources.GetObject("uiButtonPDF.Image")));
@@ -144,7 +144,7 @@ namespace SyneRia.Configuration
             this.uiButtonPDF.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 311, 83);
             this.uiButtonPDF.Name = "uiButtonPDF";
             this.uiButtonPDF.Padding = new Resco.UIElements.Thickness(3);
-            this.uiButtonPDF.RoundedCornerRadius = ((System.UInt32)(10u));
+            this.uiButtonPDF.RoundedCornerRadius = 10;
             this.uiButtonPDF.TabIndex = 2;
             this.uiButtonPDF.Text = "PDF";
             this.uiButtonPDF.TextAlignment = Resco.Drawing.Alignment.TopRight;

@@ -6,14 +6,12 @@ using SyneRia.ExtensionPoint;
 using DesignPatterns;
 using SyneRia;
 using System.Data;
-using SyneRia.Device;
 using System.Xml.Serialization;
 using Log;
 using ManagedFramework;
 using PluginSyneRia.DBStore.PluginSyneRia;
 using System.Text.RegularExpressions;
-using Resco.Graphics;
-using Resco.Graphics.Drawing;
+using ICommand = ManagedFramework.Device.Printer.Command.ICommand;
 
 namespace SyneRia.HppclPrinter
 {
@@ -57,8 +55,8 @@ namespace SyneRia.HppclPrinter
 
             if (prl == null || prl.Count <= 0)
             {
-                LogFile.ReportError(new ManagedFramework.Exception(ExceptionCategory.HARDWARE, ExceptionDetail.OTHER, this.pInstanceName + " Network Printer - Instance not found."));
-                return PrinterCheckType.printerPrintError;
+                LogFile.ReportError(new ManagedFramework.Exception(ExceptionCategory.MakePrint, ExceptionDetail.Generic, this.pInstanceName + " Network Printer - Instance not found."));
+                return PrinterCheckType.GENERIC_ERROR;
             }
             else
             {
@@ -77,11 +75,11 @@ namespace SyneRia.HppclPrinter
 
                 if (!this.isValidIP(lIp))
                 {
-                    LogFile.ReportError(new ManagedFramework.Exception(ExceptionCategory.HARDWARE, ExceptionDetail.OTHER, "Network Printer - IP Address not valid."));
+                    LogFile.ReportError(new ManagedFramework.Exception(ExceptionCategory.MakePrint, ExceptionDetail.Generic, "Network Printer - IP Address not valid."));
                     // Cleared so that a later Execute never reuses an address from an earlier
                     // successful Initialize.
                     w_IpAddress = "";
-                    return PrinterCheckType.printerPrintError;
+                    return PrinterCheckType.GENERIC_ERROR;
                 }
                 else
                 {
@@ -91,13 +89,13 @@ namespace SyneRia.HppclPrinter
                     }
                     else
                     {
-                        LogFile.ReportError(new ManagedFramework.Exception(ExceptionCategory.HARDWARE, ExceptionDetail.OTHER, "Network Printer - Port not valid."));
+                        LogFile.ReportError(new ManagedFramework.Exception(ExceptionCategory.MakePrint, ExceptionDetail.Generic, "Network Printer - Port not valid."));
                         w_IpAddress = "";
-                        return PrinterCheckType.printerPrintError;
+                        return PrinterCheckType.GENERIC_ERROR;
                     }
                 }
             }
-            return PrinterCheckType.printerOk;
+            return PrinterCheckType.OK;
         }
 
         /// <summary>
@@ -124,12 +122,12 @@ namespace SyneRia.HppclPrinter
 
         public PrinterCheckType ToStartPrint()
         {
-            return PrinterCheckType.printerOk;
+            return PrinterCheckType.OK;
         }
 
         public PrinterCheckType ToEndPrint()
         {
-            return PrinterCheckType.printerOk;
+            return PrinterCheckType.OK;
         }
 
         /// <summary>
@@ -153,40 +151,40 @@ namespace SyneRia.HppclPrinter
             switch (item.Name)
             {
 
-                case CommandName.PRINT_BARCODE:
+                case CommandName.Barcode:
                     lPrint = pParser.printBarcode(item, row);
                     break;
 
-                case CommandName.PRINT_DOUBLE_FIELD:
+                case CommandName.DoubleField:
                     lPrint = pParser.printDoubleField(item, row);
                     break;
 
-                case CommandName.PRINT_FEED:
+                case CommandName.Feed:
                     lPrint = pParser.printFeed(item);
                     break;
 
-                case CommandName.PRINT_LINE:
+                case CommandName.Line:
                     lPrint = pParser.printLine(item);
                     break;
 
-                case CommandName.PRINT_IMAGE:
+                case CommandName.Logo:
                     lPrint = pParser.printLogo(item);
                     break;
 
-                case CommandName.PRINT_MOBILE_BARCODE:
+                case CommandName.MobileBarcode:
                     lPrint = pParser.printMobileBarcode(item,row);
                     break;
                     
-                case CommandName.PRINT_MOBILE_FIELD:
+                case CommandName.MobileField:
                     lPrint = pParser.printMobileField(item, row);
                     break;
 
-                case CommandName.PRINT_SINGLE_FIELD:
+                case CommandName.SingleField:
                     lPrint = pParser.printSingleField(item, row);
                     break;
 
                 // Reset and any unlisted command names add nothing to the output.
-                case CommandName.RESET_PRINTER:
+                case CommandName.Cut:
                     break;
 
             }
@@ -195,7 +193,7 @@ namespace SyneRia.HppclPrinter
 
         public PrinterCheckType CheckPrinter()
         {
-            return PrinterCheckType.printerOk;
+            return PrinterCheckType.OK;
         }
 
         public bool Dispenser

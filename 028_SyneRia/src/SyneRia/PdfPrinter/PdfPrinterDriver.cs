@@ -20,6 +20,10 @@ namespace SyneRia.PdfPrinter
     using Log;
     using Path;
     using Exception = System.Exception;
+    using ICommand = ManagedFramework.Device.Printer.Command.ICommand;
+    using EnvironmentInfo = Path.EnvironmentInfo;
+    using Resource = SyneRia.Resource.Resource;
+    using Messagebox = AdvUIControls.Messagebox;
 
     public sealed class PdfPrinterDriver : IPrinterDriver
     {
@@ -94,12 +98,12 @@ namespace SyneRia.PdfPrinter
             List<ConfigPdf> u_configPdfList = u_configPdfRepository.SelectByInstance(pInstanceName);
             ConfigPdf u_configPdf = null;
 
-            // A missing configuration is logged and reported as ERROR. The driver fields keep
+            // A missing configuration is logged and reported as GENERIC_ERROR. The driver fields keep
             // their defaults.
             if (u_configPdfList == null || u_configPdfList.Count <= 0)
             {
-                LogFile.ReportError(new ManagedFramework.Exception(ExceptionCategory.NETWORK, ExceptionDetail.INSTANCE_NOT_FOUND, pInstanceName + " Network Printer - Instance not found."));
-                return PrinterCheckType.ERROR;  // instance not found
+                LogFile.ReportError(new ManagedFramework.Exception(ExceptionCategory.MakePrint, ExceptionDetail.ObjectNotFound, pInstanceName + " Network Printer - Instance not found."));
+                return PrinterCheckType.GENERIC_ERROR;  // instance not found
             }
             else
             {
@@ -151,12 +155,12 @@ namespace SyneRia.PdfPrinter
                 }
                 
                 
-                return PrinterCheckType.SUCCESS;
+                return PrinterCheckType.OK;
             }
         }
 
         /// <summary>
-        /// Builds pFileName for the job and then prints it. It returns ERROR_NOTFOUND only when the
+        /// Builds pFileName for the job and then prints it. It returns NO_PRINTER only when the
         /// storage folder is missing and the user declines the fallback.
         /// </summary>
         public PrinterCheckType Execute(string command, string filename)
@@ -170,7 +174,7 @@ namespace SyneRia.PdfPrinter
                 // this job only.
                 if (Messagebox.YesNoMessage.ShowDialog(Resource.err_device_not_found) != DialogResult.Yes)
                 {
-                    return PrinterCheckType.ERROR_NOTFOUND;
+                    return PrinterCheckType.NO_PRINTER;
                 }
                 else
                 {
@@ -268,9 +272,9 @@ namespace SyneRia.PdfPrinter
 
             }
 
-            // Only a SUCCESS result is logged. Any other status is passed on to the caller.
+            // Only an OK result is logged. Any other status is passed on to the caller.
             PrinterCheckType u_status = u_comp.GeneratePrinting(pInstanceName, true, command, pPrintDriver);
-            if (u_status == PrinterCheckType.SUCCESS)
+            if (u_status == PrinterCheckType.OK)
             {
                 LogFile.StoreMessage("PDF " + pFileName + " printed", DebugLVL.TRACE);
             }
@@ -281,7 +285,7 @@ namespace SyneRia.PdfPrinter
         /* Start printing */
         public PrinterCheckType ToStartPrint()
         {
-            return PrinterCheckType.SUCCESS;
+            return PrinterCheckType.OK;
         }
 
         /* End of printing - send mail, send file by ftp */
@@ -391,7 +395,7 @@ namespace SyneRia.PdfPrinter
             // Cleared so the next job gets a fresh name from Execute and is not recorded twice.
             pFileName = string.Empty;
 
-            return PrinterCheckType.SUCCESS;
+            return PrinterCheckType.OK;
         }
 
         private void ftp_Connected(FtpClient.FTP source)
@@ -458,33 +462,33 @@ namespace SyneRia.PdfPrinter
 
             switch(item.Name)
             {
-                case CommandName.BARCODE:
+                case CommandName.Barcode:
                     u_param = pParser.printBarcode(item, row);
                     break;
-                case CommandName.DOUBLE:
+                case CommandName.DoubleField:
                     u_param = pParser.printDoubleField(item, row);
                     break;
-                case CommandName.FEED:
+                case CommandName.Feed:
                     u_param = pParser.printFeed(item);
                     break;
-                case CommandName.LINE:
+                case CommandName.Line:
                     u_param = pParser.printLine(item);
                     break;
-                case CommandName.LOGO:
+                case CommandName.Logo:
                     u_param = pParser.printLogo(item);
                     break;
-                case CommandName.MOBILE_BARCODE:
+                case CommandName.MobileBarcode:
                     u_param = pParser.printMobileBarcode(item, row);
                     break;
-                case CommandName.MOBILE_PDF_F417:
+                case CommandName.MobileField:
                     u_param = pParser.printMobileField(item, row);
                     break;
-                case CommandName.SINGLE:
+                case CommandName.SingleField:
                     u_param = pParser.printSingleField(item, row);
                     break;
-                // CUT writes nothing to a PDF. Unknown command names also fall through and return
+                // Cut writes nothing to a PDF. Unknown command names also fall through and return
                 // an empty string.
-                case CommandName.CUT:
+                case CommandName.Cut:
                     break;
             }
 
@@ -493,7 +497,7 @@ namespace SyneRia.PdfPrinter
 
         public PrinterCheckType CheckPrinter()
         {
-            return PrinterCheckType.SUCCESS;
+            return PrinterCheckType.OK;
         }
 
         #region Properties

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlServerCe;
 using System.Collections.Generic;
-using Path.Core;
 namespace PluginSyneRia.DBStore.PluginSyneRia
 {
   /// <summary>

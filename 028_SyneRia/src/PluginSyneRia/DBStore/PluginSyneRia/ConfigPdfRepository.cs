@@ -5,6 +5,7 @@ namespace PluginSyneRia.DBStore.PluginSyneRia
     using System.Data.SqlClient;
     using System.Data.SqlServerCe;
     using System.Collections.Generic;
+    using PluginSyneRia = global::PluginSyneRia;
 
 
     /// <summary>

@@ -198,6 +198,17 @@ namespace PluginSyneRia.DBStore.PluginSyneRia
 
         }
 
+        /// <summary>
+        /// Inserts each item as the single-item Create does; the Ids of the items are ignored.
+        /// </summary>
+        public void Create(IEnumerable<ConfigTxPdfFile> items)
+        {
+            foreach (ConfigTxPdfFile entity in items)
+            {
+                this.Create(entity);
+            }
+        }
+
         public void Update(ConfigTxPdfFile item)
         {
                 using (SqlCeCommand cmd = EntityBase.CreateCommand(this.Transaction))
@@ -221,6 +232,17 @@ namespace PluginSyneRia.DBStore.PluginSyneRia
 
                     cmd.ExecuteNonQuery();
                 }
+        }
+
+        /// <summary>
+        /// Updates each item by its Id as the single-item Update does.
+        /// </summary>
+        public void Update(IEnumerable<ConfigTxPdfFile> items)
+        {
+            foreach (ConfigTxPdfFile entity in items)
+            {
+                this.Update(entity);
+            }
         }
 
         public void Delete(ConfigTxPdfFile item)
