@@ -186,7 +186,7 @@ namespace AdvUIDataManager
             item.TextChanged += new EventHandler(item_TextChanged);
             // Binds the item's value through the control's Text property.
             BindingPropertyName = "Text";
-            item.KeyboardPosition = VirtualKeyboardPosition ?? AdvUITextBox.KeyboardPositionEnum.Below;
+            item.KeyboardPosition = VirtualKeyboardPosition ?? AdvUITextBox.KeyboardPositionEnum.BOTTOM;
             item.DataType = VirtualKeyboardType;
             item.DefaultUoM = DefaultUoM;
             item.DefaultVolumeUoM = DefaultVolumeUoM;

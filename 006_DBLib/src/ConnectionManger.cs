@@ -31,7 +31,7 @@ namespace DBLib
         public ConnectionManger(ConnectionTypeEnum type, string fullname, bool permanent)
         {
             pConnectionType = type;
-            CreateConnection(fullname, null, permanent, 0);
+            CreateConnection(fullname, null, permanent, NET_COMMAND_PORT);
         }
 
         public ConnectionManger(ConnectionTypeEnum type, string fullname, string connectionString, bool permanent, bool startServer)

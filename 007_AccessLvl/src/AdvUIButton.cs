@@ -37,7 +37,7 @@ namespace AccessLvl
                 return;
             }
 
-            Messagebox.OkMessage.ShowDialog(AccessLvl.Localization.Resource.OperationNotPossile);
+            AdvUIControls.Messagebox.OkMessage.ShowDialog(AccessLvl.Localization.Resource.OperationNotPossile);
         }
         #endregion
     }

@@ -108,7 +108,7 @@ namespace AdvUIDataManager.Editor
 			// data manager is called, and Save returns false so the form stays open.
 			if (pItemKey != null && DataSource.GetType().GetProperty(pItemKey.BindingDataMember).GetGetMethod().Invoke(DataSource, null) == null)
 			{
-				Messagebox.OkMessage.ShowDialog(Resources.Resource.EmptyCode);
+				AdvUIControls.Messagebox.OkMessage.ShowDialog(Resources.Resource.EmptyCode);
 				return false;
 			}
 
@@ -262,7 +262,7 @@ namespace AdvUIDataManager.Editor
 			{
 				if (DataSource != null && DataSource.IsChanged )
 				{
-					DialogResult res = Messagebox.YesNoCancelMessage.ShowDialog(Resources.Resource.SaveChanges);
+					DialogResult res = AdvUIControls.Messagebox.YesNoCancelMessage.ShowDialog(Resources.Resource.SaveChanges);
 
 					switch (res)
 					{

@@ -19,6 +19,7 @@ using AdvUIControls.Messagebox;
 using Log;
 using AdvUIDataManager.Resources;
 using Button = AccessLvl.TableCmd.Button;
+using Resource = AdvUIDataManager.Resources.Resource;
 
 namespace AdvUIDataManager.List
 {

@@ -80,7 +80,7 @@ namespace DBLib.RemoteDevice
             try
             {
                 Socket listener = (Socket)ar.AsyncState;
-                if (listener.Connected)
+                if (Started)
                 {
                     // Signal the main thread to continue.
                     allDone.Set();

@@ -255,7 +255,7 @@ namespace AccessLvl.Configuration
             this.pTxtAccessLevel.BorderThickness = 0;
             this.pTxtAccessLevel.Buttons.Add(this.uiTextBoxButton1);
             this.pTxtAccessLevel.DataBindings.Add(new ElementBinding("Text", "StartLevel", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtAccessLevel.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.pTxtAccessLevel.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtAccessLevel.DefaultText = "1";
             this.pTxtAccessLevel.DefaultTextFont = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Regular);
             this.pTxtAccessLevel.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);

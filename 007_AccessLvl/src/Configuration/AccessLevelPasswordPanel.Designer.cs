@@ -171,7 +171,7 @@ namespace AccessLvl.Configuration
             this.pTxtNewPwd1.DefaultTextFont = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Regular);
             this.pTxtNewPwd1.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Regular);
             this.pTxtNewPwd1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.pTxtNewPwd1.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Left;
+            this.pTxtNewPwd1.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.pTxtNewPwd1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Left, Resco.UIElements.VAlignment.Top, 0, 0, 0, 0, 316, 142);
             this.pTxtNewPwd1.Name = "pTxtNewPwd1";
             this.pTxtNewPwd1.Padding = new Resco.UIElements.Thickness(5, 3, 5, 3);
