@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using ManagedFramework.Manager;
 using ManagedFramework.Device.IO;
 using Log;
-using CbScale.Configuration;
 using IO_Manager.Output.DeviceReady.Configuration;
 
 namespace IO_Manager.Output.DeviceReady

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using ManagedFramework.Device.IO;
-using AdvUIControls.UIScreen;
 using IO_Manager.Output.ScaleWorking.Configuration;
 using CbScale;
 using ScaleDefinition;

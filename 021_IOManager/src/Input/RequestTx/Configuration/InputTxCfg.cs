@@ -69,4 +69,10 @@ namespace IO_Manager.Input.RequestTx.Configuration
         }
         #endregion
     }
+
+    public static class InputTxCfgPropertyNames
+    {
+        public const string Instance = "Instance";
+        public const string InputNumber = "InputNumber";
+    }
 }

@@ -7,15 +7,11 @@ using Resco.Drawing;
 
 using AdvUIDataManager;
 using AdvUIDataManager.Editor;
-using AdvUIDataManager.Selector;
-using AdvUIDataManager.Browser;
 
 using DBLib;
 using DBLib.DataManager;
 
-using ManagedFramework.Device.Scales;
 
-using CbScale.Configuration;
 
 using IO_Manager.Localization;
 

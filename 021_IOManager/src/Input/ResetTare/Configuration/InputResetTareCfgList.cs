@@ -4,7 +4,6 @@ using System.Drawing;
 using Resco.UIElements;
 
 using DBLib;
-using DBLib.Work;
 using AdvUIDataManager;
 using AdvUIDataManager.List;
 

@@ -74,4 +74,11 @@ namespace IO_Manager.Input.SetScale.Configuration
 		}
 
 	}
+
+	public static class InputSetScaleCfgPropertyNames
+	{
+		public const string Instance = "Instance";
+		public const string InputNumber = "InputNumber";
+		public const string ScaleAlias = "ScaleAlias";
+	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DBLib.DataTypes;
 using DBLib.DataManager;
 using AdvUIDataManager.List;
 using AdvUIDataManager;

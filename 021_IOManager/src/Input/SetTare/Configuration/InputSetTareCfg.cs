@@ -89,4 +89,11 @@ namespace IO_Manager.Input.SetTare.Configuration
 
         #endregion
     }
+
+    public static class InputSetTareCfgPropertyNames
+    {
+        public const string Instance = "Instance";
+        public const string InputNumber = "InputNumber";
+        public const string ScaleAlias = "ScaleAlias";
+    }
 }

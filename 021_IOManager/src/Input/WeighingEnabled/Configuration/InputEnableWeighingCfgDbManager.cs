@@ -121,5 +121,29 @@ namespace IO_Manager.Input.WeighingEnabled.Configuration
             return Repository.ToList(0, 0, "ScaleAlias", true, String.Format("WHERE (ScaleAlias = '{0}')", Utility.GetValue(p)));
         }
 #endregion
+
+        /// <summary>
+        /// Printing and CSV export are not offered for these settings, as for the other input
+        /// and output functions; these overrides always throw NotSupportedException.
+        /// </summary>
+        public override int Print(string sortBy, bool ascending, string where, System.Data.IDbCommand command)
+        {
+            throw new System.NotSupportedException();
+        }
+
+        public override int Print(InputEnableWeighingCfg item, System.Data.IDbCommand command)
+        {
+            throw new System.NotSupportedException();
+        }
+
+        protected override void writeCSVHeader(System.IO.StreamWriter file)
+        {
+            throw new System.NotSupportedException();
+        }
+
+        protected override void writeCSVItem(System.IO.StreamWriter file, InputEnableWeighingCfg item)
+        {
+            throw new System.NotSupportedException();
+        }
     }
 }

@@ -3,9 +3,6 @@ using Resco.UIElements;
 using System.Drawing;
 using System.Xml.Serialization;
 
-using AdvUIControls.Wizard;
-using AdvUIControls.Forms;
-using AdvUIControls.Item;
 
 using AdvUIDataManager;
 using AdvUIDataManager.Editor;

@@ -5,8 +5,6 @@ using DBLib.DataManager;
 using DesignPatterns;
 using ManagedFramework;
 using ScaleDefinition;
-using DBLib.DataManager.AndoidSql;
-using DBLib.Fun;
 namespace IO_Manager.Input.WeighingOp.Configuration
 {
     /// <summary>
@@ -170,5 +168,11 @@ namespace IO_Manager.Input.WeighingOp.Configuration
         }
         #endregion
         #endregion
+    }
+
+    public static class InputWeighingCfgPropertyNames
+    {
+        public const string Instance = "Instance";
+        public const string InputNumber = "InputNumber";
     }
 }

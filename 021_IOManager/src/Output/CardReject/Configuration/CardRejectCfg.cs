@@ -63,4 +63,11 @@ namespace IO_Manager.Output.CardReject.Configuration
             }
         }
     }
+
+    public static class CardRejectCfgPropertyNames
+    {
+        public const string Instance = "Instance";
+        public const string OutputNumber = "OutputNumber";
+        public const string ActivationTimeSec = "ActivationTimeSec";
+    }
 }

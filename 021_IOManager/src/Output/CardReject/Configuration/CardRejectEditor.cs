@@ -1,4 +1,4 @@
-using AdvUIControls.AdvUITextBox;
+using static AdvUIControls.AdvUITextBox;
 using AdvUIDataManager;
 using AdvUIDataManager.Editor;
 using IO_Manager.Localization;
@@ -45,7 +45,7 @@ namespace IO_Manager.Output.CardReject.Configuration
             // Negative activation times are rejected; the integer keyboard allows only whole
             // seconds.
             txtBoxActivationTime.MinValue = 0;
-            txtBoxActivationTime.VirtualKeyboardType = DataTypeEnum.IntegerFormat;
+            txtBoxActivationTime.VirtualKeyboardType = DataTypeEnum.NUMERIC;
             editorManager.AddItem(txtBoxActivationTime);
 
             editorManager.ShowDialogWindow();

@@ -1,5 +1,4 @@
 using AdvUIControls;
-using AdvUIControls.AdvUITextBox;
 using IO_Manager.Localization;
 using Resco.UIElements;
 using System.ComponentModel;

@@ -68,4 +68,10 @@ namespace IO_Manager.Output.DeviceReady.Configuration
               
         #endregion
     }
+
+    public static class OutputDeviceReadyCfgPropertyNames
+    {
+        public const string Instance = "Instance";
+        public const string OutputNumber = "OutputNumber";
+    }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using DBLib.DataTypes;
 using DBLib;
 
 namespace IO_Manager.Output.DeviceReady.Configuration

@@ -169,5 +169,29 @@ namespace IO_Manager.Output.ScaleError.Configuration
                 pRepository.InitTable(command);
             }
         }
+
+        /// <summary>
+        /// Printing and CSV export are not offered for these settings, as for the other input
+        /// and output functions; these overrides always throw NotSupportedException.
+        /// </summary>
+        public override int Print(string sortBy, bool ascending, string where, System.Data.IDbCommand command)
+        {
+            throw new System.NotSupportedException();
+        }
+
+        public override int Print(ScaleErrorCfg item, System.Data.IDbCommand command)
+        {
+            throw new System.NotSupportedException();
+        }
+
+        protected override void writeCSVHeader(System.IO.StreamWriter file)
+        {
+            throw new System.NotSupportedException();
+        }
+
+        protected override void writeCSVItem(System.IO.StreamWriter file, ScaleErrorCfg item)
+        {
+            throw new System.NotSupportedException();
+        }
     }
 }

@@ -1,4 +1,4 @@
-using AdvUIControls.AdvUITextBox;
+using static AdvUIControls.AdvUITextBox;
 using AdvUIDataManager;
 using AdvUIDataManager.Editor;
 using CbScale;
@@ -46,7 +46,7 @@ namespace IO_Manager.Output.ScaleError.Configuration
             // Negative activation times are rejected; the integer keyboard allows only whole
             // seconds.
             txtBoxActivationTime.MinValue = 0;
-            txtBoxActivationTime.VirtualKeyboardType = DataTypeEnum.IntegerFormat;
+            txtBoxActivationTime.VirtualKeyboardType = DataTypeEnum.NUMERIC;
             editorManager.AddItem(txtBoxActivationTime);
 
             editorManager.ShowDialogWindow();

@@ -97,4 +97,11 @@ namespace IO_Manager.Output.ScaleSelected.Configuration
 		}
 
     }
+
+    public static class OutputScaleSelectedCfgPropertyNames
+    {
+        public const string Instance = "Instance";
+        public const string OutputNumber = "OutputNumber";
+        public const string ScaleAlias = "ScaleAlias";
+    }
 }

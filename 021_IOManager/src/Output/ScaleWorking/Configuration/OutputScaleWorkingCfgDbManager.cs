@@ -2,7 +2,6 @@ using System;
 using System.IO;
 
 using DBLib;
-using DBLib.Work;
 using DBLib.DataManager;
 
 namespace IO_Manager.Output.ScaleWorking.Configuration

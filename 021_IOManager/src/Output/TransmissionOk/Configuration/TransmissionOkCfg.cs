@@ -4,8 +4,6 @@ using DBLib.DataManager;
 using DesignPatterns;
 using ManagedFramework;
 using ScaleDefinition;
-using DBLib.DataManager.AndoidSql;
-using DBLib.Fun;
 namespace IO_Manager.Output.TransmissionOk.Configuration
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using DBLib;
-using DBLib.Data;
 using DBLib.DataManager;
 using Log;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using DBLib;
-using DBLib.DataTypes;
 
 namespace IO_Manager.Output.TransmissionOk.Configuration
 {

@@ -5,10 +5,6 @@ using IO_Manager;
 using ManagedFramework.Device.IO;
 using System.Collections.Generic;
 using Resco.UIElements;
-using DBLib.DataManager.AndoidSql;
-using AdvUIControls.AdvUITextBox;
-using DBLib.Fun;
-using AdvUIDataManager.Device;
 using System.Drawing;
 using DBLib.DataManager;
 using AdvUIControls;
@@ -51,7 +47,7 @@ namespace IO_Manager.Output.TransmissionOk.Configuration
             // Only a lower bound is set, so any non-negative whole number of seconds is accepted
             // here.
             itemIntervalSec.MinValue = 0;
-            itemIntervalSec.VirtualKeyboardType = AdvUIControls.AdvUITextBox.DataTypeEnum.PositiveInteger;
+            itemIntervalSec.VirtualKeyboardType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             editorMgr.AddItem(itemIntervalSec);
             #endregion
             // Shown modally, so this returns only after the user closes the editor.
