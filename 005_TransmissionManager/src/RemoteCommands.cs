@@ -156,13 +156,13 @@ namespace TransmissionManager
         {
             string[] scales = ScaleDevice.ScaleList();
             // With a single scale, the name must be empty. With several scales, it must be one
-            // character, valid and not a digital scale. Otherwise null is returned.
+            // character, valid and not a repeater. Otherwise null is returned.
             if (!Multiscale && string.IsNullOrEmpty(bilancia))
             {
                 if (scales.Length == 1)
                     return scales[0];
             }
-            else if ((Multiscale && !string.IsNullOrEmpty(bilancia)) && (bilancia.Length == 1) && (ScaleDevice.ValidName(bilancia) && ScaleDevice.GetScaleType(bilancia) != ScaleDefinition.ScaleType.Digital))
+            else if ((Multiscale && !string.IsNullOrEmpty(bilancia)) && (bilancia.Length == 1) && (ScaleDevice.ValidName(bilancia) && ScaleDevice.GetScaleType(bilancia) != ScaleDefinition.ScaleType.REPEATER))
                 return bilancia;
             return null;
         }

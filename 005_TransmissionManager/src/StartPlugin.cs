@@ -9,6 +9,8 @@ using TransmissionManager.Transmissions;
 
 namespace TransmissionManager
 {
+    using Network = DBStore.PluginTransmissionManager.Network;
+
     /// <summary>
     /// Plugin entry point that builds one transmission per configured serial, network and fieldbus
     /// record, starts them, and tears them down and rebuilds them around the setup procedure.

@@ -12,6 +12,7 @@ using ScaleDefinition;
 using TransmissionManager.Commands;
 using TransmissionManager.Configuration;
 using TransmissionManager.DBStore.PluginTransmissionManager;
+using ScaleType = TransmissionManager.DBStore.PluginTransmissionManager.ScaleType;
 using TransmissionManager.ExtensionPoint;
 using TransmissionManager.Localization;
 using TransmissionManager.Strings;
@@ -260,7 +261,7 @@ namespace TransmissionManager
             NoAckReceived(this, e);
           // The missing acknowledgement is logged after listeners are notified, so a listener that
           // throws prevents the log entry.
-          Log.LogFile.StoreMessage("NO ACK", DebugLVL.Critic);
+          Log.LogFile.StoreMessage("NO ACK", DebugLVL.FATAL);
       }
 
       public void NuovaPesataEvdelix(String scale)

@@ -127,7 +127,7 @@ namespace TransmissionManager.Commands
             var cellStatus = RemoteCommands.Instance.GetCellStatus(scale, cellno);
             // A cell marked as not present reports "----" instead of a stale count, keeping the
             // field width of a tab-separated reply.
-            if (cellStatus != null && cellStatus.Status.Contains(DCellStatusError.CellNotPresent))
+            if (cellStatus != null && cellStatus.Status.Contains(DCellStatusError.CELL_NOT_LINKED))
                 return "----";
 
             return DigitalScaleDevice.GetCellsInternalCount(scale)[cellno];
@@ -212,7 +212,7 @@ namespace TransmissionManager.Commands
                 IDCellStatus cellStatus = RemoteCommands.Instance.GetCellStatus(current_scale, cellno);
                 // Both values are sent as a single space-separated pair; an absent cell gives
                 // "??".
-                if(cellStatus != null && !cellStatus.Status.Contains(DCellStatusError.CellNotPresent) )
+                if(cellStatus != null && !cellStatus.Status.Contains(DCellStatusError.CELL_NOT_LINKED) )
                     return string.Format("{0} {1}", cellStatus.PowerSupply, cellStatus.InternalVoltage);
             }
 
@@ -236,7 +236,7 @@ namespace TransmissionManager.Commands
                 IDCellStatus cellStatus = RemoteCommands.Instance.GetCellStatus(current_scale, cellno);
                 // The first value is the cell's serial number and the second is the one stored on
                 // the card, separated by a space.
-                if (cellStatus != null && !cellStatus.Status.Contains(DCellStatusError.CellNotPresent))
+                if (cellStatus != null && !cellStatus.Status.Contains(DCellStatusError.CELL_NOT_LINKED))
                     return string.Format("{0} {1}", cellStatus.Serial, cellStatus.SerialOnCard);
             }
 
@@ -260,7 +260,7 @@ namespace TransmissionManager.Commands
                 IDCellStatus cellStatus = RemoteCommands.Instance.GetCellStatus(current_scale, cellno);
                 // The first value is the cell's corner adjustment and the second is the one stored
                 // on the card, separated by a space.
-                if (cellStatus != null && !cellStatus.Status.Contains(DCellStatusError.CellNotPresent))
+                if (cellStatus != null && !cellStatus.Status.Contains(DCellStatusError.CELL_NOT_LINKED))
                     return string.Format("{0} {1}", cellStatus.CornerAdjustment, cellStatus.CornerAdjOnCard);
             }
 
@@ -325,7 +325,7 @@ namespace TransmissionManager.Commands
             //La cella corrente è disconnessa
             string hexstr = RemoteCommands.Instance.ToHex(DigitalScaleDevice.GetCellStatus(scale)[cellno].StatusWord);
             // Unlike the other helpers, this one does not check the status for null.
-            if (status.Status.Contains(DCellStatusError.CellNotPresent))
+            if (status.Status.Contains(DCellStatusError.CELL_NOT_LINKED))
                 return hexstr.PadRight(4, '-').Remove(2, 2).PadRight(4, '-');
 
             return hexstr.PadRight(4, '0');

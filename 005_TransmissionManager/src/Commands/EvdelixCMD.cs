@@ -86,7 +86,7 @@ namespace TransmissionManager.Commands
                                 }
                                 else
                                 {
-                                    if ((ConfigFunctions.Instance.RichiestaPesatura == ConfigFunctions.RichiestaPesaturaType.val_Key) && (ConfigFunctions.Instance.TrasmissioneDati == ConfigFunctions.TrasmissioneDatiType.val_StandardTransmission) && string.IsNullOrEmpty(bilancia))
+                                    if ((ConfigFunctions.Instance.RichiestaPesatura == ConfigFunctions.RichiestaPesaturaType.val_Key) && (ConfigFunctions.Instance.TrasmissioneDati == ConfigFunctions.TrasmissioneDatiType.val_Serial) && string.IsNullOrEmpty(bilancia))
                                     {
                                         if (string.IsNullOrEmpty(TransmissionManager.StringaEvdelix))
                                             return "NP";
@@ -96,11 +96,11 @@ namespace TransmissionManager.Commands
                                         // The stored record leaves with its checksum appended; the
                                         // record itself stays unchanged, so repeating MP returns
                                         // the same text until MC clears it.
-                                        return response += Commands.RemoteCommands.Instance.CalculateChecksum(response);
+                                        return response += RemoteCommands.Instance.CalculateChecksum(response);
                                     }
                                     else
                                     {
-                                        if (ConfigFunctions.Instance.RichiestaPesatura == ConfigFunctions.RichiestaPesaturaType.val_Serial && ConfigFunctions.Instance.TrasmissioneDati == ConfigFunctions.TrasmissioneDatiType.val_StandardTransmission)
+                                        if (ConfigFunctions.Instance.RichiestaPesatura == ConfigFunctions.RichiestaPesaturaType.val_Serial && ConfigFunctions.Instance.TrasmissioneDati == ConfigFunctions.TrasmissioneDatiType.val_Serial)
                                         {
                                             if (string.IsNullOrEmpty(TransmissionManager.StringaEvdelix))
                                             {
@@ -114,7 +114,7 @@ namespace TransmissionManager.Commands
                                             else if (string.IsNullOrEmpty(bilancia))
                                             {
                                                 string response = TransmissionManager.StringaEvdelix;
-                                                return response += Commands.RemoteCommands.Instance.CalculateChecksum(response);
+                                                return response += RemoteCommands.Instance.CalculateChecksum(response);
                                             }
                                         }
                                     }
@@ -126,7 +126,7 @@ namespace TransmissionManager.Commands
                         // MC takes no arguments and is accepted only in standard transmission
                         // mode.
                         if ((string.IsNullOrEmpty(valore)) && (string.IsNullOrEmpty(bilancia)) && (string.IsNullOrEmpty(dato)) &&
-                            (ConfigFunctions.Instance.TrasmissioneDati == ConfigFunctions.TrasmissioneDatiType.val_StandardTransmission)) //invocazione da bilancia
+                            (ConfigFunctions.Instance.TrasmissioneDati == ConfigFunctions.TrasmissioneDatiType.val_Serial)) //invocazione da bilancia
                             return cancellaUltimaPesata();
                         break;
                 }
@@ -159,7 +159,7 @@ namespace TransmissionManager.Commands
         {
             pDaTasto = false;
 
-            string scale = Commands.RemoteCommands.Instance.GetScaleEvdelix(bilancia);
+            string scale = RemoteCommands.Instance.GetScaleEvdelix(bilancia);
 
             if (!string.IsNullOrEmpty(scale))
             {
@@ -205,7 +205,7 @@ namespace TransmissionManager.Commands
 
                 TransmissionManager.Instance.OnEVDELIXWeighingInProgress();
 
-                bool spec = Commands.ConfigFunctions.Instance.TipoRisposta == Commands.ConfigFunctions.TipoRispostaType.val_Spec;
+                bool spec = ConfigFunctions.Instance.TipoRisposta == ConfigFunctions.TipoRispostaType.val_Spec;
                 string date = string.Empty;
 
                 // Read once so every record variant carries the same terminal or serial number
@@ -219,11 +219,11 @@ namespace TransmissionManager.Commands
 
                     // For a sum scale, or when only one scale exists, the scale field of the
                     // record is left empty.
-                    if (CbScale.ScaleDevice.GetScaleType(scaleName) == ScaleType.stSum || CbScale.ScaleDevice.ScaleList().Length == 1)
+                    if (CbScale.ScaleDevice.GetScaleType(scaleName) == ScaleType.SUM_STD || CbScale.ScaleDevice.ScaleList().Length == 1)
                         pBilancia = string.Empty;
                 }
                 else
-                    scaleName = Commands.RemoteCommands.Instance.GetScaleEvdelix(pBilancia);
+                    scaleName = RemoteCommands.Instance.GetScaleEvdelix(pBilancia);
 
                 if (!string.IsNullOrEmpty(scaleName))
                 {
@@ -245,9 +245,9 @@ namespace TransmissionManager.Commands
                         return;
                     }
 
-                    if (CbScale.ScaleDevice.GetScaleType(scaleName) == ScaleType.stSumWeightsNetto)
+                    if (CbScale.ScaleDevice.GetScaleType(scaleName) == ScaleType.SUM_CFG)
                     {
-                        // For a net-sum scale the scale field becomes the sum setting rather than
+                        // For a configured sum scale (SUM_CFG) the scale field becomes the sum setting rather than
                         // the name passed in.
                         pBilancia = CbScale.ScaleDevice.GetSumSetting(scaleName);
                     }
@@ -320,7 +320,7 @@ namespace TransmissionManager.Commands
                             TransmissionManager.StringaEvdelix = string.Format("$MP{0}{1}{2}{3}{4}", pBilancia, date, number, id, getWeights(evdelixWeight));
                             TransmissionManager.Instance.OnChangeTrafficLightBit(scaleName, "1");
                             break;
-                        case EVDELIXWeightStatus.NMF_UnstableWeight:
+                        case EVDELIXWeightStatus.S_LOCK_SCALE_ERROR:
                             IScaleData scale = CbScale.ScaleDevice.GetScaleData(scaleName);
                             string netWeight = string.Empty;
                             string um = string.Empty;
@@ -386,7 +386,7 @@ namespace TransmissionManager.Commands
 
             // With tare storage on, each net weight is followed by its tare, or by a 10-character
             // dash placeholder when the tare is empty.
-            if (Commands.ConfigFunctions.Instance.MemorizzaTara)
+            if (ConfigFunctions.Instance.MemorizzaTara)
             {
                 if (!string.IsNullOrEmpty(pesata.Weight1.Tare))
                 {
@@ -406,7 +406,7 @@ namespace TransmissionManager.Commands
 
                 weights += weight;
 
-                if (Commands.ConfigFunctions.Instance.MemorizzaTara)
+                if (ConfigFunctions.Instance.MemorizzaTara)
                 {
                     if (!string.IsNullOrEmpty(pesata.Weight2.Tare))
                     {
@@ -426,7 +426,7 @@ namespace TransmissionManager.Commands
 
                 weights += weight;
 
-                if (Commands.ConfigFunctions.Instance.MemorizzaTara)
+                if (ConfigFunctions.Instance.MemorizzaTara)
                 {
                     if (!string.IsNullOrEmpty(pesata.Weight3.Tare))
                     {
@@ -446,7 +446,7 @@ namespace TransmissionManager.Commands
 
                 weights += weight;
 
-                if (Commands.ConfigFunctions.Instance.MemorizzaTara)
+                if (ConfigFunctions.Instance.MemorizzaTara)
                 {
                     if (!string.IsNullOrEmpty(pesata.Weight4.Tare))
                     {
@@ -470,7 +470,7 @@ namespace TransmissionManager.Commands
         {
             string voidWeights = string.Empty;
 
-            if (CbScale.ScaleDevice.GetScaleType(scale) == ScaleType.stSum)
+            if (CbScale.ScaleDevice.GetScaleType(scale) == ScaleType.SUM_STD)
             {
                 string sumSetting = CbScale.ScaleDevice.GetSumSetting(scale);
 
@@ -479,7 +479,7 @@ namespace TransmissionManager.Commands
                     if (i % 2 == 0)
                     {
                         voidWeights += "--------  ";
-                        if (Commands.ConfigFunctions.Instance.MemorizzaTara) //aggiunta tara per ogni bilancia
+                        if (ConfigFunctions.Instance.MemorizzaTara) //aggiunta tara per ogni bilancia
                             voidWeights += "--------  ";
                     }
                 }
@@ -487,7 +487,7 @@ namespace TransmissionManager.Commands
             else
             {
                 voidWeights = "--------  ";
-                if (Commands.ConfigFunctions.Instance.MemorizzaTara) //aggiunta tara per ogni bilancia
+                if (ConfigFunctions.Instance.MemorizzaTara) //aggiunta tara per ogni bilancia
                     voidWeights += "--------  ";
             }
 
@@ -533,12 +533,12 @@ namespace TransmissionManager.Commands
         /// </summary>
         private static string getNumber()
         {
-            switch (Commands.ConfigFunctions.Instance.TipoRisposta)
+            switch (ConfigFunctions.Instance.TipoRisposta)
             {
-                case Commands.ConfigFunctions.TipoRispostaType.val_Spec:
-                case Commands.ConfigFunctions.TipoRispostaType.val_NumeroTerminale:
+                case ConfigFunctions.TipoRispostaType.val_Spec:
+                case ConfigFunctions.TipoRispostaType.val_NumeroTerminale:
                     return ConfigFunctions.Instance.NumeroTerminaleEvdelix;
-                case Commands.ConfigFunctions.TipoRispostaType.val_NumeroMatricola:
+                case ConfigFunctions.TipoRispostaType.val_NumeroMatricola:
                     string serialNumber = CbScale.Info.SerialNumber;
 
                     if (serialNumber.Length > 8)

@@ -186,7 +186,7 @@ namespace TransmissionManager.Commands {
           AStringBuilder.SplitUM(Data.Tare, ref number, ref um);
         }
         // "TE" marks an automatic or fixed tare; every other tare type is reported as "TR".
-        if (Data.TareSet == TareTypeEnum.Auto || Data.TareSet == TareTypeEnum.Fixed) {
+        if (Data.TareSet == TareTypeEnum.T) {
           return string.Format("{0,9} {1,2} {2}", number.PadLeft(9), um, "TE");
         }
         else {
@@ -432,9 +432,9 @@ namespace TransmissionManager.Commands {
         string tareValue = "0";
         string um = string.Empty;
         IScaleData scaleData = ScaleDevice.GetScaleData(sName);
-        // A tare of type Human is reported as "0". The unit of measure is then taken from the net
+        // A preset tare (PT) is reported as "0". The unit of measure is then taken from the net
         // split below.
-        if (scaleData.TareSet != ScaleDefinition.TareTypeEnum.Human) {
+        if (scaleData.TareSet != ScaleDefinition.TareTypeEnum.PT) {
           AStringBuilder.SplitUM(scaleData.Tare, ref tareValue, ref um);
         }
 
@@ -572,12 +572,12 @@ namespace TransmissionManager.Commands {
     /// quando la risposta configurata è il secondo elemento di XI10List, restituisce l'impostazione della somma.
     /// </summary>
     internal static string getCurrentScale(string XI10resp) {
-      // XI10resp chooses what is reported for the special analog scale type: its sum setting only
+      // XI10resp chooses what is reported for a standard sum scale (SUM_STD): its sum setting only
       // when it equals XI10List[1].
       switch (CbScale.ScaleDevice.GetScaleType(TransmissionManager.CurrentScale)) {
-        case ScaleType.sumSetting:
+        case ScaleType.SUM_CFG:
           return CbScale.ScaleDevice.GetSumSetting(TransmissionManager.CurrentScale);
-        case ScaleType.analogicaSpecialeBrametro:
+        case ScaleType.SUM_STD:
           if (XI10resp == TransmissionManager.XI10List[1]) {
             return CbScale.ScaleDevice.GetSumSetting(TransmissionManager.CurrentScale);
           }
@@ -594,7 +594,7 @@ namespace TransmissionManager.Commands {
     /// in tal caso restituisce la bilancia di default della somma
     /// </summary>
     internal static string getCurrentScale() {
-      if (CbScale.ScaleDevice.GetScaleType(TransmissionManager.CurrentScale) == ScaleType.sumSetting) {
+      if (CbScale.ScaleDevice.GetScaleType(TransmissionManager.CurrentScale) == ScaleType.SUM_CFG) {
         return CbScale.ScaleDevice.GetSumSetting(TransmissionManager.CurrentScale);
       }
       return TransmissionManager.CurrentScale;

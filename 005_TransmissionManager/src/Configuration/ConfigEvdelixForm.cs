@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Log;
 using TransmissionManager.Localization;
+using Resource = TransmissionManager.Localization.Resource;
 using AdvUIControls;
 using AccessLvl;
 using TransmissionManager.DBStore.PluginTransmissionManager;
@@ -12,6 +13,8 @@ using Resco.Drawing;
 
 namespace TransmissionManager.Configuration
 {
+    using Network = DBStore.PluginTransmissionManager.Network;
+
     /// <summary>
     /// Form for Configuration EVDELIX
     /// </summary>
@@ -56,16 +59,16 @@ namespace TransmissionManager.Configuration
 
             // Each item is bound through its Value member to the stored reply type and shown
             // through its Translated member, so the order here is only the display order.
-            this.pComboResponse.DataSource = new ConfigEvdelixResponse[] { new ConfigEvdelixResponse(ConfigEvdelixResponse.STANDARD, TransmissionManager.Localization.Resource.val_Standard),
-                                                                       new ConfigEvdelixResponse(ConfigEvdelixResponse.SPEC, TransmissionManager.Localization.Resource.val_Spec),
-                                                                       new ConfigEvdelixResponse(ConfigEvdelixResponse.TERMINALNR, TransmissionManager.Localization.Resource.val_NumeroTerminale),
-                                                                       new ConfigEvdelixResponse(ConfigEvdelixResponse.SERIALNR, TransmissionManager.Localization.Resource.val_NumeroMatricola)};
+            this.pComboResponse.DataSource = new ConfigEvdelixResponse[] { new ConfigEvdelixResponse(ConfigEvdelixResponse.STANDARD, global::TransmissionManager.Localization.Resource.val_Standard),
+                                                                       new ConfigEvdelixResponse(ConfigEvdelixResponse.SPEC, global::TransmissionManager.Localization.Resource.val_Spec),
+                                                                       new ConfigEvdelixResponse(ConfigEvdelixResponse.TERMINALNR, global::TransmissionManager.Localization.Resource.val_NumeroTerminale),
+                                                                       new ConfigEvdelixResponse(ConfigEvdelixResponse.SERIALNR, global::TransmissionManager.Localization.Resource.val_NumeroMatricola)};
 
-            this.cmbWeighingRequest.DataSource = new WeighingRequest[] { new WeighingRequest(WeighingRequest.Serial, TransmissionManager.Localization.Resource.val_Serial),
-                                                                       new WeighingRequest(WeighingRequest.Key, TransmissionManager.Localization.Resource.val_Key)};
+            this.cmbWeighingRequest.DataSource = new WeighingRequest[] { new WeighingRequest(WeighingRequest.Serial, global::TransmissionManager.Localization.Resource.val_Serial),
+                                                                       new WeighingRequest(WeighingRequest.Key, global::TransmissionManager.Localization.Resource.val_Key)};
 
-            this.cmbDataTransmission.DataSource = new DataTransmission[] { new DataTransmission(DataTransmission.Serial, TransmissionManager.Localization.Resource.val_Serial),
-                                                                       new DataTransmission(DataTransmission.EndOperation, TransmissionManager.Localization.Resource.val_EndOperation)};
+            this.cmbDataTransmission.DataSource = new DataTransmission[] { new DataTransmission(DataTransmission.Serial, global::TransmissionManager.Localization.Resource.val_Serial),
+                                                                       new DataTransmission(DataTransmission.EndOperation, global::TransmissionManager.Localization.Resource.val_EndOperation)};
 
             // init must run before the data context is assigned and reads the serial, network and
             // fieldbus settings lists.

@@ -152,11 +152,11 @@ namespace TransmissionManager.Configuration
             this.pTxtTerminal.BorderThickness = 0;
             this.pTxtTerminal.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_NumeroTerminale", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
             this.pTxtTerminal.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.
-NUMBER
+NUMERIC
 ;
             this.pTxtTerminal.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.pTxtTerminal.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0))))); ;
-            this.pTxtTerminal.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.Up;
+            this.pTxtTerminal.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TOP;
             this.pTxtTerminal.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 311, 48);
             this.pTxtTerminal.MaxValue = 999;
             this.pTxtTerminal.MinValue = 0;

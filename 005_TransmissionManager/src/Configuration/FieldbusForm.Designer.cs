@@ -241,7 +241,7 @@ namespace TransmissionManager.Configuration
             this.pTxtSleep.BorderColor = System.Drawing.Color.Black;
             this.pTxtSleep.BorderThickness = 0;
             this.pTxtSleep.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_Sleep", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtSleep.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtSleep.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtSleep.Font = new System.Drawing.Font("Tahoma", 16F);
             this.pTxtSleep.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.pTxtSleep.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 281, 46);
@@ -486,7 +486,7 @@ namespace TransmissionManager.Configuration
             this.uiTextBoxTimeout.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxTimeout.BorderThickness = 0;
             this.uiTextBoxTimeout.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_TimeoutBrametro", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.uiTextBoxTimeout.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.uiTextBoxTimeout.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.uiTextBoxTimeout.Font = new System.Drawing.Font("Tahoma", 16F);
             this.uiTextBoxTimeout.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.uiTextBoxTimeout.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 241, 46);

@@ -45,8 +45,8 @@ namespace TransmissionManager.Configuration
             this.pBtnAdd = new AccessLvl.AdvUIButton();
             this.pBtnDel = new AccessLvl.AdvUIButton();
             this.pLstComponent = new AdvUIControls.AdvUIListView();
-            this.pDataTemplate = new TransmissionManager.Configuration.FieldbusDataTemplate();
-            this.pSelectedTemplate = new TransmissionManager.Configuration.FieldbusSelectedTemplate();
+            this.pDataTemplate = new global::TransmissionManager.Configuration.FieldbusDataTemplate();
+            this.pSelectedTemplate = new global::TransmissionManager.Configuration.FieldbusSelectedTemplate();
             this.pLblTitle = new AdvUIControls.AdvUICaption();
             this.uiElementPanelControl1.SuspendElementLayout();
             this.pDataTemplate.SuspendLayout();

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using AdvUIControls.Messagebox;
-using ManagedFramework.Log;
 using TransmissionManager.DBStore.PluginTransmissionManager;
 using TransmissionManager.Localization;
 using LogFile = Log.LogFile;

@@ -189,7 +189,7 @@ namespace TransmissionManager.Configuration
             this.pTxtPort.BorderColor = System.Drawing.Color.Black;
             this.pTxtPort.BorderThickness = 0;
             this.pTxtPort.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_port", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.pTxtPort.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.UnsignedInt;
+            this.pTxtPort.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtPort.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.pTxtPort.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.pTxtPort.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Middle, 0, 0, 0, 0, 282, 48);
@@ -220,7 +220,7 @@ namespace TransmissionManager.Configuration
             this.pTxtSleep.BorderColor = System.Drawing.Color.Black;
             this.pTxtSleep.BorderThickness = 0;
             this.pTxtSleep.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_Sleep", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.pTxtSleep.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.UnsignedInt;
+            this.pTxtSleep.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtSleep.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.pTxtSleep.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.pTxtSleep.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Middle, 0, 0, 0, 0, 282, 48);
@@ -489,7 +489,7 @@ namespace TransmissionManager.Configuration
             this.uiTextBoxTimeout.BorderColor = System.Drawing.Color.Black;
             this.uiTextBoxTimeout.BorderThickness = 0;
             this.uiTextBoxTimeout.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_TimeoutBrametro", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.uiTextBoxTimeout.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.UnsignedInt;
+            this.uiTextBoxTimeout.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.uiTextBoxTimeout.Enabled = false;
             this.uiTextBoxTimeout.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.uiTextBoxTimeout.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));

@@ -6,6 +6,8 @@ using TransmissionManager.Localization;
 
 namespace TransmissionManager.Configuration
 {
+    using Network = DBStore.PluginTransmissionManager.Network;
+
     internal partial class NetworkForm : Form
     {
 

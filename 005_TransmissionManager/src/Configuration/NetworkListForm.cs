@@ -7,6 +7,8 @@ using TransmissionManager.Localization;
 
 namespace TransmissionManager.Configuration
 {
+    using Network = DBStore.PluginTransmissionManager.Network;
+
     internal partial class NetworkListForm : System.Windows.Forms.Form
     {
         public NetworkListForm()

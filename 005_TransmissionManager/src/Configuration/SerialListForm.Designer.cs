@@ -35,8 +35,8 @@ namespace TransmissionManager.Configuration
             this.pBtnAdd = new AccessLvl.AdvUIButton();
             this.pBtnDel = new AccessLvl.AdvUIButton();
             this.pLstComponent = new AdvUIControls.AdvUIListView();
-            this.pDataTemplate = new TransmissionManager.Configuration.SerialDataTemplate();
-            this.pSelectedTemplate = new TransmissionManager.Configuration.SerialSelectedTemplate();
+            this.pDataTemplate = new global::TransmissionManager.Configuration.SerialDataTemplate();
+            this.pSelectedTemplate = new global::TransmissionManager.Configuration.SerialSelectedTemplate();
             this.pLblTitle = new AdvUIControls.AdvUICaption();
             this.uiElementPanelControl1.SuspendElementLayout();
             this.pDataTemplate.SuspendLayout();

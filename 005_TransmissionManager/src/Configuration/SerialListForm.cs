@@ -6,6 +6,7 @@ using System;
 using System.Windows.Forms;
 using TransmissionManager.DBStore.PluginTransmissionManager;
 using TransmissionManager.Localization;
+using Resource = TransmissionManager.Localization.Resource;
 
 namespace TransmissionManager.Configuration
 {

@@ -6,6 +6,7 @@ using System.Data.SqlServerCe;
 using Resco.UIElements;
 using TransmissionManager.DBStore.PluginTransmissionManager;
 using TransmissionManager.Localization;
+using Resource = TransmissionManager.Localization.Resource;
 using AccessLvl;
 using AdvUIControls;
 
@@ -16,8 +17,8 @@ namespace TransmissionManager.Configuration
         private IContainer components;
         private AdvUIElementPanelControl uiElementPanelControl1;
         private UIUniformGrid uiUniformGrid1;
-        private AdvUIButton pBtnCancel;
-        private AdvUIButton pBtnSave;
+        private AccessLvl.AdvUIButton pBtnCancel;
+        private AccessLvl.AdvUIButton pBtnSave;
         private AdvUICaption pLblTitle;
         private UIGridPanel uiGridPanel1;
         private AdvUITextBox pTxtTerminal;
@@ -218,7 +219,7 @@ namespace TransmissionManager.Configuration
             this.pTxtTerminal.BorderColor = System.Drawing.Color.Black;
             this.pTxtTerminal.BorderThickness = 0;
             this.pTxtTerminal.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_TerminalNumber", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtTerminal.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtTerminal.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtTerminal.Font = new System.Drawing.Font("Tahoma", 16F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular)), ((System.Drawing.GraphicsUnit)(System.Drawing.GraphicsUnit.Point)));
             this.pTxtTerminal.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.pTxtTerminal.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 0, 0, 0, 0, 311, 57);
@@ -262,7 +263,7 @@ namespace TransmissionManager.Configuration
             this.pTxtProgressiveBrametro.BorderColor = System.Drawing.Color.Black;
             this.pTxtProgressiveBrametro.BorderThickness = 0;
             this.pTxtProgressiveBrametro.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_ProgressivoBrametro", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtProgressiveBrametro.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Int;
+            this.pTxtProgressiveBrametro.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtProgressiveBrametro.Font = new System.Drawing.Font("Tahoma", 16F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Regular)), ((System.Drawing.GraphicsUnit)(System.Drawing.GraphicsUnit.Point)));
             this.pTxtProgressiveBrametro.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.pTxtProgressiveBrametro.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 0, 0, 0, 0, 311, 57);

@@ -23,7 +23,7 @@ namespace TransmissionManager.ExtensionPoint {
         }
 
         protected string weightKindField(ScaleDefinition.IScaleData scaledata) {
-            return scaledata.TareSet == ScaleDefinition.TareTypeEnum.Manual ? "G" : "N";
+            return scaledata.TareSet == ScaleDefinition.TareTypeEnum.PT ? "G" : "N";
         }
         protected string minusField(string net) {
             return net.IndexOf("-") != -1 ? "-" : " ";

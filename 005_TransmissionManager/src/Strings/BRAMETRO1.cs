@@ -72,7 +72,7 @@ namespace TransmissionManager.Strings
                     else
                         scaleData = CbScale.ScaleDevice.GetScaleData(scale);
 
-                    if (scaleData.TareSet != TareTypeEnum.ttNone)
+                    if (scaleData.TareSet != TareTypeEnum.NONE)
                         {
                         SplitUM(scaleData.Tare, ref tmpTara, ref tmpUM);
                         }

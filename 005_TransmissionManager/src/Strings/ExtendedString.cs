@@ -35,7 +35,7 @@ namespace TransmissionManager.Strings
                 IScaleData scaleData = ScaleDevice.GetScaleData(scale);
                 if (string.IsNullOrEmpty(scaleData.Net)) return result;
                 // Tare is only filled when one is set; otherwise the tare field stays "0".
-                if (TareTypeEnum.TareTypeNone != scaleData.TareSet)
+                if (TareTypeEnum.NONE != scaleData.TareSet)
                 {
                     SplitUM(scaleData.Tare, ref gross, ref gross_uw);
                 }

@@ -5,7 +5,6 @@ using CbScale;
 using ManagedFramework.Device.IO;
 using Log;
 using DBLib;
-using CaldaRel.Configuration;
 
 namespace TransmissionManager.Strings
 {
@@ -53,7 +52,7 @@ namespace TransmissionManager.Strings
                     TransmissionManager.Instance.OnChangeTrafficLightBit(scale, "2");
                 }
                 // Tare stays "0" when no tare is known; the unit then comes from the net value.
-                if (scaleData.TareSet != ScaleDefinition.TareTypeEnum.UnknownTare) AStringBuilder.SplitUM(scaleData.Tare, ref tare, ref um);
+                if (scaleData.TareSet != ScaleDefinition.TareTypeEnum.INVALID) AStringBuilder.SplitUM(scaleData.Tare, ref tare, ref um);
                 string net = string.Empty;
                 AStringBuilder.SplitUM(scaleData.Net, ref net, ref um);
                 transmissionStr = "$" + net.PadLeft(9) + " " +

@@ -412,7 +412,7 @@ namespace TransmissionManager.Transmissions
             {
             // The record is pushed only at end of operation and only by the transmission
             // configured for it.
-            if (Commands.ConfigFunctions.Instance.TrasmissioneDati == Commands.ConfigFunctions.TrasmissioneDatiType.val_EndOperation && Commands.ConfigFunctions.Instance.ConfigConfigEvdelix.Transmission == Instance)
+            if (ConfigFunctions.Instance.TrasmissioneDati == ConfigFunctions.TrasmissioneDatiType.val_EndOperation && ConfigFunctions.Instance.ConfigConfigEvdelix.Transmission == Instance)
                 {
                 Thread thSendStringEvdelix = new Thread(new ThreadStart(sendStringEvdelix));
                 thSendStringEvdelix.Start();

@@ -5,6 +5,7 @@ using Log;
 using CaldaRel;
 using ScaleDefinition;
 using TransmissionManager.Localization;
+using Resource = TransmissionManager.Localization.Resource;
 using TransmissionManager.DBStore;
 
 namespace TransmissionManager.Transmissions
@@ -13,7 +14,7 @@ namespace TransmissionManager.Transmissions
     using System.IO.Ports;
     using System.Threading;
 
-    using IO_Manager.Input.WeighingEnable;
+    using IO_Manager.Input.WeighingEnabled;
 
     /// <summary>
     /// Class representing Serial tramission port, containing all parameters needed
@@ -49,7 +50,7 @@ namespace TransmissionManager.Transmissions
         /// Reads the line settings from the hardware configuration of the named port. A parse
         /// failure on any of these values throws out of the constructor.
         /// </summary>
-        public SerialTransmission(PluginTransmissionManager.Serial serial)
+        public SerialTransmission(DBStore.PluginTransmissionManager.Serial serial)
         {
             instance = serial.Instance;
 

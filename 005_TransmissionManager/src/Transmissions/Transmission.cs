@@ -6,8 +6,6 @@ using TransmissionManager.ExtensionPoint;
 using TransmissionManager.Logic;
 using Log;
 using ScaleDefinition;
-using AccessLevel;
-using CaldaRel.Configuration;
 
 namespace TransmissionManager.Transmissions
 {

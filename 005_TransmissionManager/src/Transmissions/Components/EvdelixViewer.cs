@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using TransmissionManager.Localization;
+using Resource = TransmissionManager.Localization.Resource;
 using Resco.UIElements;
 using AdvUIControls.Drawing;
 using ScaleDefinition;
@@ -64,16 +65,16 @@ namespace Transmissions.Components
         {
 
             // The scale tag beside weight is shown only with more than one scale and when "S" is
-            // absent or a Display type; otherwise slot 1 needs no tag.
-            lblBilancia1Peso.Visible = ScaleDevice.ScaleList().Length > 1 && (!ScaleDevice.ValidName("S") || ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.Display);
+            // absent or a standard sum (SUM_STD); otherwise slot 1 needs no tag.
+            lblBilancia1Peso.Visible = ScaleDevice.ScaleList().Length > 1 && (!ScaleDevice.ValidName("S") || ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.SUM_STD);
 
             lblTara1.Visible = lblBilancia1Tara.Visible = txtTara1.Visible = ConfigFunctions.Instance.MemorizzaTara;
             // Recomputed after line 72 so the scale tag beside the tare shows only when the tare
             // row is kept and the weight tag is shown.
             lblBilancia1Tara.Visible = ConfigFunctions.Instance.MemorizzaTara && lblBilancia1Peso.Visible;
 
-            // Panel B is shown only when scale "B" exists and "S" is absent or a Display type.
-            uiGridPanelB.Visible = ScaleDevice.ValidName("B") && (!ScaleDevice.ValidName("S") || ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.Display);
+            // Panel B is shown only when scale "B" exists and "S" is absent or a standard sum (SUM_STD).
+            uiGridPanelB.Visible = ScaleDevice.ValidName("B") && (!ScaleDevice.ValidName("S") || ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.SUM_STD);
 
             lblTara2.Visible = lblBilancia2Tara.Visible = txtTara2.Visible = ConfigFunctions.Instance.MemorizzaTara;
         }
@@ -137,9 +138,9 @@ namespace Transmissions.Components
         {
             txtPeso1.Text = txtTara1.Text = txtPeso2.Text = txtTara2.Text = "--------";
 
-            // With a PLC "S" scale the slot-1 tags are blanked, since scriviPeso fills them with
+            // With a configured sum (SUM_CFG) "S" scale the slot-1 tags are blanked, since scriviPeso fills them with
             // the scale name on each reading.
-            if (ScaleDevice.ValidName("S") && ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.PLC)
+            if (ScaleDevice.ValidName("S") && ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.SUM_CFG)
             {
                 if (lblBilancia1Peso.Visible)
                 {
@@ -154,10 +155,10 @@ namespace Transmissions.Components
 
         private void scriviPeso(string scale, string net, string tare)
         {
-            // A PLC-type scale always writes into slot 1 and puts its own name in the tag, e.g.
+            // A configured sum (SUM_CFG) scale always writes into slot 1 and puts its own name in the tag, e.g.
             // scale "P1" shows "(P1)"; a later reading in the same weighing overwrites an earlier
             // one here.
-            if (ScaleDevice.ValidName(scale) && ScaleDevice.GetScaleType(scale) == ScaleDefinition.ScaleType.PLC)
+            if (ScaleDevice.ValidName(scale) && ScaleDevice.GetScaleType(scale) == ScaleDefinition.ScaleType.SUM_CFG)
             {
                 lblBilancia1Peso.Text = "(" + scale + ")";
                 lblBilancia1Peso.Visible = true;
@@ -173,7 +174,7 @@ namespace Transmissions.Components
             else
             {
 
-                // Scale names other than "A", "S" and "B" that are not PLC are ignored, leaving
+                // Scale names other than "A", "S" and "B" that are not SUM_CFG are ignored, leaving
                 // the dashes from clear().
                 switch (scale)
                 {

@@ -96,23 +96,23 @@ namespace Transmissions.Components.FourScales
 		public void Init()
 		{
             // The "(A)" tag appears only with more than one scale configured, and only when scale
-            // "S" is absent or is of EVDELIX type.
-            lblBilancia1Peso.Visible = (CbScale.ScaleDevice.ScaleList().Length > 1) && (!CbScale.ScaleDevice.ValidName("S")  || (CbScale.ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.EVDELIX));
+            // "S" is absent or is a standard sum (SUM_STD).
+            lblBilancia1Peso.Visible = (CbScale.ScaleDevice.ScaleList().Length > 1) && (!CbScale.ScaleDevice.ValidName("S")  || (CbScale.ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.SUM_STD));
 			lblTara1.Visible = lblBilancia1Tara.Visible = txtTara1.Visible = TransmissionManager.ConfigFunctions.Instance.MemorizzaTara;
 			// This replaces the value set on the line above, so the tare tag for the first slot
 			// shows only when tare storage is on and its weight tag is also visible.
 			lblBilancia1Tara.Visible = TransmissionManager.ConfigFunctions.Instance.MemorizzaTara && lblBilancia1Peso.Visible;
 
-            // Panels B, C and D are hidden whenever an "S" scale of any type other than EVDELIX is
+            // Panels B, C and D are hidden whenever an "S" scale other than a standard sum (SUM_STD) is
             // configured, even if that letter is valid. The same rule is repeated for C and D
             // below.
-            uiGridPanelB.Visible = CbScale.ScaleDevice.ValidName("B") && (!CbScale.ScaleDevice.ValidName("S") || (CbScale.ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.EVDELIX));
+            uiGridPanelB.Visible = CbScale.ScaleDevice.ValidName("B") && (!CbScale.ScaleDevice.ValidName("S") || (CbScale.ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.SUM_STD));
             lblTara2.Visible = lblBilancia2Tara.Visible = txtTara2.Visible = TransmissionManager.ConfigFunctions.Instance.MemorizzaTara;
 
-            uiGridPanelC.Visible = CbScale.ScaleDevice.ValidName("C") && (!CbScale.ScaleDevice.ValidName("S") || (CbScale.ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.EVDELIX));
+            uiGridPanelC.Visible = CbScale.ScaleDevice.ValidName("C") && (!CbScale.ScaleDevice.ValidName("S") || (CbScale.ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.SUM_STD));
             lblTara3.Visible = lblBilancia3Tara.Visible = txtTara3.Visible = TransmissionManager.ConfigFunctions.Instance.MemorizzaTara;
 
-            uiGridPanelD.Visible = CbScale.ScaleDevice.ValidName("D") && (!CbScale.ScaleDevice.ValidName("S") || (CbScale.ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.EVDELIX));
+            uiGridPanelD.Visible = CbScale.ScaleDevice.ValidName("D") && (!CbScale.ScaleDevice.ValidName("S") || (CbScale.ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.SUM_STD));
             lblTara4.Visible = lblBilancia4Tara.Visible = txtTara4.Visible = TransmissionManager.ConfigFunctions.Instance.MemorizzaTara;
 		}
 
@@ -181,9 +181,9 @@ namespace Transmissions.Components.FourScales
 		{
 			txtPeso1.Text = txtTara1.Text = txtPeso2.Text = txtTara2.Text = txtPeso3.Text = txtTara3.Text = txtPeso4.Text = txtTara4.Text = "--------";
 
-            // With an EasyScale "S", the first slot's tags carry the name of the last scale
+            // With a configured sum (SUM_CFG) "S", the first slot's tags carry the name of the last scale
             // written. Emptying them here means no stale name remains beside the dashes.
-            if (CbScale.ScaleDevice.ValidName("S") && CbScale.ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.EasyScale)
+            if (CbScale.ScaleDevice.ValidName("S") && CbScale.ScaleDevice.GetScaleType("S") == ScaleDefinition.ScaleType.SUM_CFG)
             {
                 if (lblBilancia1Peso.Visible)
                 {
@@ -200,10 +200,10 @@ namespace Transmissions.Components.FourScales
 		private void scriviPeso(string scale, string net, string tare)
 		{
 
-            // An EasyScale reading always goes to the first slot, whatever its name, and its tag
+            // A configured sum (SUM_CFG) reading always goes to the first slot, whatever its name, and its tag
             // becomes the scale name in brackets. For example, scale "S" shows as "(S)". The early
             // return keeps the switch below from writing it a second time.
-            if ((CbScale.ScaleDevice.ValidName(scale)) && (CbScale.ScaleDevice.GetScaleType(scale) == ScaleDefinition.ScaleType.EasyScale))
+            if ((CbScale.ScaleDevice.ValidName(scale)) && (CbScale.ScaleDevice.GetScaleType(scale) == ScaleDefinition.ScaleType.SUM_CFG))
             {
                 lblBilancia1Peso.Text = "(" + scale + ")";
                 lblBilancia1Peso.Visible = true;
