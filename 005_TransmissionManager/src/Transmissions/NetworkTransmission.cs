@@ -47,6 +47,10 @@ namespace TransmissionManager.Transmissions
                 {
                     period = row.param_Sleep.Value;
                 }
+                if (row.param_MaxConnections.HasValue)
+                {
+                    maxConnections = row.param_MaxConnections.Value;
+                }
                 stringName = row.param_StringName;
                 stringBuilder = TransmissionManager.Instance.GetStringBuilder(StringName);
                 protocol = (Protocol)Enum.Parse(typeof(Protocol), row.param_Protocol, true);
@@ -155,7 +159,7 @@ namespace TransmissionManager.Transmissions
                 socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.KeepAlive, true);
                 socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.OutOfBandInline, true);
                 socket.Bind(new IPEndPoint(ipAddress, port));
-                // maxConnections is never assigned here, so the backlog passed is 0.
+                // The backlog is the link's configured number of connections (1 by default).
                 socket.Listen(maxConnections);
             }
             catch (Exception ex)
