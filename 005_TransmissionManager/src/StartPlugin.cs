@@ -38,6 +38,7 @@ namespace TransmissionManager
         {
             Manager.Instance.Start();
             ConfigFunctions.Instance.Init();
+            initIOManager();
             // The configuration must be loaded before StartTransmission, because it reads the
             // serial, network and fieldbus lists from this repository.
             ConfigFunctions.Instance.CaricaConfigurazione();
@@ -117,6 +118,40 @@ namespace TransmissionManager
             // close initialized configuration window
             TransmissionManager.Instance.ConfigWindowOpen = false;
 
+        }
+
+        /// <summary>
+        /// Binds each input and output function of IO_Manager to its table in the plugin's database
+        /// (creating the table on first use), then lets InputManager listen to the inputs that have
+        /// a function linked. A failure is logged and the transmissions still start.
+        /// </summary>
+        static private void initIOManager()
+        {
+            try
+            {
+                DBLib.ConnectionManger connection = new DBLib.ConnectionManger(DBLib.ConnectionManger.ConnectionTypeEnum.LOCAL, EntityBase.DB_FullName, false);
+                IO_Manager.Input.AutoTare.Configuration.InputAutoTareCfgDbManager.InputAutoTareCfgDbMgr.Init(connection);
+                IO_Manager.Input.RequestTx.Configuration.InputTxCfgDbManager.InputTxCfgDbMgr.Init(connection);
+                IO_Manager.Input.ResetTare.Configuration.InputResetTareCfgDbManager.InputResetTareCfgDbMgr.Init(connection);
+                IO_Manager.Input.ResetWeight.Configuration.InputResetWeightCfgDbManager.InputResetWeightCfgDbMgr.Init(connection);
+                IO_Manager.Input.SetScale.Configuration.InputSetScaleCfgDbManager.InputSetScaleCfgDbMgr.Init(connection);
+                IO_Manager.Input.SetTare.Configuration.InputSetTareCfgDbManager.InputSetTareCfgDbMgr.Init(connection);
+                IO_Manager.Input.WeighingOp.Configuration.InputWeighingCfgDbManager.InputWeighingCfgDbMgr.Init(connection);
+                IO_Manager.Input.WeighingEnabled.Configuration.InputEnableWeighingCfgDbManager.InputEnableWeighingCfgDbMgr.Init(connection);
+                IO_Manager.Output.CardAccept.Configuration.CardAcceptCfgDbManager.CardAcceptCfgDbMgr.Init(connection);
+                IO_Manager.Output.CardReject.Configuration.CardRejectCfgDbManager.CardRejectCfgDbMgr.Init(connection);
+                IO_Manager.Output.DeviceReady.Configuration.OutputDeviceReadyCfgDbManager.OutputDeviceReadyCfgDbMgr.Init(connection);
+                IO_Manager.Output.ScaleError.Configuration.ScaleErrorCfgDbManager.ScaleErrorCfgDbMgr.Init(connection);
+                IO_Manager.Output.ScaleSelected.Configuration.OutputScaleSelectedCfgDbManager.OutputScaleSelectedCfgDbMgr.Init(connection);
+                IO_Manager.Output.ScaleWorking.Configuration.OutputScaleWorkingCfgDbManager.OutputScaleWorkingCfgDbMgr.Init(connection);
+                IO_Manager.Output.TransmissionOk.Configuration.TransmissionOkCfgDbManager.TransmissionOkCfgDbMgr.Init(connection);
+                IO_Manager.Output.WeighingEnd.Configuration.WeighingEndCfgDbManager.WeighingEndCfgDbMgr.Init(connection);
+                IO_Manager.Input.InputManager.Init();
+            }
+            catch (Exception exc)
+            {
+                LogFile.StoreError(exc);
+            }
         }
 
         static private void StartTransmission()
