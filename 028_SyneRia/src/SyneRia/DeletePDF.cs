@@ -1,4 +1,3 @@
-using Resco.MessageBox;
 using System.Windows.Forms;
 
 namespace SyneRia

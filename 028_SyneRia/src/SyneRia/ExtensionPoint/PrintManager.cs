@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Resco.MessageBox;
 using Microsoft.Win32;
 
 using Path;
