@@ -121,7 +121,7 @@ internal class YearPwdForm : System.Windows.Forms.Form
                 else
                 {
                     // Login falsch
-                    AdvUIControls.Messagebox.OkMessage.ShowDialog(Resource.str_PwdWrong);
+                    AdvUIControls.Messagebox.OkMessage.ShowDialog(LanguageResources.Resource.str_PwdWrong);
                 }
             }
             else
@@ -138,7 +138,7 @@ internal class YearPwdForm : System.Windows.Forms.Form
                 else
                 {
                     // Login falsch
-                    AdvUIControls.Messagebox.OkMessage.ShowDialog(Resource.str_PwdWrong);
+                    AdvUIControls.Messagebox.OkMessage.ShowDialog(LanguageResources.Resource.str_PwdWrong);
                 }
             }
         }
@@ -288,7 +288,7 @@ internal class YearPwdForm : System.Windows.Forms.Form
             this.pTxtUser.BackColor = System.Drawing.Color.Transparent;
             this.pTxtUser.BorderColor = System.Drawing.Color.Black;
             this.pTxtUser.Buttons.Add(this.uiTextBoxButton5);
-            this.pTxtUser.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Text;
+            this.pTxtUser.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.STRING;
             resources.ApplyResources(this.pTxtUser, "pTxtUser");
             this.pTxtUser.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.pTxtUser.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 5, 5, 5, 5, 424, 50);
@@ -325,7 +325,7 @@ internal class YearPwdForm : System.Windows.Forms.Form
             this.pTxtPwd.BackColor = System.Drawing.Color.Transparent;
             this.pTxtPwd.BorderColor = System.Drawing.Color.Black;
             this.pTxtPwd.Buttons.Add(this.uiTextBoxButton4);
-            this.pTxtPwd.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Text;
+            this.pTxtPwd.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.STRING;
             resources.ApplyResources(this.pTxtPwd, "pTxtPwd");
             this.pTxtPwd.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.pTxtPwd.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 5, 5, 5, 5, 424, 50);
@@ -417,7 +417,7 @@ internal class YearPwdForm : System.Windows.Forms.Form
             this.pTxtUserOT.BackColor = System.Drawing.Color.Transparent;
             this.pTxtUserOT.BorderColor = System.Drawing.Color.Black;
             this.pTxtUserOT.Buttons.Add(this.uiTextBoxButton2);
-            this.pTxtUserOT.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Text;
+            this.pTxtUserOT.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.STRING;
             resources.ApplyResources(this.pTxtUserOT, "pTxtUserOT");
             this.pTxtUserOT.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.pTxtUserOT.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 5, 5, 5, 5, 430, 50);
@@ -454,7 +454,7 @@ internal class YearPwdForm : System.Windows.Forms.Form
             this.pTxtPwdOT.BackColor = System.Drawing.Color.Transparent;
             this.pTxtPwdOT.BorderColor = System.Drawing.Color.Black;
             this.pTxtPwdOT.Buttons.Add(this.uiTextBoxButton3);
-            this.pTxtPwdOT.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Text;
+            this.pTxtPwdOT.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.STRING;
             resources.ApplyResources(this.pTxtPwdOT, "pTxtPwdOT");
             this.pTxtPwdOT.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.pTxtPwdOT.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 5, 5, 5, 5, 430, 50);
