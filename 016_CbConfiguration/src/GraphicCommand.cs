@@ -1,4 +1,3 @@
-using AdvUIControls.Menu;
 
 
 namespace CbConfiguration

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 using Log;
 using ManagedFramework;
-using ManagedFramework.GUIFramework.Menu;
 using ManagedFramework.KeyManager;
 
 using CbScale;

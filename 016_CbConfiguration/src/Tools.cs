@@ -47,6 +47,7 @@ namespace CbConfiguration
             this.uiButtonTest = new AccessLvl.AdvUIButton();
             this.uiButtonAccessLevel = new AccessLvl.AdvUIButton();
             this.uiButtonColor = new AccessLvl.AdvUIButton();
+            this.pBtnMetroInfo = new AccessLvl.AdvUIButton();
             this.uiCaption = new AdvUIControls.AdvUICaption();
             this.uiElementPanelControl.SuspendElementLayout();
             this.SuspendLayout();
@@ -88,6 +89,7 @@ namespace CbConfiguration
             this.uiUniformGrid1.Children.Add(this.uiButtonTest);
             this.uiUniformGrid1.Children.Add(this.uiButtonAccessLevel);
             this.uiUniformGrid1.Children.Add(this.uiButtonColor);
+            this.uiUniformGrid1.Children.Add(this.pBtnMetroInfo);
             this.uiUniformGrid1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Absolute, Resco.UIElements.VAlignment.Middle, 5, 40, 5, 71, 630, 369);
             this.uiUniformGrid1.Name = "uiUniformGrid1";
             this.uiUniformGrid1.Rows = 4;
@@ -95,7 +97,7 @@ namespace CbConfiguration
             // 
             // uiButtonSystemConfig
             // 
-            this.uiButtonSystemConfig.AccessLevel = AccessLvl.AccessLevelEnum.Maintenance;
+            this.uiButtonSystemConfig.AccessLevel = AccessLvl.AccessLevelEnum.SETUP;
             this.uiButtonSystemConfig.AutoColors = true;
             this.uiButtonSystemConfig.BorderThickness = 0;
             this.uiButtonSystemConfig.DisabledBackground.BorderThickness = 0;
@@ -134,7 +136,7 @@ namespace CbConfiguration
             // 
             // uiButtonTransmission
             // 
-            this.uiButtonTransmission.AccessLevel = AccessLvl.AccessLevelEnum.Maintenance;
+            this.uiButtonTransmission.AccessLevel = AccessLvl.AccessLevelEnum.SETUP;
             this.uiButtonTransmission.AutoColors = true;
             this.uiButtonTransmission.BorderThickness = 0;
             this.uiButtonTransmission.DisabledBackground.BorderThickness = 0;
@@ -154,7 +156,7 @@ namespace CbConfiguration
             // 
             // uiButtonPrinter
             // 
-            this.uiButtonPrinter.AccessLevel = AccessLvl.AccessLevelEnum.Maintenance;
+            this.uiButtonPrinter.AccessLevel = AccessLvl.AccessLevelEnum.SETUP;
             this.uiButtonPrinter.AutoColors = true;
             this.uiButtonPrinter.BorderThickness = 0;
             this.uiButtonPrinter.DisabledBackground.BorderThickness = 0;
@@ -228,6 +230,14 @@ namespace CbConfiguration
             this.uiButtonColor.TextAlignment = Resco.Drawing.Alignment.MiddleCenter;
             this.uiButtonColor.TextImageSpacing = 5;
             this.uiButtonColor.Click += new Resco.UIElements.UIMouseEventHandler(this.uiButtonColor_Click);
+            this.pBtnMetroInfo.AutoColors = true;
+            this.pBtnMetroInfo.BorderThickness = 0;
+            resources.ApplyResources(this.pBtnMetroInfo, "pBtnMetroInfo");
+            this.pBtnMetroInfo.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Absolute, Resco.UIElements.VAlignment.Middle, 2, 2, 2, 2, 311, 88);
+            this.pBtnMetroInfo.Name = "pBtnMetroInfo";
+            this.pBtnMetroInfo.RoundedCornerRadius = 10;
+            this.pBtnMetroInfo.TextAlignment = Resco.Drawing.Alignment.MiddleCenter;
+            this.pBtnMetroInfo.Click += new Resco.UIElements.UIMouseEventHandler(this.pBtnMetroInfo_Click);
             // 
             // uiCaption
             // 
@@ -266,6 +276,7 @@ namespace CbConfiguration
         private AdvUIControls.AdvUICaption uiCaption;
         private AccessLvl.AdvUIButton uiButtonAccessLevel;
         private AccessLvl.AdvUIButton uiButtonColor;
+        private AccessLvl.AdvUIButton pBtnMetroInfo;
 
         #endregion Designer generated Code
 

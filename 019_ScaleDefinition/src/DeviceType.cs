@@ -12,7 +12,8 @@ namespace ScaleDefinition
         DD2050 = 3,
         DD1010 = 4,
         DD1050X = 5,
-        DD2050X = 6
+        DD2050X = 6,
+        PC = 7
 
     }
 }
