@@ -60,6 +60,7 @@ namespace CbConfiguration
             this.uiElementPanelControl.Children.Add(this.uiUniformGrid1);
             this.uiElementPanelControl.Children.Add(this.uiCaption);
             resources.ApplyResources(this.uiElementPanelControl, "uiElementPanelControl");
+            this.uiElementPanelControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.uiElementPanelControl.Name = "uiElementPanelControl";
             // 
             // uiButtonClose
@@ -255,6 +256,7 @@ namespace CbConfiguration
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             resources.ApplyResources(this, "$this");
+            this.ClientSize = new System.Drawing.Size(640, 480);
             this.ControlBox = false;
             this.Controls.Add(this.uiElementPanelControl);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
