@@ -1,6 +1,5 @@
 using ManagedFramework.Sys;
 using ManagedFramework.Utility;
-using ManagedFramework.Protocol.Server.Extensions;
 using ManagedFramework.Protocol.Server;
 
 namespace ManagedFramework.ServerProtocol.SubscribeEvent
@@ -17,10 +16,10 @@ namespace ManagedFramework.ServerProtocol.SubscribeEvent
         /// <returns>Parsed string</returns>
         public override string Parse(string data)
         {
-            // The schema folder is "Subscribe", not the namespace name. It is set before
-            // base.Parse on every call, for example "\App\Protocol\Server\Subscribe\Schema.xsd".
-            schemaFileName = ManagedFramework.Path.EnvironmentInfo.Instance.ApplicationFolder + 
-                "\\Protocol\\Server\\Subscribe\\Schema.xsd";
+            // The schema folder is named after the request. It is set before
+            // base.Parse on every call, for example "\App\Protocol\Server\SubscribeEvent\Schema.xsd".
+            schemaFileName = Path.EnvironmentInfo.Instance.ApplicationFolder + 
+                "\\Protocol\\Server\\SubscribeEvent\\Schema.xsd";
             return base.Parse(data);
         }
     }
