@@ -32,6 +32,8 @@ case "$prog" in
 esac
 
 export MONO_IOMAP=all PATH="/windows:$PATH"
+# The date/time screen's NTP sync asks this machine, never the public servers the code names.
+export NTP_SERVERS="${NTP_SERVERS:-127.0.0.1}"
 # Serial ports on ptys: the stand-in answers the modem-line requests a pty refuses (stubs/native/README.md).
 export LD_PRELOAD="$app/libptymodem.so"
 cd "$dir"
