@@ -22,11 +22,13 @@ namespace Tests
     public static class Modal
     {
         /// <summary>
-        /// Runs call; each window it shows for which act returns true is taken as handled (act
-        /// closes it). Windows still open after the time allowed are closed, and the test fails.
+        /// Runs call; each window it shows is handed to act, which handles (and closes) the ones
+        /// it knows and returns true for them. Windows still open after the time allowed are
+        /// closed, and the test fails.
         /// </summary>
         public static void Drive(Action call, Func<Form, bool> act, int ms = 15000)
         {
+            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Exception error = null;
             bool timedOut = false;
             Stopwatch sw = Stopwatch.StartNew();
@@ -34,25 +36,30 @@ namespace Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    Form[] shown = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray();
+                    Form[] shown = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToArray();
                     if (shown.Length == 0)
                         return;
-                    Form top = shown[shown.Length - 1];
                     timer.Stop();
                     try
                     {
                         if (sw.ElapsedMilliseconds > ms)
                         {
                             timedOut = true;
-                            top.Close();
+                            foreach (Form f in shown)
+                                f.Close();
                         }
                         else
-                            act(top);
+                        {
+                            foreach (Form f in shown.Reverse())
+                                if (act(f))
+                                    seen.Add(f);
+                        }
                     }
                     catch (Exception ex)
                     {
                         error = error ?? ex;
-                        top.Close();
+                        foreach (Form f in shown)
+                            f.Close();
                     }
                     timer.Start();
                 };
@@ -129,6 +136,8 @@ namespace Tests
         {
             Modal.Drive(LogCfgManager.Instance.ShowCfg, f =>
             {
+                if (f.GetType().Name != "LogCfgForm")
+                    return false;
                 Modal.Field<UIButton>(f, "pBtnCancel").PerformClick();
                 return true;
             });
@@ -369,6 +378,8 @@ namespace Tests
 
             Modal.Drive(LogCfgManager.Instance.ShowCfg, f =>
             {
+                if (f.GetType().Name != "LogCfgForm")
+                    return false;
                 Assert.Equal("ERROR", Modal.Field<UIComboBox>(f, "pComboFileLVL").Text);
                 folders = ((string[])Modal.Field<UIComboBox>(f, "pComboPath").DataSource).ToList();
                 Modal.Field<UIComboBox>(f, "pComboFileLVL").SelectedItem = "INFO";
@@ -396,6 +407,55 @@ namespace Tests
             File.Delete(LogSettings.LogFile);
             LogFile.StoreMessage("an info line", DebugLVL.INFO);
             Assert.Contains("an info line", File.ReadAllText(LogSettings.LogFile));
+        }
+    }
+
+    /// <summary>TaskManager (022) on this machine's processes and memory.</summary>
+    public class TaskManagerTests
+    {
+        private static bool WaitFor(Func<bool> done)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < 15000)
+                Thread.Sleep(100);
+            return done();
+        }
+
+        private static IList<uint> Pids()
+        {
+            // PIDlist reads the list the last IsRunning took.
+            TaskManager.TaskManager.IsRunning("framework.exe");
+            return TaskManager.TaskManager.PIDlist("framework.exe");
+        }
+
+        [Fact]
+        public void StartsFindsAndKillsTheNativeCore()
+        {
+            List<uint> before = Pids().ToList();
+            string exe = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "framework.exe");
+
+            TaskManager.TaskManager.StartEXE(exe, "");
+
+            uint pid = 0;
+            Assert.True(WaitFor(() => (pid = Pids().Except(before).FirstOrDefault()) != 0), "framework.exe did not start");
+            Assert.True(TaskManager.TaskManager.IsRunning("Framework.EXE"));
+            Assert.True(TaskManager.TaskManager.KillProcess(pid));
+            Assert.True(WaitFor(() => !Pids().Contains(pid)), "framework.exe was not ended");
+            // A process no longer in the list is not touched.
+            Assert.False(TaskManager.TaskManager.KillProcess(pid));
+            Assert.Throws<Exception>(() => TaskManager.TaskManager.StartEXE(exe + ".missing", ""));
+        }
+
+        [Fact]
+        public void MemoryFiguresComeFromTheSystem()
+        {
+            ulong total = ulong.Parse(TaskManager.TaskManager.TotalPhys);
+            ulong avail = ulong.Parse(TaskManager.TaskManager.AvailPhys);
+            int load = int.Parse(TaskManager.TaskManager.MemoryLoad);
+
+            Assert.True(total > 16 * 1024 * 1024);
+            Assert.InRange(avail, 1UL, total);
+            Assert.InRange(load, 0, 100);
         }
     }
 }
