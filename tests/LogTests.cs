@@ -279,9 +279,9 @@ namespace Tests
                 LogSettings.Write("", "ERROR", "ERROR", false, card);
                 LogSettings.Apply();
 
-                Assert.False(LogFile.StoreMessage("no room"));
-                Assert.False(File.Exists(card + "\\MF_ErrorLOG.txt"));
-                Assert.False(File.Exists(LogSettings.LogFile));
+                Assert.False(LogFile.StoreMessage("no room"), "written with no room");
+                Assert.False(File.Exists(card + "\\MF_ErrorLOG.txt"), "log made on the card");
+                Assert.False(File.Exists(LogSettings.LogFile), "log made elsewhere");
 
                 // Under 1,000,000 free bytes the entry is written after a warning.
                 Assert.True(Run("mount", "-o remount,size=512k \"" + card.Replace('\\', '/') + "\""));
@@ -385,7 +385,7 @@ namespace Tests
                 Modal.Field<UIComboBox>(f, "pComboFileLVL").SelectedItem = "INFO";
                 Modal.Field<UIComboBox>(f, "pComboDisplayLVL").SelectedItem = "FATAL";
                 Modal.Field<UIComboBox>(f, "pComboEmailLVL").SelectedItem = "WARNING";
-                Modal.Field<UIComboBox>(f, "pComboPath").SelectedIndex = 0;
+                Modal.Field<UIComboBox>(f, "pComboPath").SelectedIndex = 1;
                 Modal.Field<UICheckBox>(f, "pCheckEnableEmail").Checked = true;
                 Modal.Field<UITextBox>(f, "pTxtMailTo").Text = "service@example.com";
                 Modal.Field<UITextBox>(f, "pTxtMailCc").Text = "office@example.com";
@@ -394,16 +394,18 @@ namespace Tests
                 return true;
             });
 
-            Assert.Equal(Path.EnvironmentInfo.Instance.ExternFolder, folders[0]);
+            // The folders offered: Extern first, then the root and the storage devices there are.
+            Assert.Equal(new[] { Path.EnvironmentInfo.Instance.ExternFolder, Path.EnvironmentInfo.Instance.RootFolder }, folders.Take(2));
             Assert.Equal("INFO", LogSettings.Read("param_FileLVL"));
             Assert.Equal("FATAL", LogSettings.Read("param_DisplayLVL"));
             Assert.Equal("WARNING", LogSettings.Read("param_EmailLVL"));
-            Assert.Equal(Path.EnvironmentInfo.Instance.ExternFolder, LogSettings.Read("param_FilePath"));
+            Assert.Equal(Path.EnvironmentInfo.Instance.RootFolder, LogSettings.Read("param_FilePath"));
             Assert.Equal("True", LogSettings.Read("param_EnabledMail"));
             Assert.Equal("service@example.com", LogSettings.Read("param_MailTo"));
             Assert.Equal("office@example.com", LogSettings.Read("param_MailCc"));
             Assert.Equal("archive@example.com", LogSettings.Read("param_MailBcc"));
-            // The saved levels are in force once the screen is closed.
+            // The saved levels are in force once the screen is closed; a folder on the device's
+            // own storage keeps the log in Extern.
             File.Delete(LogSettings.LogFile);
             LogFile.StoreMessage("an info line", DebugLVL.INFO);
             Assert.Contains("an info line", File.ReadAllText(LogSettings.LogFile));
