@@ -2,6 +2,7 @@
 # Lays the build output and the shipped device-tree files into /NAND_Flash and starts a program
 # of the product under Mono, under Xvfb when there is no display.
 #   ./start.sh <ManagedFramework|CbScaleConfiguration|CaldaRel|TestDxxx|StartUpdater> [arguments]
+#   ./start.sh --lay    only lays the files into /NAND_Flash (CI does this before the tests)
 set -e
 cd "$(dirname "$0")"
 prog="$1"; shift || true
@@ -25,6 +26,7 @@ lay 029_StartUpdater/bin/Debug/net48 "$root"
 cp stubs/SetPowerState/bin/Debug/net48/SetPowerState.exe /windows/ && chmod +x /windows/SetPowerState.exe
 
 case "$prog" in
+  --lay) exit 0 ;;
   ManagedFramework|CbScaleConfiguration|CaldaRel) dir=$app ;;
   TestDxxx) dir=$root/Public/TestDxxx ;;
   StartUpdater) dir=$root ;;

@@ -442,8 +442,10 @@ namespace Tests
             Assert.True(WaitFor(() => (pid = Pids().Except(before).FirstOrDefault()) != 0), "framework.exe did not start");
             Assert.True(TaskManager.TaskManager.IsRunning("Framework.EXE"));
             Assert.True(TaskManager.TaskManager.KillProcess(pid));
-            Assert.True(WaitFor(() => !Pids().Contains(pid)), "framework.exe was not ended");
+            // Ended and reaped: a zombie would still stand in the snapshot under another name.
+            Assert.True(WaitFor(() => !Pids().Contains(pid) && !Directory.Exists("/proc/" + pid)), "framework.exe was not ended");
             // A process no longer in the list is not touched.
+            Pids();
             Assert.False(TaskManager.TaskManager.KillProcess(pid));
             Assert.Throws<Exception>(() => TaskManager.TaskManager.StartEXE(exe + ".missing", ""));
         }
