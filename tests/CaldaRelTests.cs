@@ -143,6 +143,13 @@ namespace Tests
             return EnvironmentInfo.Instance.NativeConfigFolder + "_" + port + ".txt";
         }
 
+        /// <summary>Puts the port's file back as the device had it, and the core's settings with it.</summary>
+        private static void RestorePort(string port, string text)
+        {
+            File.WriteAllText(PortFile(port), text);
+            LocalCommandManager.SendCommand("<Command><Name>Core.LoadCOMConfiguration</Name><Data><COM Value=\"" + port + "\"/></Data></Command>");
+        }
+
         private static void WritePort(string port, string baud, string parity, string bits, string protocol, int supported)
         {
             File.WriteAllText(PortFile(port), "Baud=" + baud + ";\r\nStop=1;\r\nParity=" + parity + ";\r\nBits=" + bits
@@ -180,52 +187,68 @@ namespace Tests
         public void TappingAPortShowsItsFileAndSaveRewritesItForTheCore()
         {
             EnsureNativeCore();
-            WritePort("COM3", "19200", "EVEN", "7", "422", 7);
-            OnUiThread(delegate
+            string device = File.ReadAllText(PortFile("COM3"));
+            try
             {
-                Form list = (Form)Activator.CreateInstance(typeof(Command).Assembly.GetType("CaldaRel.COMListForm"));
-                Call(list, "Init");
-                list.Show();
-                string[] shown = null;
-                string[] protocols = null;
-                OnModal dialog = new OnModal("CaldaRel.COMConfigurationForm", f =>
+                WritePort("COM3", "19200", "EVEN", "7", "422", 7);
+                OnUiThread(delegate
                 {
-                    shown = new[] { "pComboBaud", "pComboStop", "pComboParity", "pComboBits", "pComboHandshake", "pComboProtocol" }
-                        .Select(c => (string)((Resco.UIElements.UIComboBox)Get(f, c)).SelectedItem).ToArray();
-                    protocols = (string[])((Resco.UIElements.UIComboBox)Get(f, "pComboProtocol")).DataSource;
-                    ((Resco.UIElements.UIComboBox)Get(f, "pComboBaud")).SelectedItem = "38400";
-                    Call(f, "uiButton1_Click", null, null);
+                    Form list = (Form)Activator.CreateInstance(typeof(Command).Assembly.GetType("CaldaRel.COMListForm"));
+                    Call(list, "Init");
+                    list.Show();
+                    string[] shown = null;
+                    string[] protocols = null;
+                    OnModal dialog = new OnModal("CaldaRel.COMConfigurationForm", f =>
+                    {
+                        shown = new[] { "pComboBaud", "pComboStop", "pComboParity", "pComboBits", "pComboHandshake", "pComboProtocol" }
+                            .Select(c => (string)((Resco.UIElements.UIComboBox)Get(f, c)).SelectedItem).ToArray();
+                        protocols = (string[])((Resco.UIElements.UIComboBox)Get(f, "pComboProtocol")).DataSource;
+                        ((Resco.UIElements.UIComboBox)Get(f, "pComboBaud")).SelectedItem = "38400";
+                        Call(f, "uiButton1_Click", null, null);
+                    });
+                    ((Resco.UIElements.UIListView)Get(list, "pLstComponent")).SelectedItem = "COM3";
+                    dialog.Check();
+                    Assert.Equal(new[] { "19200", "1", "EVEN", "7", "None", "422" }, shown);
+                    Assert.Equal(new[] { "232", "422", "485" }, protocols);
+                    list.Close();
                 });
-                ((Resco.UIElements.UIListView)Get(list, "pLstComponent")).SelectedItem = "COM3";
-                dialog.Check();
-                Assert.Equal(new[] { "19200", "1", "EVEN", "7", "None", "422" }, shown);
-                Assert.Equal(new[] { "232", "422", "485" }, protocols);
-                list.Close();
-            });
-            Assert.Equal("Baud=38400;\r\nStop=1;\r\nParity=EVEN;\r\nBits=7;\r\nHandshake=None;\r\nProtocol=422;\r\nSupportedProtocols=7;\r\n",
-                File.ReadAllText(PortFile("COM3")));
-            Assert.Equal("38400", Command.GetCOMConfiguration("COM3").Baud);
+                Assert.Equal("Baud=38400;\r\nStop=1;\r\nParity=EVEN;\r\nBits=7;\r\nHandshake=None;\r\nProtocol=422;\r\nSupportedProtocols=7;\r\n",
+                    File.ReadAllText(PortFile("COM3")));
+                Assert.Equal("38400", Command.GetCOMConfiguration("COM3").Baud);
+            }
+            finally
+            {
+                RestorePort("COM3", device);
+            }
         }
 
         [Fact]
         public void ClosingAChangedPortAsksAndSavesOnYes()
         {
             EnsureNativeCore();
-            WritePort("COM2", "9600", "NO", "8", "232", 1);
-            OnUiThread(delegate
+            string device = File.ReadAllText(PortFile("COM2"));
+            try
             {
-                OnModal dialog = new OnModal("CaldaRel.COMConfigurationForm", f =>
+                WritePort("COM2", "9600", "NO", "8", "232", 1);
+                OnUiThread(delegate
                 {
-                    ((Resco.UIElements.UIComboBox)Get(f, "pComboParity")).SelectedItem = "ODD";
-                    OnModal ask = new OnModal("System.Windows.Forms.Form", box =>
-                        box.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.Yes).PerformClick());
-                    Call(f, "pBtnClose_Click", null, null);
-                    ask.Check();
+                    OnModal dialog = new OnModal("CaldaRel.COMConfigurationForm", f =>
+                    {
+                        ((Resco.UIElements.UIComboBox)Get(f, "pComboParity")).SelectedItem = "ODD";
+                        OnModal ask = new OnModal("System.Windows.Forms.Form", box =>
+                            box.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.Yes).PerformClick());
+                        Call(f, "pBtnClose_Click", null, null);
+                        ask.Check();
+                    });
+                    Command.ShowCOMConfigurationForm("COM2");
+                    dialog.Check();
                 });
-                Command.ShowCOMConfigurationForm("COM2");
-                dialog.Check();
-            });
-            Assert.Equal("ODD", Command.GetCOMConfiguration("COM2").Parity);
+                Assert.Equal("ODD", Command.GetCOMConfiguration("COM2").Parity);
+            }
+            finally
+            {
+                RestorePort("COM2", device);
+            }
         }
 
         [Fact]
