@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -17,12 +16,20 @@ namespace Tests
     /// <summary>
     /// CaldaRel, the COM-port set-up: its program start, its screens (driven through their own
     /// handlers; a modal screen is answered from the message loop it runs) and Command's calls,
-    /// against the native-core stand-in laid where the device keeps it.
+    /// against the native core the programs start (the NativeCore fixture).
     /// </summary>
+    [Collection("NativeCore")]
     public class CaldaRelTests
     {
         private static readonly string[] Ports = { "COM1", "COM2", "COM3", "COM4" };
         private static readonly BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        private readonly NativeCore core;
+
+        public CaldaRelTests(NativeCore core)
+        {
+            this.core = core;
+        }
 
         private static object Get(object o, string name)
         {
@@ -34,42 +41,11 @@ namespace Tests
             o.GetType().GetMethod(name, Any).Invoke(o, args);
         }
 
-        /// <summary>Copies the native core of the build output to \NAND_Flash\Public\nativeframework.</summary>
-        private static void LayNativeCore()
-        {
-            string dir = System.IO.Path.GetDirectoryName(EnvironmentInfo.Instance.NativeFrameworkPath);
-            Directory.CreateDirectory(dir);
-            foreach (string f in new[] { "framework.exe", "framework.exe.config" })
-                File.Copy(f, System.IO.Path.Combine(dir, f), true);
-        }
-
         private static bool WaitFor(Func<bool> done, int ms)
         {
             for (int i = 0; i < ms / 50 && !done(); i++)
                 Thread.Sleep(50);
             return done();
-        }
-
-        private static bool CoreAnswers()
-        {
-            try
-            {
-                Command.GetCOMList();
-                return true;
-            }
-            catch (Exception)
-            {
-                return false;
-            }
-        }
-
-        /// <summary>Starts the native core as the programs do, when it is not running.</summary>
-        private static void EnsureNativeCore()
-        {
-            LayNativeCore();
-            if (!TaskManager.TaskManager.IsRunning("framework.exe"))
-                TaskManager.TaskManager.StartEXE(EnvironmentInfo.Instance.NativeFrameworkPath, "");
-            Assert.True(WaitFor(CoreAnswers, 15000));
         }
 
         /// <summary>
@@ -159,14 +135,7 @@ namespace Tests
         [Fact]
         public void StartRunsTheNativeCoreAndListsItsPorts()
         {
-            LayNativeCore();
-            if (TaskManager.TaskManager.IsRunning("framework.exe"))
-            {
-                LocalCommandManager.SendCommand("<Command><Name>Core.Exit</Name><Data/></Command>");
-                Assert.True(WaitFor(() => !TaskManager.TaskManager.IsRunning("framework.exe"), 10000));
-                // The connection to the core that has gone is dropped, as a program started now has none.
-                typeof(LocalCommandManager).GetField("client", Any).SetValue(null, new TcpClient());
-            }
+            core.Stop();
             MethodInfo main = Assembly.Load("CaldaRel").GetType("CaldaRel.Program").GetMethod("Main", Any);
             List<string> shown = null;
             OnUiThread(delegate
@@ -181,12 +150,14 @@ namespace Tests
             });
             Assert.True(TaskManager.TaskManager.IsRunning("framework.exe"));
             Assert.Equal(Ports, shown);
+            // The core the program started gives way to the one the tests own.
+            core.Stop();
+            core.Start();
         }
 
         [Fact]
         public void TappingAPortShowsItsFileAndSaveRewritesItForTheCore()
         {
-            EnsureNativeCore();
             string device = File.ReadAllText(PortFile("COM3"));
             try
             {
@@ -225,7 +196,6 @@ namespace Tests
         [Fact]
         public void ClosingAChangedPortAsksAndSavesOnYes()
         {
-            EnsureNativeCore();
             string device = File.ReadAllText(PortFile("COM2"));
             try
             {
@@ -254,7 +224,6 @@ namespace Tests
         [Fact]
         public void FrameworkScreenPointsTheNativeLogAtTheChosenFolder()
         {
-            EnsureNativeCore();
             string config = EnvironmentInfo.Instance.NativeConfigFolder + "logcfg.txt";
             string before = File.ReadAllText(config);
             string disk = Path.StorageDevice.HARD_DISK;
@@ -287,7 +256,6 @@ namespace Tests
         [Fact]
         public void IoCallsReturnWhatTheNativeCoreHolds()
         {
-            EnsureNativeCore();
             string[] ids = { "1", "2", "3", "4", "101", "102", "103", "104" };
             Assert.Equal(ids, Command.InputList());
             Assert.Equal(ids, Command.OutputList());
@@ -315,7 +283,6 @@ namespace Tests
         [Fact]
         public void PortComboFillsItselfOncePlacedOnAScreen()
         {
-            EnsureNativeCore();
             using (UIElementPanelControl screen = new UIElementPanelControl())
             {
                 UICOMComboBox combo = new UICOMComboBox();
