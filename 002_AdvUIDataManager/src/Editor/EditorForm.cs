@@ -21,7 +21,7 @@ namespace AdvUIDataManager.Editor
     /// Generic editor for one EditableObject: begins an edit on assignment, saves it as an insert
     /// or an update, and decides the form's DialogResult when it closes.
     /// </summary>
-    public class EditorForm<T> : AdvUIForm where T : EditableObject
+    public class EditorForm<T> : Form where T : EditableObject
     {
 
 		#region Properties
@@ -108,7 +108,7 @@ namespace AdvUIDataManager.Editor
 			// data manager is called, and Save returns false so the form stays open.
 			if (pItemKey != null && DataSource.GetType().GetProperty(pItemKey.BindingDataMember).GetGetMethod().Invoke(DataSource, null) == null)
 			{
-				Messagebox.OkMessage.ShowDialog(Resources.Resource.EmptyCode);
+				AdvUIControls.Messagebox.OkMessage.ShowDialog(Resources.Resource.EmptyCode);
 				return false;
 			}
 
@@ -262,7 +262,7 @@ namespace AdvUIDataManager.Editor
 			{
 				if (DataSource != null && DataSource.IsChanged )
 				{
-					DialogResult res = Messagebox.YesNoCancelMessage.ShowDialog(Resources.Resource.SaveChanges);
+					DialogResult res = AdvUIControls.Messagebox.YesNoCancelMessage.ShowDialog(Resources.Resource.SaveChanges);
 
 					switch (res)
 					{
