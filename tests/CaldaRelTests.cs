@@ -56,10 +56,10 @@ namespace Tests
         {
             private bool done;
             private Exception error;
+            private EventHandler idle;
 
             public OnModal(string typeName, Action<Form> act)
             {
-                EventHandler idle = null;
                 idle = delegate
                 {
                     Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.GetType().FullName == typeName && x.Visible);
@@ -82,6 +82,7 @@ namespace Tests
 
             public void Check()
             {
+                Application.Idle -= idle;
                 if (error != null)
                     throw new Exception("modal screen: " + error.Message, error);
                 Assert.True(done, "the screen did not open");
