@@ -220,9 +220,8 @@ namespace AdvUIDataManager.Editor
 
 		protected override void uiButtonSaveClose_Click(object sender, UIMouseEventArgs e)
 		{
-			// Starts as true, so an exception thrown outside Save still closes the form in the
-			// finally block; a failed database save leaves it false and keeps the form open.
-			bool saved = true;
+			// Starts as false, so a save that throws (a duplicate key...) keeps the form open.
+			bool saved = false;
 
 			try
 			{

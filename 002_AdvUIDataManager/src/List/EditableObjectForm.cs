@@ -613,9 +613,9 @@ namespace AdvUIDataManager.List
                             // editor for a new record.
                             pEditorManager.DataSource = null;
                             pEditorManager.SaveNewItemVisible = true;
-                            // Only a Yes result means the record was saved and the list should be
-                            // repositioned.
-                            if (pEditorManager.ShowDialogWindow(command) == DialogResult.Yes)
+                            // Only an OK result means the editor saved the record and the list should
+                            // be repositioned.
+                            if (pEditorManager.ShowDialogWindow(command) == DialogResult.OK)
                             {
                                 int? pos = DataManager.GetPosition(pEditorManager.DataSource, SortByValue, AscSorting, Filter, command);
                                 if (pos.HasValue)
@@ -647,7 +647,7 @@ namespace AdvUIDataManager.List
                         {
                             pEditorManager.DataSource = (T)((List<T>)WrapDataView.DataSource)[0];
                             pEditorManager.SaveNewItemVisible = false;
-                            if (pEditorManager.ShowDialogWindow(command) == DialogResult.Yes)
+                            if (pEditorManager.ShowDialogWindow(command) == DialogResult.OK)
                             {
                                 WrapDataView.Update();
                             }

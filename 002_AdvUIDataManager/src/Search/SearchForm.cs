@@ -33,6 +33,13 @@ namespace AdvUIDataManager.Search
             return true;
         }
 
+        override protected void uiButtonSaveClose_Click(object sender, UIMouseEventArgs e)
+        {
+            // Closes with the Yes that Save sets; the editor's handler would turn it into OK.
+            Save();
+            this.Close();
+        }
+
         override protected void uiButtonClose_Click(object sender, UIMouseEventArgs e)
         {
             // Sets Cancel before closing so the caller can tell a dismissed search from a run one.
