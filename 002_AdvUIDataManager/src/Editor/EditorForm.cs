@@ -21,7 +21,7 @@ namespace AdvUIDataManager.Editor
     /// Generic editor for one EditableObject: begins an edit on assignment, saves it as an insert
     /// or an update, and decides the form's DialogResult when it closes.
     /// </summary>
-    public class EditorForm<T> : AdvUIForm where T : EditableObject
+    public class EditorForm<T> : Form where T : EditableObject
     {
 
 		#region Properties
@@ -108,7 +108,7 @@ namespace AdvUIDataManager.Editor
 			// data manager is called, and Save returns false so the form stays open.
 			if (pItemKey != null && DataSource.GetType().GetProperty(pItemKey.BindingDataMember).GetGetMethod().Invoke(DataSource, null) == null)
 			{
-				Messagebox.OkMessage.ShowDialog(Resources.Resource.EmptyCode);
+				AdvUIControls.Messagebox.OkMessage.ShowDialog(Resources.Resource.EmptyCode);
 				return false;
 			}
 
@@ -220,9 +220,8 @@ namespace AdvUIDataManager.Editor
 
 		protected override void uiButtonSaveClose_Click(object sender, UIMouseEventArgs e)
 		{
-			// Starts as true, so an exception thrown outside Save still closes the form in the
-			// finally block; a failed database save leaves it false and keeps the form open.
-			bool saved = true;
+			// Starts as false, so a save that throws (a duplicate key...) keeps the form open.
+			bool saved = false;
 
 			try
 			{
@@ -262,7 +261,7 @@ namespace AdvUIDataManager.Editor
 			{
 				if (DataSource != null && DataSource.IsChanged )
 				{
-					DialogResult res = Messagebox.YesNoCancelMessage.ShowDialog(Resources.Resource.SaveChanges);
+					DialogResult res = AdvUIControls.Messagebox.YesNoCancelMessage.ShowDialog(Resources.Resource.SaveChanges);
 
 					switch (res)
 					{
