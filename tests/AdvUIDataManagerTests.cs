@@ -227,7 +227,8 @@ namespace Tests
         {
             // Errors are shown to the operator.
             LogSettings.Write("ERROR", "ERROR", "ERROR", false, Path.EnvironmentInfo.Instance.ExternFolder);
-            LogSettings.Apply();
+            typeof(Log.LogCfgManager).GetProperty("CurrentCfg", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(Log.LogCfgManager.Instance, UiDriver.Call(Log.LogCfgManager.Instance, "Load"));
             var editor = new AdvUIDataManager.Editor.EditorManager<Article> { DataManager = pManager };
             editor.AddItem(pCode);
             editor.AddItem(pDescription);

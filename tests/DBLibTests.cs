@@ -264,5 +264,44 @@ namespace Tests
                 DBCfgDbManager.DBCfgDbMgr.Update(settings);
             }
         }
+
+        [Fact(Skip = "The Resco stand-in's combo box arrow (UIBaseComboBox.ArrowElement) is no UIElement, and DBCfgForm sets its BorderColor as one")]
+        public void SettingsScreenEditsAndTestsTheConnectionSettings()
+        {
+            DBCfg saved = DBCfgDbManager.DBCfgDbMgr.Configuration;
+            try
+            {
+                using (var driver = new UiDriver())
+                {
+                    driver.On("DBCfgForm", f =>
+                    {
+                        // The operator picks the PC's SQL Server and fills in its settings.
+                        UiDriver.Field<AdvUIControls.AdvUIComboBox>(f, "uiComboBoxDBType").SelectedIndex = (int)DBCfg.Remote.ActiveSync;
+                        UiDriver.Field<AdvUIControls.AdvUITextBox>(f, "uiTextBoxDataSource").Text = "127.0.0.1,1";
+                        UiDriver.Field<AdvUIControls.AdvUITextBox>(f, "uiTextBoxInitialCatalog").Text = "Weighings";
+                        UiDriver.Field<AdvUIControls.AdvUITextBox>(f, "uiTextBoxUserId").Text = "operator";
+                        UiDriver.Field<AdvUIControls.AdvUITextBox>(f, "uiTextBoxPassword").Text = "secret";
+                        UiDriver.Call(f, "btnTest_Click", null, null);
+                    })
+                    .Answer("OK")
+                    .On("DBCfgForm", f => UiDriver.Call(f, "uiButtonSave_Click", null, null));
+                    DBWindowCfg.ShowDialog();
+                    driver.Finish();
+                    // No SQL Server answers there: the test reports the failure.
+                    Assert.Single(driver.Messages);
+                    Assert.NotEqual("Connection successful.", driver.Messages[0]);
+                }
+                DBCfg settings = DBCfgDbManager.DBCfgDbMgr.Configuration;
+                Assert.Equal((int)DBCfg.Remote.ActiveSync, settings.param_Remote);
+                Assert.Equal("127.0.0.1,1", settings.param_DataSource);
+                Assert.Equal("Weighings", settings.param_InitCatalog);
+                Assert.Equal("operator", settings.param_UserId);
+                Assert.Equal("secret", settings.param_Password);
+            }
+            finally
+            {
+                DBCfgDbManager.DBCfgDbMgr.Update(saved);
+            }
+        }
     }
 }

@@ -10,7 +10,7 @@ namespace Tests
     /// <summary>
     /// Plays an operator on the screens a test opens: its steps run in order on the test's own
     /// thread, from the message loops of the dialogs the code shows.
-    /// A step waits until its screen is open. Past the time limit every open form is closed, so a
+    /// A step waits until its screen is open (the last one shown of its kind). Past the time limit every open form is closed, so a
     /// screen that never comes ends the test instead of blocking it.
     /// </summary>
     public sealed class UiDriver : IDisposable
@@ -80,21 +80,21 @@ namespace Tests
         }
 
         /// <summary>
-        /// When the last open form is a T, acts on it.
+        /// When a T is open, acts on the last one shown.
         /// </summary>
         public UiDriver On<T>(Action<T> act) where T : Form
         {
-            pSteps.Enqueue(new KeyValuePair<Func<bool>, Action>(() => Top() is T, () => act((T)Top())));
+            pSteps.Enqueue(new KeyValuePair<Func<bool>, Action>(() => Last(f => f is T) != null, () => act((T)Last(f => f is T))));
             return this;
         }
 
         /// <summary>
-        /// When the last open form is of the type of that name (for forms the tests cannot name),
-        /// acts on it.
+        /// When a form of the type of that name is open (for forms the tests cannot name), acts on
+        /// the last one shown.
         /// </summary>
         public UiDriver On(string typeName, Action<Form> act)
         {
-            pSteps.Enqueue(new KeyValuePair<Func<bool>, Action>(() => Top() != null && Top().GetType().Name == typeName, () => act(Top())));
+            pSteps.Enqueue(new KeyValuePair<Func<bool>, Action>(() => Last(f => f.GetType().Name == typeName) != null, () => act(Last(f => f.GetType().Name == typeName))));
             return this;
         }
 
@@ -103,9 +103,9 @@ namespace Tests
         /// </summary>
         public UiDriver Answer(string button)
         {
-            pSteps.Enqueue(new KeyValuePair<Func<bool>, Action>(() => IsMessageBox(Top()), () =>
+            pSteps.Enqueue(new KeyValuePair<Func<bool>, Action>(() => Last(IsMessageBox) != null, () =>
             {
-                Form box = Top();
+                Form box = Last(IsMessageBox);
                 Messages.Add(string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text)));
                 box.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
             }));
@@ -117,7 +117,15 @@ namespace Tests
         /// </summary>
         public static Form Top()
         {
-            return Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+            return Last(f => true);
+        }
+
+        /// <summary>
+        /// The form shown last among those on the screen that match.
+        /// </summary>
+        public static Form Last(Func<Form, bool> match)
+        {
+            return Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
         }
 
         public static bool IsMessageBox(Form form)

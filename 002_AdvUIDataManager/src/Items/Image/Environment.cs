@@ -19,7 +19,8 @@ namespace AdvUIDataManager.Items.Image
 			string common = EnvironmentInfo.Instance.CustomImageFolder + '\\' + name;
             if (!File.Exists(common))
                 return null;
-            return new Bitmap(common);
+            // Read through a stream: the file system maps the device path, the image decoder does not.
+            return new Bitmap(new MemoryStream(File.ReadAllBytes(common)));
         }
         #endregion
     }
