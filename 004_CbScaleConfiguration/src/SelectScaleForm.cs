@@ -6,12 +6,11 @@ namespace CbScaleConfiguration
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using CaldaRel.WeightScale;
 
     /// <summary>
     /// SelectScaleForm class.
     /// </summary>
-    internal class SelectScaleForm : Form
+    internal class SelectScaleForm : System.Windows.Forms.Form
     {
         /// <summary>
         /// components variable.

@@ -14,7 +14,6 @@ using ManagedFramework.Sys;
 using ManagedFramework.TcpIp;
 using ManagedFramework.Protocol;
 using ManagedFramework.Load;
-using ManagedFramework.TaskManager;
 
 using Network;
 
@@ -44,7 +43,7 @@ namespace ManagedFramework
                System.Threading.Thread.Sleep(6000);
             }
 
-            LogFile.StoreMessage("Device switch on", DebugLVL.Medium);
+            LogFile.StoreMessage("Device switch on", DebugLVL.INFO);
             // Unhandled exceptions on any thread are logged; the process is not kept alive by this
             // handler.
             AppDomain.CurrentDomain.UnhandledException +=
@@ -77,6 +76,11 @@ namespace ManagedFramework
             loadConfigMF();
             // Registers the Error command between the two config loads.
             ManagedFramework.Command.CommandList.Instance["Error"] = new ManagedFramework.Command.Error();
+            ManagedFramework.Command.CommandList.Instance["ManagedFramework.Change_UI_Language"] = new Localization.ChangeUILanguage();
+            ManagedFramework.Command.CommandList.Instance["ManagedFramework.UpdateResources"] = new Localization.UpdateResources();
+            ManagedFramework.Command.CommandList.Instance["ManagedFramework.Standby"] = new Standby.Manager();
+            ManagedFramework.Command.CommandList.Instance["ManagedFramework.Authentication"] = new Metrology.Command.Authentication();
+            ManagedFramework.Command.CommandList.Instance["ManagedFramework.PlcCommand"] = new Device.Plc.Command();
             // The UMF load depends on the MF configuration loaded just before.
             loadConfigUMF();
 

@@ -2,7 +2,6 @@
 
 using Log;
 using EVDELIX;
-using ScaleCommunication;
 using System;
 using System.Data;
 using System.Drawing;
@@ -109,13 +108,13 @@ namespace CbScaleConfiguration.Form.Events
 
 		private void pBtnReset_Click(object sender, Resco.UIElements.UIMouseEventArgs e)
 		{
-			GraphicCommand.Login securityLevel = GraphicCommand.Login.Anonymous;
+			EVDELIX.GraphicCommand.Login securityLevel = EVDELIX.GraphicCommand.Login.Denied;
 
 			try
 			{
 				// Deletion goes ahead only when the year password dialog returns true;
-				// securityLevel starts as Anonymous and is filled in by the dialog.
-				if (!GraphicCommand.ShowYearPwdForm(ref securityLevel, GraphicCommand.ModeForm.Edit))
+				// securityLevel starts as Denied and is filled in by the dialog.
+				if (!EVDELIX.GraphicCommand.ShowYearPwdForm(ref securityLevel, EVDELIX.GraphicCommand.ModeForm.All))
 					return;
 
 				// The displayed figures are not reloaded here, so they still show the deleted year
@@ -336,7 +335,7 @@ namespace CbScaleConfiguration.Form.Events
 			this.pTxtTH.BackColor = System.Drawing.Color.Transparent;
 			this.pTxtTH.BorderColor = System.Drawing.Color.Black;
 			this.pTxtTH.Buttons.Add(this.uiTextBoxButton2);
-			this.pTxtTH.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.IntegerNumber;
+			this.pTxtTH.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
 			this.pTxtTH.DefaultText = "200";
 			this.pTxtTH.DefaultTextColor = System.Drawing.Color.Black;
 			this.pTxtTH.DefaultTextFont = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Regular);
@@ -346,7 +345,7 @@ namespace CbScaleConfiguration.Form.Events
 			this.pTxtTH.DisabledText.ForeColor = System.Drawing.Color.Black;
 			resources.ApplyResources(this.pTxtTH, "pTxtTH");
 			this.pTxtTH.ForeColor = System.Drawing.Color.Black;
-			this.pTxtTH.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.TopLeft;
+			this.pTxtTH.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
 			this.pTxtTH.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 5, 5, 5, 5, 110, 64);
 			this.pTxtTH.MaxLength = 5;
 			this.pTxtTH.MinValue = 0;
@@ -518,7 +517,7 @@ namespace CbScaleConfiguration.Form.Events
 			this.pTextYear.BackColor = System.Drawing.Color.Transparent;
 			this.pTextYear.BorderColor = System.Drawing.Color.Black;
 			this.pTextYear.Buttons.Add(this.uiTextBoxButton4);
-			this.pTextYear.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.IntegerNumber;
+			this.pTextYear.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
 			this.pTextYear.DefaultText = "200";
 			this.pTextYear.DefaultTextColor = System.Drawing.Color.Black;
 			this.pTextYear.DefaultTextFont = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Regular);

@@ -170,11 +170,11 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pTxtMAX2.BorderColor = System.Drawing.Color.Black;
             this.pTxtMAX2.Buttons.Add(this.uiTextBoxButton4);
             this.pTxtMAX2.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_MAX2", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtMAX2.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.pTxtMAX2.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtMAX2.DefaultText = "0";
             resources.ApplyResources(this.pTxtMAX2, "pTxtMAX2");
             this.pTxtMAX2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.pTxtMAX2.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.OnTarget;
+            this.pTxtMAX2.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.pTxtMAX2.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 294, 38);
             this.pTxtMAX2.MaxLength = 20;
             this.pTxtMAX2.MinValue = 0;
@@ -214,11 +214,11 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pTxtCapacity.BorderColor = System.Drawing.Color.Black;
             this.pTxtCapacity.Buttons.Add(this.uiTextBoxButton2);
             this.pTxtCapacity.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_MAX", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtCapacity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Decimal;
+            this.pTxtCapacity.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC_DEC;
             this.pTxtCapacity.DefaultText = "20000";
             resources.ApplyResources(this.pTxtCapacity, "pTxtCapacity");
             this.pTxtCapacity.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.pTxtCapacity.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.OnTarget;
+            this.pTxtCapacity.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.pTxtCapacity.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 294, 38);
             this.pTxtCapacity.MaxLength = 20;
             this.pTxtCapacity.MinValue = 0;
@@ -257,11 +257,11 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pTxtMAX1.BorderColor = System.Drawing.Color.Black;
             this.pTxtMAX1.Buttons.Add(this.uiTextBoxButton1);
             this.pTxtMAX1.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "PARAM_MAX1", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pTxtMAX1.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.Integer;
+            this.pTxtMAX1.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
             this.pTxtMAX1.DefaultText = "0";
             resources.ApplyResources(this.pTxtMAX1, "pTxtMAX1");
             this.pTxtMAX1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.pTxtMAX1.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.OnTarget;
+            this.pTxtMAX1.KeyboardPosition = AdvUIControls.AdvUITextBox.KeyboardPositionEnum.AUTO;
             this.pTxtMAX1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 294, 38);
             this.pTxtMAX1.MaxLength = 20;
             this.pTxtMAX1.MinValue = 0;
@@ -331,6 +331,7 @@ namespace CbScaleConfiguration.Panel.SerialScale
             this.pComboNrang.Name = "pComboNrang";
             this.pComboNrang.RoundedCornerRadius = 10;
             this.pComboNrang.TabIndex = 3;
+            this.pComboNrang.SelectedIndexChanged += new System.EventHandler(this.pComboNrang_SelectedIndexChanged);
             // 
             // pLblStaut
             // 

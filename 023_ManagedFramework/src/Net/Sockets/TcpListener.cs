@@ -44,7 +44,7 @@ namespace ManagedFramework.Net.Sockets
                     {
                         // This call blocks, so setting stop takes effect only after another client
                         // connects or the accept throws.
-                        TcpClient client = this.AcceptTcpClient();
+                        System.Net.Sockets.TcpClient client = this.AcceptTcpClient();
 
                         string remoteIpAddress = ((IPEndPoint)client.Client.RemoteEndPoint).Address.ToString();
 
@@ -56,10 +56,10 @@ namespace ManagedFramework.Net.Sockets
                         tcpServer.ServiceClosed += server_ServiceClosed;
                         tcpServerList.Add(tcpServer);
                     }
-                    catch (Exception ex)
+                    catch (System.Exception ex)
                     {
                         // Per-connection failures are logged so that the loop keeps accepting.
-                        LogFile.StoreMessage(ex.Message, DebugLVL.Error);
+                        LogFile.StoreMessage(ex.Message, DebugLVL.ERROR);
                     }
                 } while (!stop);
             }
@@ -69,9 +69,9 @@ namespace ManagedFramework.Net.Sockets
                 {
                     this.Stop();
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
-                    LogFile.StoreMessage(ex.Message, DebugLVL.Error);
+                    LogFile.StoreMessage(ex.Message, DebugLVL.ERROR);
                 }
             }
         }
