@@ -130,9 +130,25 @@ namespace Tests
                 }
                 timer.Dispose();
                 System.Windows.Forms.Timer watchdog = new System.Windows.Forms.Timer { Interval = 20000 };
-                watchdog.Tick += (s2, e2) => { watchdog.Dispose(); if (!form.IsDisposed) form.Close(); };
+                // Past the time, every window still open is closed (a box the test did not expect too).
+                watchdog.Tick += (s2, e2) =>
+                {
+                    if (form.IsDisposed)
+                        watchdog.Dispose();
+                    else
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                            open.Close();
+                };
                 watchdog.Start();
-                act(form);
+                try
+                {
+                    act(form);
+                }
+                catch (Exception)
+                {
+                    // The form closes without its result, which the test asserts.
+                    form.Close();
+                }
             };
             timer.Start();
         }

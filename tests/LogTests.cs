@@ -28,7 +28,8 @@ namespace Tests
         /// </summary>
         public static void Drive(Action call, Func<Form, bool> act, int ms = 15000)
         {
-            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> seen = new HashSet<Form>(before);
             Exception error = null;
             bool timedOut = false;
             Stopwatch sw = Stopwatch.StartNew();
@@ -36,24 +37,23 @@ namespace Tests
             {
                 timer.Tick += (s, e) =>
                 {
+                    if (sw.ElapsedMilliseconds > ms)
+                    {
+                        // A window handled but left open (its next one never came) is closed too.
+                        timedOut = true;
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).Reverse().ToArray())
+                            f.Close();
+                        return;
+                    }
                     Form[] shown = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToArray();
                     if (shown.Length == 0)
                         return;
                     timer.Stop();
                     try
                     {
-                        if (sw.ElapsedMilliseconds > ms)
-                        {
-                            timedOut = true;
-                            foreach (Form f in shown)
-                                f.Close();
-                        }
-                        else
-                        {
-                            foreach (Form f in shown.Reverse())
-                                if (act(f))
-                                    seen.Add(f);
-                        }
+                        foreach (Form f in shown.Reverse())
+                            if (act(f))
+                                seen.Add(f);
                     }
                     catch (Exception ex)
                     {

@@ -73,7 +73,7 @@ namespace AdvUIControls.DateTimeComponent
             this.initTime();
             try
             {
-                RegistryKey key = Registry.LocalMachine.OpenSubKey(@"\SOFTWARE\Microsoft\Clock");
+                RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Clock");
                 // A missing key, or a value that is not an int, throws here. The error is logged
                 // and the checkbox stays unchecked.
                 this.uiCheckAutoDST.Checked = ((int) key.GetValue("AutoDST", 0)) == 1;
@@ -141,7 +141,7 @@ namespace AdvUIControls.DateTimeComponent
                 {
                     // Opened writable. Both the AutoDST and HomeDST values receive the same
                     // checkbox state.
-                    RegistryKey key = Registry.LocalMachine.OpenSubKey(@"\SOFTWARE\Microsoft\Clock", true);
+                    RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Clock", true);
                     key.SetValue("AutoDST", this.uiCheckAutoDST.Checked ? 1 : 0);
                     key.SetValue("HomeDST", this.uiCheckAutoDST.Checked ? 1 : 0);
                     key.Flush();
