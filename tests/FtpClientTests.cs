@@ -42,17 +42,22 @@ namespace Tests
         private static List<string> PressTest()
         {
             List<string> boxes = new List<string>();
+            int step = 0;
             Modal.Drive(FTP.ShowConfiguration, f =>
             {
                 if (f.GetType() == typeof(Form))
                 {
                     boxes.Add(string.Join("\n", f.Controls.OfType<Label>().Select(l => l.Text)));
                     f.Controls.OfType<Button>().First().PerformClick();
-                    // The report is in: the settings form is closed.
-                    Modal.Field<UIButton>(Application.OpenForms.Cast<Form>().Last(o => o.GetType().Name == "ConfigForm"), "uiButtonClose").PerformClick();
+                    step = 2;
                 }
-                else
+                else if (step == 0)
+                {
+                    step = 1;
                     Modal.Field<UIButton>(Modal.Field<object>(f, "configPanel"), "uiButtonTest").PerformClick();
+                }
+                else if (step == 2)
+                    Modal.Field<UIButton>(f, "uiButtonClose").PerformClick();
                 return true;
             });
             return boxes;

@@ -22,14 +22,14 @@ namespace Tests
     public static class Modal
     {
         /// <summary>
-        /// Runs call; each window it shows is handed to act, which handles (and closes) the ones
-        /// it knows and returns true for them. Windows still open after the time allowed are
-        /// closed, and the test fails.
+        /// Runs call; the window on top is handed to act each time it comes on top (when it opens,
+        /// and again when a window it opened closes), and again at each tick while act returns false.
+        /// Windows still open after the time allowed are closed, and the test fails.
         /// </summary>
         public static void Drive(Action call, Func<Form, bool> act, int ms = 15000)
         {
             HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            HashSet<Form> seen = new HashSet<Form>(before);
+            Form handled = null;
             Exception error = null;
             bool timedOut = false;
             Stopwatch sw = Stopwatch.StartNew();
@@ -37,28 +37,26 @@ namespace Tests
             {
                 timer.Tick += (s, e) =>
                 {
+                    Form[] open = Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToArray();
                     if (sw.ElapsedMilliseconds > ms)
                     {
-                        // A window handled but left open (its next one never came) is closed too.
                         timedOut = true;
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).Reverse().ToArray())
+                        foreach (Form f in open.Reverse())
                             f.Close();
                         return;
                     }
-                    Form[] shown = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToArray();
-                    if (shown.Length == 0)
+                    Form top = open.LastOrDefault(f => f.Visible);
+                    if (top == null || top == handled)
                         return;
                     timer.Stop();
                     try
                     {
-                        foreach (Form f in shown.Reverse())
-                            if (act(f))
-                                seen.Add(f);
+                        handled = act(top) ? top : null;
                     }
                     catch (Exception ex)
                     {
                         error = error ?? ex;
-                        foreach (Form f in shown)
+                        foreach (Form f in open.Reverse())
                             f.Close();
                     }
                     timer.Start();

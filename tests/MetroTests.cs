@@ -26,7 +26,8 @@ namespace Tests
                     last = f.GetType().Name + " " + string.Join(" | ", f.Controls.OfType<Label>().Select(l => l.Text));
                     if (done < steps.Length && steps[done](f))
                         done++;
-                    return true;
+                    // While steps are left, the window on top is offered to the next one at each tick.
+                    return done == steps.Length;
                 });
             }
             catch (Exception ex)
