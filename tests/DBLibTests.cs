@@ -265,7 +265,7 @@ namespace Tests
             }
         }
 
-        [Fact(Skip = "The Resco stand-in's combo box arrow (UIBaseComboBox.ArrowElement) is no UIElement, and DBCfgForm sets its BorderColor as one")]
+        [Fact]
         public void SettingsScreenEditsAndTestsTheConnectionSettings()
         {
             DBCfg saved = DBCfgDbManager.DBCfgDbMgr.Configuration;

@@ -53,7 +53,6 @@ namespace CaldaRel {
             this.uiElementPanelControl.Children.Add(this.pGrid);
             this.uiElementPanelControl.Children.Add(this.uiGridPanel1);
             resources.ApplyResources(this.uiElementPanelControl, "uiElementPanelControl");
-            this.uiElementPanelControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.uiElementPanelControl.Name = "uiElementPanelControl";
             // 
             // pGrid
@@ -281,7 +280,6 @@ namespace CaldaRel {
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             resources.ApplyResources(this, "$this");
-            this.ClientSize = new System.Drawing.Size(640, 480);
             this.ControlBox = false;
             this.Controls.Add(this.uiElementPanelControl);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;

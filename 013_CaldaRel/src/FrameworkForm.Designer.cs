@@ -48,7 +48,6 @@ namespace CaldaRel
             this.uiElementPanelControl.Children.Add(this.pGrid);
             this.uiElementPanelControl.Children.Add(this.uiGridPanel1);
             resources.ApplyResources(this.uiElementPanelControl, "uiElementPanelControl");
-            this.uiElementPanelControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.uiElementPanelControl.Name = "uiElementPanelControl";
             // 
             // pGrid
@@ -156,7 +155,6 @@ namespace CaldaRel
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             resources.ApplyResources(this, "$this");
-            this.ClientSize = new System.Drawing.Size(640, 480);
             this.ControlBox = false;
             this.Controls.Add(this.uiElementPanelControl);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;

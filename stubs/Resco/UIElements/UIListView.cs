@@ -351,7 +351,7 @@ namespace Resco.UIElements
     }
 
     /// <summary>The drop-down arrow of a combo box.</summary>
-    public class UIComboBoxArrow
+    public class UIComboBoxArrow : UIElement
     {
         private Color triangleColor = Color.Black;
 
