@@ -96,9 +96,10 @@ namespace Resco.UIElements
                 return;
             object owner;
             PropertyDescriptor pd = Resolve(source, DataMember, out owner);
-            if (pd == null)
+            // An empty data member shows the data item itself (a list of plain strings).
+            if (pd == null && DataMember.Length > 0)
                 return;
-            object value = pd.GetValue(owner);
+            object value = pd == null ? source : pd.GetValue(owner);
             PropertyInfo target = element.GetType().GetProperty(PropertyName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.FlattenHierarchy);
             if (target == null || !target.CanWrite)
                 return;
