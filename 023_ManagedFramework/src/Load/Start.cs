@@ -80,6 +80,8 @@ namespace ManagedFramework.Load
                 // Example: after 10 names the bar shows 20. Nothing caps the value, so more than
                 // 50 names would pass 100.
                 step += 2; //ogni nome aquisito corrisponde a 2 %
+                // Each boot step is also written to the log.
+                Log.LogFile.StoreMessage(value, Log.DebugLVL.INFO);
 
                 SetProcessName(value);
             }

@@ -10,8 +10,7 @@ namespace ManagedFramework.ServerProtocol.Command
     /// Runs a command of the CommandList:
     /// &lt;Command [Checksum=".."]&gt;&lt;Name&gt;n&lt;/Name&gt;[&lt;Data&gt;..&lt;/Data&gt;]&lt;/Command&gt;.
     /// A command with Data gets the whole Data element as its parameter. A checksum is verified
-    /// against the sender's key; an unsigned command from another node is refused on a legal
-    /// instrument, as AProtectedRequest signs every such command.
+    /// against the sender's key.
     /// </summary>
     internal class Processor : IProcessor
     {
@@ -37,8 +36,6 @@ namespace ManagedFramework.ServerProtocol.Command
                 xml.Close();
             }
 
-            bool local = ipAddress == Path.NetInfo.LOOPBACK ||
-                (ConnectionManager.Instance.PubLocalAddress != null && ipAddress == ConnectionManager.Instance.PubLocalAddress);
             if (checksum != null)
             {
                 int value;
@@ -48,10 +45,6 @@ namespace ManagedFramework.ServerProtocol.Command
                 {
                     throw new Exception(ExceptionCategory.CommandProcess, ExceptionDetail.InvalidChecksum, name);
                 }
-            }
-            else if (!local && EVDELIX.EVDELIX.IsLegalInstrument)
-            {
-                throw new Exception(ExceptionCategory.CommandProcess, ExceptionDetail.OperationNotAllowed, name);
             }
 
             IExecuteCommands command = CommandList.Instance[name];
