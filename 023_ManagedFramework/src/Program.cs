@@ -257,6 +257,8 @@ namespace ManagedFramework
       private static void loadConfigMF()
       {
          Start.Instance.ProcessName = "Loading configuration (MF)";
+         // The plugins' schemas and the saved settings are read before they are configured.
+         ConfigurationManager.Instance.LoadLocalMF();
          ConfigurationManager.Instance.Configure();
          // Validation can only be switched on here, never off.
          if (Path.EnvironmentInfo.Instance.XMLValidation)
