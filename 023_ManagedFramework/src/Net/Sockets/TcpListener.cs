@@ -92,12 +92,12 @@ namespace ManagedFramework.Net.Sockets
         #region Methods
 
         /// <summary>
-        /// Each Close may raise ServiceClosed, which removes from this list during the foreach.
+        /// Each Close may raise ServiceClosed, which removes from the list, so a copy is walked.
         /// Stop is set only after all servers are closed.
         /// </summary>
         public void CloseConnections()
         {
-            foreach (TcpServer tcpServer in tcpServerList)
+            foreach (TcpServer tcpServer in tcpServerList.ToArray())
             {
                 tcpServer.Close();
             }

@@ -1,0 +1,425 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using ManagedFramework.ConfigurationSystem;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// ManagedFramework.exe started from the device tree as start.sh starts it (its folder, Mono
+    /// with MONO_IOMAP), the log at INFO so each boot step is written. The native core it starts
+    /// is asked to exit at the end when it was not running before.
+    /// </summary>
+    public sealed class DeviceProgram : IDisposable
+    {
+        private readonly Process process;
+        private readonly bool coreWasRunning;
+        private readonly string logConfig;
+        private readonly long logStart;
+
+        public DeviceProgram(string args, Func<bool> started)
+        {
+            coreWasRunning = TaskManager.TaskManager.IsRunning("framework.exe");
+            logConfig = File.Exists(LogSettings.ConfigFile) ? File.ReadAllText(LogSettings.ConfigFile) : null;
+            LogSettings.Write("", "INFO", "", false, "");
+            logStart = File.Exists(LogSettings.LogFile) ? new FileInfo(LogSettings.LogFile).Length : 0;
+
+            WaitForFreePort(Path.EnvironmentInfo.Instance.MFServerPortNumber);
+            ProcessStartInfo info = new ProcessStartInfo("mono", "ManagedFramework.exe " + args);
+            info.WorkingDirectory = Path.EnvironmentInfo.Instance.ApplicationFolder.Replace('\\', '/');
+            info.UseShellExecute = false;
+            process = Process.Start(info);
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!started() && !process.HasExited && sw.ElapsedMilliseconds < 90000)
+                Thread.Sleep(250);
+        }
+
+        /// <summary>The MF server's port is bound only once an earlier server has let it go.</summary>
+        private static void WaitForFreePort(int port)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < 70000)
+            {
+                try
+                {
+                    TcpListener probe = new TcpListener(IPAddress.Any, port);
+                    probe.Start();
+                    probe.Stop();
+                    return;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(500);
+                }
+            }
+        }
+
+        /// <summary>What the program wrote to its log since it was started.</summary>
+        public string Log
+        {
+            get
+            {
+                using (FileStream f = new FileStream(LogSettings.LogFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    f.Seek(logStart, SeekOrigin.Begin);
+                    return new StreamReader(f).ReadToEnd();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            if (!process.HasExited)
+                process.Kill();
+            process.WaitForExit(10000);
+            process.Dispose();
+            if (!coreWasRunning)
+                new NativeCore().Stop();
+            if (logConfig != null)
+                File.WriteAllText(LogSettings.ConfigFile, logConfig);
+        }
+    }
+
+    /// <summary>
+    /// The device booted by ManagedFramework.exe, with a plugin folder whose manifest fails the
+    /// schema (no Version) laid beside the shipped ones.
+    /// </summary>
+    public sealed class BootedDevice : IDisposable
+    {
+        public readonly DeviceProgram Program;
+        private readonly string badPlugin = Path.EnvironmentInfo.Instance.PluginFolder + "\\Broken";
+        private static string InfoFile { get { return Path.EnvironmentInfo.Instance.ExternFolder + "info.txt"; } }
+
+        public BootedDevice()
+        {
+            Directory.CreateDirectory(badPlugin);
+            File.WriteAllText(badPlugin + "\\Manifest.xml",
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Plugin><Name Value=\"Broken\" /></Plugin>");
+            File.Delete(InfoFile);
+            // The version info is written last, once the plugins have started.
+            Program = new DeviceProgram("", () => File.Exists(InfoFile));
+        }
+
+        public void Dispose()
+        {
+            Program.Dispose();
+            Directory.Delete(badPlugin, true);
+        }
+    }
+
+    public class ManagedFrameworkBootTests : IClassFixture<BootedDevice>
+    {
+        private readonly BootedDevice device;
+
+        public ManagedFrameworkBootTests(BootedDevice device)
+        {
+            this.device = device;
+        }
+
+        /// <summary>Sends one request to the MF server as its clients do and returns the reply.</summary>
+        internal static string Send(string request)
+        {
+            using (TcpClient c = new TcpClient("127.0.0.1", Path.EnvironmentInfo.Instance.MFServerPortNumber))
+            {
+                byte[] data = Encoding.UTF8.GetBytes(request + "\0");
+                c.GetStream().Write(data, 0, data.Length);
+                return ReadMessage(c);
+            }
+        }
+
+        internal static string ReadMessage(TcpClient c)
+        {
+            c.ReceiveTimeout = 20000;
+            MemoryStream reply = new MemoryStream();
+            int b;
+            while ((b = c.GetStream().ReadByte()) > 0)
+                reply.WriteByte((byte)b);
+            return Encoding.UTF8.GetString(reply.ToArray());
+        }
+
+        [Fact]
+        public void Boot_LogsEachStepStartsThePluginsAndSkipsABadManifest()
+        {
+            string log = device.Program.Log;
+            int at = 0;
+            foreach (string step in new[] { "Booting...", "Device switch on", "Loading Plugin", "Loading configuration (MF)",
+                                             "Loading configuration (UMF)", "Starting network server...",
+                                             "Processing extensions...", "Extension CbTest -> TestProcedure processed",
+                                             "Starting plugins...", "Plugin CbTest started" })
+            {
+                int i = log.IndexOf(step, at, StringComparison.Ordinal);
+                Assert.True(i >= 0, step + " missing after position " + at + ":\n" + log);
+                at = i;
+            }
+            foreach (string plugin in new[] { "ManagedFramework", "TransmissionManager", "SyneRia", "CbConfiguration" })
+                Assert.Contains("Plugin " + plugin + " started", log);
+            Assert.Matches(new Regex(@"ERROR - EXCEPTION[^\n]*\n[^\n]*Plugin[\\/]Broken"), log);
+            Assert.DoesNotContain("Plugin Broken", log);
+            Assert.True(Directory.Exists(Path.EnvironmentInfo.Instance.CustomKeysFolder));
+            Assert.Contains("Software = ManagedFramework [ ", File.ReadAllText(Path.EnvironmentInfo.Instance.ExternFolder + "info.txt"));
+        }
+
+        [Fact]
+        public void MfServer_RepliesOkOrErrorToEachRequest()
+        {
+            const string ok = "<ResultOperation><Ok>";
+            Assert.StartsWith(ok, Send("<UMFStart></UMFStart>"));
+            Assert.StartsWith(ok, Send("<SubscribeEvent><Name>Test.Event</Name><Port>5099</Port></SubscribeEvent>"));
+            Assert.StartsWith(ok, Send("<Event><Name>Test.Event</Name><Data>1</Data></Event>"));
+            Assert.StartsWith(ok, Send("<UnSubscribeEvent><Name>Test.Event</Name><Port>5099</Port></UnSubscribeEvent>"));
+            string conf = Send("<Command><Name>ManagedFramework.ReadConf</Name></Command>");
+            Assert.StartsWith(ok, conf);
+            Assert.Contains("Component Name=\"MemorySystem\"", conf);
+            Assert.StartsWith("<ResultOperation><Error>", Send("<Command><Name>ManagedFramework.NoSuchCommand</Name></Command>"));
+        }
+    }
+
+    public class ManagedFrameworkTestModeTests
+    {
+        [Fact]
+        public void TestMode_RunsTheTestProcedureOfTheExtension()
+        {
+            string memoryLog = Path.EnvironmentInfo.Instance.ExternFolder + "MemoryLoadLOG.txt";
+            File.Delete(memoryLog);
+            // CbTest's TestProcedure logs the memory load every 2 s while its I/O loops run.
+            using (new DeviceProgram("-test", () => File.Exists(memoryLog)))
+                Assert.True(File.Exists(memoryLog));
+            File.Delete(memoryLog);
+        }
+    }
+
+    /// <summary>
+    /// The framework's services in this process as the boot sets them up: the native core, the
+    /// MF server on its port (where the native core pushes its events), the ManagedFramework
+    /// plugin with its configuration schemas plus a test component holding a password, and the
+    /// MF configuration read and configured.
+    /// </summary>
+    public sealed class FrameworkHost : IDisposable
+    {
+        private readonly NativeCore core = new NativeCore();
+        private readonly ManagedFramework.Net.Sockets.TcpListener listener;
+        public readonly string SchemaFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mfschema");
+
+        public FrameworkHost()
+        {
+            int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
+            listener = new ManagedFramework.Net.Sockets.TcpListener(port,
+                ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+
+            Directory.CreateDirectory(SchemaFolder);
+            string schema = System.IO.Path.Combine(SchemaFolder, "TestPassword.xml");
+            File.WriteAllText(schema,
+                "<Configuration><ConfigurationElement><Component Name=\"TestPassword\" Category=\"System\" Caption=\"Password\" Visible=\"true\">" +
+                "<Multiplicity><Single /></Multiplicity><FieldsList>" +
+                "<Field Name=\"param_Password\" Type=\"Password\" AccessLevel=\"SETUP\" DisplayLevel=\"SETUP\" Caption=\"Password\">" +
+                "<Password Symmetric=\"false\"><DefaultValue Value=\"\" /></Password></Field>" +
+                "</FieldsList></Component></ConfigurationElement></Configuration>");
+            if (!ManagedFramework.Plugin.List.Instance.ContainsPlugin("ManagedFramework"))
+            {
+                ManagedFramework.Plugin.Plugin plugin = new ManagedFramework.Plugin.Plugin();
+                plugin.Name = "ManagedFramework";
+                plugin.Folder = Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework";
+                plugin.Assembly = typeof(ManagedFramework.Plugin.Plugin).Assembly;
+                plugin.AddConfigSchemas(Directory.GetFiles(plugin.Folder + "\\ConfigSchema", "*.xml").Concat(new[] { schema }).ToArray());
+                ManagedFramework.Plugin.List.Instance.Add(plugin);
+                ConfigurationManager.Instance.LoadLocalMF();
+                ConfigurationManager.Instance.Configure();
+            }
+        }
+
+        public void Dispose()
+        {
+            // The core leaves its connections to the MF server first, so the server's port is
+            // free again at once for the program's own start.
+            core.Stop();
+            listener.CloseConnections();
+            listener.Stop();
+            File.Delete(Path.EnvironmentInfo.Instance.ConfigFolder + "TestPassword.SingleInstance.xml");
+        }
+    }
+
+    public class ManagedFrameworkServiceTests : IClassFixture<FrameworkHost>
+    {
+        public ManagedFrameworkServiceTests(FrameworkHost host)
+        {
+        }
+
+        private static string Emulator(string name, string data)
+        {
+            using (TcpClient c = new TcpClient("127.0.0.1", Path.EnvironmentInfo.Instance.UMFServerPortNumber))
+            {
+                byte[] command = Encoding.UTF8.GetBytes("<Command><Name>" + name + "</Name><Data>" + data + "</Data></Command>\0");
+                c.GetStream().Write(command, 0, command.Length);
+                return ManagedFrameworkBootTests.ReadMessage(c);
+            }
+        }
+
+        private static bool WaitFor(Func<bool> done)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < 15000)
+                Thread.Sleep(100);
+            return done();
+        }
+
+        [Fact]
+        public void Configuration_ReadsSetsRollsBackAndSavesAParameter()
+        {
+            ConfigurationManager cm = ConfigurationManager.Instance;
+            string file = Path.EnvironmentInfo.Instance.ConfigFolder + "MemorySystem.SingleInstance.xml";
+            Assert.True(Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning")));
+            cm.SetParameter("MemorySystem", "param_DisplayWarning", false);
+            cm.RollbackLocalConfiguration();
+            Assert.True(Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning")));
+            try
+            {
+                cm.SetParameter("MemorySystem", "param_DisplayWarning", false);
+                Assert.True(cm.GetConfigComponent("MemorySystem").Save());
+                Assert.Contains("Name=\"param_DisplayWarning\" Value=\"False\"", File.ReadAllText(file));
+                string conf = ManagedFramework.Command.CommandList.Instance["ManagedFramework.ReadConf"].Execute("127.0.0.1");
+                Assert.Contains("<Component Name=\"MemorySystem\"", conf);
+                Assert.Contains("Value=\"False\"", conf);
+            }
+            finally
+            {
+                cm.SetParameter("MemorySystem", "param_DisplayWarning", true);
+                cm.GetConfigComponent("MemorySystem").Save();
+            }
+        }
+
+        [Fact]
+        public void MfServer_PushesASubscribedEventThroughEventExecutive()
+        {
+            TcpListener subscriber = new TcpListener(IPAddress.Loopback, 5099);
+            subscriber.Start();
+            try
+            {
+                Assert.StartsWith("<ResultOperation><Ok>",
+                    ManagedFrameworkBootTests.Send("<SubscribeEvent><Name>Test.Pushed</Name><Port>5099</Port></SubscribeEvent>"));
+                ManagedFramework.Sys.EventExecutive.Instance.Signal("MF.Test.Pushed", "<Value>7</Value>");
+                Assert.True(subscriber.Server.Poll(15000000, SelectMode.SelectRead), "no event pushed");
+                using (TcpClient c = subscriber.AcceptTcpClient())
+                {
+                    string pushed = ManagedFrameworkBootTests.ReadMessage(c);
+                    Assert.Contains("Test.Pushed", pushed);
+                    Assert.Contains("<Value>7</Value>", pushed);
+                }
+                Assert.StartsWith("<ResultOperation><Ok>",
+                    ManagedFrameworkBootTests.Send("<UnSubscribeEvent><Name>Test.Pushed</Name><Port>5099</Port></UnSubscribeEvent>"));
+            }
+            finally
+            {
+                subscriber.Stop();
+            }
+        }
+
+        [Fact]
+        public void IOManager_SetsResetsOutputsAndRaisesStatusChangedOnAnInputEdge()
+        {
+            ManagedFramework.Device.IO.IOManager.SetOutput("2", true);
+            Assert.True(ManagedFramework.Device.IO.IOManager.GetOutput("2"));
+            ManagedFramework.Device.IO.IOManager.SetOutput("2", false);
+            Assert.False(ManagedFramework.Device.IO.IOManager.GetOutput("2"));
+
+            List<string> edges = new List<string>();
+            ManagedFramework.Device.IO.IOManager.StatusChangedHandler handler = (id, state) => { lock (edges) edges.Add(id + "=" + state); };
+            ManagedFramework.Device.IO.IOManager.StatusChanged += handler;
+            try
+            {
+                Emulator("Emulator.SetInput", "<In Value=\"3\"/><Status Value=\"True\"/>");
+                Assert.True(WaitFor(() => { lock (edges) return edges.Contains("3=True"); }));
+                Assert.True(ManagedFramework.Device.IO.IOManager.GetInput("3"));
+            }
+            finally
+            {
+                ManagedFramework.Device.IO.IOManager.StatusChanged -= handler;
+                Emulator("Emulator.SetInput", "<In Value=\"3\"/><Status Value=\"False\"/>");
+            }
+        }
+
+        [Fact]
+        public void CardReader_RaisesNewCardOnABadge()
+        {
+            string card = null;
+            ManagedFramework.Device.Reader.Manager.NewCardHandler handler = v => card = v;
+            ManagedFramework.Device.Reader.Manager.Instance.NewCard += handler;
+            try
+            {
+                Emulator("Emulator.Badge", "<Number Value=\"4711\"/><IstanceName Value=\"Reader\"/>");
+                Assert.True(WaitFor(() => card != null));
+                Assert.Contains("4711", card);
+            }
+            finally
+            {
+                ManagedFramework.Device.Reader.Manager.Instance.NewCard -= handler;
+            }
+        }
+
+        [Fact]
+        public void ScaleService_ListsTheScalesAliases()
+        {
+            Scales.Clear();
+            try
+            {
+                string scale = Scales.AddInternal();
+                Assert.Equal(new[] { scale }, ManagedFramework.Device.ScaleService.Instance.GetLocalAliasList());
+            }
+            finally
+            {
+                Scales.Clear();
+            }
+        }
+
+        [Fact]
+        public void Translator_ResolvesResourceParameterAndFunctionTags()
+        {
+            ManagedFramework.Utility.RetrieveResource r = ManagedFramework.Utility.RetrieveResource.Instance;
+            string text = (string)r.RetrieveObject("RESOURCE::ManagedFramework.CLOSE_COM");
+            Assert.False(string.IsNullOrEmpty(text));
+            Assert.NotEqual("RESOURCE::ManagedFramework.CLOSE_COM", text);
+            Assert.True(Convert.ToBoolean(r.RetrieveObject("PARAMETER::MF.MemorySystem.SingleInstance.param_DisplayWarning")));
+            Assert.Equal(true, r.RetrieveObject("FUNCTION::ManagedFramework.ManagedFramework.Utility.CB_String.IsDigit::123"));
+        }
+
+        [Fact]
+        public void PasswordManager_ChecksAndChangesAConfigurationPassword()
+        {
+            ManagedFramework.Password.PasswordManager p = ManagedFramework.Password.PasswordManager.Instance;
+            Assert.True(p.VerifyPassword("TestPassword", "param_Password", "anything"));
+            p.SavePassword("TestPassword", "param_Password", "secret");
+            Assert.NotEqual("secret", ConfigurationManager.Instance.GetParameter("TestPassword", "param_Password"));
+            Assert.True(p.VerifyPassword("TestPassword", "param_Password", "secret"));
+            Assert.False(p.VerifyPassword("TestPassword", "param_Password", "wrong"));
+            Assert.False(p.VerifyPassword("TestPassword", "param_Password", ""));
+        }
+
+        [Fact]
+        public void KeyManager_RefusesAMissingOrWrongKey()
+        {
+            const byte code = 0x32;
+            string file = Path.EnvironmentInfo.Instance.CustomKeysFolder + "\\32.kxx";
+            Assert.False(File.Exists(file));
+            Assert.False(ManagedFramework.KeyManager.KeyManager.CheckStoredKey(code));
+            // The keys folder as the boot creates it; the key is stored as the key form stores it.
+            Directory.CreateDirectory(Path.EnvironmentInfo.Instance.CustomKeysFolder);
+            ManagedFramework.KeyManager.KeyManager.StoreKey(code, "12345");
+            try
+            {
+                Assert.True(File.Exists(file));
+                Assert.False(ManagedFramework.KeyManager.KeyManager.CheckStoredKey(code));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
