@@ -346,6 +346,39 @@ namespace Tests
         }
 
         [Fact]
+        public void PrinterManager_PrintsALayoutOnTheNativeCorePrinter()
+        {
+            string layout = Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + "\\testticket.xml";
+            string printed = Path.EnvironmentInfo.Instance.NativeFrameworkDir + "Printer\\Printer.txt";
+            Directory.CreateDirectory(Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder);
+            File.WriteAllText(layout,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Layout Name=\"TestTicket\">" +
+                "<PrintModel Name=\"VKP80II\" Type=\"text\" Paper=\"Ticket\" Orientation=\"Portrait\" SizeX=\"80\" SizeY=\"0\" MarginLeft=\"0\" MarginRight=\"0\" MarginTop=\"0\" MarginBottom=\"0\" />" +
+                "<CommandsList><Command><SingleField FontName=\"Arial\" FontColor=\"Black\" FontFormat=\"Normal\" FontSize=\"10\" PositionX=\"0\" PositionY=\"0\" Enabled=\"True\" " +
+                "Font=\"Normal\" TypeFont=\"Normal\" Margin=\"0\" ExpX=\"1\" ExpY=\"1\" Rotation=\"0\" Justify=\"Left\" Empty=\"False\">" +
+                "<Value Name=\"Article\" Catalog=\"VIRTUAL\" /></SingleField></Command>" +
+                "<Command><Cut Type=\"Full\" Enabled=\"True\" /></Command></CommandsList></Layout>");
+            File.Delete(printed);
+            try
+            {
+                // The printer as the boot sets it up: the service, the core's configuration, its drivers.
+                ManagedFramework.Device.Printer.PrinterService.Instance.Start();
+                ConfigurationManager.Instance.LoadLocalUMF();
+                ManagedFramework.Device.Printer.PrinterService.Instance.Init();
+                ManagedFramework.Device.Printer.LayoutManager.Instance.LoadPrintLayouts();
+
+                Assert.Equal(ManagedFramework.Device.Printer.PrinterCheckType.OK, ManagedFramework.Device.Printer.PrinterManager.Print("Printer", "testticket.xml",
+                    new Dictionary<string, string> { { "Article", "Apples" } }, true));
+                Assert.Contains("Apples", File.ReadAllText(printed));
+            }
+            finally
+            {
+                File.Delete(layout);
+                File.Delete(printed);
+            }
+        }
+
+        [Fact]
         public void CardReader_RaisesNewCardOnABadge()
         {
             string card = null;
