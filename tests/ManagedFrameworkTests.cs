@@ -358,6 +358,11 @@ namespace Tests
                 "Font=\"Normal\" TypeFont=\"Normal\" Margin=\"0\" ExpX=\"1\" ExpY=\"1\" Rotation=\"0\" Justify=\"Left\" Empty=\"False\">" +
                 "<Value Name=\"Article\" Catalog=\"VIRTUAL\" /></SingleField></Command>" +
                 "<Command><Cut Type=\"Full\" Enabled=\"True\" /></Command></CommandsList></Layout>");
+            string layout2 = Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + "\\testticket.bpl";
+            File.WriteAllText(layout2,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Layout Version=\"2\" Description=\"Test\" OptimalWidth=\"40\">" +
+                "<PageSetup TopMargin=\"0\" BottomMargin=\"0\" LeftMargin=\"0\" RightMargin=\"0\" Orientation=\"Portrait\" />" +
+                "<CommandsList><Command><Text Offset=\"0\"><Dbs Catalog=\"VIRTUAL\" Column=\"Article\" /></Text></Command></CommandsList></Layout>");
             File.Delete(printed);
             try
             {
@@ -370,10 +375,15 @@ namespace Tests
                 Assert.Equal(ManagedFramework.Device.Printer.PrinterCheckType.OK, ManagedFramework.Device.Printer.PrinterManager.Print("Printer", "testticket.xml",
                     new Dictionary<string, string> { { "Article", "Apples" } }, true));
                 Assert.Contains("Apples", File.ReadAllText(printed));
+                // A version 2 layout.
+                Assert.Equal(ManagedFramework.Device.Printer.PrinterCheckType.OK, ManagedFramework.Device.Printer.PrinterManager.Print("Printer", "testticket.bpl",
+                    new Dictionary<string, string> { { "Article", "Pears" } }, true));
+                Assert.Contains("Pears", File.ReadAllText(printed));
             }
             finally
             {
                 File.Delete(layout);
+                File.Delete(layout2);
                 File.Delete(printed);
             }
         }

@@ -99,6 +99,8 @@ namespace Umf
             foreach (XmlNode node in command.ChildNodes)
             {
                 XmlElement item = node as XmlElement;
+                if (item != null && item.Name == "CMD")
+                    RenderV2(item.GetAttribute("Value"), job);
                 if (item == null || item.Name != "Item")
                     continue;
                 switch (item.GetAttribute("CommandName"))
@@ -141,6 +143,23 @@ namespace Umf
         }
 
         /// <summary>One printed element as text lines.</summary>
+        /// <summary>
+        /// A version 2 layout's printer line (&lt;CMD Value=".."/&gt;): "1T" text, whose value starts at
+        /// 14 after anchor, offset, font, size, rotation, filler and its place in the line (1 or 3
+        /// ends the line); "1C" a cut. Other lines print nothing.
+        /// </summary>
+        static void RenderV2(string value, StringBuilder job)
+        {
+            if (value.StartsWith("1T") && value.Length >= 14)
+            {
+                job.Append(value.Substring(14));
+                if (value[13] == '1' || value[13] == '3')
+                    job.Append("\r\n");
+            }
+            else if (value.StartsWith("1C"))
+                job.Append(value == "1CP" ? "[Partial]\r\n" : "[Full]\r\n");
+        }
+
         static void Render(XmlElement e, StringBuilder job)
         {
             switch (e.Name)
