@@ -303,6 +303,7 @@ namespace System.Data.SqlServerCe
 				case "DELETE":
 					result.ChangesRows = first != "SELECT";
 					while (RewriteTop(tokens)) { }
+					RewriteBitLiterals(tokens);
 					result.Sql = Concat(tokens);
 					break;
 				case "CREATE":
@@ -325,6 +326,30 @@ namespace System.Data.SqlServerCe
 					break;
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// In a WHERE clause, x = 'True' (or 'False') matches a BIT column as SQL Server Compact
+		/// converts the text: it becomes x IN ('True', 1), which holds for the bit written as a number
+		/// and for a text column holding the word.
+		/// </summary>
+		private static void RewriteBitLiterals(List<Token> tokens) {
+			bool where = false;
+			for (int i = 0; i < tokens.Count; i++) {
+				where |= tokens[i].Is("WHERE");
+				string text = tokens[i].Kind == TokenKind.String ? tokens[i].Text.ToUpperInvariant() : null;
+				if (!where || (text != "'TRUE'" && text != "'FALSE'"))
+					continue;
+				int op = i - 1;
+				while (op >= 0 && tokens[op].Kind == TokenKind.Space) op--;
+				if (op < 1 || !tokens[op].IsSymbol("=") || tokens[op - 1].IsSymbol("<") || tokens[op - 1].IsSymbol(">") || tokens[op - 1].IsSymbol("!"))
+					continue;
+				tokens[op] = Token.Word(" IN");
+				tokens.InsertRange(i, new[] { Token.Symbol("("), tokens[i], Token.Symbol(",") });
+				tokens[i + 3] = new Token(TokenKind.Number, text == "'TRUE'" ? "1" : "0");
+				tokens.Insert(i + 4, Token.Symbol(")"));
+				i += 4;
+			}
 		}
 
 		/// <summary>
