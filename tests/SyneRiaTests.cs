@@ -8,12 +8,18 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using System.Xml.Linq;
+using AdvUIControls;
+using AdvUIControls.Messagebox;
 using DesignPatterns;
 using ManagedFramework.Device.Printer;
 using ManagedFramework.KeyManager;
 using ManagedFramework.Plugin;
+using ManagedFramework.Utility;
 using PluginSyneRia.DBStore.PluginSyneRia;
+using SyneRia;
+using SyneRia.Configuration;
 using SyneRia.ExtensionPoint;
 using Xunit;
 
@@ -208,6 +214,128 @@ namespace Tests
             finally
             {
                 printer.Stop();
+            }
+        }
+            [Fact]
+        public void SetUpScreensRefuseTheListsWithoutKeysAndTheListsAddPrintersThroughTheirForms()
+        {
+            StartPlugin();
+            File.Delete(LogSettings.LogFile);
+            using (UiDriver driver = new UiDriver())
+            {
+                driver.On<SyneRiaerForm>(f =>
+                {
+                    UiDriver.Call(f, "uiButtonNetworkPrinter_Click", null, null);
+                    UiDriver.Call(f, "uiButtonPDF_Click", null, null);
+                    UiDriver.Call(f, "pBtnClose_Click", null, null);
+                });
+                new SyneRiaerForm().ShowDialog();
+                driver.Finish();
+            }
+            Assert.Empty(Application.OpenForms.OfType<NetPrinterListForm>());
+            Assert.Empty(Application.OpenForms.OfType<ConfigPdfListForm>());
+            string log = File.ReadAllText(LogSettings.LogFile);
+            Assert.Contains(SyneRia.Resource.Resource.msg_NetNotActive, log);
+            Assert.Contains(SyneRia.Resource.Resource.msg_PdfNotActive, log);
+
+            // The lists as the set-up screen opens them once the keys are found.
+            using (UiDriver driver = new UiDriver())
+            {
+                driver.On<NetPrinterListForm>(f => UiDriver.Call(f, "pBtnAdd_Click", null, null))
+                    .On<UIInputBox>(box => { box.Value = "Net2"; UiDriver.Call(box, "pBtnConfirm_Click", null, null); })
+                    .On<ConfigNetPrinterForm>(f =>
+                    {
+                        object panel = UiDriver.Field<object>(f, "pPnlNetPrinterPanel");
+                        UiDriver.Field<AdvUITextBox>(panel, "pTxtPort").Text = "9101";
+                        UiDriver.Call(f, "pBtnSave_Click", null, null);
+                    })
+                    .On<NetPrinterListForm>(f => UiDriver.Call(f, "pBtnClose_Click", null, null));
+                new NetPrinterListForm().ShowDialog();
+                driver.Finish();
+            }
+            ConfigNetPrinter net = new ConfigNetPrinterRepository().SelectByInstance("Net2").Single();
+            Assert.Equal("127.0.0.1", net.param_IP);
+            Assert.Equal(9101, net.param_Port);
+
+            using (UiDriver driver = new UiDriver())
+            {
+                driver.On<ConfigPdfListForm>(f => UiDriver.Call(f, "pBtnAdd_Click", null, null))
+                    .On<UIInputBox>(box => { box.Value = "Pdf2"; UiDriver.Call(box, "pBtnConfirm_Click", null, null); })
+                    .On<ConfigPdfForm>(f =>
+                    {
+                        // The file page, the mail page, the FTP page and its server settings.
+                        object panel = UiDriver.Field<object>(f, "pPnlPdfPanel");
+                        UiDriver.Field<AdvUITextBox>(panel, "pTxtFile").Text = "weighing.pdf";
+                        UiDriver.Call(panel, "pBtnNext_Click", null, null);
+                        UiDriver.Call(panel, "pSwitchEnableEmail_Click", null, null);
+                        UiDriver.Field<AdvUITextBox>(panel, "pTxtMailTo").Text = "office@example.com";
+                        UiDriver.Call(panel, "pBtnNext_Click", null, null);
+                        UiDriver.Call(panel, "uiSwitchButtonSendFtp_Click", null, null);
+                        UiDriver.Field<AdvUITextBox>(panel, "uiTextBoxHostFolder").Text = "pdf";
+                        UiDriver.Call(panel, "uiButtonFtpConfig_Click", null, null);
+                    })
+                    .On("ConfigForm", f =>
+                    {
+                        UiDriver.Field<AdvUITextBox>(UiDriver.Field<object>(f, "configPanel"), "uiTextBoxHost").Text = "127.0.0.1";
+                        UiDriver.Call(f, "uiButtonSaveAndExit_Click", null, null);
+                    })
+                    .On<ConfigPdfForm>(f => UiDriver.Call(f, "pBtnSave_Click", null, null))
+                    .On<ConfigPdfListForm>(f => UiDriver.Call(f, "pBtnClose_Click", null, null));
+                new ConfigPdfListForm().ShowDialog();
+                driver.Finish();
+            }
+            ConfigPdf pdf = new ConfigPdfRepository().SelectByInstance("Pdf2").Single();
+            Assert.Equal("weighing.pdf", pdf.param_FileName);
+            Assert.True(pdf.param_EnableMail == true && pdf.param_EnableFtp == true);
+            Assert.Equal("office@example.com", pdf.param_MailTo);
+            Assert.Equal("pdf", pdf.param_HostFolder);
+            Assert.Equal("127.0.0.1", XElement.Load(FtpSettings).Attribute("Host").Value);
+            Assert.DoesNotContain("Net2", PrinterService.Instance.GetLocalAliasList());
+            Assert.DoesNotContain("Pdf2", PrinterService.Instance.GetLocalAliasList());
+        }
+
+        /// <summary>Runs a product function (FUNCTION::Plugin.Class.Method) and the screens it opens until they close.</summary>
+        private static void RunFunction<T>(string function) where T : Form
+        {
+            RetrieveResource.Instance.ValidRetriveObject("FUNCTION::" + function);
+            Assert.NotEmpty(Application.OpenForms.OfType<T>());
+            Assert.True(Touch.PumpUntil(() => !Application.OpenForms.OfType<T>().Any(), 20000));
+        }
+
+        [Fact]
+        public void CopyPdfListsThePdfsAndDeletePdfDeletesThemOnceConfirmed()
+        {
+            StartPlugin();
+            string ticket = Path.EnvironmentInfo.Instance.ExternFolder + "syneria_ticket.pdf";
+            File.WriteAllText(ticket, "%PDF-1.4");
+            try
+            {
+                List<string> listed = null;
+                using (UiDriver driver = new UiDriver())
+                {
+                    driver.On<CopyPDFForm>(f =>
+                    {
+                        listed = UiDriver.Field<CheckFilesPanel>(f, "checkFilesPanel").Items;
+                        UiDriver.Call(f, "uiButtonClose_Click", null, null);
+                    });
+                    RunFunction<CopyPDFForm>("SyneRia.CopyPDF.Execute");
+                    driver.Finish();
+                }
+                Assert.Contains(listed, f => f.EndsWith("syneria_ticket.pdf"));
+
+                using (UiDriver driver = new UiDriver())
+                {
+                    driver.On<DeletePDFForm>(f => UiDriver.Call(f, "uiButtonDeleteAll_Click", null, null))
+                        .Answer("Yes")
+                        .On<DeletePDFForm>(f => UiDriver.Call(f, "uiButtonClose_Click", null, null));
+                    RunFunction<DeletePDFForm>("SyneRia.DeletePDF.Execute");
+                    driver.Finish();
+                }
+                Assert.False(File.Exists(ticket));
+            }
+            finally
+            {
+                File.Delete(ticket);
             }
         }
     }
