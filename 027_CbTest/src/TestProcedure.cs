@@ -20,11 +20,6 @@ namespace CbTest
             Thread ioTest2 = new Thread(new ThreadStart(IOTest));
             ioTest2.Name = "CbTest_IOTest_2";
             ioTest2.Start();
-
-            // The memory load is logged beside the I/O loops, every 2 s, for as long as they run.
-            Thread memory = new Thread(new ThreadStart(memoryCheck));
-            memory.Name = "CbTest_MemoryCheck";
-            memory.Start();
         }
 
         private void memoryCheck()

@@ -89,18 +89,18 @@ void ce_map_path(const char *in, char *out, size_t outlen)
 
 int ce_device_type(void)
 {
-    static const char *names[] = { "NOT_INIT", "UNKNOWN", "DD1050", "DD2050", "DD1010", "DD1050X", "DD2050X" };
+    static const char *names[] = { "NOT_INIT", "UNKNOWN", "DD1050", "DD2050", "DD1010", "DD1050X", "DD2050X", "PC" };
     const char *v = getenv("DEVICE_TYPE");
     int i;
 
     if (v == NULL || *v == '\0')
         return 2;
-    for (i = 0; i < 7; i++)
+    for (i = 0; i < 8; i++)
         if (strcasecmp(v, names[i]) == 0)
             return i;
     if (isdigit((unsigned char)v[0])) {
         i = atoi(v);
-        if (i >= 0 && i <= 6)
+        if (i >= 0 && i <= 7)
             return i;
     }
     return 1;
