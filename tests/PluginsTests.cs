@@ -1,0 +1,258 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using AccessLvl;
+using CbCommunication;
+using CbWeightViewer.GraphicControls;
+using Resco.UIElements;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The plugins the framework starts from their manifests: 016's Tools menu (-config), 027's
+    /// weighing screen (no option) and its test procedure (-test). The starts run the deployed
+    /// ManagedFramework.exe; the screens are driven in this process, opened as the plugins open them.
+    /// </summary>
+    [Collection("NativeCore")]
+    public class PluginsTests : IDisposable
+    {
+        private const string Program = "/NAND_Flash/Public/ManagedFramework";
+
+        public PluginsTests(NativeCore core)
+        {
+            Scales.Clear();
+            LogSettings.Quiet();
+        }
+
+        public void Dispose()
+        {
+            Scales.Clear();
+        }
+
+        /// <summary>ManagedFramework.exe from the device tree, with the option given.</summary>
+        private static Process StartFramework(string option)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "ManagedFramework.exe " + option)
+            {
+                WorkingDirectory = Program,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            Process p = Process.Start(info);
+            p.OutputDataReceived += (s, e) => { };
+            p.ErrorDataReceived += (s, e) => { };
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            return p;
+        }
+
+        private static void Stop(Process p)
+        {
+            if (!p.HasExited)
+                p.Kill();
+            p.WaitForExit(10000);
+        }
+
+        [DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] private static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11")] private static extern int XQueryTree(IntPtr display, IntPtr w, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+        [DllImport("libX11")] private static extern int XFetchName(IntPtr display, IntPtr w, out IntPtr name);
+        [DllImport("libX11")] private static extern int XFree(IntPtr data);
+        [DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>The titles of the windows on the screen (of every program on the display).</summary>
+        private static List<string> WindowTitles()
+        {
+            List<string> titles = new List<string>();
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            IntPtr root, parent, children;
+            int count;
+            XQueryTree(display, XDefaultRootWindow(display), out root, out parent, out children, out count);
+            for (int i = 0; i < count; i++)
+            {
+                IntPtr name;
+                if (XFetchName(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), out name) != 0 && name != IntPtr.Zero)
+                {
+                    titles.Add(Marshal.PtrToStringAnsi(name));
+                    XFree(name);
+                }
+            }
+            if (children != IntPtr.Zero)
+                XFree(children);
+            XCloseDisplay(display);
+            return titles;
+        }
+
+        private static void AccessControl(bool enabled, int level)
+        {
+            typeof(Manager).GetField("pEnabled", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(Manager.Instance, enabled);
+            typeof(Manager).GetField("pLevel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(Manager.Instance, level);
+        }
+
+        /// <summary>A step of Screens.Steps: closes the screen of that type and taps the next button of Tools.</summary>
+        private static Func<Form, bool> Closes(string type, Func<Form> tools, string next)
+        {
+            return f =>
+            {
+                if (f.GetType().Name != type)
+                    return false;
+                f.Close();
+                return Screens.Tap(tools(), next);
+            };
+        }
+
+        [Fact]
+        public void ConfigStartOpensTheToolsMenu()
+        {
+            Assert.DoesNotContain("Tools", WindowTitles());
+            Process p = StartFramework("-config");
+            try
+            {
+                Stopwatch sw = Stopwatch.StartNew();
+                while (!WindowTitles().Contains("Tools") && sw.ElapsedMilliseconds < 60000 && !p.HasExited)
+                    Thread.Sleep(250);
+                Assert.Contains("Tools", WindowTitles());
+            }
+            finally
+            {
+                Stop(p);
+            }
+        }
+
+        [Fact]
+        public void EachToolsButtonOpensItsScreen()
+        {
+            AccessControl(false, 1);
+            Form tools = null;
+            Screens.Steps(CbConfiguration.GraphicCommand.ShowTool,
+                f =>
+                {
+                    if (f.GetType().Name != "Tools")
+                        return false;
+                    tools = f;
+                    return Screens.Tap(f, "uiButtonSystemConfig");
+                },
+                Closes("SystemForm", () => tools, "uiButtonServiceActivation"),
+                Closes("UIServiceForm", () => tools, "uiButtonTransmission"),
+                Closes("TransmissionForm", () => tools, "uiButtonPrinter"),
+                Closes("SyneRiaerForm", () => tools, "uiButtonTest"),
+                Closes("TestMenu", () => tools, "uiButtonAccessLevel"),
+                Closes("UIFormLevel", () => tools, "uiButtonColor"),
+                Closes("ColorsetForm", () => tools, "pBtnMetroInfo"),
+                Closes("MetroMenuForm", () => tools, "uiButtonClose"));
+            Assert.False(tools.Visible);
+        }
+
+        [Fact]
+        public void BelowSetupLevelSystemTransmissionAndPrinterAreRefused()
+        {
+            AccessControl(true, (int)AccessLevelEnum.ADVANCED);
+            try
+            {
+                Form tools = null;
+                string refused = "Operation not allowed at this access level.";
+                Screens.Steps(CbConfiguration.GraphicCommand.ShowTool,
+                    f =>
+                    {
+                        if (f.GetType().Name != "Tools")
+                            return false;
+                        tools = f;
+                        return Screens.Tap(f, "uiButtonSystemConfig");
+                    },
+                    f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonTransmission"),
+                    f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonPrinter"),
+                    f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonTest"),
+                    Closes("TestMenu", () => tools, "uiButtonClose"));
+            }
+            finally
+            {
+                AccessControl(false, 1);
+            }
+        }
+
+        [Fact]
+        public void TheWeighingScreenShowsLiveWeightsSelectsTaresZeroesAndOpensDiagnosticAndTools()
+        {
+            string a = Scales.AddInternal();
+            string b = Scales.AddInternal();
+            Scales.SetWeight(a, "1.250");
+            Scales.SetWeight(b, "0.500");
+            AccessControl(false, 1);
+            // The plugin as the plugin manager makes it from its manifest; its start screen as its
+            // start thread runs it (the terminal's FormStart5 for the model the device reports).
+            object plugin = Activator.CreateInstance(typeof(ManagedFramework.GraphicCommand).Assembly.GetType("CbTest.StartPlugin"));
+            ((ManagedFramework.Plugin.IPluginProcessor)plugin).SetUp();
+            bool shown = false;
+            Modal.Drive(() => UiDriver.Call(plugin, "startApplication"), f =>
+            {
+                if (f.GetType().FullName != "CbTest.FormStart5")
+                    return false;
+                shown = true;
+                UIWeightViewer viewerA = Screens.Field<UIWeightViewer>(f, "uiWeightViewerA");
+                UIWeightViewer viewerB = Screens.Field<UIWeightViewer>(f, "uiWeightViewerB");
+                Func<UIWeightViewer, string> net = v => Screens.Text(v, "uiLabelNetValue");
+                Assert.True(Touch.PumpUntil(() => net(viewerA) == "1.250" && net(viewerB) == "0.500", 10000), net(viewerA) + " " + net(viewerB));
+
+                Touch.Tap(viewerB);
+                Assert.Equal(b, TransmissionManager.TransmissionManager.CurrentScale);
+
+                Touch.Tap(Screens.Field<UIElement>(f, "uiButtonAutoTara"));
+                Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.000", 10000), "autotare: " + net(viewerB));
+                Touch.Tap(Screens.Field<UIElement>(f, "uiButtonAutoTara"));
+                Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.500", 10000), "tare cleared: " + net(viewerB));
+
+                Scales.SetWeight(b, "0.100");
+                Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.100", 10000));
+                Touch.Tap(Screens.Field<UIElement>(f, "uiButtonResetWeight"));
+                Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.000", 10000), "zero: " + net(viewerB));
+                Assert.Equal("1.250", net(viewerA));
+
+                List<string> opened = new List<string>();
+                Func<Form, bool> close = d =>
+                {
+                    opened.Add(d.GetType().Name);
+                    d.Close();
+                    return true;
+                };
+                Modal.Drive(() => Touch.Tap(Screens.Field<UIElement>(f, "uiButtonDiagnostic")), close);
+                Modal.Drive(() => Touch.Tap(Screens.Field<UIElement>(f, "uiButtonTools")), close);
+                Assert.Equal(new[] { "DiagnosticForm", "Tools" }, opened);
+                f.Close();
+                return true;
+            }, 90000);
+            Assert.True(shown);
+        }
+
+        [Fact]
+        public void TestStartTogglesOutputsOneTwoAndHundredTwo()
+        {
+            string[] outputs = { "1", "2", "102" };
+            Dictionary<string, HashSet<string>> seen = outputs.ToDictionary(o => o, o => new HashSet<string>());
+            Process p = StartFramework("-test");
+            try
+            {
+                Stopwatch sw = Stopwatch.StartNew();
+                while (seen.Values.Any(s => s.Count < 2) && sw.ElapsedMilliseconds < 60000 && !p.HasExited)
+                {
+                    foreach (string o in outputs)
+                        seen[o].Add(LocalCommandManager.SendCommand("<Command><Name>CbIOManager.GetOutput</Name><Data><Out>" + o + "</Out></Data></Command>"));
+                    Thread.Sleep(30);
+                }
+            }
+            finally
+            {
+                Stop(p);
+                foreach (string o in outputs)
+                    LocalCommandManager.SendCommand("<Command><Name>CbIOManager.ResetOutput</Name><Data><Out>" + o + "</Out></Data></Command>");
+            }
+            foreach (string o in outputs)
+                Assert.Equal(new[] { "false", "true" }, seen[o].OrderBy(v => v));
+        }
+    }
+}
