@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -234,6 +235,7 @@ namespace Tests
         {
             string[] outputs = { "1", "2", "102" };
             Dictionary<string, HashSet<string>> seen = outputs.ToDictionary(o => o, o => new HashSet<string>());
+            long logged = File.Exists(LogSettings.LogFile) ? new FileInfo(LogSettings.LogFile).Length : 0;
             Process p = StartFramework("-test");
             try
             {
@@ -253,6 +255,10 @@ namespace Tests
             }
             foreach (string o in outputs)
                 Assert.Equal(new[] { "false", "true" }, seen[o].OrderBy(v => v));
+            // The reads of the inputs and outputs that follow each toggle failed in none of the loops
+            // (a failure is logged with its stack, through the loop).
+            string log = File.Exists(LogSettings.LogFile) ? File.ReadAllText(LogSettings.LogFile) : string.Empty;
+            Assert.DoesNotContain("CbTest.TestProcedure", log.Substring((int)Math.Min(logged, log.Length)));
         }
     }
 }
