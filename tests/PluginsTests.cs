@@ -231,6 +231,33 @@ namespace Tests
         }
 
         [Fact]
+        public void OnAPcTheWeighingScreenIsFormStartWithItsViewersOnTheFirstThreeScales()
+        {
+            string[] scales = { Scales.AddInternal(), Scales.AddInternal(), Scales.AddInternal() };
+            object plugin = Activator.CreateInstance(typeof(ManagedFramework.GraphicCommand).Assembly.GetType("CbTest.StartPlugin"));
+            ((ManagedFramework.Plugin.IPluginProcessor)plugin).SetUp();
+            string[] shown = null;
+            // The terminal model the native framework library reports (stubs/native/README.md).
+            Environment.SetEnvironmentVariable("DEVICE_TYPE", "PC");
+            try
+            {
+                Modal.Drive(() => UiDriver.Call(plugin, "startApplication"), f =>
+                {
+                    if (f.GetType().FullName != "CbTest.FormStart")
+                        return false;
+                    shown = new[] { "A", "B", "S" }.Select(v => Screens.Field<UIWeightViewer>(f, "uiWeightViewer" + v).ScaleInstanceName).ToArray();
+                    f.Close();
+                    return true;
+                }, 30000);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DEVICE_TYPE", null);
+            }
+            Assert.Equal(scales, shown);
+        }
+
+        [Fact]
         public void TestStartTogglesOutputsOneTwoAndHundredTwo()
         {
             string[] outputs = { "1", "2", "102" };
