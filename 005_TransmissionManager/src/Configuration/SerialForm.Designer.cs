@@ -300,7 +300,7 @@ namespace TransmissionManager.Configuration
       this.pTxtSleep.BorderColor = System.Drawing.Color.Black;
       this.pTxtSleep.BorderThickness = 0;
       this.pTxtSleep.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_Sleep", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-      this.pTxtSleep.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.STRING;
+      this.pTxtSleep.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
       this.pTxtSleep.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
       this.pTxtSleep.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
       this.pTxtSleep.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 282, 46);
@@ -528,7 +528,7 @@ namespace TransmissionManager.Configuration
       this.uiTextBoxTimeout.BorderColor = System.Drawing.Color.Black;
       this.uiTextBoxTimeout.BorderThickness = 0;
       this.uiTextBoxTimeout.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "param_TimeoutBrametro", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-      this.uiTextBoxTimeout.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.STRING;
+      this.uiTextBoxTimeout.DataType = AdvUIControls.AdvUITextBox.DataTypeEnum.NUMERIC;
       this.uiTextBoxTimeout.Enabled = false;
       this.uiTextBoxTimeout.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
       this.uiTextBoxTimeout.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
