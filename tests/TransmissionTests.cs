@@ -181,5 +181,182 @@ namespace Tests
                 }
             }
         }
+
+        /// <summary>
+        /// A serial link on a pty pair (the port's settings from its native port file): a string on
+        /// request with its checksum, and a remote command with checksum answered with one.
+        /// </summary>
+        [Fact]
+        public void SerialLinkSendsOnRequestAndAnswersCommandsWithChecksum()
+        {
+            string dir = Directory.GetCurrentDirectory();
+            File.Delete(dir + "/COM4");
+            File.Delete(dir + "/COM4peer");
+            Process pty = Process.Start("socat", "pty,link=" + dir + "/COM4,raw,echo=0 pty,link=" + dir + "/COM4peer,raw,echo=0");
+            IPluginProcessor plugin = Links.Plugin();
+            try
+            {
+                Assert.True(Touch.PumpUntil(() => File.Exists(dir + "/COM4") && File.Exists(dir + "/COM4peer"), 5000));
+                Links.Config.Serial.Create("SerTest", scale, "COM4", 200, "ExtendedString", "ARichiesta", true, "val_point", null, null, null, null, false);
+                plugin.Start();
+                using (System.IO.Ports.SerialPort peer = new System.IO.Ports.SerialPort("COM4peer", 9600))
+                {
+                    peer.ReadTimeout = 5000;
+                    peer.Open();
+                    TransmissionManager.TransmissionManager.Instance.SendString();
+                    string weight = Links.ReadUntil(peer.BaseStream, l => l.StartsWith("$"), 5000);
+                    Assert.NotNull(weight);
+                    Assert.Contains("1.250", weight);
+
+                    Links.Write(peer.BaseStream, "XB" + RemoteCommands.Instance.CalculateChecksum("XB") + "\r");
+                    string gross = Links.ReadLine(peer.BaseStream, 5000);
+                    Assert.NotNull(gross);
+                    string text = gross.Substring(0, gross.Length - 4);
+                    Assert.EndsWith(" B", text);
+                    Assert.Contains("1.250", text);
+                    Assert.Equal(RemoteCommands.Instance.CalculateChecksum(text) + "\r\n", gross.Substring(gross.Length - 4));
+
+                    // A command without its checksum gets no answer; an unknown one "??".
+                    Links.Write(peer.BaseStream, "XB\r");
+                    Links.Write(peer.BaseStream, "QQ" + RemoteCommands.Instance.CalculateChecksum("QQ") + "\r");
+                    Assert.Equal("??\r\n", Links.ReadLine(peer.BaseStream, 5000));
+                }
+            }
+            finally
+            {
+                plugin.Restart();
+                pty.Kill();
+            }
+        }
+
+        /// <summary>
+        /// A fieldbus link on the Profibus card of slot 2 (its dual-port memory a file, as the
+        /// device stand-in keeps it): each cyclic frame is a counter and the weight string in the
+        /// area the terminal sends; a command the master writes with a new trigger is answered there.
+        /// </summary>
+        [Fact]
+        public void FieldbusLinkSendsFramesAndAnswersTheMaster()
+        {
+            const string slot = @"HKEY_LOCAL_MACHINE\Drivers\BuiltIn\Slot2";
+            string memoryDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fieldbus" + Guid.NewGuid().ToString("N"));
+            string saved = Environment.GetEnvironmentVariable("DEVICE_MEMORY_DIR");
+            Directory.CreateDirectory(memoryDir);
+            string card = System.IO.Path.Combine(memoryDir, "OPB2.mem");
+            File.WriteAllBytes(card, new byte[0x40000]);
+            Microsoft.Win32.Registry.SetValue(slot, "Prefix", "OPB");
+            Microsoft.Win32.Registry.SetValue(slot, "ProfibusAddress", 5, Microsoft.Win32.RegistryValueKind.DWord);
+            Environment.SetEnvironmentVariable("DEVICE_MEMORY_DIR", memoryDir);
+            IPluginProcessor plugin = Links.Plugin();
+            try
+            {
+                // The card list is read once a process; a list made before this card was fitted gets it too.
+                MultiFieldBus.Manager.Instance.Start();
+                if (!MultiFieldBus.Manager.Instance.Transmissions.Any(d => d.DevName == "ELRIFEN2:"))
+                    MultiFieldBus.Manager.Instance.Transmissions.Add(new MultiFieldBus.FieldBusDevice(slot, 2, 5));
+                Links.Config.Fieldbus.Create("FbTest", scale, 200, "ExtendedString", "Ciclico", false, "val_point", "ELRIFEN2:", null, null);
+                plugin.Start();
+
+                Func<int, string> sent = offset =>
+                {
+                    using (FileStream fs = new FileStream(card, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    {
+                        byte[] area = new byte[64];
+                        fs.Seek(offset, SeekOrigin.Begin);
+                        fs.Read(area, 0, area.Length);
+                        return Encoding.ASCII.GetString(area);
+                    }
+                };
+                Assert.True(Touch.PumpUntil(() => sent(0).Substring(1).StartsWith("$"), 5000), sent(0));
+                Assert.Contains("1.250", sent(0));
+                Assert.InRange((int)sent(0)[0], 1, 127);
+
+                using (FileStream fs = new FileStream(card, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
+                {
+                    fs.Seek(0x20000, SeekOrigin.Begin);
+                    byte[] command = Encoding.ASCII.GetBytes("7EX\r\0");
+                    fs.Write(command, 0, command.Length);
+                }
+                // EX stops the frames; then XB is answered after the trigger.
+                Thread.Sleep(1500);
+                using (FileStream fs = new FileStream(card, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
+                {
+                    fs.Seek(0x20000, SeekOrigin.Begin);
+                    byte[] command = Encoding.ASCII.GetBytes("8XB\r\0");
+                    fs.Write(command, 0, command.Length);
+                }
+                Assert.True(Touch.PumpUntil(() => sent(0).StartsWith("8"), 5000), sent(0));
+                Assert.Contains("1.250 kg B\r\n", sent(0));
+            }
+            finally
+            {
+                plugin.Restart();
+                Environment.SetEnvironmentVariable("DEVICE_MEMORY_DIR", saved);
+                Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"Drivers\BuiltIn\Slot2", false);
+                Directory.Delete(memoryDir, true);
+            }
+        }
+
+        public class EchoCommand : TransmissionManager.ExtensionPoint.ICommand
+        {
+            public string Process(string dato, string bilancia, string valore, TransmissionManager.Transmissions.ITransmission transmission)
+            {
+                return "ECHO " + valore;
+            }
+        }
+
+        public class PlainString : TransmissionManager.ExtensionPoint.AStringBuilder
+        {
+            public override string Create(string decimalSeparator, string scale, string input)
+            {
+                return "PLAIN " + CbScale.ScaleDevice.GetGross(scale).sValue + "\r\n";
+            }
+        }
+
+        private static ManagedFramework.Plugin.Extension Extension(string point, string content)
+        {
+            return new ManagedFramework.Plugin.Extension
+            {
+                Plugin = new ManagedFramework.Plugin.Plugin { Assembly = typeof(TransmissionTests).Assembly, Name = "Tests" },
+                ExtensionPointName = point,
+                Name = point + "Test",
+                Content = content,
+            };
+        }
+
+        /// <summary>
+        /// Another plugin's Command and String extensions, handed to the plugin's extension
+        /// processors, add a remote command and a string format a link uses.
+        /// </summary>
+        [Fact]
+        public void ExtensionsAddACommandAndAStringFormat()
+        {
+            new TransmissionManager.ExtensionPoint.CommandExtProcessor().ProcessExtension(Extension("Command",
+                "<Function FullClassName=\"Tests.TransmissionTests+EchoCommand\" CommandName=\"ZE\"/>"));
+            new TransmissionManager.ExtensionPoint.StringExtProcessor().ProcessExtension(Extension("String",
+                "<Function FullClassName=\"Tests.TransmissionTests+PlainString\" StringName=\"Plain\" ReceiveCommands=\"true\"/>"));
+
+            const int port = 40712;
+            Links.Config.Network.Create("NetExt", scale, port, 300, 1, "Plain", "ARichiesta", false, "val_point", false, null, null, null, false);
+            IPluginProcessor plugin = Links.Plugin();
+            plugin.Start();
+            try
+            {
+                using (TcpClient peer = Links.Connect(port, 5000))
+                {
+                    Stream s = peer.GetStream();
+                    Thread.Sleep(500);
+                    TransmissionManager.TransmissionManager.Instance.SendString();
+                    string line = Links.ReadUntil(s, l => l.StartsWith("PLAIN"), 5000);
+                    Assert.NotNull(line);
+                    Assert.Contains("1.250", line);
+                    Links.Write(s, "12ZE\r");
+                    Assert.Equal("ECHO 12\r\n", Links.ReadUntil(s, l => !l.StartsWith("PLAIN"), 5000));
+                }
+            }
+            finally
+            {
+                plugin.Restart();
+            }
+        }
     }
 }
