@@ -296,6 +296,97 @@ namespace Tests
             }
         }
 
+        private static bool Output(string no)
+        {
+            return CbCommunication.LocalCommandManager.SendCommand("<Command><Name>CbIOManager.GetOutput</Name><Data><Out>" + no + "</Out></Data></Command>") == "true";
+        }
+
+        /// <summary>
+        /// A network link with AckNak acknowledgements: the peer's ACK pulses the transmission-OK
+        /// output of IO_Manager (output 3 for 2 s); MP on the EVDELIX link stays refused without
+        /// its licence key.
+        /// </summary>
+        [Fact]
+        public void AckFromTheNetworkPeerSignalsTransmissionOkAndMpStaysRefused()
+        {
+            const int port = 40713;
+            Links.Config.Network.Create("NetAck", scale, port, 300, 1, "ExtendedString", "AckNak", false, "val_point", false, null, null, null, false);
+            ConfigEvdelix evdelix = Links.Config.ConfigEvdelix.SelectByInstance("SingleInstance");
+            evdelix.Transmission = "NetAck";
+            Links.Config.ConfigEvdelix.Update(evdelix);
+            IPluginProcessor plugin = Links.Plugin();
+            plugin.Start();
+            var ok = IO_Manager.Output.TransmissionOk.Configuration.TransmissionOkCfgDbManager.TransmissionOkCfgDbMgr;
+            var cfg = ok.Configuration;
+            try
+            {
+                cfg.OutputNumber = "3";
+                cfg.ActivationTimeSec = 2;
+                ok.Update(cfg);
+                using (TcpClient peer = Links.Connect(port, 5000))
+                {
+                    Stream s = peer.GetStream();
+                    Thread.Sleep(500);
+                    Assert.False(Output("3"));
+                    TransmissionManager.TransmissionManager.Instance.SendString();
+                    string weight = Links.ReadUntil(s, l => l.StartsWith("$"), 5000);
+                    Assert.NotNull(weight);
+                    // The link waits for the acknowledgement only once the string is written.
+                    Thread.Sleep(300);
+                    Links.Write(s, TransmissionManager.TransmissionManager.ACK);
+                    Assert.True(Touch.PumpUntil(() => Output("3"), 3000), "the output is not set");
+                    Assert.True(Touch.PumpUntil(() => !Output("3"), 5000), "the output stays set");
+
+                    Links.Write(s, "MP\r");
+                    Assert.Equal("??\r\n", Links.ReadLine(s, 5000));
+                }
+            }
+            finally
+            {
+                plugin.Restart();
+                cfg.OutputNumber = string.Empty;
+                cfg.ActivationTimeSec = null;
+                ok.Update(cfg);
+                evdelix.Transmission = string.Empty;
+                Links.Config.ConfigEvdelix.Update(evdelix);
+            }
+        }
+
+        /// <summary>IO_Manager's transmission-OK editor saves the output and time in its table.</summary>
+        [Fact]
+        public void TransmissionOkEditorSavesItsTable()
+        {
+            IPluginProcessor plugin = Links.Plugin();
+            plugin.Start();
+            var ok = IO_Manager.Output.TransmissionOk.Configuration.TransmissionOkCfgDbManager.TransmissionOkCfgDbMgr;
+            try
+            {
+                using (var driver = new UiDriver())
+                {
+                    driver.On("EditorForm`1", f =>
+                    {
+                        var shown = (IO_Manager.Output.TransmissionOk.Configuration.TransmissionOkCfg)f.GetType().GetProperty("DataSource").GetValue(f, null);
+                        shown.OutputNumber = "4";
+                        shown.ActivationTimeSec = 5;
+                        UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
+                    });
+                    IO_Manager.Output.TransmissionOk.Configuration.TransmissionOkEditor.Show();
+                    driver.Finish();
+                }
+                var saved = ok.Configuration;
+                Assert.Equal("4", saved.OutputNumber);
+                Assert.Equal(5, saved.ActivationTimeSec);
+            }
+            finally
+            {
+                var cfg = ok.Configuration;
+                cfg.OutputNumber = string.Empty;
+                cfg.ActivationTimeSec = null;
+                ok.Update(cfg);
+                plugin.Restart();
+            }
+        }
+
         public class EchoCommand : TransmissionManager.ExtensionPoint.ICommand
         {
             public string Process(string dato, string bilancia, string valore, TransmissionManager.Transmissions.ITransmission transmission)
