@@ -14,6 +14,8 @@ using Xunit;
 
 namespace Tests
 {
+    using Network = TransmissionManager.DBStore.PluginTransmissionManager.Network;
+
     /// <summary>
     /// The links of the TransmissionManager plugin as its settings in PluginTransmissionManager.sdf
     /// give them: rows written through the plugin's own repositories, the plugin object made as
@@ -37,7 +39,7 @@ namespace Tests
             DataRepository r = Config;
             foreach (Serial row in r.Serial.ToList() ?? new List<Serial>())
                 r.Serial.DeleteByInstance(row.Instance);
-            foreach (TransmissionManager.DBStore.PluginTransmissionManager.Network row in r.Network.ToList() ?? new List<TransmissionManager.DBStore.PluginTransmissionManager.Network>())
+            foreach (Network row in r.Network.ToList() ?? new List<Network>())
                 r.Network.DeleteByInstance(row.Instance);
             foreach (Fieldbus row in r.Fieldbus.ToList() ?? new List<Fieldbus>())
                 r.Fieldbus.DeleteByInstance(row.Instance);
@@ -318,15 +320,17 @@ namespace Tests
             plugin.Start();
             var ok = IO_Manager.Output.TransmissionOk.Configuration.TransmissionOkCfgDbManager.TransmissionOkCfgDbMgr;
             var cfg = ok.Configuration;
+            TcpClient peer = null;
             try
             {
                 cfg.OutputNumber = "3";
                 cfg.ActivationTimeSec = 2;
                 ok.Update(cfg);
-                using (TcpClient peer = Links.Connect(port, 5000))
+                peer = Links.Connect(port, 5000);
                 {
                     Stream s = peer.GetStream();
-                    Thread.Sleep(500);
+                    // The link takes in new peers once a second.
+                    Thread.Sleep(1500);
                     Assert.False(Output("3"));
                     TransmissionManager.TransmissionManager.Instance.SendString();
                     string weight = Links.ReadUntil(s, l => l.StartsWith("$"), 5000);
@@ -343,7 +347,10 @@ namespace Tests
             }
             finally
             {
+                // Links stop before their peers leave.
                 plugin.Restart();
+                if (peer != null)
+                    peer.Close();
                 cfg.OutputNumber = string.Empty;
                 cfg.ActivationTimeSec = null;
                 ok.Update(cfg);
@@ -384,6 +391,64 @@ namespace Tests
                 cfg.ActivationTimeSec = null;
                 ok.Update(cfg);
                 plugin.Restart();
+            }
+        }
+
+        /// <summary>
+        /// The set-up screens as the Tools menu opens them: TransmissionForm stops the links, its
+        /// Network list adds a link through the input box and NetworkForm, which saves it in the
+        /// .sdf; closing TransmissionForm starts the links again, the new one with them.
+        /// </summary>
+        [Fact]
+        public void SetUpScreensAddANetworkLinkThatStartsWhenTheyClose()
+        {
+            const int port = 40714;
+            string[] listed = null;
+            TcpClient peer = null;
+            try
+            {
+                using (var driver = new UiDriver(60000))
+                {
+                    driver.On<TransmissionManager.Configuration.TransmissionForm>(f =>
+                    {
+                        Assert.True(TransmissionManager.TransmissionManager.Instance.ConfigWindowOpen);
+                        UiDriver.Call(f, "uiButtonNetwork_Click", null, null);
+                    })
+                    .On("NetworkListForm", f => UiDriver.Call(f, "pBtnAdd_Click", null, null))
+                    .On<AdvUIControls.Messagebox.UIInputBox>(box => { box.Value = "NetSetUp"; UiDriver.Call(box, "pBtnConfirm_Click", null, null); })
+                    .On("NetworkForm", f =>
+                    {
+                        // What the operator picks in the form's fields and lists.
+                        Network item = UiDriver.Field<Network>(f, "pItem");
+                        item.param_Scale = scale;
+                        item.param_Port = port;
+                        item.param_Sleep = 200;
+                        item.param_StringName = "ExtendedString";
+                        item.param_Protocol = "Ciclico";
+                        UiDriver.Call(f, "pBtnSave_Click", null, null);
+                    })
+                    .On("NetworkListForm", f =>
+                    {
+                        listed = ((IEnumerable<Network>)UiDriver.Field<Resco.UIElements.UIListView>(f, "pLstComponent").DataSource).Select(n => n.Instance).ToArray();
+                        f.Close();
+                    })
+                    .On<TransmissionManager.Configuration.TransmissionForm>(f => UiDriver.Call(f, "pBtnClose_Click", null, null));
+                    using (var form = new TransmissionManager.Configuration.TransmissionForm())
+                        form.ShowDialog();
+                    driver.Finish();
+                }
+                Assert.Equal(new[] { "NetSetUp" }, listed);
+                Assert.False(TransmissionManager.TransmissionManager.Instance.ConfigWindowOpen);
+                Assert.Equal(port, Links.Config.Network.SelectByInstance("NetSetUp").param_Port);
+                // The form's default decimal separator is the comma.
+                peer = Links.Connect(port, 5000);
+                Assert.Contains("1,250", Links.ReadUntil(peer.GetStream(), l => l.StartsWith("$"), 5000));
+            }
+            finally
+            {
+                Links.Plugin().Restart();
+                if (peer != null)
+                    peer.Close();
             }
         }
 
@@ -430,12 +495,14 @@ namespace Tests
             Links.Config.Network.Create("NetExt", scale, port, 300, 1, "Plain", "ARichiesta", false, "val_point", false, null, null, null, false);
             IPluginProcessor plugin = Links.Plugin();
             plugin.Start();
+            TcpClient peer = null;
             try
             {
-                using (TcpClient peer = Links.Connect(port, 5000))
+                peer = Links.Connect(port, 5000);
                 {
                     Stream s = peer.GetStream();
-                    Thread.Sleep(500);
+                    // The link takes in new peers once a second.
+                    Thread.Sleep(1500);
                     TransmissionManager.TransmissionManager.Instance.SendString();
                     string line = Links.ReadUntil(s, l => l.StartsWith("PLAIN"), 5000);
                     Assert.NotNull(line);
@@ -447,6 +514,8 @@ namespace Tests
             finally
             {
                 plugin.Restart();
+                if (peer != null)
+                    peer.Close();
             }
         }
     }
