@@ -21,16 +21,12 @@ namespace Tests
             string last = string.Empty;
             try
             {
-                // A window stays watched until it closes (a screen comes back when the box over it
-                // closes); only the topmost one is handed to the step.
                 Modal.Drive(call, f =>
                 {
-                    if (f != Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible))
-                        return false;
                     last = f.GetType().Name + " " + string.Join(" | ", f.Controls.OfType<Label>().Select(l => l.Text));
                     if (done < steps.Length && steps[done](f))
                         done++;
-                    return false;
+                    return true;
                 });
             }
             catch (Exception ex)
