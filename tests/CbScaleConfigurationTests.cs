@@ -28,6 +28,8 @@ namespace Tests
             this.core = core;
             Scales.Clear();
             LogSettings.Quiet();
+            // The device's folder of keys and settings.
+            Directory.CreateDirectory(Path.EnvironmentInfo.Instance.SystemFolder);
             VersionManager.ConfigurationPasswordEnabled = false;
         }
 
@@ -172,6 +174,178 @@ namespace Tests
                 f => f is FormStart3 && Screens.Tap(f, "uiButtonTools"),
                 f => f is MetroMenuForm && Screens.Tap(f, "pBtnClose"),
                 f => f is FormStart3 && Screens.Tap(f, "uiButtonExit"));
+        }
+
+        /// <summary>The scale list as the metro menu's Scale opens it (no configuration password set).</summary>
+        private static void ScaleList(params Func<Form, bool>[] steps)
+        {
+            Screens.Steps(() => new MetroMenuForm().ShowDialog(),
+                new Func<Form, bool>[] { f => f is MetroMenuForm && Screens.Tap(f, "pBtnScale") }
+                    .Concat(steps)
+                    .Concat(new Func<Form, bool>[]
+                    {
+                        f => f is ScaleListForm && Screens.Tap(f, "pBtnClose"),
+                        f => f is MetroMenuForm && Screens.Tap(f, "pBtnClose")
+                    }).ToArray());
+        }
+
+        /// <summary>The kind of scale the new-scale screen adds: its radio button is chosen and confirmed.</summary>
+        private static Func<Form, bool>[] Add(string kind)
+        {
+            return new Func<Form, bool>[]
+            {
+                f => f is ScaleListForm && Screens.Tap(f, "pBtnAdd"),
+                f =>
+                {
+                    if (!(f is CbScaleConfiguration.Form.Scale.NewScaleForm))
+                        return false;
+                    Assert.True(Screens.Field<UIRadioButton>(f, kind).Enabled);
+                    Screens.Field<UIRadioButton>(f, kind).Checked = true;
+                    return Screens.Tap(f, "pBtnConfirm");
+                }
+            };
+        }
+
+        [Fact]
+        public void TheScaleListAddsInternalEmulatedSerialAndNetworkScales()
+        {
+            ScaleList(Add("pBtnInternal")
+                .Concat(Add("pBtnEmulaAD"))
+                .Concat(new Func<Form, bool>[]
+                {
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Scale.Emula.EmulaForm))
+                            return false;
+                        Screens.Field<UIComboBox>(f, "pComboProtocol").SelectedItem = "CMA";
+                        Screens.Field<UIComboBox>(f, "pComboPort").SelectedItem = "COM3";
+                        return Screens.Tap(f, "pBtnConfirm");
+                    }
+                })
+                .Concat(Add("pBtnSerial"))
+                .Concat(new Func<Form, bool>[]
+                {
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Scale.SerialScale.SerialScaleForm))
+                            return false;
+                        Assert.Equal(11, ((string[])Screens.Field<UIComboBox>(f, "pComboProtocol").DataSource).Length);
+                        Screens.Field<UIComboBox>(f, "pComboProtocol").SelectedItem = "PGE_EHP";
+                        Screens.Field<UIComboBox>(f, "pComboPort").SelectedItem = "COM2";
+                        return Screens.Tap(f, "pBtnConfirm");
+                    }
+                })
+                .Concat(Add("pBtnNetwork"))
+                .Concat(new Func<Form, bool>[]
+                {
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Scale.NetScale.NetScaleForm))
+                            return false;
+                        Screens.Field<AdvUIControls.AdvUITextBox>(f, "pTxtIP").Text = "127.0.0.1";
+                        Screens.Field<UIComboBox>(f, "pComboProtocol").SelectedIndex = 0;
+                        return Screens.Tap(f, "pSave");
+                    },
+                    f =>
+                    {
+                        if (!(f is ScaleListForm))
+                            return false;
+                        // All four scale names are taken: only summing scales can be added.
+                        return Screens.Tap(f, "pBtnAdd");
+                    },
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Scale.NewScaleForm))
+                            return false;
+                        Assert.False(Screens.Field<UIRadioButton>(f, "pBtnInternal").Enabled);
+                        Assert.True(Screens.Field<UIRadioButton>(f, "pBtnSum").Enabled);
+                        return Screens.Tap(f, "pBtnCancel");
+                    }
+                }).ToArray());
+
+            Assert.Equal(ScaleDefinition.ScaleType.INTERNAL, EVDELIX.Scale.GetScaleType("A"));
+            Assert.Equal(ScaleDefinition.ScaleType.INTERNAL, EVDELIX.Scale.GetScaleType("B"));
+            TelriVan.Scale serial = RalneNia.ScaleManager.Instance.GetScale("C");
+            serial.LoadParameters();
+            Assert.Equal(ScaleDefinition.ScaleType.REPEATER, serial.Type);
+            Assert.Equal("PGE_EHP", serial.PARAM_PROTOCOL);
+            Assert.Equal("COM2", serial.PARAM_PORT);
+            TelriVan.Scale net = RalneNia.ScaleManager.Instance.GetScale("D");
+            net.LoadParameters();
+            Assert.Equal(ScaleDefinition.ScaleType.REMOTE, net.Type);
+            Assert.Equal("127.0.0.1", net.PARAM_NET_IP);
+        }
+
+        /// <summary>The sum setting screen: the scales of setting are checked and confirmed.</summary>
+        private static Func<Form, bool> Sum(params string[] setting)
+        {
+            return f =>
+            {
+                if (!(f is CbScaleConfiguration.Form.Scale.SumSettingForm))
+                    return false;
+                object list = Screens.Field<object>(f, "checkScalePanel1").GetType().GetField("ScaleList", Any).GetValue(Screens.Field<object>(f, "checkScalePanel1"));
+                foreach (object item in (System.Collections.IEnumerable)((UIListView)list).DataSource)
+                {
+                    PropertyInfo name = item.GetType().GetProperty("Name");
+                    item.GetType().GetProperty("Checked").SetValue(item, setting.Contains((string)name.GetValue(item, null)), null);
+                }
+                return Screens.Tap(f, "pBtnConfirm");
+            };
+        }
+
+        [Fact]
+        public void TheScaleListAddsSumScalesAndDeletesTheLastScale()
+        {
+            string a = Scales.AddInternal(), b = Scales.AddInternal();
+            string sum = null;
+            ScaleList(Add("pBtnSum")
+                .Concat(new Func<Form, bool>[]
+                {
+                    Sum(a, b),
+                    f =>
+                    {
+                        if (!(f is ScaleListForm) || RalneNia.ScaleManager.Instance.ScaleNameList.Count < 3)
+                            return false;
+                        sum = RalneNia.ScaleManager.Instance.ScaleNameList.Max();
+                        Assert.Equal(a + "+" + b, EVDELIX.Scale.GetSumSetting(sum));
+                        Assert.Equal(ScaleDefinition.ScaleType.SUM_STD, EVDELIX.Scale.GetScaleType(sum));
+                        return Screens.Tap(f, "pBtnDel");
+                    },
+                    f => Screens.Answer(f, "Delete scale " + sum + "?", "Yes")
+                })
+                .Concat(Add("pBtnSumCfg"))
+                .Concat(new Func<Form, bool>[] { Sum(a, b) }).ToArray());
+
+            Assert.Equal(3, RalneNia.ScaleManager.Instance.ScaleNameList.Count);
+            string cfgSum = RalneNia.ScaleManager.Instance.ScaleNameList.Max();
+            Assert.Equal(ScaleDefinition.ScaleType.SUM_CFG, EVDELIX.Scale.GetScaleType(cfgSum));
+            Assert.Equal(a + "+" + b, EVDELIX.Scale.GetSumSetting(cfgSum));
+        }
+
+        [Fact]
+        public void TheScaleOfTheMetroMenuAsksTheYearPasswordWhenTheConfigurationPasswordIsOn()
+        {
+            Scales.AddInternal();
+            VersionManager.ConfigurationPasswordEnabled = true;
+            bool listed = false;
+            Screens.Steps(() => new MetroMenuForm().ShowDialog(),
+                f => f is MetroMenuForm && Screens.Tap(f, "pBtnScale"),
+                f =>
+                {
+                    if (!(f is RalneNia.Graphic.YearPwdForm))
+                        return false;
+                    Screens.Field<AdvUIControls.AdvUITextBox>(f, "pTxtUser").Text = "1234";
+                    Screens.Field<AdvUIControls.AdvUITextBox>(f, "pTxtPwd").Text = "1111";
+                    return Screens.Tap(f, "pBtnConfirm");
+                },
+                f => Screens.Answer(f, "Wrong password.", "OK"),
+                f => f is RalneNia.Graphic.YearPwdForm && Screens.Tap(f, "pBtnCancel"),
+                f =>
+                {
+                    listed |= f is ScaleListForm;
+                    return f is MetroMenuForm && Screens.Tap(f, "pBtnClose");
+                });
+            Assert.False(listed);
         }
     }
 }
