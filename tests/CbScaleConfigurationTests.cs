@@ -347,5 +347,80 @@ namespace Tests
                 });
             Assert.False(listed);
         }
+
+        /// <summary>Taps a button of a panel of the screen once the step returns.</summary>
+        private static bool TapIn(Form form, string panel, string button)
+        {
+            UIButton target = Screens.Field<UIButton>(Screens.Field<object>(form, panel), button);
+            form.BeginInvoke(new Action(target.PerformClick));
+            return true;
+        }
+
+        /// <summary>Picks a scale of the scale list, which opens its menu of settings.</summary>
+        private static Func<Form, bool> Pick(string scale)
+        {
+            return f =>
+            {
+                if (!(f is ScaleListForm))
+                    return false;
+                object panel = Screens.Field<object>(f, "pPnlScaleList");
+                UIListView list = Screens.Field<UIListView>(panel, "pLstComponent");
+                list.SelectedIndex = RalneNia.ScaleManager.Instance.ScaleList.FindIndex(s => s.InstanceName.ToString() == scale);
+                return Post(f, panel, "manageSelection");
+            };
+        }
+
+        [Fact]
+        public void TheSettingsOfAnInternalScaleAreLoadedAndSavedAtTheMenusClose()
+        {
+            string a = Scales.AddInternal();
+            string shown = null;
+            ScaleList(
+                Pick(a),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && TapIn(f, "internalScaleMenu1", "pBtnFeautures"),
+                f =>
+                {
+                    if (!(f is CbScaleConfiguration.Form.Scale.FeaturesForm))
+                        return false;
+                    AdvUIControls.AdvUITextBox capacity = Screens.Field<AdvUIControls.AdvUITextBox>(Screens.Field<object>(f, "feauturesPanel1"), "pTxtCapacity");
+                    shown = capacity.Text;
+                    capacity.Text = "60";
+                    return Screens.Tap(f, "pBtnClose");
+                },
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && Screens.Tap(f, "pBtnClose"),
+                f => Screens.Answer(f, "Save the changes?", "Yes"),
+                f => Screens.Answer(f, "Saved.", "OK"));
+
+            Assert.Equal("30", shown);
+            TelriVan.Scale again = new RalneNia.ScaleDevice.MetroScale(a);
+            again.LoadParameters();
+            Assert.Equal("60", again.PARAM_MAX);
+        }
+
+        [Fact]
+        public void ASerialScaleOpensTheParametersOfItsProtocolAndSavesThem()
+        {
+            string cma = RalneNia.ScaleManager.Instance.AddSerialScale("CMA", "COM3").InstanceName.ToString();
+            string pge = RalneNia.ScaleManager.Instance.AddSerialScale("PGE_EHP", "COM2").InstanceName.ToString();
+            ScaleList(
+                Pick(cma),
+                f => f is CbScaleConfiguration.Form.Scale.SerialScale.CmaForm && Screens.Tap(f, "pBtnClose"),
+                Pick(pge),
+                f =>
+                {
+                    if (!(f is CbScaleConfiguration.Form.Scale.SerialScale.PgeEhpForm))
+                        return false;
+                    object panel = Screens.Field<object>(f, "pgeehpPanel1");
+                    Assert.Equal("COM2", Screens.Field<UIComboBox>(panel, "pComboPort").SelectedItem);
+                    Screens.Field<AdvUIControls.AdvUITextBox>(panel, "pTxtCanale").Text = "3";
+                    return Screens.Tap(f, "pSave");
+                },
+                f => Screens.Answer(f, "Saved.", "OK"),
+                f => f is CbScaleConfiguration.Form.Scale.SerialScale.PgeEhpForm && Screens.Tap(f, "pBtnClose"));
+
+            TelriVan.Scale again = new RalneNia.ScaleDevice.MetroScale(pge);
+            again.LoadParameters();
+            Assert.Equal("3", again.PARAM_NCANALEPGE);
+        }
     }
 }
