@@ -422,5 +422,41 @@ namespace Tests
             again.LoadParameters();
             Assert.Equal("3", again.PARAM_NCANALEPGE);
         }
+
+        private static void Call(object owner, string method)
+        {
+            MethodInfo m = owner.GetType().GetMethod(method, Any);
+            m.Invoke(owner, new object[m.GetParameters().Length]);
+        }
+
+        [Fact]
+        public void ZeroAndFullScaleCalibrationIsRecordedFromTheCalibrationMenu()
+        {
+            string a = Scales.AddInternal();
+            ScaleList(
+                Pick(a),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && TapIn(f, "internalScaleMenu1", "pBtnCalibrationProcedure"),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.CalibrationMenu && Screens.Tap(f, "uiButtonZeroFullScale"),
+                f =>
+                {
+                    if (!(f is CbScaleConfiguration.Form.Scale.InternalScale.FormZeroFullScale))
+                        return false;
+                    // The empty scale, then the full scale loaded with 10 kg.
+                    Scales.SetWeight(a, "0");
+                    Call(f, "genericScalePanelZero_ButtonCalibrate_Click");
+                    Scales.SetWeight(a, "10");
+                    Screens.Field<CbScaleConfiguration.Form.Scale.InternalScale.GenericScalePanel>(f, "genericScalePanelFullScale").WeightValue = "10";
+                    Call(f, "genericScalePanelFullScale_ButtonCalibrate_Click");
+                    return Post(f, f, "dataCurrentGenericScalePanel1_ButtonConfirm_ClickdataCurrentGenericScalePanel1_ButtonConfirm_Click");
+                },
+                f => Screens.Answer(f, "Calibration done.", "OK"),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.CalibrationMenu && Screens.Tap(f, "pBtnClose"),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && Screens.Tap(f, "pBtnClose"));
+
+            TelriVan.Scale again = new RalneNia.ScaleDevice.MetroScale(a);
+            again.LoadParameters();
+            Assert.Equal("100000", again.PARAM_C_ZERO);
+            Assert.Equal("10", again.PARAM_P_FS);
+        }
     }
 }

@@ -646,9 +646,16 @@ namespace Umf
                 case "RIP COMMAND REPLY":
                 case "ENABLE CORRECTION":
                 case "DISABLE CORRECTION":
-                case "FINISH WEIGHT CALIBRATION":
                 case "RECORD INITIAL WEIGHT CAL":
                 case "RECORD FINAL WEIGHT CAL":
+                    return Bool(true);
+                case "FINISH WEIGHT CALIBRATION":
+                    // The points taken are the board's calibration from now on, kept past the
+                    // end of parameter mode.
+                    foreach (string key in new List<string>(Params.Keys))
+                        if (key.StartsWith("C.") || key.StartsWith("P."))
+                            Stored[key] = Params[key];
+                    State.Save();
                     return Bool(true);
                 case "RECORD ZERO CAL": return Bool(Calibrate("C.ZERO", null));
                 case "RECORD FULL SCALE CAL": return Bool(Calibrate("C.FS", "P.FS"));
