@@ -246,7 +246,7 @@ namespace Resco.Controls.CommonControls
 
     /// <summary>Pages with a row of tabs above them (ToolbarSize is the size of that row); a
     /// click on a tab selects its page and raises SelectedIndexChanged.</summary>
-    public class TabControl : Control
+    public class TabControl : Control, ISupportInitialize
     {
         private readonly TabPageCollection pPages;
         private int pSelectedIndex = -1;
@@ -259,6 +259,9 @@ namespace Resco.Controls.CommonControls
         }
 
         public TabPageCollection TabPages { get { return pPages; } }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public event EventHandler SelectedIndexChanged;
 
