@@ -29,6 +29,16 @@ namespace Tests
             Touch.Tap(UiDriver.Field<UIElement>(form, element));
         }
 
+        /// <summary>A tap on the toolbar item with that index (in the order the items were added).</summary>
+        private static void TapToolbar(Form form, string toolbar, int index)
+        {
+            Control bar = UiDriver.Field<Control>(form, toolbar);
+            System.Drawing.Rectangle r = (System.Drawing.Rectangle)UiDriver.Call(bar, "ItemBounds", index);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            UiDriver.Call(bar, "OnMouseDown", e);
+            UiDriver.Call(bar, "OnMouseUp", e);
+        }
+
         /// <summary>Runs the steps on the screens call opens; fails when one is not reached.</summary>
         private static void Drive(Action call, Action<UiDriver> steps, int limitMs = 30000)
         {
@@ -65,6 +75,61 @@ namespace Tests
                 "AdvUIControls.DateTimeComponent.DateTimeForm", "CaldaRel.FrameworkForm", "CbScaleConfiguration.MetroMenuForm",
                 "EMail.Configuration.EmailForm"
             }, opened);
+        }
+
+        /// <summary>
+        /// The configuration as the program loads it at start (Program.Main): the device services,
+        /// the plugins' schemas, the framework's own configuration, then the native core's.
+        /// </summary>
+        private static void LoadConfiguration()
+        {
+            if (ManagedFramework.Plugin.List.Instance.Plugins.Count == 0)
+            {
+                ManagedFramework.Device.InputOutput.IOService.Instance.Start();
+                ManagedFramework.Device.Printer.PrinterService.Instance.Start();
+                ManagedFramework.Device.ScaleService.Instance.Start();
+                ManagedFramework.Plugin.Processor.Instance.Process();
+            }
+            if (!ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.HasConfigComponent("CbIOManager.Output"))
+            {
+                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.LoadLocalMF();
+                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.Configure();
+                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.LoadLocalUMF();
+            }
+        }
+
+        [Fact]
+        public void ConfigurationFormShowsComponentsAndSavesAnEditedParameter()
+        {
+            LoadConfiguration();
+            string file = Path.EnvironmentInfo.Instance.ConfigFolder + "MemorySystem.SingleInstance.xml";
+            string saved = File.ReadAllText(file);
+            List<string> system = null, hardware = null;
+            try
+            {
+                Drive(ManagedFramework.ConfigurationSystem.ConfigurationManager.ShowForm, ui => ui.On<ManagedFramework.ConfigurationSystem.Graphics.ConfigurationForm>(f =>
+                {
+                    var page = UiDriver.Field<ManagedFramework.ConfigurationSystem.Graphics.ConfigurationCategoryTabPage>(f, "pCatSystem");
+                    var tree = UiDriver.Field<ManagedFramework.Windows.Forms.AdvTree>(page, "atComponents");
+                    system = tree.Nodes.Cast<Resco.Controls.AdvancedTree.Node>().Select(n => (string)n["Component"]).ToList();
+                    tree.SelectedNode = tree.Nodes.Cast<Resco.Controls.AdvancedTree.Node>().First(n => (string)n["Component"] == "MemorySystem");
+                    var view = UiDriver.Field<ManagedFramework.ConfigurationSystem.Graphics.InstanceConfigDetailView>(page, "dvInstance");
+                    view.InstanceView.Items.Cast<Resco.Controls.DetailView.Item>().First(i => i.DataMember == "param_DisplayWarning").Value = false;
+                    UiDriver.Field<ManagedFramework.Windows.Forms.AdvTabControl>(f, "pTabControl").SelectedIndex = 1;
+                    var hw = UiDriver.Field<ManagedFramework.ConfigurationSystem.Graphics.ConfigurationCategoryTabPage>(f, "pCatHardware");
+                    hardware = UiDriver.Field<ManagedFramework.Windows.Forms.AdvTree>(hw, "atComponents").Nodes.Cast<Resco.Controls.AdvancedTree.Node>().Select(n => (string)n["Component"]).ToList();
+                    // Save, then Esc (the third and fourth items).
+                    TapToolbar(f, "pToolbar", 2);
+                    TapToolbar(f, "pToolbar", 3);
+                }));
+                Assert.Contains("MemorySystem", system);
+                Assert.Contains("CbIOManager.Output", hardware);
+                Assert.Contains("Name=\"param_DisplayWarning\" Value=\"False\"", File.ReadAllText(file));
+            }
+            finally
+            {
+                File.WriteAllText(file, saved);
+            }
         }
 
         [Fact]
