@@ -132,6 +132,66 @@ namespace Tests
             }
         }
 
+        private static ManagedFramework.Net.Sockets.TcpListener server;
+
+        /// <summary>
+        /// The framework's server (Program.Main opens it on the MF port): the native core pushes
+        /// the events subscribed to it there.
+        /// </summary>
+        private static void StartServer()
+        {
+            int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
+            if (server == null)
+                server = new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+        }
+
+        /// <summary>Sends a command to the native core stand-in (its emulator commands).</summary>
+        private static void Emulator(string name, string data)
+        {
+            using (System.Net.Sockets.TcpClient c = new System.Net.Sockets.TcpClient("127.0.0.1", Path.EnvironmentInfo.Instance.UMFServerPortNumber))
+            {
+                byte[] command = System.Text.Encoding.UTF8.GetBytes("<Command><Name>" + name + "</Name><Data>" + data + "</Data></Command>\0");
+                c.GetStream().Write(command, 0, command.Length);
+                c.GetStream().Read(new byte[1024], 0, 1024);
+            }
+        }
+
+        [Fact]
+        public void TestMenuReadsABadgeSetsAnOutputAndOpensTheMailTest()
+        {
+            LoadConfiguration();
+            StartServer();
+            string card = null;
+            List<string> inputs = null;
+            bool output = false;
+            Drive(ManagedFramework.GraphicCommand.ShowTestMenu, ui => ui
+                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonCardReader"))
+                .On<ManagedFramework.Device.Test.ReaderForm>(f =>
+                {
+                    Emulator("Emulator.Badge", "<Number Value=\"4711\"/><IstanceName Value=\"Reader\"/>");
+                    UIElement label = UiDriver.Field<UIElement>(f, "uiCard");
+                    Touch.PumpUntil(() => label.Text == "4711", 10000);
+                    card = label.Text;
+                    Tap(f, "uiButtonClose");
+                })
+                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonIO"))
+                .On<ManagedFramework.Device.Test.TestIOForm>(f =>
+                {
+                    inputs = f.Controls.Cast<Control>().Where(c => c.Name.StartsWith("IN")).Select(c => c.Text).ToList();
+                    bool before = ManagedFramework.Device.IO.IOManager.GetOutput("1");
+                    UiDriver.Call(f.Controls["OUT1"], "OnClick", EventArgs.Empty);
+                    output = ManagedFramework.Device.IO.IOManager.GetOutput("1") != before;
+                    ManagedFramework.Device.IO.IOManager.SetOutput("1", before);
+                    UiDriver.Field<Button>(f, "buttonClose").PerformClick();
+                })
+                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "pBtnMail"))
+                .On("EmailTestForm", f => f.Close())
+                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonClose")), 60000);
+            Assert.Equal("4711", card);
+            Assert.Contains("1", inputs);
+            Assert.True(output);
+        }
+
         [Fact]
         public void BuzzerSettingIsSavedInBeeperCfg()
         {
