@@ -193,6 +193,46 @@ namespace Tests
         }
 
         [Fact]
+        public void ServiceFormShowsThePublicCodeAndRefusesAWrongKey()
+        {
+            List<string> services = null;
+            string code = null;
+            bool activated = true;
+            using (UiDriver ui = new UiDriver())
+            {
+                ui.On<ManagedFramework.KeyManager.UIServiceForm>(f =>
+                {
+                    OptionSection section = UiDriver.Field<OptionSection>(f, "optionSection");
+                    services = section.Items.Select(i => i.Text).ToList();
+                    AdvUIControls.AdvUIOptionView view = UiDriver.Field<AdvUIControls.AdvUIOptionView>(f, "uiOptionView");
+                    int top = view.BorderThickness + view.Padding.Top;
+                    Touch.Tap(view, new System.Drawing.Point(view.Width / 2, top + view.RowHeight / 2));
+                })
+                .On<ManagedFramework.KeyManager.UIKeyForm>(f =>
+                {
+                    code = string.Concat(new[] { "pLblValue1", "pLblValue2", "pLblValue3", "pLblValue4" }.Select(n => UiDriver.Field<UIElement>(f, n).Text));
+                    UiDriver.Field<UIElement>(f, "uiTextKey").Text = "00000000";
+                    Tap(f, "pBtnConfirm");
+                })
+                .Answer("OK")
+                .On<ManagedFramework.KeyManager.UIServiceForm>(f =>
+                {
+                    activated = ((OptionSwitchButton)UiDriver.Field<OptionSection>(f, "optionSection").Items[0]).Checked;
+                    f.Close();
+                });
+                new ManagedFramework.KeyManager.UIServiceForm().ShowDialog();
+                ui.Finish();
+                // The refusal is told in one box.
+                Assert.Single(ui.Messages);
+            }
+            Assert.NotEmpty(services);
+            // The code is made afresh each time from the terminal's MAC and the service (a random
+            // shift told by its first and last letters).
+            Assert.Matches("^[a-z]{16}$", code);
+            Assert.False(activated);
+        }
+
+        [Fact]
         public void BuzzerSettingIsSavedInBeeperCfg()
         {
             // The manager makes the file with its defaults when the device has none.
