@@ -232,6 +232,87 @@ namespace Tests
             Assert.False(activated);
         }
 
+        private static string NativeFile(string component, string instance)
+        {
+            return Path.EnvironmentInfo.Instance.NativeFrameworkDir + "\\Config\\" + component + "." + instance + ".xml";
+        }
+
+        /// <summary>A parameter of an instance file of the native core's configuration.</summary>
+        private static string NativeParameter(string component, string instance, string name)
+        {
+            XElement file = XElement.Load(NativeFile(component, instance));
+            return file.Descendants("Param").First(p => (string)p.Attribute("Name") == name).Attribute("Value").Value;
+        }
+
+        /// <summary>Runs act, then puts the instance file of the native core back as it was.</summary>
+        private static void KeepingNativeFile(string component, string instance, Action act)
+        {
+            string saved = File.ReadAllText(NativeFile(component, instance));
+            try
+            {
+                act();
+            }
+            finally
+            {
+                File.WriteAllText(NativeFile(component, instance), saved);
+            }
+        }
+
+        /// <summary>Picks the first item of the list shown in the form, as a tap on it does.</summary>
+        private static void PickFirst(Form form)
+        {
+            AdvUIControls.WrapDataView list = UiDriver.Field<AdvUIControls.WrapDataView>(form, "wrapDataView");
+            list.SelectedItem = ((System.Collections.IEnumerable)list.DataSource).Cast<object>().First();
+            UiDriver.Call(form, "itemClicked", list, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void SetpointThresholdEditedInTheListIsSavedToTheNativeCore()
+        {
+            LoadConfiguration();
+            int count = 0;
+            KeepingNativeFile("CbSetpoint.Setpoint", "1", () =>
+            {
+                Drive(ManagedFramework.Device.Setpoint.SetpointList.Show, ui => ui
+                    .On("SetpointListForm", f =>
+                    {
+                        count = ManagedFramework.Device.Setpoint.SetpointManager.Instance.Count;
+                        PickFirst(f);
+                    })
+                    .On("SetpointRecordForm", f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.UPDATE))
+                    .On("SetpointEditorForm", f =>
+                    {
+                        UiDriver.Field<UIElement>(f, "uiTextBoxWeightValue").Text = "12.5";
+                        Tap(f, "uiButtonSaveExit");
+                    })
+                    .On("SetpointRecordForm", f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.CLOSE))
+                    .On("SetpointListForm", f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.CLOSE)));
+                Assert.Equal(2, count);
+                Assert.Equal("12.5", NativeParameter("CbSetpoint.Setpoint", "1", "Threshold"));
+                Assert.Equal("12.5", ManagedFramework.Device.Setpoint.SetpointManager.Instance.Rows[0]["Threshold"]);
+            });
+        }
+
+        [Fact]
+        public void RangeThresholdsEditedInTheListAreSavedToTheNativeCore()
+        {
+            LoadConfiguration();
+            KeepingNativeFile("CbSetpoint.Range", "1", () =>
+            {
+                Drive(ManagedFramework.Device.Range.RangeList.Show, ui => ui
+                    .On("RangeListForm", PickFirst)
+                    .On("RangeEditorForm", f =>
+                    {
+                        UiDriver.Field<UIElement>(f, "uiTextBoxLowerWeight").Text = "1.5";
+                        UiDriver.Field<UIElement>(f, "uiTextBoxUpperWeight").Text = "9.5";
+                        Tap(f, "uiButtonSaveExit");
+                    })
+                    .On("RangeListForm", f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.CLOSE)));
+                Assert.Equal("1.5", NativeParameter("CbSetpoint.Range", "1", "WeightMin"));
+                Assert.Equal("9.5", NativeParameter("CbSetpoint.Range", "1", "WeightMax"));
+            });
+        }
+
         [Fact]
         public void BuzzerSettingIsSavedInBeeperCfg()
         {

@@ -14,6 +14,7 @@ namespace Umf
         const string AliasComponent = "__UMF.ALIAS";
         const string PrinterComponent = "CBPrinter.PrinterCB";
         const string RangeComponent = "CbSetpoint.Range";
+        const string SetpointComponent = "CbSetpoint.Setpoint";
 
         /// <summary>The serial ports of this terminal and the protocols each supports (1=232, 2=422, 4=485).</summary>
         static readonly string[] Ports = { "COM1", "COM2", "COM3", "COM4" };
@@ -41,7 +42,10 @@ namespace Umf
                 WriteInstance(PrinterComponent, "Printer", Param("Modello", "VKP80II"));
                 WriteInstance(AliasComponent, "UMF." + PrinterComponent + ".Printer", Param("Alias", "Printer"));
                 for (int i = 1; i <= 2; i++)
+                {
                     WriteInstance(RangeComponent, i.ToString(), Param("param_OutputNumber", i.ToString()) + Param("WeightMin", "0") + Param("WeightMax", "0"));
+                    WriteInstance(SetpointComponent, i.ToString(), Param("param_OutputNumber", i.ToString()) + Param("Threshold", "0"));
+                }
             }
             for (int i = 0; i < Ports.Length; i++)
             {
@@ -209,6 +213,25 @@ namespace Umf
                 if (v.Key != "Instance")
                     sb.Append(Param(v.Key, v.Value));
             WriteInstance(RangeComponent, instance, sb.ToString());
+        }
+
+        /// <summary>CbSetpoint.SaveSetpointThreshold: Params instance and threshold weight.</summary>
+        public static void SaveSetpointThreshold(XmlElement data)
+        {
+            XmlNodeList p = data == null ? null : data.GetElementsByTagName("Param");
+            if (p == null || p.Count < 2)
+                throw new UmfException(16, "Setpoint: instance and threshold expected");
+            string instance = ((XmlElement)p[0]).GetAttribute("Value");
+            string file = InstanceFile(SetpointComponent, instance);
+            if (!File.Exists(file))
+                throw new UmfException(21, "Unknown setpoint " + instance);
+            Dictionary<string, string> values = Values(file);
+            values["Threshold"] = ((XmlElement)p[1]).GetAttribute("Value").Trim();
+            StringBuilder sb = new StringBuilder();
+            foreach (KeyValuePair<string, string> v in values)
+                if (v.Key != "Instance")
+                    sb.Append(Param(v.Key, v.Value));
+            WriteInstance(SetpointComponent, instance, sb.ToString());
         }
 
         static string ComFile(string port)

@@ -309,6 +309,7 @@ namespace Umf
                 case "CbIOManager.GetInputListStatus": return Io.List(Io.Inputs, "In", true);
                 case "CbIOManager.GetOutputListStatus": return Io.List(Io.Outputs, "Out", true);
                 case "CbSetpoint.SaveRangeThreshold": Config.SaveRangeThreshold(data); return string.Empty;
+                case "CbSetpoint.SaveSetpointThreshold": Config.SaveSetpointThreshold(data); return string.Empty;
                 // Emulator commands for runs and tests
                 case "Emulator.SetWeight":
                     Scales.SetWeight(Attr(data, "Scale"), Attr(data, "Weight"), data["Stable"] == null || Convert.ToBoolean(Attr(data, "Stable")));
