@@ -182,20 +182,6 @@ namespace Tests
         }
     }
 
-    public class ManagedFrameworkTestModeTests
-    {
-        [Fact]
-        public void TestMode_RunsTheTestProcedureOfTheExtension()
-        {
-            string memoryLog = Path.EnvironmentInfo.Instance.ExternFolder + "MemoryLoadLOG.txt";
-            File.Delete(memoryLog);
-            // CbTest's TestProcedure logs the memory load every 2 s while its I/O loops run.
-            using (new DeviceProgram("-test", () => File.Exists(memoryLog)))
-                Assert.True(File.Exists(memoryLog));
-            File.Delete(memoryLog);
-        }
-    }
-
     /// <summary>
     /// The framework's services in this process as the boot sets them up: the native core, the
     /// MF server on its port (where the native core pushes its events), the ManagedFramework

@@ -131,7 +131,10 @@ namespace Resco.Controls.MessageBox
         private static DialogResult Run(string title, string text, List<MenuItem> items, bool vertical, int focus, out int chosen, bool closeBox)
         {
             // A box asked for from another thread is shown on the thread of the program's forms.
-            Form ui = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            Form ui = null;
+            foreach (Form open in Application.OpenForms)
+                if (open.Visible)
+                    ui = open;
             if (ui != null && !ui.IsDisposed && ui.InvokeRequired)
             {
                 int index = -1;
