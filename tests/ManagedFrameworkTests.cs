@@ -183,55 +183,65 @@ namespace Tests
     }
 
     /// <summary>
-    /// The framework's services in this process as the boot sets them up: the native core, the
-    /// MF server on its port (where the native core pushes its events), the ManagedFramework
-    /// plugin with its configuration schemas plus a test component holding a password, and the
-    /// MF configuration read and configured.
+    /// The framework booted once in the test process as Program.Main boots it (without its
+    /// server): the device services, the plugins of the device tree, the MF configuration (with a
+    /// test component holding a password) configured, and the native core's configuration.
     /// </summary>
-    public sealed class FrameworkHost : IDisposable
+    public static class InProcessFramework
     {
-        private readonly NativeCore core = new NativeCore();
-        private readonly ManagedFramework.Net.Sockets.TcpListener listener;
-        public readonly string SchemaFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mfschema");
+        private static bool booted;
 
-        public FrameworkHost()
+        public static void Boot()
         {
-            int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
-            listener = new ManagedFramework.Net.Sockets.TcpListener(port,
-                ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+            if (booted)
+                return;
+            booted = true;
+            ManagedFramework.Device.InputOutput.IOService.Instance.Start();
+            ManagedFramework.Device.Printer.PrinterService.Instance.Start();
+            ManagedFramework.Device.ScaleService.Instance.Start();
+            ManagedFramework.Plugin.Processor.Instance.Process();
 
-            Directory.CreateDirectory(SchemaFolder);
-            string schema = System.IO.Path.Combine(SchemaFolder, "TestPassword.xml");
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mfschema");
+            Directory.CreateDirectory(folder);
+            string schema = System.IO.Path.Combine(folder, "TestPassword.xml");
             File.WriteAllText(schema,
                 "<Configuration><ConfigurationElement><Component Name=\"TestPassword\" Category=\"System\" Caption=\"Password\" Visible=\"true\">" +
                 "<Multiplicity><Single /></Multiplicity><FieldsList>" +
                 "<Field Name=\"param_Password\" Type=\"Password\" AccessLevel=\"SETUP\" DisplayLevel=\"SETUP\" Caption=\"Password\">" +
                 "<Password Symmetric=\"false\"><DefaultValue Value=\"\" /></Password></Field>" +
                 "</FieldsList></Component></ConfigurationElement></Configuration>");
-            if (!ManagedFramework.Plugin.List.Instance.ContainsPlugin("ManagedFramework"))
-            {
-                ManagedFramework.Plugin.Plugin plugin = new ManagedFramework.Plugin.Plugin();
-                plugin.Name = "ManagedFramework";
-                plugin.Folder = Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework";
-                plugin.Assembly = typeof(ManagedFramework.Plugin.Plugin).Assembly;
-                plugin.AddConfigSchemas(Directory.GetFiles(plugin.Folder + "\\ConfigSchema", "*.xml").Concat(new[] { schema }).ToArray());
-                ManagedFramework.Plugin.List.Instance.Add(plugin);
-                ConfigurationManager.Instance.LoadLocalMF();
-                ConfigurationManager.Instance.Configure();
-            }
+            ((ManagedFramework.Plugin.Plugin)ManagedFramework.Plugin.List.Instance["ManagedFramework"]).AddConfigSchemas(new[] { schema });
+            ConfigurationManager.Instance.LoadLocalMF();
+            ConfigurationManager.Instance.Configure();
+            ConfigurationManager.Instance.LoadLocalUMF();
+        }
+    }
+
+    /// <summary>
+    /// The framework's services in this process as the boot sets them up, with the MF server on
+    /// its port (where the native core pushes its events).
+    /// </summary>
+    public sealed class FrameworkHost : IDisposable
+    {
+        private readonly ManagedFramework.Net.Sockets.TcpListener listener;
+
+        public FrameworkHost()
+        {
+            int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
+            listener = new ManagedFramework.Net.Sockets.TcpListener(port,
+                ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+            InProcessFramework.Boot();
         }
 
         public void Dispose()
         {
-            // The core leaves its connections to the MF server first, so the server's port is
-            // free again at once for the program's own start.
-            core.Stop();
             listener.CloseConnections();
             listener.Stop();
             File.Delete(Path.EnvironmentInfo.Instance.ConfigFolder + "TestPassword.SingleInstance.xml");
         }
     }
 
+    [Collection("NativeCore")]
     public class ManagedFrameworkServiceTests : IClassFixture<FrameworkHost>
     {
         public ManagedFrameworkServiceTests(FrameworkHost host)
@@ -352,9 +362,7 @@ namespace Tests
             File.Delete(printed);
             try
             {
-                // The printer as the boot sets it up: the service, the core's configuration, its drivers.
-                ManagedFramework.Device.Printer.PrinterService.Instance.Start();
-                ConfigurationManager.Instance.LoadLocalUMF();
+                // The printer's drivers as the boot sets them up.
                 ManagedFramework.Device.Printer.PrinterService.Instance.Init();
                 ManagedFramework.Device.Printer.LayoutManager.Instance.LoadPrintLayouts();
 

@@ -83,19 +83,7 @@ namespace Tests
         /// </summary>
         private static void LoadConfiguration()
         {
-            if (ManagedFramework.Plugin.List.Instance.Plugins.Count == 0)
-            {
-                ManagedFramework.Device.InputOutput.IOService.Instance.Start();
-                ManagedFramework.Device.Printer.PrinterService.Instance.Start();
-                ManagedFramework.Device.ScaleService.Instance.Start();
-                ManagedFramework.Plugin.Processor.Instance.Process();
-            }
-            if (!ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.HasConfigComponent("CbIOManager.Output"))
-            {
-                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.LoadLocalMF();
-                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.Configure();
-                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.LoadLocalUMF();
-            }
+            InProcessFramework.Boot();
         }
 
         [Fact]
@@ -128,21 +116,22 @@ namespace Tests
             }
             finally
             {
+                // The framework in this process takes the shipped value back too.
+                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.SetParameter("MemorySystem", "param_DisplayWarning", true);
+                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.GetConfigComponent("MemorySystem").Save();
                 File.WriteAllText(file, saved);
             }
         }
 
-        private static ManagedFramework.Net.Sockets.TcpListener server;
-
         /// <summary>
         /// The framework's server (Program.Main opens it on the MF port): the native core pushes
-        /// the events subscribed to it there.
+        /// the events subscribed to it there. It is closed when the test ends, for the programs
+        /// other tests start.
         /// </summary>
-        private static void StartServer()
+        private static ManagedFramework.Net.Sockets.TcpListener StartServer()
         {
             int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
-            if (server == null)
-                server = new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+            return new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
         }
 
         /// <summary>Sends a command to the native core stand-in (its emulator commands).</summary>
@@ -160,33 +149,41 @@ namespace Tests
         public void TestMenuReadsABadgeSetsAnOutputAndOpensTheMailTest()
         {
             LoadConfiguration();
-            StartServer();
+            ManagedFramework.Net.Sockets.TcpListener server = StartServer();
             string card = null;
             List<string> inputs = null;
             bool output = false;
-            Drive(ManagedFramework.GraphicCommand.ShowTestMenu, ui => ui
-                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonCardReader"))
-                .On<ManagedFramework.Device.Test.ReaderForm>(f =>
-                {
-                    Emulator("Emulator.Badge", "<Number Value=\"4711\"/><IstanceName Value=\"Reader\"/>");
-                    UIElement label = UiDriver.Field<UIElement>(f, "uiCard");
-                    Touch.PumpUntil(() => label.Text == "4711", 10000);
-                    card = label.Text;
-                    Tap(f, "uiButtonClose");
-                })
-                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonIO"))
-                .On<ManagedFramework.Device.Test.TestIOForm>(f =>
-                {
-                    inputs = f.Controls.Cast<Control>().Where(c => c.Name.StartsWith("IN")).Select(c => c.Text).ToList();
-                    bool before = ManagedFramework.Device.IO.IOManager.GetOutput("1");
-                    UiDriver.Call(f.Controls["OUT1"], "OnClick", EventArgs.Empty);
-                    output = ManagedFramework.Device.IO.IOManager.GetOutput("1") != before;
-                    ManagedFramework.Device.IO.IOManager.SetOutput("1", before);
-                    UiDriver.Field<Button>(f, "buttonClose").PerformClick();
-                })
-                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "pBtnMail"))
-                .On("EmailTestForm", f => f.Close())
-                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonClose")), 60000);
+            try
+            {
+                Drive(ManagedFramework.GraphicCommand.ShowTestMenu, ui => ui
+                    .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonCardReader"))
+                    .On<ManagedFramework.Device.Test.ReaderForm>(f =>
+                    {
+                        Emulator("Emulator.Badge", "<Number Value=\"4711\"/><IstanceName Value=\"Reader\"/>");
+                        UIElement label = UiDriver.Field<UIElement>(f, "uiCard");
+                        Touch.PumpUntil(() => label.Text == "4711", 10000);
+                        card = label.Text;
+                        Tap(f, "uiButtonClose");
+                    })
+                    .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonIO"))
+                    .On<ManagedFramework.Device.Test.TestIOForm>(f =>
+                    {
+                        inputs = f.Controls.Cast<Control>().Where(c => c.Name.StartsWith("IN")).Select(c => c.Text).ToList();
+                        bool before = ManagedFramework.Device.IO.IOManager.GetOutput("1");
+                        UiDriver.Call(f.Controls["OUT1"], "OnClick", EventArgs.Empty);
+                        output = ManagedFramework.Device.IO.IOManager.GetOutput("1") != before;
+                        ManagedFramework.Device.IO.IOManager.SetOutput("1", before);
+                        UiDriver.Field<Button>(f, "buttonClose").PerformClick();
+                    })
+                    .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "pBtnMail"))
+                    .On("EmailTestForm", f => f.Close())
+                    .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonClose")), 60000);
+            }
+            finally
+            {
+                server.CloseConnections();
+                server.Stop();
+            }
             Assert.Equal("4711", card);
             Assert.Contains("1", inputs);
             Assert.True(output);

@@ -41,7 +41,8 @@
  *
  * When the environment variable DEVICE_MEMORY_DIR names a folder, each device's memory is the
  * file <folder>/<DEVICE>.mem (OPB1.mem, CIO1.mem, I2C1.mem...) shared with every process that
- * opens it, so a run can set a card's read area or an input from outside.
+ * opens it (the folder set when the device is opened), so a run can set a card's read area or an
+ * input from outside.
  */
 #define _GNU_SOURCE
 #include "common.h"
@@ -96,6 +97,7 @@ typedef struct {
     enum kind kind;
     unsigned char *mem;
     size_t size;
+    char dir[1024];     /* the DEVICE_MEMORY_DIR its memory was mapped from, "" in the process */
 } device;
 
 #define MAX_DEVICES 64
@@ -179,6 +181,7 @@ static void device_reset(device *d)
 static int device_memory(device *d)
 {
     const char *dir = getenv("DEVICE_MEMORY_DIR");
+    snprintf(d->dir, sizeof d->dir, "%s", dir != NULL ? dir : "");
     d->size = kind_size(d->kind);
     if (d->size == 0)
         return 0;
@@ -252,9 +255,15 @@ static device *find_or_add_device(enum kind k, const char *name)
 {
     int i;
     device *d;
+    const char *dir = getenv("DEVICE_MEMORY_DIR");
     for (i = 0; i < device_count; i++)
-        if (strcmp(devices[i].name, name) == 0)
+        if (strcmp(devices[i].name, name) == 0) {
+            /* Opened again after DEVICE_MEMORY_DIR changed: the memory is the file of the folder set
+             * now (the earlier memory stays mapped for the handles that still use it). */
+            if (strcmp(devices[i].dir, dir != NULL ? dir : "") != 0 && device_memory(&devices[i]) != 0)
+                return NULL;
             return &devices[i];
+        }
     if (device_count == MAX_DEVICES)
         return NULL;
     d = &devices[device_count];
