@@ -195,7 +195,7 @@ namespace Tests
                 Write(0x10, 0, 29, 0);                                  // key 1 pressed
                 Assert.True(PumpUntil(() => key1.BackColor == Color.Red, 3000));
                 Write(0x10, 0, 21, 0);                                  // then key 2
-                Assert.True(PumpUntil(() => key2.BackColor == Color.Red, 3000));
+                Assert.True(PumpUntil(() => key2.BackColor == Color.Red && key1.BackColor != Color.Red, 3000));
                 Assert.Equal(SystemColors.Control, key1.BackColor);
                 f.Close();
             }
