@@ -64,6 +64,8 @@ namespace Tests
             foreach (string alias in new[] { "Pdf1", "Net1" })
                 PrinterService.Instance.DeletePrinterDevice(alias);
             DropDatabase();
+            // Other tests find the plugin list as it was.
+            Processor.Instance.RemovePlugin("SyneRia");
             File.Delete(Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + "\\" + LayoutFile);
             File.Delete(FtpSettings);
             if (Directory.Exists(PdfFolder))
@@ -73,7 +75,8 @@ namespace Tests
 
         /// <summary>
         /// The plugin as the program loads it, once: from its folder's manifest, with its extension
-        /// point and extensions; then started on a device without its database.
+        /// point and extensions; listed while a test runs and started on a device without its
+        /// database.
         /// </summary>
         private static void StartPlugin()
         {
@@ -83,6 +86,8 @@ namespace Tests
                 Processor.Instance.Load_PluginExtension(PluginFolder, null);
                 ExtensionManager.Instance.Process();
             }
+            else if (!List.Instance.ContainsPlugin(plugin.Name))
+                List.Instance.Add(plugin);
             DropDatabase();
             Assert.True(PluginManager.Instance.Start(plugin));
         }
