@@ -1,0 +1,339 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Resco.UIElements;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The framework's own screens: the system configuration menu and the screens its buttons
+    /// open, the hardware configuration, the test menu, the services, setpoints and ranges, and the
+    /// log viewer, tour, password, memory and stand-by screens.
+    /// </summary>
+    [Collection("NativeCore")]
+    public class SystemScreensTests
+    {
+        private readonly NativeCore core;
+
+        public SystemScreensTests(NativeCore core)
+        {
+            this.core = core;
+        }
+
+        private static void Tap(Form form, string element)
+        {
+            Touch.Tap(UiDriver.Field<UIElement>(form, element));
+        }
+
+        /// <summary>A tap on the toolbar item with that index (in the order the items were added).</summary>
+        private static void TapToolbar(Form form, string toolbar, int index)
+        {
+            Control bar = UiDriver.Field<Control>(form, toolbar);
+            System.Drawing.Rectangle r = (System.Drawing.Rectangle)UiDriver.Call(bar, "ItemBounds", index);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            UiDriver.Call(bar, "OnMouseDown", e);
+            UiDriver.Call(bar, "OnMouseUp", e);
+        }
+
+        /// <summary>Runs the steps on the screens call opens; fails when one is not reached.</summary>
+        private static void Drive(Action call, Action<UiDriver> steps, int limitMs = 30000)
+        {
+            using (UiDriver ui = new UiDriver(limitMs))
+            {
+                steps(ui);
+                call();
+                ui.Finish();
+            }
+        }
+
+        [Fact]
+        public void SystemMenuButtonsOpenTheirScreens()
+        {
+            List<string> opened = new List<string>();
+            Action<Form> close = f => { opened.Add(f.GetType().FullName); f.Close(); };
+            string[] buttons = { "pBtnFramework", "pBtnLog", "pBtnAccessLevel", "pBtnCOM", "pBtnHardware", "pBtnDateTime", "pBtnNativeLog", "pBtnScale" };
+            string[] screens = { "BeeperCfgForm", "LogCfgForm", "AccessLevelForm", "COMListForm", "ConfigurationForm", "DateTimeForm", "FrameworkForm", "MetroMenuForm" };
+            Drive(ManagedFramework.GraphicCommand.ShowConfigurationForm, ui =>
+            {
+                for (int i = 0; i < buttons.Length; i++)
+                {
+                    string button = buttons[i];
+                    ui.On<ManagedFramework.Configuration.SystemForm>(f => Tap(f, button)).On(screens[i], close);
+                }
+                // The mail settings are on the second page.
+                ui.On<ManagedFramework.Configuration.SystemForm>(f => { Tap(f, "uiButtonNextPage"); Tap(f, "pBtnMail"); }).On("EmailForm", close);
+                ui.On<ManagedFramework.Configuration.SystemForm>(f => Tap(f, "pBtnClose"));
+            }, 60000);
+            Assert.Equal(new[]
+            {
+                "ManagedFramework.Configuration.BeeperCfgForm", "Log.LogCfgForm", "AccessLvl.Configuration.AccessLevelForm",
+                "CaldaRel.COMListForm", "ManagedFramework.ConfigurationSystem.Graphics.ConfigurationForm",
+                "AdvUIControls.DateTimeComponent.DateTimeForm", "CaldaRel.FrameworkForm", "CbScaleConfiguration.MetroMenuForm",
+                "EMail.Configuration.EmailForm"
+            }, opened);
+        }
+
+        /// <summary>
+        /// The configuration as the program loads it at start (Program.Main): the device services,
+        /// the plugins' schemas, the framework's own configuration, then the native core's.
+        /// </summary>
+        private static void LoadConfiguration()
+        {
+            if (ManagedFramework.Plugin.List.Instance.Plugins.Count == 0)
+            {
+                ManagedFramework.Device.InputOutput.IOService.Instance.Start();
+                ManagedFramework.Device.Printer.PrinterService.Instance.Start();
+                ManagedFramework.Device.ScaleService.Instance.Start();
+                ManagedFramework.Plugin.Processor.Instance.Process();
+            }
+            if (!ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.HasConfigComponent("CbIOManager.Output"))
+            {
+                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.LoadLocalMF();
+                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.Configure();
+                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.LoadLocalUMF();
+            }
+        }
+
+        [Fact]
+        public void ConfigurationFormShowsComponentsAndSavesAnEditedParameter()
+        {
+            LoadConfiguration();
+            string file = Path.EnvironmentInfo.Instance.ConfigFolder + "MemorySystem.SingleInstance.xml";
+            string saved = File.ReadAllText(file);
+            List<string> system = null, hardware = null;
+            try
+            {
+                Drive(ManagedFramework.ConfigurationSystem.ConfigurationManager.ShowForm, ui => ui.On<ManagedFramework.ConfigurationSystem.Graphics.ConfigurationForm>(f =>
+                {
+                    var page = UiDriver.Field<ManagedFramework.ConfigurationSystem.Graphics.ConfigurationCategoryTabPage>(f, "pCatSystem");
+                    var tree = UiDriver.Field<ManagedFramework.Windows.Forms.AdvTree>(page, "atComponents");
+                    system = tree.Nodes.Cast<Resco.Controls.AdvancedTree.Node>().Select(n => (string)n["Component"]).ToList();
+                    tree.SelectedNode = tree.Nodes.Cast<Resco.Controls.AdvancedTree.Node>().First(n => (string)n["Component"] == "MemorySystem");
+                    var view = UiDriver.Field<ManagedFramework.ConfigurationSystem.Graphics.InstanceConfigDetailView>(page, "dvInstance");
+                    view.InstanceView.Items.Cast<Resco.Controls.DetailView.Item>().First(i => i.DataMember == "param_DisplayWarning").Value = false;
+                    UiDriver.Field<ManagedFramework.Windows.Forms.AdvTabControl>(f, "pTabControl").SelectedIndex = 1;
+                    var hw = UiDriver.Field<ManagedFramework.ConfigurationSystem.Graphics.ConfigurationCategoryTabPage>(f, "pCatHardware");
+                    hardware = UiDriver.Field<ManagedFramework.Windows.Forms.AdvTree>(hw, "atComponents").Nodes.Cast<Resco.Controls.AdvancedTree.Node>().Select(n => (string)n["Component"]).ToList();
+                    // Save, then Esc (the third and fourth items).
+                    TapToolbar(f, "pToolbar", 2);
+                    TapToolbar(f, "pToolbar", 3);
+                }));
+                Assert.Contains("MemorySystem", system);
+                Assert.Contains("CbIOManager.Output", hardware);
+                Assert.Contains("Name=\"param_DisplayWarning\" Value=\"False\"", File.ReadAllText(file));
+            }
+            finally
+            {
+                File.WriteAllText(file, saved);
+            }
+        }
+
+        private static ManagedFramework.Net.Sockets.TcpListener server;
+
+        /// <summary>
+        /// The framework's server (Program.Main opens it on the MF port): the native core pushes
+        /// the events subscribed to it there.
+        /// </summary>
+        private static void StartServer()
+        {
+            int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
+            if (server == null)
+                server = new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+        }
+
+        /// <summary>Sends a command to the native core stand-in (its emulator commands).</summary>
+        private static void Emulator(string name, string data)
+        {
+            using (System.Net.Sockets.TcpClient c = new System.Net.Sockets.TcpClient("127.0.0.1", Path.EnvironmentInfo.Instance.UMFServerPortNumber))
+            {
+                byte[] command = System.Text.Encoding.UTF8.GetBytes("<Command><Name>" + name + "</Name><Data>" + data + "</Data></Command>\0");
+                c.GetStream().Write(command, 0, command.Length);
+                c.GetStream().Read(new byte[1024], 0, 1024);
+            }
+        }
+
+        [Fact]
+        public void TestMenuReadsABadgeSetsAnOutputAndOpensTheMailTest()
+        {
+            LoadConfiguration();
+            StartServer();
+            string card = null;
+            List<string> inputs = null;
+            bool output = false;
+            Drive(ManagedFramework.GraphicCommand.ShowTestMenu, ui => ui
+                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonCardReader"))
+                .On<ManagedFramework.Device.Test.ReaderForm>(f =>
+                {
+                    Emulator("Emulator.Badge", "<Number Value=\"4711\"/><IstanceName Value=\"Reader\"/>");
+                    UIElement label = UiDriver.Field<UIElement>(f, "uiCard");
+                    Touch.PumpUntil(() => label.Text == "4711", 10000);
+                    card = label.Text;
+                    Tap(f, "uiButtonClose");
+                })
+                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonIO"))
+                .On<ManagedFramework.Device.Test.TestIOForm>(f =>
+                {
+                    inputs = f.Controls.Cast<Control>().Where(c => c.Name.StartsWith("IN")).Select(c => c.Text).ToList();
+                    bool before = ManagedFramework.Device.IO.IOManager.GetOutput("1");
+                    UiDriver.Call(f.Controls["OUT1"], "OnClick", EventArgs.Empty);
+                    output = ManagedFramework.Device.IO.IOManager.GetOutput("1") != before;
+                    ManagedFramework.Device.IO.IOManager.SetOutput("1", before);
+                    UiDriver.Field<Button>(f, "buttonClose").PerformClick();
+                })
+                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "pBtnMail"))
+                .On("EmailTestForm", f => f.Close())
+                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonClose")), 60000);
+            Assert.Equal("4711", card);
+            Assert.Contains("1", inputs);
+            Assert.True(output);
+        }
+
+        [Fact]
+        public void ServiceFormShowsThePublicCodeAndRefusesAWrongKey()
+        {
+            List<string> services = null;
+            string code = null;
+            bool activated = true;
+            using (UiDriver ui = new UiDriver())
+            {
+                ui.On<ManagedFramework.KeyManager.UIServiceForm>(f =>
+                {
+                    OptionSection section = UiDriver.Field<OptionSection>(f, "optionSection");
+                    services = section.Items.Select(i => i.Text).ToList();
+                    AdvUIControls.AdvUIOptionView view = UiDriver.Field<AdvUIControls.AdvUIOptionView>(f, "uiOptionView");
+                    int top = view.BorderThickness + view.Padding.Top;
+                    Touch.Tap(view, new System.Drawing.Point(view.Width / 2, top + view.RowHeight / 2));
+                })
+                .On<ManagedFramework.KeyManager.UIKeyForm>(f =>
+                {
+                    code = string.Concat(new[] { "pLblValue1", "pLblValue2", "pLblValue3", "pLblValue4" }.Select(n => UiDriver.Field<UIElement>(f, n).Text));
+                    UiDriver.Field<UIElement>(f, "uiTextKey").Text = "00000000";
+                    Tap(f, "pBtnConfirm");
+                })
+                .Answer("OK")
+                .On<ManagedFramework.KeyManager.UIServiceForm>(f =>
+                {
+                    activated = ((OptionSwitchButton)UiDriver.Field<OptionSection>(f, "optionSection").Items[0]).Checked;
+                    f.Close();
+                });
+                new ManagedFramework.KeyManager.UIServiceForm().ShowDialog();
+                ui.Finish();
+                // The refusal is told in one box.
+                Assert.Single(ui.Messages);
+            }
+            Assert.NotEmpty(services);
+            // The code is made afresh each time from the terminal's MAC and the service (a random
+            // shift told by its first and last letters).
+            Assert.Matches("^[a-z]{16}$", code);
+            Assert.False(activated);
+        }
+
+        private static string NativeFile(string component, string instance)
+        {
+            return Path.EnvironmentInfo.Instance.NativeFrameworkDir + "\\Config\\" + component + "." + instance + ".xml";
+        }
+
+        /// <summary>A parameter of an instance file of the native core's configuration.</summary>
+        private static string NativeParameter(string component, string instance, string name)
+        {
+            XElement file = XElement.Load(NativeFile(component, instance));
+            return file.Descendants("Param").First(p => (string)p.Attribute("Name") == name).Attribute("Value").Value;
+        }
+
+        /// <summary>Runs act, then puts the instance file of the native core back as it was.</summary>
+        private static void KeepingNativeFile(string component, string instance, Action act)
+        {
+            string saved = File.ReadAllText(NativeFile(component, instance));
+            try
+            {
+                act();
+            }
+            finally
+            {
+                File.WriteAllText(NativeFile(component, instance), saved);
+            }
+        }
+
+        /// <summary>Picks the first item of the list shown in the form, as a tap on it does.</summary>
+        private static void PickFirst(Form form)
+        {
+            AdvUIControls.WrapDataView list = UiDriver.Field<AdvUIControls.WrapDataView>(form, "wrapDataView");
+            list.SelectedItem = ((System.Collections.IEnumerable)list.DataSource).Cast<object>().First();
+            UiDriver.Call(form, "itemClicked", list, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void SetpointThresholdEditedInTheListIsSavedToTheNativeCore()
+        {
+            LoadConfiguration();
+            int count = 0;
+            KeepingNativeFile("CbSetpoint.Setpoint", "1", () =>
+            {
+                Drive(ManagedFramework.Device.Setpoint.SetpointList.Show, ui => ui
+                    .On("SetpointListForm", f =>
+                    {
+                        count = ManagedFramework.Device.Setpoint.SetpointManager.Instance.Count;
+                        PickFirst(f);
+                    })
+                    .On("SetpointRecordForm", f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.UPDATE))
+                    .On("SetpointEditorForm", f =>
+                    {
+                        UiDriver.Field<UIElement>(f, "uiTextBoxWeightValue").Text = "12.5";
+                        Tap(f, "uiButtonSaveExit");
+                    })
+                    .On("SetpointRecordForm", f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.CLOSE))
+                    .On("SetpointListForm", f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.CLOSE)));
+                Assert.Equal(2, count);
+                Assert.Equal("12.5", NativeParameter("CbSetpoint.Setpoint", "1", "Threshold"));
+                Assert.Equal("12.5", ManagedFramework.Device.Setpoint.SetpointManager.Instance.Rows[0]["Threshold"]);
+            });
+        }
+
+        [Fact]
+        public void RangeThresholdsEditedInTheListAreSavedToTheNativeCore()
+        {
+            LoadConfiguration();
+            KeepingNativeFile("CbSetpoint.Range", "1", () =>
+            {
+                Drive(ManagedFramework.Device.Range.RangeList.Show, ui => ui
+                    .On("RangeListForm", PickFirst)
+                    .On("RangeEditorForm", f =>
+                    {
+                        UiDriver.Field<UIElement>(f, "uiTextBoxLowerWeight").Text = "1.5";
+                        UiDriver.Field<UIElement>(f, "uiTextBoxUpperWeight").Text = "9.5";
+                        Tap(f, "uiButtonSaveExit");
+                    })
+                    .On("RangeListForm", f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.CLOSE)));
+                Assert.Equal("1.5", NativeParameter("CbSetpoint.Range", "1", "WeightMin"));
+                Assert.Equal("9.5", NativeParameter("CbSetpoint.Range", "1", "WeightMax"));
+            });
+        }
+
+        [Fact]
+        public void BuzzerSettingIsSavedInBeeperCfg()
+        {
+            // The manager makes the file with its defaults when the device has none.
+            Assert.NotNull(ManagedFramework.Configuration.BeeperCfgManager.Instance);
+            string file = Path.EnvironmentInfo.Instance.ConfigFolder + "BeeperCfg.xml";
+            string saved = File.ReadAllText(file);
+            try
+            {
+                bool was = bool.Parse(XElement.Load(file).Attribute("Enabled").Value);
+                Drive(() => new ManagedFramework.Configuration.BeeperCfgForm().ShowDialog(), ui => ui.On<ManagedFramework.Configuration.BeeperCfgForm>(f =>
+                {
+                    Tap(f, "pSwitchBeep");
+                    Tap(f, "pBtnSave");
+                }));
+                Assert.Equal((!was).ToString(), XElement.Load(file).Attribute("Enabled").Value);
+            }
+            finally
+            {
+                File.WriteAllText(file, saved);
+            }
+        }
+    }
+}
