@@ -96,6 +96,18 @@ namespace Tests
             typeof(Manager).GetField("pLevel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(Manager.Instance, level);
         }
 
+        /// <summary>
+        /// Closes a weighing screen. On the device it is never left, so its viewers poll the scales
+        /// until stopped: they are stopped here, as the screen stops them while Tools is open.
+        /// </summary>
+        private static void CloseWeighing(Form screen)
+        {
+            foreach (System.Reflection.FieldInfo f in screen.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                if (f.FieldType == typeof(UIWeightViewer))
+                    ((UIWeightViewer)f.GetValue(screen)).Stop();
+            screen.Close();
+        }
+
         /// <summary>A step of Screens.Steps: closes the screen of that type and taps the next button of Tools.</summary>
         private static Func<Form, bool> Closes(string type, Func<Form> tools, string next)
         {
@@ -195,36 +207,43 @@ namespace Tests
                 if (f.GetType().FullName != "CbTest.FormStart5")
                     return false;
                 shown = true;
-                UIWeightViewer viewerA = Screens.Field<UIWeightViewer>(f, "uiWeightViewerA");
-                UIWeightViewer viewerB = Screens.Field<UIWeightViewer>(f, "uiWeightViewerB");
-                Func<UIWeightViewer, string> net = v => Screens.Text(v, "uiLabelNetValue");
-                Assert.True(Touch.PumpUntil(() => net(viewerA) == "1.250" && net(viewerB) == "0.500", 10000), net(viewerA) + " " + net(viewerB));
-
-                Touch.Tap(viewerB);
-                Assert.Equal(b, TransmissionManager.TransmissionManager.CurrentScale);
-
-                Touch.Tap(Screens.Field<UIElement>(f, "uiButtonAutoTara"));
-                Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.000", 10000), "autotare: " + net(viewerB));
-                Touch.Tap(Screens.Field<UIElement>(f, "uiButtonAutoTara"));
-                Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.500", 10000), "tare cleared: " + net(viewerB));
-
-                Scales.SetWeight(b, "0.100");
-                Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.100", 10000));
-                Touch.Tap(Screens.Field<UIElement>(f, "uiButtonResetWeight"));
-                Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.000", 10000), "zero: " + net(viewerB));
-                Assert.Equal("1.250", net(viewerA));
-
-                List<string> opened = new List<string>();
-                Func<Form, bool> close = d =>
+                try
                 {
-                    opened.Add(d.GetType().Name);
-                    d.Close();
-                    return true;
-                };
-                Modal.Drive(() => Touch.Tap(Screens.Field<UIElement>(f, "uiButtonDiagnostic")), close);
-                Modal.Drive(() => Touch.Tap(Screens.Field<UIElement>(f, "uiButtonTools")), close);
-                Assert.Equal(new[] { "DiagnosticForm", "Tools" }, opened);
-                f.Close();
+                    UIWeightViewer viewerA = Screens.Field<UIWeightViewer>(f, "uiWeightViewerA");
+                    UIWeightViewer viewerB = Screens.Field<UIWeightViewer>(f, "uiWeightViewerB");
+                    Func<UIWeightViewer, string> net = v => Screens.Text(v, "uiLabelNetValue");
+                    Assert.True(Touch.PumpUntil(() => net(viewerA) == "1.250" && net(viewerB) == "0.500", 10000), net(viewerA) + " " + net(viewerB));
+
+                    Touch.Tap(viewerB);
+                    Assert.Equal(b, TransmissionManager.TransmissionManager.CurrentScale);
+
+                    Touch.Tap(Screens.Field<UIElement>(f, "uiButtonAutoTara"));
+                    Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.000", 10000), "autotare: " + net(viewerB));
+                    Touch.Tap(Screens.Field<UIElement>(f, "uiButtonAutoTara"));
+                    Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.500", 10000), "tare cleared: " + net(viewerB));
+
+                    Scales.SetWeight(b, "0.100");
+                    Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.100", 10000));
+                    Touch.Tap(Screens.Field<UIElement>(f, "uiButtonResetWeight"));
+                    Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.000", 10000), "zero: " + net(viewerB));
+                    Assert.Equal("1.250", net(viewerA));
+
+                    List<string> opened = new List<string>();
+                    // Each is left with its own close button, which on the diagnostic screen also
+                    // stops its polling of the scale.
+                    Func<Form, bool> close = d =>
+                    {
+                        opened.Add(d.GetType().Name);
+                        return Screens.Tap(d, d.GetType().Name == "DiagnosticForm" ? "pBtnClose" : "uiButtonClose");
+                    };
+                    Modal.Drive(() => Touch.Tap(Screens.Field<UIElement>(f, "uiButtonDiagnostic")), close);
+                    Modal.Drive(() => Touch.Tap(Screens.Field<UIElement>(f, "uiButtonTools")), close);
+                    Assert.Equal(new[] { "DiagnosticForm", "Tools" }, opened);
+                }
+                finally
+                {
+                    CloseWeighing(f);
+                }
                 return true;
             }, 90000);
             Assert.True(shown);
@@ -246,7 +265,7 @@ namespace Tests
                     if (f.GetType().FullName != "CbTest.FormStart")
                         return false;
                     shown = new[] { "A", "B", "S" }.Select(v => Screens.Field<UIWeightViewer>(f, "uiWeightViewer" + v).ScaleInstanceName).ToArray();
-                    f.Close();
+                    CloseWeighing(f);
                     return true;
                 }, 30000);
             }
