@@ -23,6 +23,10 @@ namespace Tests
     public class PluginsTests : IDisposable
     {
         private const string Program = "/NAND_Flash/Public/ManagedFramework";
+        private const System.Reflection.BindingFlags Own = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+
+        private readonly bool pAccessEnabled = Get<bool>("pEnabled");
+        private readonly int pAccessLevel = Get<int>("pLevel");
 
         public PluginsTests(NativeCore core)
         {
@@ -32,7 +36,20 @@ namespace Tests
 
         public void Dispose()
         {
+            AccessControl(pAccessEnabled, pAccessLevel);
             Scales.Clear();
+        }
+
+        private static T Get<T>(string field)
+        {
+            return (T)typeof(Manager).GetField(field, Own).GetValue(Manager.Instance);
+        }
+
+        /// <summary>The access control as its settings would have it, and the level the operator is at.</summary>
+        private static void AccessControl(bool enabled, int level)
+        {
+            typeof(Manager).GetField("pEnabled", Own).SetValue(Manager.Instance, enabled);
+            typeof(Manager).GetField("pLevel", Own).SetValue(Manager.Instance, level);
         }
 
         /// <summary>ManagedFramework.exe from the device tree, with the option given.</summary>
@@ -88,12 +105,6 @@ namespace Tests
                 XFree(children);
             XCloseDisplay(display);
             return titles;
-        }
-
-        private static void AccessControl(bool enabled, int level)
-        {
-            typeof(Manager).GetField("pEnabled", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(Manager.Instance, enabled);
-            typeof(Manager).GetField("pLevel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(Manager.Instance, level);
         }
 
         /// <summary>
@@ -166,27 +177,20 @@ namespace Tests
         public void BelowSetupLevelSystemTransmissionAndPrinterAreRefused()
         {
             AccessControl(true, (int)AccessLevelEnum.ADVANCED);
-            try
-            {
-                Form tools = null;
-                string refused = "Operation not allowed at this access level.";
-                Screens.Steps(CbConfiguration.GraphicCommand.ShowTool,
-                    f =>
-                    {
-                        if (f.GetType().Name != "Tools")
-                            return false;
-                        tools = f;
-                        return Screens.Tap(f, "uiButtonSystemConfig");
-                    },
-                    f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonTransmission"),
-                    f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonPrinter"),
-                    f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonTest"),
-                    Closes("TestMenu", () => tools, "uiButtonClose"));
-            }
-            finally
-            {
-                AccessControl(false, 1);
-            }
+            Form tools = null;
+            string refused = "Operation not allowed at this access level.";
+            Screens.Steps(CbConfiguration.GraphicCommand.ShowTool,
+                f =>
+                {
+                    if (f.GetType().Name != "Tools")
+                        return false;
+                    tools = f;
+                    return Screens.Tap(f, "uiButtonSystemConfig");
+                },
+                f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonTransmission"),
+                f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonPrinter"),
+                f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonTest"),
+                Closes("TestMenu", () => tools, "uiButtonClose"));
         }
 
         [Fact]
@@ -196,7 +200,6 @@ namespace Tests
             string b = Scales.AddInternal();
             Scales.SetWeight(a, "1.250");
             Scales.SetWeight(b, "0.500");
-            AccessControl(false, 1);
             // The plugin as the plugin manager makes it from its manifest; its start screen as its
             // start thread runs it (the terminal's FormStart5 for the model the device reports).
             object plugin = Activator.CreateInstance(typeof(ManagedFramework.GraphicCommand).Assembly.GetType("CbTest.StartPlugin"));
