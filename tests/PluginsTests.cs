@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
-using System.Threading;
 using System.Windows.Forms;
 using AccessLvl;
 using CbCommunication;
@@ -17,12 +14,12 @@ namespace Tests
     /// <summary>
     /// The plugins the framework starts from their manifests: 016's Tools menu (-config), 027's
     /// weighing screen (no option) and its test procedure (-test). The starts run the deployed
-    /// ManagedFramework.exe; the screens are driven in this process, opened as the plugins open them.
+    /// ManagedFramework.exe (DeviceProgram); the screens are driven in this process, opened as the
+    /// plugins open them.
     /// </summary>
     [Collection("NativeCore")]
     public class PluginsTests : IDisposable
     {
-        private const string Program = "/NAND_Flash/Public/ManagedFramework";
         private const System.Reflection.BindingFlags Own = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
 
         private readonly bool pAccessEnabled = Get<bool>("pEnabled");
@@ -50,31 +47,6 @@ namespace Tests
         {
             typeof(Manager).GetField("pEnabled", Own).SetValue(Manager.Instance, enabled);
             typeof(Manager).GetField("pLevel", Own).SetValue(Manager.Instance, level);
-        }
-
-        /// <summary>ManagedFramework.exe from the device tree, with the option given.</summary>
-        private static Process StartFramework(string option)
-        {
-            ProcessStartInfo info = new ProcessStartInfo("mono", "ManagedFramework.exe " + option)
-            {
-                WorkingDirectory = Program,
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            };
-            Process p = Process.Start(info);
-            p.OutputDataReceived += (s, e) => { };
-            p.ErrorDataReceived += (s, e) => { };
-            p.BeginOutputReadLine();
-            p.BeginErrorReadLine();
-            return p;
-        }
-
-        private static void Stop(Process p)
-        {
-            if (!p.HasExited)
-                p.Kill();
-            p.WaitForExit(10000);
         }
 
         [DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
@@ -135,18 +107,8 @@ namespace Tests
         public void ConfigStartOpensTheToolsMenu()
         {
             Assert.DoesNotContain("Tools", WindowTitles());
-            Process p = StartFramework("-config");
-            try
-            {
-                Stopwatch sw = Stopwatch.StartNew();
-                while (!WindowTitles().Contains("Tools") && sw.ElapsedMilliseconds < 60000 && !p.HasExited)
-                    Thread.Sleep(250);
+            using (new DeviceProgram("-config", () => WindowTitles().Contains("Tools")))
                 Assert.Contains("Tools", WindowTitles());
-            }
-            finally
-            {
-                Stop(p);
-            }
         }
 
         [Fact]
@@ -284,21 +246,19 @@ namespace Tests
         {
             string[] outputs = { "1", "2", "102" };
             Dictionary<string, HashSet<string>> seen = outputs.ToDictionary(o => o, o => new HashSet<string>());
-            long logged = File.Exists(LogSettings.LogFile) ? new FileInfo(LogSettings.LogFile).Length : 0;
-            Process p = StartFramework("-test");
+            string log;
             try
             {
-                Stopwatch sw = Stopwatch.StartNew();
-                while (seen.Values.Any(s => s.Count < 2) && sw.ElapsedMilliseconds < 60000 && !p.HasExited)
+                using (DeviceProgram program = new DeviceProgram("-test", () =>
                 {
                     foreach (string o in outputs)
                         seen[o].Add(LocalCommandManager.SendCommand("<Command><Name>CbIOManager.GetOutput</Name><Data><Out>" + o + "</Out></Data></Command>"));
-                    Thread.Sleep(30);
-                }
+                    return seen.Values.All(v => v.Count == 2);
+                }))
+                    log = program.Log;
             }
             finally
             {
-                Stop(p);
                 foreach (string o in outputs)
                     LocalCommandManager.SendCommand("<Command><Name>CbIOManager.ResetOutput</Name><Data><Out>" + o + "</Out></Data></Command>");
             }
@@ -306,8 +266,7 @@ namespace Tests
                 Assert.Equal(new[] { "false", "true" }, seen[o].OrderBy(v => v));
             // The reads of the inputs and outputs that follow each toggle failed in none of the loops
             // (a failure is logged with its stack, through the loop).
-            string log = File.Exists(LogSettings.LogFile) ? File.ReadAllText(LogSettings.LogFile) : string.Empty;
-            Assert.DoesNotContain("CbTest.TestProcedure", log.Substring((int)Math.Min(logged, log.Length)));
+            Assert.DoesNotContain("at CbTest.TestProcedure.IOTest", log);
         }
     }
 }
