@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
-using System.Threading;
 using System.Windows.Forms;
 using AccessLvl;
 using CbCommunication;
@@ -17,12 +14,16 @@ namespace Tests
     /// <summary>
     /// The plugins the framework starts from their manifests: 016's Tools menu (-config), 027's
     /// weighing screen (no option) and its test procedure (-test). The starts run the deployed
-    /// ManagedFramework.exe; the screens are driven in this process, opened as the plugins open them.
+    /// ManagedFramework.exe (DeviceProgram); the screens are driven in this process, opened as the
+    /// plugins open them.
     /// </summary>
     [Collection("NativeCore")]
     public class PluginsTests : IDisposable
     {
-        private const string Program = "/NAND_Flash/Public/ManagedFramework";
+        private const System.Reflection.BindingFlags Own = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+
+        private readonly bool pAccessEnabled = Get<bool>("pEnabled");
+        private readonly int pAccessLevel = Get<int>("pLevel");
 
         public PluginsTests(NativeCore core)
         {
@@ -32,32 +33,20 @@ namespace Tests
 
         public void Dispose()
         {
+            AccessControl(pAccessEnabled, pAccessLevel);
             Scales.Clear();
         }
 
-        /// <summary>ManagedFramework.exe from the device tree, with the option given.</summary>
-        private static Process StartFramework(string option)
+        private static T Get<T>(string field)
         {
-            ProcessStartInfo info = new ProcessStartInfo("mono", "ManagedFramework.exe " + option)
-            {
-                WorkingDirectory = Program,
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            };
-            Process p = Process.Start(info);
-            p.OutputDataReceived += (s, e) => { };
-            p.ErrorDataReceived += (s, e) => { };
-            p.BeginOutputReadLine();
-            p.BeginErrorReadLine();
-            return p;
+            return (T)typeof(Manager).GetField(field, Own).GetValue(Manager.Instance);
         }
 
-        private static void Stop(Process p)
+        /// <summary>The access control as its settings would have it, and the level the operator is at.</summary>
+        private static void AccessControl(bool enabled, int level)
         {
-            if (!p.HasExited)
-                p.Kill();
-            p.WaitForExit(10000);
+            typeof(Manager).GetField("pEnabled", Own).SetValue(Manager.Instance, enabled);
+            typeof(Manager).GetField("pLevel", Own).SetValue(Manager.Instance, level);
         }
 
         [DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
@@ -90,10 +79,16 @@ namespace Tests
             return titles;
         }
 
-        private static void AccessControl(bool enabled, int level)
+        /// <summary>
+        /// Closes a weighing screen. On the device it is never left, so its viewers poll the scales
+        /// until stopped: they are stopped here, as the screen stops them while Tools is open.
+        /// </summary>
+        private static void CloseWeighing(Form screen)
         {
-            typeof(Manager).GetField("pEnabled", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(Manager.Instance, enabled);
-            typeof(Manager).GetField("pLevel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(Manager.Instance, level);
+            foreach (System.Reflection.FieldInfo f in screen.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                if (f.FieldType == typeof(UIWeightViewer))
+                    ((UIWeightViewer)f.GetValue(screen)).Stop();
+            screen.Close();
         }
 
         /// <summary>A step of Screens.Steps: closes the screen of that type and taps the next button of Tools.</summary>
@@ -112,18 +107,8 @@ namespace Tests
         public void ConfigStartOpensTheToolsMenu()
         {
             Assert.DoesNotContain("Tools", WindowTitles());
-            Process p = StartFramework("-config");
-            try
-            {
-                Stopwatch sw = Stopwatch.StartNew();
-                while (!WindowTitles().Contains("Tools") && sw.ElapsedMilliseconds < 60000 && !p.HasExited)
-                    Thread.Sleep(250);
+            using (new DeviceProgram("-config", () => WindowTitles().Contains("Tools")))
                 Assert.Contains("Tools", WindowTitles());
-            }
-            finally
-            {
-                Stop(p);
-            }
         }
 
         [Fact]
@@ -154,27 +139,20 @@ namespace Tests
         public void BelowSetupLevelSystemTransmissionAndPrinterAreRefused()
         {
             AccessControl(true, (int)AccessLevelEnum.ADVANCED);
-            try
-            {
-                Form tools = null;
-                string refused = "Operation not allowed at this access level.";
-                Screens.Steps(CbConfiguration.GraphicCommand.ShowTool,
-                    f =>
-                    {
-                        if (f.GetType().Name != "Tools")
-                            return false;
-                        tools = f;
-                        return Screens.Tap(f, "uiButtonSystemConfig");
-                    },
-                    f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonTransmission"),
-                    f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonPrinter"),
-                    f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonTest"),
-                    Closes("TestMenu", () => tools, "uiButtonClose"));
-            }
-            finally
-            {
-                AccessControl(false, 1);
-            }
+            Form tools = null;
+            string refused = "Operation not allowed at this access level.";
+            Screens.Steps(CbConfiguration.GraphicCommand.ShowTool,
+                f =>
+                {
+                    if (f.GetType().Name != "Tools")
+                        return false;
+                    tools = f;
+                    return Screens.Tap(f, "uiButtonSystemConfig");
+                },
+                f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonTransmission"),
+                f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonPrinter"),
+                f => Screens.Answer(f, refused, "OK") && Screens.Tap(tools, "uiButtonTest"),
+                Closes("TestMenu", () => tools, "uiButtonClose"));
         }
 
         [Fact]
@@ -184,7 +162,6 @@ namespace Tests
             string b = Scales.AddInternal();
             Scales.SetWeight(a, "1.250");
             Scales.SetWeight(b, "0.500");
-            AccessControl(false, 1);
             // The plugin as the plugin manager makes it from its manifest; its start screen as its
             // start thread runs it (the terminal's FormStart5 for the model the device reports).
             object plugin = Activator.CreateInstance(typeof(ManagedFramework.GraphicCommand).Assembly.GetType("CbTest.StartPlugin"));
@@ -195,36 +172,43 @@ namespace Tests
                 if (f.GetType().FullName != "CbTest.FormStart5")
                     return false;
                 shown = true;
-                UIWeightViewer viewerA = Screens.Field<UIWeightViewer>(f, "uiWeightViewerA");
-                UIWeightViewer viewerB = Screens.Field<UIWeightViewer>(f, "uiWeightViewerB");
-                Func<UIWeightViewer, string> net = v => Screens.Text(v, "uiLabelNetValue");
-                Assert.True(Touch.PumpUntil(() => net(viewerA) == "1.250" && net(viewerB) == "0.500", 10000), net(viewerA) + " " + net(viewerB));
-
-                Touch.Tap(viewerB);
-                Assert.Equal(b, TransmissionManager.TransmissionManager.CurrentScale);
-
-                Touch.Tap(Screens.Field<UIElement>(f, "uiButtonAutoTara"));
-                Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.000", 10000), "autotare: " + net(viewerB));
-                Touch.Tap(Screens.Field<UIElement>(f, "uiButtonAutoTara"));
-                Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.500", 10000), "tare cleared: " + net(viewerB));
-
-                Scales.SetWeight(b, "0.100");
-                Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.100", 10000));
-                Touch.Tap(Screens.Field<UIElement>(f, "uiButtonResetWeight"));
-                Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.000", 10000), "zero: " + net(viewerB));
-                Assert.Equal("1.250", net(viewerA));
-
-                List<string> opened = new List<string>();
-                Func<Form, bool> close = d =>
+                try
                 {
-                    opened.Add(d.GetType().Name);
-                    d.Close();
-                    return true;
-                };
-                Modal.Drive(() => Touch.Tap(Screens.Field<UIElement>(f, "uiButtonDiagnostic")), close);
-                Modal.Drive(() => Touch.Tap(Screens.Field<UIElement>(f, "uiButtonTools")), close);
-                Assert.Equal(new[] { "DiagnosticForm", "Tools" }, opened);
-                f.Close();
+                    UIWeightViewer viewerA = Screens.Field<UIWeightViewer>(f, "uiWeightViewerA");
+                    UIWeightViewer viewerB = Screens.Field<UIWeightViewer>(f, "uiWeightViewerB");
+                    Func<UIWeightViewer, string> net = v => Screens.Text(v, "uiLabelNetValue");
+                    Assert.True(Touch.PumpUntil(() => net(viewerA) == "1.250" && net(viewerB) == "0.500", 10000), net(viewerA) + " " + net(viewerB));
+
+                    Touch.Tap(viewerB);
+                    Assert.Equal(b, TransmissionManager.TransmissionManager.CurrentScale);
+
+                    Touch.Tap(Screens.Field<UIElement>(f, "uiButtonAutoTara"));
+                    Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.000", 10000), "autotare: " + net(viewerB));
+                    Touch.Tap(Screens.Field<UIElement>(f, "uiButtonAutoTara"));
+                    Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.500", 10000), "tare cleared: " + net(viewerB));
+
+                    Scales.SetWeight(b, "0.100");
+                    Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.100", 10000));
+                    Touch.Tap(Screens.Field<UIElement>(f, "uiButtonResetWeight"));
+                    Assert.True(Touch.PumpUntil(() => net(viewerB) == "0.000", 10000), "zero: " + net(viewerB));
+                    Assert.Equal("1.250", net(viewerA));
+
+                    List<string> opened = new List<string>();
+                    // Each is left with its own close button, which on the diagnostic screen also
+                    // stops its polling of the scale.
+                    Func<Form, bool> close = d =>
+                    {
+                        opened.Add(d.GetType().Name);
+                        return Screens.Tap(d, d.GetType().Name == "DiagnosticForm" ? "pBtnClose" : "uiButtonClose");
+                    };
+                    Modal.Drive(() => Touch.Tap(Screens.Field<UIElement>(f, "uiButtonDiagnostic")), close);
+                    Modal.Drive(() => Touch.Tap(Screens.Field<UIElement>(f, "uiButtonTools")), close);
+                    Assert.Equal(new[] { "DiagnosticForm", "Tools" }, opened);
+                }
+                finally
+                {
+                    CloseWeighing(f);
+                }
                 return true;
             }, 90000);
             Assert.True(shown);
@@ -246,7 +230,7 @@ namespace Tests
                     if (f.GetType().FullName != "CbTest.FormStart")
                         return false;
                     shown = new[] { "A", "B", "S" }.Select(v => Screens.Field<UIWeightViewer>(f, "uiWeightViewer" + v).ScaleInstanceName).ToArray();
-                    f.Close();
+                    CloseWeighing(f);
                     return true;
                 }, 30000);
             }
@@ -262,21 +246,19 @@ namespace Tests
         {
             string[] outputs = { "1", "2", "102" };
             Dictionary<string, HashSet<string>> seen = outputs.ToDictionary(o => o, o => new HashSet<string>());
-            long logged = File.Exists(LogSettings.LogFile) ? new FileInfo(LogSettings.LogFile).Length : 0;
-            Process p = StartFramework("-test");
+            string log;
             try
             {
-                Stopwatch sw = Stopwatch.StartNew();
-                while (seen.Values.Any(s => s.Count < 2) && sw.ElapsedMilliseconds < 60000 && !p.HasExited)
+                using (DeviceProgram program = new DeviceProgram("-test", () =>
                 {
                     foreach (string o in outputs)
                         seen[o].Add(LocalCommandManager.SendCommand("<Command><Name>CbIOManager.GetOutput</Name><Data><Out>" + o + "</Out></Data></Command>"));
-                    Thread.Sleep(30);
-                }
+                    return seen.Values.All(v => v.Count == 2);
+                }))
+                    log = program.Log;
             }
             finally
             {
-                Stop(p);
                 foreach (string o in outputs)
                     LocalCommandManager.SendCommand("<Command><Name>CbIOManager.ResetOutput</Name><Data><Out>" + o + "</Out></Data></Command>");
             }
@@ -284,8 +266,7 @@ namespace Tests
                 Assert.Equal(new[] { "false", "true" }, seen[o].OrderBy(v => v));
             // The reads of the inputs and outputs that follow each toggle failed in none of the loops
             // (a failure is logged with its stack, through the loop).
-            string log = File.Exists(LogSettings.LogFile) ? File.ReadAllText(LogSettings.LogFile) : string.Empty;
-            Assert.DoesNotContain("CbTest.TestProcedure", log.Substring((int)Math.Min(logged, log.Length)));
+            Assert.DoesNotContain("at CbTest.TestProcedure.IOTest", log);
         }
     }
 }
