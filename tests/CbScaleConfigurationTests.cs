@@ -458,5 +458,106 @@ namespace Tests
             Assert.Equal("100000", again.PARAM_C_ZERO);
             Assert.Equal("10", again.PARAM_P_FS);
         }
+
+        [Fact]
+        public void TheScaleApiGivesTheWeightStatusAndCellsOfANamedScale()
+        {
+            string a = Scales.AddInternal();
+            Scales.SetWeight(a, "2.000");
+
+            Assert.Equal(new[] { a }, CbScale.ScaleDevice.ScaleList());
+            Assert.Equal("2.000", CbScale.ScaleDevice.GetNet(a).sNumericValue);
+            Assert.True(CbScale.ScaleDevice.GetStatus(a).StableWeight);
+            Assert.True(CbScale.ScaleDevice.IsDigital(a));
+            Assert.Equal(4, CbScale.DigitalScaleDevice.GetCellNo(a));
+            Assert.Equal("0.500 kg", CbScale.DigitalScaleDevice.GetCellsWeight(a)[3]);
+            Assert.False(CbScale.ScaleDevice.ValidName("Z"));
+        }
+
+        [Fact]
+        public void WeightDataForPrintingIsReadFromTheScaleOnAnInstrumentNotLegal()
+        {
+            string a = Scales.AddInternal();
+            Scales.SetWeight(a, "1.250");
+            EVDELIX.Scale.SetTare(a, "0.250");
+
+            ScaleDefinition.IMPPWeight data = CbScale.Printing.Print.GetWeightData(a);
+
+            Assert.Equal(1, data.Counter);
+            Assert.Equal(a, data.Weight1.Scale);
+            Assert.Equal("1.000 kg", data.Weight1.Net);
+            Assert.Equal("0.250 kg", data.Weight1.Tare);
+            Assert.Null(data.Weight2);
+            Assert.False(CbScale.ScaleDevice.IsLockedWeight(a));
+            Assert.Throws<CbScale.Exception.InvalidNameException>(() => CbScale.Printing.Print.GetWeightData("Z"));
+            EVDELIX.Scale.ClearTare(a);
+        }
+
+        [Fact]
+        public void WeightDataForPrintingOfALegalInstrumentIsTheAlibiRecord()
+        {
+            string a = Scales.AddInternal();
+            Scales.SetWeight(a, "3.000");
+            RalneNia.MetroVersionManager.SetSealing(1, 1);
+            try
+            {
+                Assert.True(CbScale.Info.IsLegal);
+                ScaleDefinition.IMPPWeight data = CbScale.Printing.Print.GetWeightData(a);
+                Assert.True(data.ID > 0);
+                Assert.Equal("3.000 kg", data.Weight1.Net);
+            }
+            finally
+            {
+                RalneNia.MetroVersionManager.SetSealing(0, 0);
+            }
+        }
+
+        [Fact]
+        public void InfoGivesTheVersionsOfTheDevice()
+        {
+            Assert.Equal("ManagedFramework [ 1.0.0 ]", CbScale.Info.Program);
+            Assert.Contains("ManagedFramework [ 1.0.0 ]", File.ReadAllText(Path.EnvironmentInfo.Instance.ExternFolder + "\\info.txt"));
+        }
+
+        private static bool started;
+
+        [Fact]
+        public void TheMemoryDevicesManagerReportsADiskTheCoreSeesComingAndGoing()
+        {
+            if (!started)
+            {
+                // The framework's server, which takes the core's events, and its own start.
+                int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
+                new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+                new ManagedFramework.Starter().Start();
+                started = true;
+            }
+            System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
+            EventHandler<MemoryDevices.MemDeviceArgs> added = (s, e) => { lock (seen) seen.Add("+" + e.Device); };
+            EventHandler<MemoryDevices.MemDeviceArgs> removed = (s, e) => { lock (seen) seen.Add("-" + e.Device); };
+            MemoryDevices.Manager.Instance.DeviceAdded += added;
+            MemoryDevices.Manager.Instance.DeviceRemoved += removed;
+            string disk = Path.StorageDevice.HARD_DISK2.Replace('\\', '/');
+            try
+            {
+                Directory.CreateDirectory(disk);
+                RunUntil(() => seen.Count == 1);
+                using (MemoryDevices.MemoryDevicesPanel panel = new MemoryDevices.MemoryDevicesPanel())
+                {
+                    Assert.True(Screens.Field<UIButton>(panel, "uiButtonHD2").Enabled);
+                    Assert.False(Screens.Field<UIButton>(panel, "uiButtonStorageCard").Enabled);
+                }
+                Directory.Delete(disk);
+                RunUntil(() => seen.Count == 2);
+            }
+            finally
+            {
+                MemoryDevices.Manager.Instance.DeviceAdded -= added;
+                MemoryDevices.Manager.Instance.DeviceRemoved -= removed;
+                if (Directory.Exists(disk))
+                    Directory.Delete(disk);
+            }
+            Assert.Equal(new[] { "+HD2", "-HD2" }, seen);
+        }
     }
 }

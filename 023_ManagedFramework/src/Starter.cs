@@ -19,11 +19,12 @@ namespace ManagedFramework
 
 		public void Start()
 		{
-			// Start-up order: the beeper is initialised, then memory monitoring, then colour
-			// settings are loaded.
+			// Start-up order: the beeper is initialised, then memory monitoring and the watch on the
+			// memory devices (SD card, hard disks), then colour settings are loaded.
 			Configuration.BeeperCfgManager.Instance.InitBeeper();
 			Utility.TaskManager.Instance.InitMemoryParameters();
 			Utility.TaskManager.Instance.SubscribeNoMemoryEvent();
+			MemoryDevices.Manager.Instance.Init();
 			AdvUIControls.Drawing.ColorsSet.Load();
 
 		}
