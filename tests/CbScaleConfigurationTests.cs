@@ -559,5 +559,107 @@ namespace Tests
             }
             Assert.Equal(new[] { "+HD2", "-HD2" }, seen);
         }
+
+        [Fact]
+        public void TheDiagnosticSettingsCountTheLoadsAndLogTheErrorsOfAScale()
+        {
+            string a = Scales.AddInternal();
+            string statistics = Path.EnvironmentInfo.Instance.SystemFolder + "statistics";
+            string loads = null;
+            System.Collections.Generic.List<string> events = null;
+            try
+            {
+                Screens.Steps(() => new MetroMenuForm().ShowDialog(),
+                    f => f is MetroMenuForm && Screens.Tap(f, "pBtnDiagnosticCfg"),
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Scale.ScaleDiagnosticForm))
+                            return false;
+                        Screens.Field<UISwitchButton>(f, "pBtnEnable").Checked = true;
+                        Screens.Field<UISwitchButton>(f, "pSwitchEnableStat").Checked = true;
+                        Screens.Field<UIComboBox>(f, "pComboDir").SelectedItem = Path.EnvironmentInfo.Instance.ExternFolder;
+                        return Screens.Tap(f, "uiButtonConfirm");
+                    },
+                    f =>
+                    {
+                        if (!(f is MetroMenuForm))
+                            return false;
+                        // Two loads, then an overload.
+                        foreach (string w in new[] { "5", "0", "5", "100" })
+                            Scales.SetWeight(a, w);
+                        return Screens.Tap(f, "pDiagnosticLog");
+                    },
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Events.ScaleEventsList))
+                            return false;
+                        f.BeginInvoke(new Action(() => Screens.Field<UIListView>(f, "pLstScale").SelectedItem = a));
+                        return true;
+                    },
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Events.ScaleStatisticForm))
+                            return false;
+                        loads = Screens.Text(f, "pTxtLoads");
+                        return Screens.Tap(f, "pBtnEvents");
+                    },
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Events.ScaleEventsForm))
+                            return false;
+                        events = (System.Collections.Generic.List<string>)Screens.Field<UIListView>(f, "pLstEvents").DataSource;
+                        return Screens.Tap(f, "pBtnClose");
+                    },
+                    f => f is CbScaleConfiguration.Form.Events.ScaleStatisticForm && Screens.Tap(f, "uiButtonClose"),
+                    f => f is CbScaleConfiguration.Form.Events.ScaleEventsList && Screens.Tap(f, "pBtnClose"),
+                    f => f is MetroMenuForm && Screens.Tap(f, "pBtnClose"));
+            }
+            finally
+            {
+                StatisticManager.IsEnabled = false;
+                ScaleDiagnosticManager.Enable = false;
+                if (Directory.Exists(statistics))
+                    Directory.Delete(statistics, true);
+                foreach (string log in Directory.GetFiles(Path.EnvironmentInfo.Instance.ExternFolder, "diagerrorlog_*"))
+                    File.Delete(log);
+            }
+
+            Assert.Equal("2", loads);
+            Assert.NotEmpty(events);
+        }
+
+        [Fact]
+        public void StatisticsStayOnWhenTheYearPasswordToSwitchThemOffIsRefused()
+        {
+            StatisticManager.IsEnabled = true;
+            bool on = false;
+            try
+            {
+                Screens.Steps(() => new CbScaleConfiguration.Form.Scale.ScaleDiagnosticForm().ShowDialog(),
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Scale.ScaleDiagnosticForm))
+                            return false;
+                        UISwitchButton statistics = Screens.Field<UISwitchButton>(f, "pSwitchEnableStat");
+                        f.BeginInvoke(new Action(() => statistics.Checked = false));
+                        return true;
+                    },
+                    f => f is RalneNia.Graphic.YearPwdForm && Screens.Tap(f, "pBtnCancel"),
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Scale.ScaleDiagnosticForm))
+                            return false;
+                        on = Screens.Field<UISwitchButton>(f, "pSwitchEnableStat").Checked;
+                        return Screens.Tap(f, "uiButtonConfirm");
+                    });
+                Assert.True(on);
+                Assert.True(StatisticManager.IsEnabled);
+            }
+            finally
+            {
+                StatisticManager.IsEnabled = false;
+                ScaleDiagnosticManager.Enable = false;
+            }
+        }
     }
 }

@@ -88,11 +88,12 @@ namespace CbScaleConfiguration.Form.Scale
             EVDELIX.GraphicCommand.Login lLogin = EVDELIX.GraphicCommand.Login.Yearly;
             // This checks the stored setting, not the switch. The switch is only written to
             // StatisticManager on Confirm, so until then turning statistics off always asks for
-            // the password.
+            // the password; refused, the switch goes back on.
             if (StatisticManager.IsEnabled)
             {
-                if (EVDELIX.GraphicCommand.ShowYearPwdForm(ref lLogin, EVDELIX.GraphicCommand.ModeForm.All))
-                    this.pSwitchEnableStat.Checked = false;
+                if (!this.pSwitchEnableStat.Checked
+                    && !EVDELIX.GraphicCommand.ShowYearPwdForm(ref lLogin, EVDELIX.GraphicCommand.ModeForm.All))
+                    this.pSwitchEnableStat.Checked = true;
             }
             else
                 this.pSwitchEnableStat.Checked = true;
