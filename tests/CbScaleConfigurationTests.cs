@@ -661,5 +661,118 @@ namespace Tests
                 ScaleDiagnosticManager.Enable = false;
             }
         }
+
+        private static bool Has(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+                if (t.GetField(name, Any) != null)
+                    return true;
+            return false;
+        }
+
+        /// <summary>Leaves a settings screen unchanged, by its close or cancel button.</summary>
+        private static bool Leave(Form form)
+        {
+            foreach (string button in new[] { "pBtnClose", "uiButtonCancel", "pBtnCancel", "uiButtonOk" })
+                if (Has(form, button))
+                    return Screens.Tap(form, button);
+            return Post(form, form, "dataCurrentGenericScalePanel1_ButtonCancel_Click");
+        }
+
+        /// <summary>Each button of a menu (on the menu screen or its panel) opens its screen, which is left unchanged.</summary>
+        private static Func<Form, bool>[] Walk(Type menu, string panel, params object[] buttonsAndScreens)
+        {
+            System.Collections.Generic.List<Func<Form, bool>> steps = new System.Collections.Generic.List<Func<Form, bool>>();
+            for (int i = 0; i < buttonsAndScreens.Length; i += 2)
+            {
+                string button = (string)buttonsAndScreens[i];
+                Type screen = (Type)buttonsAndScreens[i + 1];
+                steps.Add(f => f.GetType() == menu && (panel == null ? Screens.Tap(f, button) : TapIn(f, panel, button)));
+                steps.Add(f => f.GetType() == screen && Leave(f));
+            }
+            return steps.ToArray();
+        }
+
+        [Fact]
+        public void EachSettingsScreenOfAnInternalScaleOpensFromItsMenu()
+        {
+            string a = Scales.AddInternal();
+            Type menu = typeof(CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm);
+            ScaleList(new[] { Pick(a) }
+                .Concat(Walk(menu, "internalScaleMenu1",
+                    "pBtnFeautures", typeof(CbScaleConfiguration.Form.Scale.FeaturesForm),
+                    "pBtnSpecific", typeof(CbScaleConfiguration.Form.Scale.InternalScale.SpecificForm),
+                    "pBtnTare", typeof(CbScaleConfiguration.Form.Scale.TareForm),
+                    "pZero", typeof(CbScaleConfiguration.Form.Scale.ZeroForm),
+                    "pBtnStability", typeof(CbScaleConfiguration.Form.Scale.StabilityForm),
+                    "pSecondary", typeof(CbScaleConfiguration.Form.Scale.SecondaryForm),
+                    "pBtnFields", typeof(CbScaleConfiguration.Form.Scale.FieldsForm),
+                    "pBtnCalibrationData", typeof(CbScaleConfiguration.Form.Scale.InternalScale.DataCalibrationForm),
+                    "pBtnSyncronization", typeof(CbScaleConfiguration.Form.Scale.InternalScale.SyncroMenu),
+                    "pBtnCalibrationProcedure", typeof(CbScaleConfiguration.Form.Scale.InternalScale.CalibrationMenu)))
+                .Concat(new Func<Form, bool>[] { f => f.GetType() == menu && Screens.Tap(f, "pBtnClose") }).ToArray());
+        }
+
+        [Fact]
+        public void EachCalibrationProcedureOpensFromTheCalibrationMenu()
+        {
+            string a = Scales.AddInternal();
+            Type menu = typeof(CbScaleConfiguration.Form.Scale.InternalScale.CalibrationMenu);
+            string ns = "CbScaleConfiguration.Form.Scale.InternalScale.";
+            Func<string, Type> screen = n => typeof(MetroMenuForm).Assembly.GetType(ns + n, true);
+            ScaleList(new Func<Form, bool>[]
+                {
+                    Pick(a),
+                    f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && TapIn(f, "internalScaleMenu1", "pBtnCalibrationProcedure")
+                }
+                .Concat(Walk(menu, null,
+                    "uiButtonOnlyZero", screen("FormOnlyZero"),
+                    "uiButtonLinearized1PT", screen("FormLinearized1PT"),
+                    "uiButtonLinearized2PT", screen("FormLinearized2PT"),
+                    "uiButtonLinHysteresis1PT", screen("FormHysteresis1PT"),
+                    "uiButtonLinHysteresis2PT", screen("FormHysteresis2PT"),
+                    "uiButtonReverseExecution", screen("FormReverseExecution"),
+                    "uiButtonCorrection", screen("FormCorrection"),
+                    "uiButtonEstimatedCalibration", screen("FormEstimatedCalibration"),
+                    "uiButtonCellCoefficientData", screen("FormCellCoefficientData"),
+                    "uiButtonEccentricLoad", screen("FormEccentricLoad")))
+                .Concat(new Func<Form, bool>[]
+                {
+                    // A cell is replaced only when exactly one cell reports an error; all are good.
+                    f => f.GetType() == menu && Screens.Tap(f, "uiButtonCellReplacement"),
+                    f => Screens.Answer(f, "Exactly one cell must be in error to be replaced.", "OK"),
+                    f => f.GetType() == menu && Screens.Tap(f, "pBtnClose"),
+                    f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && Screens.Tap(f, "pBtnClose")
+                }).ToArray());
+        }
+
+        [Fact]
+        public void EachSettingsScreenOfASummingScaleOpensFromItsMenu()
+        {
+            string a = Scales.AddInternal(), b = Scales.AddInternal();
+            string sum = RalneNia.ScaleManager.Instance.AddSumScale(a + "+" + b).InstanceName.ToString();
+            Type menu = typeof(CbScaleConfiguration.Form.Scale.SumScale.SumScaleMenuForm);
+            ScaleList(new[] { Pick(sum) }
+                .Concat(Walk(menu, "pCfgSumScaleMenu",
+                    "pBtnSpecific", typeof(CbScaleConfiguration.Form.Scale.SumScale.SpecificSumForm),
+                    "pBtnStability", typeof(CbScaleConfiguration.Form.Scale.SumScale.SumStabilityForm),
+                    "pBtnSettings", typeof(CbScaleConfiguration.Form.Scale.SumSettingForm)))
+                .Concat(new Func<Form, bool>[] { f => f.GetType() == menu && Screens.Tap(f, "pBtnClose") }).ToArray());
+
+            RalneNia.ScaleManager.Instance.DeleteScale(sum);
+            string cfgSum = RalneNia.ScaleManager.Instance.AddCfgSumScale(a + "+" + b).InstanceName.ToString();
+            menu = typeof(CbScaleConfiguration.Form.Scale.SumScale.CfgSumScaleMenuForm);
+            ScaleList(new[] { Pick(cfgSum) }
+                .Concat(Walk(menu, "pCfgSumScaleMenu",
+                    "pBtnFeautures", typeof(CbScaleConfiguration.Form.Scale.FeaturesForm),
+                    "pBtnSpecific", typeof(CbScaleConfiguration.Form.Scale.SumScale.SpecificCfgSumForm),
+                    "pBtnTare", typeof(CbScaleConfiguration.Form.Scale.TareForm),
+                    "pZero", typeof(CbScaleConfiguration.Form.Scale.ZeroForm),
+                    "pBtnStability", typeof(CbScaleConfiguration.Form.Scale.SumScale.SumStabilityForm),
+                    "pSecondary", typeof(CbScaleConfiguration.Form.Scale.SecondaryForm),
+                    "pBtnFields", typeof(CbScaleConfiguration.Form.Scale.FieldsForm),
+                    "pBtnSettings", typeof(CbScaleConfiguration.Form.Scale.SumSettingForm)))
+                .Concat(new Func<Form, bool>[] { f => f.GetType() == menu && Screens.Tap(f, "pBtnClose") }).ToArray());
+        }
     }
 }

@@ -428,10 +428,13 @@ namespace Umf
             if (name.StartsWith("CELL ") && name.EndsWith(" DIAG"))
             {
                 int cell;
-                if (!int.TryParse(name.Substring(5, name.Length - 10), out cell) || cell < 1 || cell > Cells)
+                // The board has twelve cell places; a place with no cell gives an empty record.
+                if (!int.TryParse(name.Substring(5, name.Length - 10), out cell) || cell < 1 || cell > 12)
                     return null;
-                string[] fields = { "firmware", "1.00", "address no.", cell.ToString(), "serial no.", "C" + Name + cell.ToString("D5"),
-                    "corner adj.", P("COEF" + cell), "power supply", "12.0", "internal volt", "5.0", "cell temp.", "25.0", "cell status", "*" };
+                bool present = cell <= Cells;
+                string[] fields = { "firmware", present ? "1.00" : "", "address no.", cell.ToString(), "serial no.", present ? "C" + Name + cell.ToString("D5") : "",
+                    "corner adj.", present ? P("COEF" + cell) : "", "power supply", present ? "12.0" : "", "internal volt", present ? "5.0" : "",
+                    "cell temp.", present ? "25.0" : "", "cell status", present ? "*" : "" };
                 List<string> values = new List<string>();
                 for (int i = 0; i < fields.Length; i += 2)
                 {
