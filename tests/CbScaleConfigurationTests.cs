@@ -774,5 +774,59 @@ namespace Tests
                     "pBtnSettings", typeof(CbScaleConfiguration.Form.Scale.SumSettingForm)))
                 .Concat(new Func<Form, bool>[] { f => f.GetType() == menu && Screens.Tap(f, "pBtnClose") }).ToArray());
         }
+
+        [Fact]
+        public void TheMetroMenuOpensTheSealMetroInfoEventLoggerSystemInfoAndViewerSettings()
+        {
+            Scales.AddInternal();
+            MetroModules.Write(Path.EnvironmentInfo.Instance.NativeFrameworkPath);
+            string software = null;
+            Screens.Steps(() => new MetroMenuForm().ShowDialog(),
+                Walk(typeof(MetroMenuForm), null,
+                    "pBtnSeal", typeof(RalneNia.Graphic.LawForm),
+                    "pMetroInfo", typeof(RalneNia.Graphic.MetroInfoForm),
+                    "pBtnEventLogger", typeof(RalneNia.Graphic.EventLoggerForm),
+                    "pWeightViewerCfg", typeof(CbWeightViewer.ConfigurationForm))
+                .Concat(new Func<Form, bool>[]
+                {
+                    f => f is MetroMenuForm && Screens.Tap(f, "pBtnSystemInfo"),
+                    f =>
+                    {
+                        if (!(f is UISystemInfo))
+                            return false;
+                        software = Screens.Text(f, "uiLabelSoftwareValue");
+                        return Screens.Tap(f, "pBtnClose");
+                    },
+                    f => f is MetroMenuForm && Screens.Tap(f, "pBtnClose")
+                }).ToArray());
+            Assert.Equal("ManagedFramework [ 1.0.0 ]", software);
+        }
+
+        [Fact]
+        public void EachSerialAndNetworkScaleOpensTheParametersOfItsKind()
+        {
+            RalneNia.ScaleManager manager = RalneNia.ScaleManager.Instance;
+            string estesa = manager.AddSerialScale("ESTESA", "COM2").InstanceName.ToString();
+            string cb = manager.AddSerialScale("CB", "COM3").InstanceName.ToString();
+            string other = manager.AddSerialScale("SARTORIUS", "COM2").InstanceName.ToString();
+            string net = manager.AddNetScale("127.0.0.1", "5001", "XML", "N").InstanceName.ToString();
+            string ip = null;
+            ScaleList(
+                Pick(estesa),
+                f => f is CbScaleConfiguration.Form.Scale.SerialScale.EstesaForm && Leave(f),
+                Pick(cb),
+                f => f is CbScaleConfiguration.Form.Scale.SerialScale.CbForm && Leave(f),
+                Pick(other),
+                f => f is CbScaleConfiguration.Form.Scale.SerialScale.SerialScaleParamForm && Leave(f),
+                Pick(net),
+                f =>
+                {
+                    if (!(f is CbScaleConfiguration.Form.Scale.NetScale.NetScaleForm))
+                        return false;
+                    ip = Screens.Field<AdvUIControls.AdvUITextBox>(f, "pTxtIP").Text;
+                    return Leave(f);
+                });
+            Assert.Equal("127.0.0.1", ip);
+        }
     }
 }
