@@ -828,5 +828,22 @@ namespace Tests
                 });
             Assert.Equal("127.0.0.1", ip);
         }
+
+        [Fact]
+        public void TheParametersAreStoredToTheCellsAndRetrievedFromThem()
+        {
+            string a = Scales.AddInternal();
+            ScaleList(
+                Pick(a),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && TapIn(f, "internalScaleMenu1", "pBtnSyncronization"),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.SyncroMenu && Screens.Tap(f, "pBtnToCells"),
+                f => Screens.Answer(f, "Store the parameters to the cells?", "Yes"),
+                f => Screens.Answer(f, "Parameters stored to the cells.", "OK"),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.SyncroMenu && Screens.Tap(f, "pBtnFromCells"),
+                f => Screens.Answer(f, "Retrieve the parameters from the cells?", "Yes"),
+                f => Screens.Answer(f, "Parameters retrieved from the cells.", "OK"),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.SyncroMenu && Screens.Tap(f, "pBtnClose"),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && Screens.Tap(f, "pBtnClose"));
+        }
     }
 }
