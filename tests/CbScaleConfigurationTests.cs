@@ -71,6 +71,7 @@ namespace Tests
             core.Stop();
             MethodInfo main = Assembly.Load("CbScaleConfiguration").GetType("CbScaleConfiguration.Program").GetMethod("Main", Any);
             string[] shown = null, weights = null;
+            bool visible = false;
 
             Screens.Steps(() => main.Invoke(null, null),
                 f =>
@@ -83,12 +84,15 @@ namespace Tests
                     RunUntil(() => Net(f, "uiWeightViewerS") == "3.000");
                     shown = viewers.Select(v => Screens.Field<UIWeightViewer>(f, v).ScaleInstanceName).ToArray();
                     weights = viewers.Select(v => Net(f, v)).ToArray();
+                    // The weights are drawn in the colour set's colour, not left transparent.
+                    visible = Screens.Field<UILabel>(Screens.Field<UIWeightViewer>(f, "uiWeightViewerA"), "uiLabelNetValue").ForeColor.A != 0;
                     return Screens.Tap(f, "uiButtonExit");
                 });
 
             Assert.True(TaskManager.TaskManager.IsRunning("framework.exe"));
             Assert.Equal(names.Take(3), shown);
             Assert.Equal(new[] { "1.000", "2.000", "3.000" }, weights);
+            Assert.True(visible);
             // The core the program started gives way to the one the tests own.
             core.Stop();
             core.Start();

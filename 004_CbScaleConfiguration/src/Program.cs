@@ -21,6 +21,10 @@ namespace CbScaleConfiguration
                 System.Threading.Thread.Sleep(6000);
             }
 
+            // The screens' colours (the weight viewers' text among them) come from the device's
+            // colour set, as the framework loads it at its start.
+            AdvUIControls.Drawing.ColorsSet.Load();
+
             Application.Run(new FormStart3());
         }
     }
