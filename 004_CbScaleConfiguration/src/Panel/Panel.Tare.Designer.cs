@@ -126,7 +126,7 @@ namespace CbScaleConfiguration.Panel
             this.pLblTitle.AutoSize = false;
             this.pLblTitle.BackColor = System.Drawing.Color.Aqua;
             resources.ApplyResources(this.pLblTitle, "pLblTitle");
-            this.pLblTitle.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 630, 26);
+            this.pLblTitle.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Top, 5, 5, 5, 5, 630, 26);
             this.pLblTitle.Name = "pLblTitle";
             this.pLblTitle.RoundedCornerRadius = 10;
             this.pLblTitle.TabIndex = 1;

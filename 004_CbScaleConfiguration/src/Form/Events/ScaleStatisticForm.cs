@@ -247,7 +247,7 @@ namespace CbScaleConfiguration.Form.Events
 			this.uiLabelCaption.AutoSize = false;
 			this.uiLabelCaption.BackColor = System.Drawing.Color.Aqua;
 			resources.ApplyResources(this.uiLabelCaption, "uiLabelCaption");
-			this.uiLabelCaption.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 630, 30);
+			this.uiLabelCaption.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Top, 5, 5, 5, 5, 630, 30);
 			this.uiLabelCaption.Name = "uiLabelCaption";
 			this.uiLabelCaption.RoundedCornerRadius = 10;
 			this.uiLabelCaption.TextAlignment = Resco.Drawing.Alignment.MiddleLeft;

@@ -174,7 +174,7 @@ namespace CbScaleConfiguration.Panel.SumScale
             this.pLblTitle.AutoSize = false;
             this.pLblTitle.BackColor = System.Drawing.Color.Aqua;
             resources.ApplyResources(this.pLblTitle, "pLblTitle");
-            this.pLblTitle.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Stretch, Resco.UIElements.Unit.Pixel(5), Resco.UIElements.Unit.Pixel(5), Resco.UIElements.Unit.Pixel(5), Resco.UIElements.Unit.Pixel(5), Resco.UIElements.Unit.Pixel(630), Resco.UIElements.Unit.Pixel(26));
+            this.pLblTitle.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Top, Resco.UIElements.Unit.Pixel(5), Resco.UIElements.Unit.Pixel(5), Resco.UIElements.Unit.Pixel(5), Resco.UIElements.Unit.Pixel(5), Resco.UIElements.Unit.Pixel(630), Resco.UIElements.Unit.Pixel(26));
             this.pLblTitle.Name = "pLblTitle";
             this.pLblTitle.RoundedCornerRadius = 10;
             this.pLblTitle.TabIndex = 1;

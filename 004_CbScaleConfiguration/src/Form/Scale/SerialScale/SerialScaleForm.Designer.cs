@@ -138,7 +138,7 @@ namespace CbScaleConfiguration.Form.Scale.SerialScale
             this.uiLabel1.AutoSize = false;
             this.uiLabel1.BackColor = System.Drawing.Color.Aqua;
             resources.ApplyResources(this.uiLabel1, "uiLabel1");
-            this.uiLabel1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Left, Resco.UIElements.VAlignment.Stretch, 5, 5, 5, 5, 630, 35);
+            this.uiLabel1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Left, Resco.UIElements.VAlignment.Top, 5, 5, 5, 5, 630, 35);
             this.uiLabel1.Name = "uiLabel1";
             this.uiLabel1.RoundedCornerRadius = 10;
             this.uiLabel1.TabIndex = 1;
