@@ -700,7 +700,8 @@ namespace Tests
         [Fact]
         public void EachSettingsScreenOfAnInternalScaleOpensFromItsMenu()
         {
-            string a = Scales.AddInternal();
+            // A board that emulates a CMA scale on a COM port also offers the CMA settings.
+            string a = RalneNia.ScaleManager.Instance.AddEmula("COM3").InstanceName.ToString();
             Type menu = typeof(CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm);
             ScaleList(new[] { Pick(a) }
                 .Concat(Walk(menu, "internalScaleMenu1",
@@ -713,7 +714,8 @@ namespace Tests
                     "pBtnFields", typeof(CbScaleConfiguration.Form.Scale.FieldsForm),
                     "pBtnCalibrationData", typeof(CbScaleConfiguration.Form.Scale.InternalScale.DataCalibrationForm),
                     "pBtnSyncronization", typeof(CbScaleConfiguration.Form.Scale.InternalScale.SyncroMenu),
-                    "pBtnCalibrationProcedure", typeof(CbScaleConfiguration.Form.Scale.InternalScale.CalibrationMenu)))
+                    "pBtnCalibrationProcedure", typeof(CbScaleConfiguration.Form.Scale.InternalScale.CalibrationMenu),
+                    "pBtnCMA", typeof(CbScaleConfiguration.Form.Scale.Emula.EMULACmaForm)))
                 .Concat(new Func<Form, bool>[] { f => f.GetType() == menu && Screens.Tap(f, "pBtnClose") }).ToArray());
         }
 
