@@ -21,6 +21,7 @@ namespace Tests
     public class CbScaleConfigurationTests : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
         private readonly NativeCore core;
 
         public CbScaleConfigurationTests(NativeCore core)
@@ -62,6 +63,115 @@ namespace Tests
         private static string Net(Form form, string viewer)
         {
             return Screens.Text(Screens.Field<UIWeightViewer>(form, viewer), "uiLabelNetValue");
+        }
+
+        /// <summary>The scale list as the metro menu's Scale opens it (no configuration password set).</summary>
+        private static void ScaleList(params Func<Form, bool>[] steps)
+        {
+            Screens.Steps(() => new MetroMenuForm().ShowDialog(),
+                new Func<Form, bool>[] { f => f is MetroMenuForm && Screens.Tap(f, "pBtnScale") }
+                    .Concat(steps)
+                    .Concat(new Func<Form, bool>[]
+                    {
+                        f => f is ScaleListForm && Screens.Tap(f, "pBtnClose"),
+                        f => f is MetroMenuForm && Screens.Tap(f, "pBtnClose")
+                    }).ToArray());
+        }
+
+        /// <summary>The kind of scale the new-scale screen adds: its radio button is chosen and confirmed.</summary>
+        private static Func<Form, bool>[] Add(string kind)
+        {
+            return new Func<Form, bool>[]
+            {
+                f => f is ScaleListForm && Screens.Tap(f, "pBtnAdd"),
+                f =>
+                {
+                    if (!(f is CbScaleConfiguration.Form.Scale.NewScaleForm))
+                        return false;
+                    Assert.True(Screens.Field<UIRadioButton>(f, kind).Enabled);
+                    Screens.Field<UIRadioButton>(f, kind).Checked = true;
+                    return Screens.Tap(f, "pBtnConfirm");
+                }
+            };
+        }
+
+        /// <summary>The sum setting screen: the scales of setting are checked and confirmed.</summary>
+        private static Func<Form, bool> Sum(params string[] setting)
+        {
+            return f =>
+            {
+                if (!(f is CbScaleConfiguration.Form.Scale.SumSettingForm))
+                    return false;
+                object list = Screens.Field<object>(f, "checkScalePanel1").GetType().GetField("ScaleList", Any).GetValue(Screens.Field<object>(f, "checkScalePanel1"));
+                foreach (object item in (System.Collections.IEnumerable)((UIListView)list).DataSource)
+                {
+                    PropertyInfo name = item.GetType().GetProperty("Name");
+                    item.GetType().GetProperty("Checked").SetValue(item, setting.Contains((string)name.GetValue(item, null)), null);
+                }
+                return Screens.Tap(f, "pBtnConfirm");
+            };
+        }
+
+        /// <summary>Taps a button of a panel of the screen once the step returns.</summary>
+        private static bool TapIn(Form form, string panel, string button)
+        {
+            UIButton target = Screens.Field<UIButton>(Screens.Field<object>(form, panel), button);
+            form.BeginInvoke(new Action(target.PerformClick));
+            return true;
+        }
+
+        /// <summary>Picks a scale of the scale list, which opens its menu of settings.</summary>
+        private static Func<Form, bool> Pick(string scale)
+        {
+            return f =>
+            {
+                if (!(f is ScaleListForm))
+                    return false;
+                object panel = Screens.Field<object>(f, "pPnlScaleList");
+                UIListView list = Screens.Field<UIListView>(panel, "pLstComponent");
+                list.SelectedIndex = RalneNia.ScaleManager.Instance.ScaleList.FindIndex(s => s.InstanceName.ToString() == scale);
+                return Post(f, panel, "manageSelection");
+            };
+        }
+
+        private static void Call(object owner, string method)
+        {
+            MethodInfo m = owner.GetType().GetMethod(method, Any);
+            m.Invoke(owner, new object[m.GetParameters().Length]);
+        }
+
+        /// <summary>The framework's server and its start, once for the run (the subscriptions stay).</summary>
+        private static bool started;
+
+        private static bool Has(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+                if (t.GetField(name, Any) != null)
+                    return true;
+            return false;
+        }
+
+        /// <summary>Leaves a settings screen unchanged, by its close or cancel button.</summary>
+        private static bool Leave(Form form)
+        {
+            foreach (string button in new[] { "pBtnClose", "uiButtonCancel", "pBtnCancel", "uiButtonOk" })
+                if (Has(form, button))
+                    return Screens.Tap(form, button);
+            return Post(form, form, "dataCurrentGenericScalePanel1_ButtonCancel_Click");
+        }
+
+        /// <summary>Each button of a menu (on the menu screen or its panel) opens its screen, which is left unchanged.</summary>
+        private static Func<Form, bool>[] Walk(Type menu, string panel, params object[] buttonsAndScreens)
+        {
+            System.Collections.Generic.List<Func<Form, bool>> steps = new System.Collections.Generic.List<Func<Form, bool>>();
+            for (int i = 0; i < buttonsAndScreens.Length; i += 2)
+            {
+                string button = (string)buttonsAndScreens[i];
+                Type screen = (Type)buttonsAndScreens[i + 1];
+                steps.Add(f => f.GetType() == menu && (panel == null ? Screens.Tap(f, button) : TapIn(f, panel, button)));
+                steps.Add(f => f.GetType() == screen && Leave(f));
+            }
+            return steps.ToArray();
         }
 
         [Fact]
@@ -180,36 +290,6 @@ namespace Tests
                 f => f is FormStart3 && Screens.Tap(f, "uiButtonExit"));
         }
 
-        /// <summary>The scale list as the metro menu's Scale opens it (no configuration password set).</summary>
-        private static void ScaleList(params Func<Form, bool>[] steps)
-        {
-            Screens.Steps(() => new MetroMenuForm().ShowDialog(),
-                new Func<Form, bool>[] { f => f is MetroMenuForm && Screens.Tap(f, "pBtnScale") }
-                    .Concat(steps)
-                    .Concat(new Func<Form, bool>[]
-                    {
-                        f => f is ScaleListForm && Screens.Tap(f, "pBtnClose"),
-                        f => f is MetroMenuForm && Screens.Tap(f, "pBtnClose")
-                    }).ToArray());
-        }
-
-        /// <summary>The kind of scale the new-scale screen adds: its radio button is chosen and confirmed.</summary>
-        private static Func<Form, bool>[] Add(string kind)
-        {
-            return new Func<Form, bool>[]
-            {
-                f => f is ScaleListForm && Screens.Tap(f, "pBtnAdd"),
-                f =>
-                {
-                    if (!(f is CbScaleConfiguration.Form.Scale.NewScaleForm))
-                        return false;
-                    Assert.True(Screens.Field<UIRadioButton>(f, kind).Enabled);
-                    Screens.Field<UIRadioButton>(f, kind).Checked = true;
-                    return Screens.Tap(f, "pBtnConfirm");
-                }
-            };
-        }
-
         [Fact]
         public void TheScaleListAddsInternalEmulatedSerialAndNetworkScales()
         {
@@ -280,23 +360,6 @@ namespace Tests
             Assert.Equal("127.0.0.1", net.PARAM_NET_IP);
         }
 
-        /// <summary>The sum setting screen: the scales of setting are checked and confirmed.</summary>
-        private static Func<Form, bool> Sum(params string[] setting)
-        {
-            return f =>
-            {
-                if (!(f is CbScaleConfiguration.Form.Scale.SumSettingForm))
-                    return false;
-                object list = Screens.Field<object>(f, "checkScalePanel1").GetType().GetField("ScaleList", Any).GetValue(Screens.Field<object>(f, "checkScalePanel1"));
-                foreach (object item in (System.Collections.IEnumerable)((UIListView)list).DataSource)
-                {
-                    PropertyInfo name = item.GetType().GetProperty("Name");
-                    item.GetType().GetProperty("Checked").SetValue(item, setting.Contains((string)name.GetValue(item, null)), null);
-                }
-                return Screens.Tap(f, "pBtnConfirm");
-            };
-        }
-
         [Fact]
         public void TheScaleListAddsSumScalesAndDeletesTheLastScale()
         {
@@ -352,28 +415,6 @@ namespace Tests
             Assert.False(listed);
         }
 
-        /// <summary>Taps a button of a panel of the screen once the step returns.</summary>
-        private static bool TapIn(Form form, string panel, string button)
-        {
-            UIButton target = Screens.Field<UIButton>(Screens.Field<object>(form, panel), button);
-            form.BeginInvoke(new Action(target.PerformClick));
-            return true;
-        }
-
-        /// <summary>Picks a scale of the scale list, which opens its menu of settings.</summary>
-        private static Func<Form, bool> Pick(string scale)
-        {
-            return f =>
-            {
-                if (!(f is ScaleListForm))
-                    return false;
-                object panel = Screens.Field<object>(f, "pPnlScaleList");
-                UIListView list = Screens.Field<UIListView>(panel, "pLstComponent");
-                list.SelectedIndex = RalneNia.ScaleManager.Instance.ScaleList.FindIndex(s => s.InstanceName.ToString() == scale);
-                return Post(f, panel, "manageSelection");
-            };
-        }
-
         [Fact]
         public void TheSettingsOfAnInternalScaleAreLoadedAndSavedAtTheMenusClose()
         {
@@ -425,12 +466,6 @@ namespace Tests
             TelriVan.Scale again = new RalneNia.ScaleDevice.MetroScale(pge);
             again.LoadParameters();
             Assert.Equal("3", again.PARAM_NCANALEPGE);
-        }
-
-        private static void Call(object owner, string method)
-        {
-            MethodInfo m = owner.GetType().GetMethod(method, Any);
-            m.Invoke(owner, new object[m.GetParameters().Length]);
         }
 
         [Fact]
@@ -522,8 +557,6 @@ namespace Tests
             Assert.Equal("ManagedFramework [ 1.0.0 ]", CbScale.Info.Program);
             Assert.Contains("ManagedFramework [ 1.0.0 ]", File.ReadAllText(Path.EnvironmentInfo.Instance.ExternFolder + "\\info.txt"));
         }
-
-        private static bool started;
 
         [Fact]
         public void TheMemoryDevicesManagerReportsADiskTheCoreSeesComingAndGoing()
@@ -664,37 +697,6 @@ namespace Tests
                 StatisticManager.IsEnabled = false;
                 ScaleDiagnosticManager.Enable = false;
             }
-        }
-
-        private static bool Has(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-                if (t.GetField(name, Any) != null)
-                    return true;
-            return false;
-        }
-
-        /// <summary>Leaves a settings screen unchanged, by its close or cancel button.</summary>
-        private static bool Leave(Form form)
-        {
-            foreach (string button in new[] { "pBtnClose", "uiButtonCancel", "pBtnCancel", "uiButtonOk" })
-                if (Has(form, button))
-                    return Screens.Tap(form, button);
-            return Post(form, form, "dataCurrentGenericScalePanel1_ButtonCancel_Click");
-        }
-
-        /// <summary>Each button of a menu (on the menu screen or its panel) opens its screen, which is left unchanged.</summary>
-        private static Func<Form, bool>[] Walk(Type menu, string panel, params object[] buttonsAndScreens)
-        {
-            System.Collections.Generic.List<Func<Form, bool>> steps = new System.Collections.Generic.List<Func<Form, bool>>();
-            for (int i = 0; i < buttonsAndScreens.Length; i += 2)
-            {
-                string button = (string)buttonsAndScreens[i];
-                Type screen = (Type)buttonsAndScreens[i + 1];
-                steps.Add(f => f.GetType() == menu && (panel == null ? Screens.Tap(f, button) : TapIn(f, panel, button)));
-                steps.Add(f => f.GetType() == screen && Leave(f));
-            }
-            return steps.ToArray();
         }
 
         [Fact]
