@@ -554,8 +554,8 @@ namespace Tests
         [Fact]
         public void InfoGivesTheVersionsOfTheDevice()
         {
-            Assert.Equal("ManagedFramework [ 1.0.0 ]", CbScale.Info.Program);
-            Assert.Contains("ManagedFramework [ 1.0.0 ]", File.ReadAllText(Path.EnvironmentInfo.Instance.ExternFolder + "\\info.txt"));
+            Assert.Equal("ManagedFramework [ 1.0.0.0 ]", CbScale.Info.Program);
+            Assert.Contains("ManagedFramework [ 1.0.0.0 ]", File.ReadAllText(Path.EnvironmentInfo.Instance.ExternFolder + "\\info.txt"));
         }
 
         [Fact]
@@ -807,7 +807,7 @@ namespace Tests
                     },
                     f => f is MetroMenuForm && Screens.Tap(f, "pBtnClose")
                 }).ToArray());
-            Assert.Equal("ManagedFramework [ 1.0.0 ]", software);
+            Assert.Equal("ManagedFramework [ 1.0.0.0 ]", software);
         }
 
         [Fact]
