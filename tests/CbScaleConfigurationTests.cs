@@ -140,6 +140,21 @@ namespace Tests
             m.Invoke(owner, new object[m.GetParameters().Length]);
         }
 
+        private static bool PortIsFree(int port)
+        {
+            try
+            {
+                System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Any, port);
+                probe.Start();
+                probe.Stop();
+                return true;
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
+                return false;
+            }
+        }
+
         /// <summary>The framework's server and its start, once for the run (the subscriptions stay).</summary>
         private static bool started;
 
@@ -563,18 +578,26 @@ namespace Tests
         {
             if (!started)
             {
-                // The framework's server, which takes the core's events, and its own start.
+                // The framework's server, which takes the core's events (unless one of this run
+                // has it already), and the framework's own start.
                 int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
-                new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+                if (PortIsFree(port))
+                    new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
                 new ManagedFramework.Starter().Start();
                 started = true;
+            }
+            string disk = Path.StorageDevice.HARD_DISK2.Replace('\\', '/');
+            if (Directory.Exists(disk))
+            {
+                // Left by another run: gone before the core's monitor (once a second) is watched.
+                Directory.Delete(disk);
+                System.Threading.Thread.Sleep(2500);
             }
             System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
             EventHandler<MemoryDevices.MemDeviceArgs> added = (s, e) => { lock (seen) seen.Add("+" + e.Device); };
             EventHandler<MemoryDevices.MemDeviceArgs> removed = (s, e) => { lock (seen) seen.Add("-" + e.Device); };
             MemoryDevices.Manager.Instance.DeviceAdded += added;
             MemoryDevices.Manager.Instance.DeviceRemoved += removed;
-            string disk = Path.StorageDevice.HARD_DISK2.Replace('\\', '/');
             try
             {
                 Directory.CreateDirectory(disk);
