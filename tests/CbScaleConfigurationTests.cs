@@ -155,7 +155,7 @@ namespace Tests
             }
         }
 
-        /// <summary>The framework's server and its start, once for the run (the subscriptions stay).</summary>
+        /// <summary>The framework's start, once for the run (its subscriptions stay).</summary>
         private static bool started;
 
         private static bool Has(object owner, string name)
@@ -576,13 +576,14 @@ namespace Tests
         [Fact]
         public void TheMemoryDevicesManagerReportsADiskTheCoreSeesComingAndGoing()
         {
+            // The framework's server, which takes the core's events (unless one of this run has it
+            // already), and the framework's own start.
+            int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
+            ManagedFramework.Net.Sockets.TcpListener server = PortIsFree(port)
+                ? new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port))
+                : null;
             if (!started)
             {
-                // The framework's server, which takes the core's events (unless one of this run
-                // has it already), and the framework's own start.
-                int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
-                if (PortIsFree(port))
-                    new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
                 new ManagedFramework.Starter().Start();
                 started = true;
             }
@@ -616,6 +617,12 @@ namespace Tests
                 MemoryDevices.Manager.Instance.DeviceRemoved -= removed;
                 if (Directory.Exists(disk))
                     Directory.Delete(disk);
+                // The port is free again for the framework programs other tests start.
+                if (server != null)
+                {
+                    server.CloseConnections();
+                    server.Stop();
+                }
             }
             Assert.Equal(new[] { "+HD2", "-HD2" }, seen);
         }
