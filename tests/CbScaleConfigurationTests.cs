@@ -21,6 +21,7 @@ namespace Tests
     public class CbScaleConfigurationTests : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
         private readonly NativeCore core;
 
         public CbScaleConfigurationTests(NativeCore core)
@@ -64,6 +65,130 @@ namespace Tests
             return Screens.Text(Screens.Field<UIWeightViewer>(form, viewer), "uiLabelNetValue");
         }
 
+        /// <summary>The scale list as the metro menu's Scale opens it (no configuration password set).</summary>
+        private static void ScaleList(params Func<Form, bool>[] steps)
+        {
+            Screens.Steps(() => new MetroMenuForm().ShowDialog(),
+                new Func<Form, bool>[] { f => f is MetroMenuForm && Screens.Tap(f, "pBtnScale") }
+                    .Concat(steps)
+                    .Concat(new Func<Form, bool>[]
+                    {
+                        f => f is ScaleListForm && Screens.Tap(f, "pBtnClose"),
+                        f => f is MetroMenuForm && Screens.Tap(f, "pBtnClose")
+                    }).ToArray());
+        }
+
+        /// <summary>The kind of scale the new-scale screen adds: its radio button is chosen and confirmed.</summary>
+        private static Func<Form, bool>[] Add(string kind)
+        {
+            return new Func<Form, bool>[]
+            {
+                f => f is ScaleListForm && Screens.Tap(f, "pBtnAdd"),
+                f =>
+                {
+                    if (!(f is CbScaleConfiguration.Form.Scale.NewScaleForm))
+                        return false;
+                    Assert.True(Screens.Field<UIRadioButton>(f, kind).Enabled);
+                    Screens.Field<UIRadioButton>(f, kind).Checked = true;
+                    return Screens.Tap(f, "pBtnConfirm");
+                }
+            };
+        }
+
+        /// <summary>The sum setting screen: the scales of setting are checked and confirmed.</summary>
+        private static Func<Form, bool> Sum(params string[] setting)
+        {
+            return f =>
+            {
+                if (!(f is CbScaleConfiguration.Form.Scale.SumSettingForm))
+                    return false;
+                object list = Screens.Field<object>(f, "checkScalePanel1").GetType().GetField("ScaleList", Any).GetValue(Screens.Field<object>(f, "checkScalePanel1"));
+                foreach (object item in (System.Collections.IEnumerable)((UIListView)list).DataSource)
+                {
+                    PropertyInfo name = item.GetType().GetProperty("Name");
+                    item.GetType().GetProperty("Checked").SetValue(item, setting.Contains((string)name.GetValue(item, null)), null);
+                }
+                return Screens.Tap(f, "pBtnConfirm");
+            };
+        }
+
+        /// <summary>Taps a button of a panel of the screen once the step returns.</summary>
+        private static bool TapIn(Form form, string panel, string button)
+        {
+            UIButton target = Screens.Field<UIButton>(Screens.Field<object>(form, panel), button);
+            form.BeginInvoke(new Action(target.PerformClick));
+            return true;
+        }
+
+        /// <summary>Picks a scale of the scale list, which opens its menu of settings.</summary>
+        private static Func<Form, bool> Pick(string scale)
+        {
+            return f =>
+            {
+                if (!(f is ScaleListForm))
+                    return false;
+                object panel = Screens.Field<object>(f, "pPnlScaleList");
+                UIListView list = Screens.Field<UIListView>(panel, "pLstComponent");
+                list.SelectedIndex = RalneNia.ScaleManager.Instance.ScaleList.FindIndex(s => s.InstanceName.ToString() == scale);
+                return Post(f, panel, "manageSelection");
+            };
+        }
+
+        private static void Call(object owner, string method)
+        {
+            MethodInfo m = owner.GetType().GetMethod(method, Any);
+            m.Invoke(owner, new object[m.GetParameters().Length]);
+        }
+
+        private static bool PortIsFree(int port)
+        {
+            try
+            {
+                System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Any, port);
+                probe.Start();
+                probe.Stop();
+                return true;
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>The framework's start, once for the run (its subscriptions stay).</summary>
+        private static bool started;
+
+        private static bool Has(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+                if (t.GetField(name, Any) != null)
+                    return true;
+            return false;
+        }
+
+        /// <summary>Leaves a settings screen unchanged, by its close or cancel button.</summary>
+        private static bool Leave(Form form)
+        {
+            foreach (string button in new[] { "pBtnClose", "uiButtonCancel", "pBtnCancel", "uiButtonOk" })
+                if (Has(form, button))
+                    return Screens.Tap(form, button);
+            return Post(form, form, "dataCurrentGenericScalePanel1_ButtonCancel_Click");
+        }
+
+        /// <summary>Each button of a menu (on the menu screen or its panel) opens its screen, which is left unchanged.</summary>
+        private static Func<Form, bool>[] Walk(Type menu, string panel, params object[] buttonsAndScreens)
+        {
+            System.Collections.Generic.List<Func<Form, bool>> steps = new System.Collections.Generic.List<Func<Form, bool>>();
+            for (int i = 0; i < buttonsAndScreens.Length; i += 2)
+            {
+                string button = (string)buttonsAndScreens[i];
+                Type screen = (Type)buttonsAndScreens[i + 1];
+                steps.Add(f => f.GetType() == menu && (panel == null ? Screens.Tap(f, button) : TapIn(f, panel, button)));
+                steps.Add(f => f.GetType() == screen && Leave(f));
+            }
+            return steps.ToArray();
+        }
+
         [Fact]
         public void TheProgramStartsTheCoreAndShowsTheLiveWeightsOfTheFirstThreeScales()
         {
@@ -71,6 +196,7 @@ namespace Tests
             core.Stop();
             MethodInfo main = Assembly.Load("CbScaleConfiguration").GetType("CbScaleConfiguration.Program").GetMethod("Main", Any);
             string[] shown = null, weights = null;
+            bool visible = false;
 
             Screens.Steps(() => main.Invoke(null, null),
                 f =>
@@ -83,12 +209,15 @@ namespace Tests
                     RunUntil(() => Net(f, "uiWeightViewerS") == "3.000");
                     shown = viewers.Select(v => Screens.Field<UIWeightViewer>(f, v).ScaleInstanceName).ToArray();
                     weights = viewers.Select(v => Net(f, v)).ToArray();
+                    // The weights are drawn in the colour set's colour, not left transparent.
+                    visible = Screens.Field<UILabel>(Screens.Field<UIWeightViewer>(f, "uiWeightViewerA"), "uiLabelNetValue").ForeColor.A != 0;
                     return Screens.Tap(f, "uiButtonExit");
                 });
 
             Assert.True(TaskManager.TaskManager.IsRunning("framework.exe"));
             Assert.Equal(names.Take(3), shown);
             Assert.Equal(new[] { "1.000", "2.000", "3.000" }, weights);
+            Assert.True(visible);
             // The core the program started gives way to the one the tests own.
             core.Stop();
             core.Start();
@@ -176,36 +305,6 @@ namespace Tests
                 f => f is FormStart3 && Screens.Tap(f, "uiButtonExit"));
         }
 
-        /// <summary>The scale list as the metro menu's Scale opens it (no configuration password set).</summary>
-        private static void ScaleList(params Func<Form, bool>[] steps)
-        {
-            Screens.Steps(() => new MetroMenuForm().ShowDialog(),
-                new Func<Form, bool>[] { f => f is MetroMenuForm && Screens.Tap(f, "pBtnScale") }
-                    .Concat(steps)
-                    .Concat(new Func<Form, bool>[]
-                    {
-                        f => f is ScaleListForm && Screens.Tap(f, "pBtnClose"),
-                        f => f is MetroMenuForm && Screens.Tap(f, "pBtnClose")
-                    }).ToArray());
-        }
-
-        /// <summary>The kind of scale the new-scale screen adds: its radio button is chosen and confirmed.</summary>
-        private static Func<Form, bool>[] Add(string kind)
-        {
-            return new Func<Form, bool>[]
-            {
-                f => f is ScaleListForm && Screens.Tap(f, "pBtnAdd"),
-                f =>
-                {
-                    if (!(f is CbScaleConfiguration.Form.Scale.NewScaleForm))
-                        return false;
-                    Assert.True(Screens.Field<UIRadioButton>(f, kind).Enabled);
-                    Screens.Field<UIRadioButton>(f, kind).Checked = true;
-                    return Screens.Tap(f, "pBtnConfirm");
-                }
-            };
-        }
-
         [Fact]
         public void TheScaleListAddsInternalEmulatedSerialAndNetworkScales()
         {
@@ -276,23 +375,6 @@ namespace Tests
             Assert.Equal("127.0.0.1", net.PARAM_NET_IP);
         }
 
-        /// <summary>The sum setting screen: the scales of setting are checked and confirmed.</summary>
-        private static Func<Form, bool> Sum(params string[] setting)
-        {
-            return f =>
-            {
-                if (!(f is CbScaleConfiguration.Form.Scale.SumSettingForm))
-                    return false;
-                object list = Screens.Field<object>(f, "checkScalePanel1").GetType().GetField("ScaleList", Any).GetValue(Screens.Field<object>(f, "checkScalePanel1"));
-                foreach (object item in (System.Collections.IEnumerable)((UIListView)list).DataSource)
-                {
-                    PropertyInfo name = item.GetType().GetProperty("Name");
-                    item.GetType().GetProperty("Checked").SetValue(item, setting.Contains((string)name.GetValue(item, null)), null);
-                }
-                return Screens.Tap(f, "pBtnConfirm");
-            };
-        }
-
         [Fact]
         public void TheScaleListAddsSumScalesAndDeletesTheLastScale()
         {
@@ -348,28 +430,6 @@ namespace Tests
             Assert.False(listed);
         }
 
-        /// <summary>Taps a button of a panel of the screen once the step returns.</summary>
-        private static bool TapIn(Form form, string panel, string button)
-        {
-            UIButton target = Screens.Field<UIButton>(Screens.Field<object>(form, panel), button);
-            form.BeginInvoke(new Action(target.PerformClick));
-            return true;
-        }
-
-        /// <summary>Picks a scale of the scale list, which opens its menu of settings.</summary>
-        private static Func<Form, bool> Pick(string scale)
-        {
-            return f =>
-            {
-                if (!(f is ScaleListForm))
-                    return false;
-                object panel = Screens.Field<object>(f, "pPnlScaleList");
-                UIListView list = Screens.Field<UIListView>(panel, "pLstComponent");
-                list.SelectedIndex = RalneNia.ScaleManager.Instance.ScaleList.FindIndex(s => s.InstanceName.ToString() == scale);
-                return Post(f, panel, "manageSelection");
-            };
-        }
-
         [Fact]
         public void TheSettingsOfAnInternalScaleAreLoadedAndSavedAtTheMenusClose()
         {
@@ -423,12 +483,6 @@ namespace Tests
             Assert.Equal("3", again.PARAM_NCANALEPGE);
         }
 
-        private static void Call(object owner, string method)
-        {
-            MethodInfo m = owner.GetType().GetMethod(method, Any);
-            m.Invoke(owner, new object[m.GetParameters().Length]);
-        }
-
         [Fact]
         public void ZeroAndFullScaleCalibrationIsRecordedFromTheCalibrationMenu()
         {
@@ -457,6 +511,377 @@ namespace Tests
             again.LoadParameters();
             Assert.Equal("100000", again.PARAM_C_ZERO);
             Assert.Equal("10", again.PARAM_P_FS);
+        }
+
+        [Fact]
+        public void TheScaleApiGivesTheWeightStatusAndCellsOfANamedScale()
+        {
+            string a = Scales.AddInternal();
+            Scales.SetWeight(a, "2.000");
+
+            Assert.Equal(new[] { a }, CbScale.ScaleDevice.ScaleList());
+            Assert.Equal("2.000", CbScale.ScaleDevice.GetNet(a).sNumericValue);
+            Assert.True(CbScale.ScaleDevice.GetStatus(a).StableWeight);
+            Assert.True(CbScale.ScaleDevice.IsDigital(a));
+            Assert.Equal(4, CbScale.DigitalScaleDevice.GetCellNo(a));
+            Assert.Equal("0.500 kg", CbScale.DigitalScaleDevice.GetCellsWeight(a)[3]);
+            Assert.False(CbScale.ScaleDevice.ValidName("Z"));
+        }
+
+        [Fact]
+        public void WeightDataForPrintingIsReadFromTheScaleOnAnInstrumentNotLegal()
+        {
+            string a = Scales.AddInternal();
+            Scales.SetWeight(a, "1.250");
+            EVDELIX.Scale.SetTare(a, "0.250");
+
+            ScaleDefinition.IMPPWeight data = CbScale.Printing.Print.GetWeightData(a);
+
+            Assert.Equal(1, data.Counter);
+            Assert.Equal(a, data.Weight1.Scale);
+            Assert.Equal("1.000 kg", data.Weight1.Net);
+            Assert.Equal("0.250 kg", data.Weight1.Tare);
+            Assert.Null(data.Weight2);
+            Assert.False(CbScale.ScaleDevice.IsLockedWeight(a));
+            Assert.Throws<CbScale.Exception.InvalidNameException>(() => CbScale.Printing.Print.GetWeightData("Z"));
+            EVDELIX.Scale.ClearTare(a);
+        }
+
+        [Fact]
+        public void WeightDataForPrintingOfALegalInstrumentIsTheAlibiRecord()
+        {
+            string a = Scales.AddInternal();
+            Scales.SetWeight(a, "3.000");
+            RalneNia.MetroVersionManager.SetSealing(1, 1);
+            try
+            {
+                Assert.True(CbScale.Info.IsLegal);
+                ScaleDefinition.IMPPWeight data = CbScale.Printing.Print.GetWeightData(a);
+                Assert.True(data.ID > 0);
+                Assert.Equal("3.000 kg", data.Weight1.Net);
+            }
+            finally
+            {
+                RalneNia.MetroVersionManager.SetSealing(0, 0);
+            }
+        }
+
+        [Fact]
+        public void InfoGivesTheVersionsOfTheDevice()
+        {
+            Assert.Equal("ManagedFramework [ 1.0.0.0 ]", CbScale.Info.Program);
+            Assert.Contains("ManagedFramework [ 1.0.0.0 ]", File.ReadAllText(Path.EnvironmentInfo.Instance.ExternFolder + "\\info.txt"));
+        }
+
+        [Fact]
+        public void TheMemoryDevicesManagerReportsADiskTheCoreSeesComingAndGoing()
+        {
+            // The framework's server, which takes the core's events (unless one of this run has it
+            // already), and the framework's own start.
+            int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
+            ManagedFramework.Net.Sockets.TcpListener server = PortIsFree(port)
+                ? new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port))
+                : null;
+            if (!started)
+            {
+                new ManagedFramework.Starter().Start();
+                started = true;
+            }
+            string disk = Path.StorageDevice.HARD_DISK2.Replace('\\', '/');
+            if (Directory.Exists(disk))
+            {
+                // Left by another run: gone before the core's monitor (once a second) is watched.
+                Directory.Delete(disk);
+                System.Threading.Thread.Sleep(2500);
+            }
+            System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
+            EventHandler<MemoryDevices.MemDeviceArgs> added = (s, e) => { lock (seen) seen.Add("+" + e.Device); };
+            EventHandler<MemoryDevices.MemDeviceArgs> removed = (s, e) => { lock (seen) seen.Add("-" + e.Device); };
+            MemoryDevices.Manager.Instance.DeviceAdded += added;
+            MemoryDevices.Manager.Instance.DeviceRemoved += removed;
+            try
+            {
+                Directory.CreateDirectory(disk);
+                RunUntil(() => seen.Count == 1);
+                using (MemoryDevices.MemoryDevicesPanel panel = new MemoryDevices.MemoryDevicesPanel())
+                {
+                    Assert.True(Screens.Field<UIButton>(panel, "uiButtonHD2").Enabled);
+                    Assert.False(Screens.Field<UIButton>(panel, "uiButtonStorageCard").Enabled);
+                }
+                Directory.Delete(disk);
+                RunUntil(() => seen.Count == 2);
+            }
+            finally
+            {
+                MemoryDevices.Manager.Instance.DeviceAdded -= added;
+                MemoryDevices.Manager.Instance.DeviceRemoved -= removed;
+                if (Directory.Exists(disk))
+                    Directory.Delete(disk);
+                // The port is free again for the framework programs other tests start.
+                if (server != null)
+                {
+                    server.CloseConnections();
+                    server.Stop();
+                }
+            }
+            Assert.Equal(new[] { "+HD2", "-HD2" }, seen);
+        }
+
+        [Fact]
+        public void TheDiagnosticSettingsCountTheLoadsAndLogTheErrorsOfAScale()
+        {
+            string a = Scales.AddInternal();
+            string statistics = Path.EnvironmentInfo.Instance.SystemFolder + "statistics";
+            string loads = null;
+            System.Collections.Generic.List<string> events = null;
+            try
+            {
+                Screens.Steps(() => new MetroMenuForm().ShowDialog(),
+                    f => f is MetroMenuForm && Screens.Tap(f, "pBtnDiagnosticCfg"),
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Scale.ScaleDiagnosticForm))
+                            return false;
+                        Screens.Field<UISwitchButton>(f, "pBtnEnable").Checked = true;
+                        Screens.Field<UISwitchButton>(f, "pSwitchEnableStat").Checked = true;
+                        Screens.Field<UIComboBox>(f, "pComboDir").SelectedItem = Path.EnvironmentInfo.Instance.ExternFolder;
+                        return Screens.Tap(f, "uiButtonConfirm");
+                    },
+                    f =>
+                    {
+                        if (!(f is MetroMenuForm))
+                            return false;
+                        // Two loads, then an overload.
+                        foreach (string w in new[] { "5", "0", "5", "100" })
+                            Scales.SetWeight(a, w);
+                        return Screens.Tap(f, "pDiagnosticLog");
+                    },
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Events.ScaleEventsList))
+                            return false;
+                        f.BeginInvoke(new Action(() => Screens.Field<UIListView>(f, "pLstScale").SelectedItem = a));
+                        return true;
+                    },
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Events.ScaleStatisticForm))
+                            return false;
+                        loads = Screens.Text(f, "pTxtLoads");
+                        return Screens.Tap(f, "pBtnEvents");
+                    },
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Events.ScaleEventsForm))
+                            return false;
+                        events = (System.Collections.Generic.List<string>)Screens.Field<UIListView>(f, "pLstEvents").DataSource;
+                        return Screens.Tap(f, "pBtnClose");
+                    },
+                    f => f is CbScaleConfiguration.Form.Events.ScaleStatisticForm && Screens.Tap(f, "uiButtonClose"),
+                    f => f is CbScaleConfiguration.Form.Events.ScaleEventsList && Screens.Tap(f, "pBtnClose"),
+                    f => f is MetroMenuForm && Screens.Tap(f, "pBtnClose"));
+            }
+            finally
+            {
+                StatisticManager.IsEnabled = false;
+                ScaleDiagnosticManager.Enable = false;
+                if (Directory.Exists(statistics))
+                    Directory.Delete(statistics, true);
+                foreach (string log in Directory.GetFiles(Path.EnvironmentInfo.Instance.ExternFolder, "diagerrorlog_*"))
+                    File.Delete(log);
+            }
+
+            Assert.Equal("2", loads);
+            Assert.NotEmpty(events);
+        }
+
+        [Fact]
+        public void StatisticsStayOnWhenTheYearPasswordToSwitchThemOffIsRefused()
+        {
+            StatisticManager.IsEnabled = true;
+            bool on = false;
+            try
+            {
+                Screens.Steps(() => new CbScaleConfiguration.Form.Scale.ScaleDiagnosticForm().ShowDialog(),
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Scale.ScaleDiagnosticForm))
+                            return false;
+                        UISwitchButton statistics = Screens.Field<UISwitchButton>(f, "pSwitchEnableStat");
+                        f.BeginInvoke(new Action(() => statistics.Checked = false));
+                        return true;
+                    },
+                    f => f is RalneNia.Graphic.YearPwdForm && Screens.Tap(f, "pBtnCancel"),
+                    f =>
+                    {
+                        if (!(f is CbScaleConfiguration.Form.Scale.ScaleDiagnosticForm))
+                            return false;
+                        on = Screens.Field<UISwitchButton>(f, "pSwitchEnableStat").Checked;
+                        return Screens.Tap(f, "uiButtonConfirm");
+                    });
+                Assert.True(on);
+                Assert.True(StatisticManager.IsEnabled);
+            }
+            finally
+            {
+                StatisticManager.IsEnabled = false;
+                ScaleDiagnosticManager.Enable = false;
+            }
+        }
+
+        [Fact]
+        public void EachSettingsScreenOfAnInternalScaleOpensFromItsMenu()
+        {
+            // A board that emulates a CMA scale on a COM port also offers the CMA settings.
+            string a = RalneNia.ScaleManager.Instance.AddEmula("COM3").InstanceName.ToString();
+            Type menu = typeof(CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm);
+            ScaleList(new[] { Pick(a) }
+                .Concat(Walk(menu, "internalScaleMenu1",
+                    "pBtnFeautures", typeof(CbScaleConfiguration.Form.Scale.FeaturesForm),
+                    "pBtnSpecific", typeof(CbScaleConfiguration.Form.Scale.InternalScale.SpecificForm),
+                    "pBtnTare", typeof(CbScaleConfiguration.Form.Scale.TareForm),
+                    "pZero", typeof(CbScaleConfiguration.Form.Scale.ZeroForm),
+                    "pBtnStability", typeof(CbScaleConfiguration.Form.Scale.StabilityForm),
+                    "pSecondary", typeof(CbScaleConfiguration.Form.Scale.SecondaryForm),
+                    "pBtnFields", typeof(CbScaleConfiguration.Form.Scale.FieldsForm),
+                    "pBtnCalibrationData", typeof(CbScaleConfiguration.Form.Scale.InternalScale.DataCalibrationForm),
+                    "pBtnSyncronization", typeof(CbScaleConfiguration.Form.Scale.InternalScale.SyncroMenu),
+                    "pBtnCalibrationProcedure", typeof(CbScaleConfiguration.Form.Scale.InternalScale.CalibrationMenu),
+                    "pBtnCMA", typeof(CbScaleConfiguration.Form.Scale.Emula.EMULACmaForm)))
+                .Concat(new Func<Form, bool>[] { f => f.GetType() == menu && Screens.Tap(f, "pBtnClose") }).ToArray());
+        }
+
+        [Fact]
+        public void EachCalibrationProcedureOpensFromTheCalibrationMenu()
+        {
+            string a = Scales.AddInternal();
+            Type menu = typeof(CbScaleConfiguration.Form.Scale.InternalScale.CalibrationMenu);
+            string ns = "CbScaleConfiguration.Form.Scale.InternalScale.";
+            Func<string, Type> screen = n => typeof(MetroMenuForm).Assembly.GetType(ns + n, true);
+            ScaleList(new Func<Form, bool>[]
+                {
+                    Pick(a),
+                    f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && TapIn(f, "internalScaleMenu1", "pBtnCalibrationProcedure")
+                }
+                .Concat(Walk(menu, null,
+                    "uiButtonOnlyZero", screen("FormOnlyZero"),
+                    "uiButtonLinearized1PT", screen("FormLinearized1PT"),
+                    "uiButtonLinearized2PT", screen("FormLinearized2PT"),
+                    "uiButtonLinHysteresis1PT", screen("FormHysteresis1PT"),
+                    "uiButtonLinHysteresis2PT", screen("FormHysteresis2PT"),
+                    "uiButtonReverseExecution", screen("FormReverseExecution"),
+                    "uiButtonCorrection", screen("FormCorrection"),
+                    "uiButtonEstimatedCalibration", screen("FormEstimatedCalibration"),
+                    "uiButtonCellCoefficientData", screen("FormCellCoefficientData"),
+                    "uiButtonEccentricLoad", screen("FormEccentricLoad")))
+                .Concat(new Func<Form, bool>[]
+                {
+                    // A cell is replaced only when exactly one cell reports an error; all are good.
+                    f => f.GetType() == menu && Screens.Tap(f, "uiButtonCellReplacement"),
+                    f => Screens.Answer(f, "Exactly one cell must be in error to be replaced.", "OK"),
+                    f => f.GetType() == menu && Screens.Tap(f, "pBtnClose"),
+                    f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && Screens.Tap(f, "pBtnClose")
+                }).ToArray());
+        }
+
+        [Fact]
+        public void EachSettingsScreenOfASummingScaleOpensFromItsMenu()
+        {
+            string a = Scales.AddInternal(), b = Scales.AddInternal();
+            string sum = RalneNia.ScaleManager.Instance.AddSumScale(a + "+" + b).InstanceName.ToString();
+            Type menu = typeof(CbScaleConfiguration.Form.Scale.SumScale.SumScaleMenuForm);
+            ScaleList(new[] { Pick(sum) }
+                .Concat(Walk(menu, "pCfgSumScaleMenu",
+                    "pBtnSpecific", typeof(CbScaleConfiguration.Form.Scale.SumScale.SpecificSumForm),
+                    "pBtnStability", typeof(CbScaleConfiguration.Form.Scale.SumScale.SumStabilityForm),
+                    "pBtnSettings", typeof(CbScaleConfiguration.Form.Scale.SumSettingForm)))
+                .Concat(new Func<Form, bool>[] { f => f.GetType() == menu && Screens.Tap(f, "pBtnClose") }).ToArray());
+
+            RalneNia.ScaleManager.Instance.DeleteScale(sum);
+            string cfgSum = RalneNia.ScaleManager.Instance.AddCfgSumScale(a + "+" + b).InstanceName.ToString();
+            menu = typeof(CbScaleConfiguration.Form.Scale.SumScale.CfgSumScaleMenuForm);
+            ScaleList(new[] { Pick(cfgSum) }
+                .Concat(Walk(menu, "pCfgSumScaleMenu",
+                    "pBtnFeautures", typeof(CbScaleConfiguration.Form.Scale.FeaturesForm),
+                    "pBtnSpecific", typeof(CbScaleConfiguration.Form.Scale.SumScale.SpecificCfgSumForm),
+                    "pBtnTare", typeof(CbScaleConfiguration.Form.Scale.TareForm),
+                    "pZero", typeof(CbScaleConfiguration.Form.Scale.ZeroForm),
+                    "pBtnStability", typeof(CbScaleConfiguration.Form.Scale.SumScale.SumStabilityForm),
+                    "pSecondary", typeof(CbScaleConfiguration.Form.Scale.SecondaryForm),
+                    "pBtnFields", typeof(CbScaleConfiguration.Form.Scale.FieldsForm),
+                    "pBtnSettings", typeof(CbScaleConfiguration.Form.Scale.SumSettingForm)))
+                .Concat(new Func<Form, bool>[] { f => f.GetType() == menu && Screens.Tap(f, "pBtnClose") }).ToArray());
+        }
+
+        [Fact]
+        public void TheMetroMenuOpensTheSealMetroInfoEventLoggerSystemInfoAndViewerSettings()
+        {
+            Scales.AddInternal();
+            MetroModules.Write(Path.EnvironmentInfo.Instance.NativeFrameworkPath);
+            string software = null;
+            Screens.Steps(() => new MetroMenuForm().ShowDialog(),
+                Walk(typeof(MetroMenuForm), null,
+                    "pBtnSeal", typeof(RalneNia.Graphic.LawForm),
+                    "pMetroInfo", typeof(RalneNia.Graphic.MetroInfoForm),
+                    "pBtnEventLogger", typeof(RalneNia.Graphic.EventLoggerForm),
+                    "pWeightViewerCfg", typeof(CbWeightViewer.ConfigurationForm))
+                .Concat(new Func<Form, bool>[]
+                {
+                    f => f is MetroMenuForm && Screens.Tap(f, "pBtnSystemInfo"),
+                    f =>
+                    {
+                        if (!(f is UISystemInfo))
+                            return false;
+                        software = Screens.Text(f, "uiLabelSoftwareValue");
+                        return Screens.Tap(f, "pBtnClose");
+                    },
+                    f => f is MetroMenuForm && Screens.Tap(f, "pBtnClose")
+                }).ToArray());
+            Assert.Equal("ManagedFramework [ 1.0.0.0 ]", software);
+        }
+
+        [Fact]
+        public void EachSerialAndNetworkScaleOpensTheParametersOfItsKind()
+        {
+            RalneNia.ScaleManager manager = RalneNia.ScaleManager.Instance;
+            string estesa = manager.AddSerialScale("ESTESA", "COM2").InstanceName.ToString();
+            string cb = manager.AddSerialScale("CB", "COM3").InstanceName.ToString();
+            string other = manager.AddSerialScale("SARTORIUS", "COM2").InstanceName.ToString();
+            string net = manager.AddNetScale("127.0.0.1", "5001", "XML", "N").InstanceName.ToString();
+            string ip = null;
+            ScaleList(
+                Pick(estesa),
+                f => f is CbScaleConfiguration.Form.Scale.SerialScale.EstesaForm && Leave(f),
+                Pick(cb),
+                f => f is CbScaleConfiguration.Form.Scale.SerialScale.CbForm && Leave(f),
+                Pick(other),
+                f => f is CbScaleConfiguration.Form.Scale.SerialScale.SerialScaleParamForm && Leave(f),
+                Pick(net),
+                f =>
+                {
+                    if (!(f is CbScaleConfiguration.Form.Scale.NetScale.NetScaleForm))
+                        return false;
+                    ip = Screens.Field<AdvUIControls.AdvUITextBox>(f, "pTxtIP").Text;
+                    return Leave(f);
+                });
+            Assert.Equal("127.0.0.1", ip);
+        }
+
+        [Fact]
+        public void TheParametersAreStoredToTheCellsAndRetrievedFromThem()
+        {
+            string a = Scales.AddInternal();
+            ScaleList(
+                Pick(a),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && TapIn(f, "internalScaleMenu1", "pBtnSyncronization"),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.SyncroMenu && Screens.Tap(f, "pBtnToCells"),
+                f => Screens.Answer(f, "Store the parameters to the cells?", "Yes"),
+                f => Screens.Answer(f, "Parameters stored to the cells.", "OK"),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.SyncroMenu && Screens.Tap(f, "pBtnFromCells"),
+                f => Screens.Answer(f, "Retrieve the parameters from the cells?", "Yes"),
+                f => Screens.Answer(f, "Parameters retrieved from the cells.", "OK"),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.SyncroMenu && Screens.Tap(f, "pBtnClose"),
+                f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && Screens.Tap(f, "pBtnClose"));
         }
     }
 }
