@@ -97,6 +97,39 @@ namespace Tests
             s.Flush();
         }
 
+        /// <summary>
+        /// Runs ManagedFramework.exe as the device starts it, from its place in the device tree,
+        /// and hands a peer of its network link on the port to act; the program is ended after.
+        /// </summary>
+        public static void RunProgram(int port, Action<Stream> act)
+        {
+            string app = Path.EnvironmentInfo.Instance.ApplicationFolder;
+            ProcessStartInfo info = new ProcessStartInfo("mono", "ManagedFramework.exe")
+            {
+                WorkingDirectory = app.Replace('\\', '/'),
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            using (Process program = Process.Start(info))
+            {
+                program.OutputDataReceived += delegate { };
+                program.ErrorDataReceived += delegate { };
+                program.BeginOutputReadLine();
+                program.BeginErrorReadLine();
+                try
+                {
+                    using (TcpClient peer = Connect(port, 120000))
+                        act(peer.GetStream());
+                }
+                finally
+                {
+                    program.Kill();
+                    program.WaitForExit(10000);
+                }
+            }
+        }
+
         public static TcpClient Connect(int port, int ms)
         {
             Stopwatch sw = Stopwatch.StartNew();
@@ -148,39 +181,70 @@ namespace Tests
         {
             const int port = 40711;
             Links.Config.Network.Create("NetRun", scale, port, 300, 1, "ExtendedString", "Ciclico", false, "val_point", false, null, null, null, false);
-            string app = Path.EnvironmentInfo.Instance.ApplicationFolder;
-            ProcessStartInfo info = new ProcessStartInfo("mono", "ManagedFramework.exe")
+            Links.RunProgram(port, s =>
             {
-                WorkingDirectory = app.Replace('\\', '/'),
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
-            using (Process program = Process.Start(info))
+                string weight = Links.ReadUntil(s, l => l.StartsWith("$"), 10000);
+                Assert.NotNull(weight);
+                Assert.Contains("1.250", weight);
+                Links.Write(s, "XB\r");
+                string gross = Links.ReadUntil(s, l => l.EndsWith(" B\r\n"), 10000);
+                Assert.NotNull(gross);
+                Assert.Contains("1.250", gross);
+            });
+        }
+
+        private static void SetInput(string no, bool status)
+        {
+            CbCommunication.LocalCommandManager.SendCommand("<Command><Name>Emulator.SetInput</Name><Data><In Value=\"" + no
+                + "\"/><Status Value=\"" + status + "\"/></Data></Command>");
+        }
+
+        /// <summary>
+        /// IO_Manager's inputs in the running program, bound by the plugin's start to their tables
+        /// in the .sdf: an edge of the transmission-request input sends the string on request, an
+        /// edge of the auto-tare input clears the scale's tare.
+        /// </summary>
+        [Fact]
+        public void ProgramRunsTheActionsOfInputEdges()
+        {
+            const int port = 40715;
+            Links.Config.Network.Create("NetIn", scale, port, 300, 1, "ExtendedString", "ARichiesta", false, "val_point", false, null, null, null, false);
+            // The functions' tables as their set-up saves them.
+            IPluginProcessor plugin = Links.Plugin();
+            plugin.Start();
+            plugin.Restart();
+            var tx = IO_Manager.Input.RequestTx.Configuration.InputTxCfgDbManager.InputTxCfgDbMgr;
+            var txCfg = tx.Configuration;
+            txCfg.InputNumber = "2";
+            tx.Update(txCfg);
+            var tare = IO_Manager.Input.AutoTare.Configuration.InputAutoTareCfgDbManager.InputAutoTareCfgDbMgr;
+            var tareCfg = new IO_Manager.Input.AutoTare.Configuration.InputAutoTareCfg { Instance = "AT1", InputNumber = "1", ScaleAlias = scale };
+            tare.Insert(tareCfg);
+            try
             {
-                program.OutputDataReceived += delegate { };
-                program.ErrorDataReceived += delegate { };
-                program.BeginOutputReadLine();
-                program.BeginErrorReadLine();
-                try
+                Links.RunProgram(port, s =>
                 {
-                    using (TcpClient peer = Links.Connect(port, 120000))
-                    {
-                        Stream s = peer.GetStream();
-                        string weight = Links.ReadUntil(s, l => l.StartsWith("$"), 10000);
-                        Assert.NotNull(weight);
-                        Assert.Contains("1.250", weight);
-                        Links.Write(s, "XB\r");
-                        string gross = Links.ReadUntil(s, l => l.EndsWith(" B\r\n"), 10000);
-                        Assert.NotNull(gross);
-                        Assert.Contains("1.250", gross);
-                    }
-                }
-                finally
-                {
-                    program.Kill();
-                    program.WaitForExit(10000);
-                }
+                    Thread.Sleep(1500);
+                    SetInput("2", true);
+                    string weight = Links.ReadUntil(s, l => l.StartsWith("$"), 10000);
+                    Assert.NotNull(weight);
+                    Assert.Contains("1.250", weight);
+
+                    // With a tare in operation, the auto-tare input clears it (the scale
+                    // reports its tare operation as the tare status the manager reads).
+                    Assert.True(CbScale.ScaleDevice.Autotare(scale));
+                    Assert.True(CbScale.ScaleDevice.GetStatus(scale).TareSet);
+                    SetInput("1", true);
+                    Assert.True(Touch.PumpUntil(() => !CbScale.ScaleDevice.GetStatus(scale).TareSet, 5000), "the tare stays");
+                });
+            }
+            finally
+            {
+                SetInput("1", false);
+                SetInput("2", false);
+                txCfg.InputNumber = string.Empty;
+                tx.Update(txCfg);
+                tare.Delete(new List<IO_Manager.Input.AutoTare.Configuration.InputAutoTareCfg> { tareCfg });
             }
         }
 
