@@ -169,6 +169,10 @@ namespace Tests
         {
             Links.Clear();
             Scales.Clear();
+            // The plugin's start reads the fieldbus cards of the registry once a process; the next
+            // user reads them again, as the cards it fits.
+            MultiFieldBus.Manager.Instance.Transmissions.Clear();
+            typeof(MultiFieldBus.Manager).GetField("pStarted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(MultiFieldBus.Manager.Instance, false);
         }
 
         /// <summary>
