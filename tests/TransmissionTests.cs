@@ -520,6 +520,61 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// IO_Manager's weighing-enable list saves an input for the scale in its table; a network
+        /// link that suspends its weight by input then answers XN with the net weight while the
+        /// input is off and with ?? while it is on.
+        /// </summary>
+        [Fact]
+        public void WeighingEnableInputFromItsListSuspendsTheNetWeight()
+        {
+            const int port = 40716;
+            const string list = "EditableObjectForm`1";
+            Links.Config.Network.Create("NetEn", scale, port, 300, 1, "ExtendedString", "ComandiRemoti", false, "val_point", false, null, null, null, true);
+            IPluginProcessor plugin = Links.Plugin();
+            plugin.Start();
+            var enable = IO_Manager.Input.WeighingEnabled.Configuration.InputEnableWeighingCfgDbManager.InputEnableWeighingCfgDbMgr;
+            TcpClient peer = null;
+            try
+            {
+                using (var driver = new UiDriver())
+                {
+                    driver.On(list, f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.INSERT))
+                    .On("EditorForm`1", f =>
+                    {
+                        // What the operator enters and picks in the editor's fields.
+                        var row = (IO_Manager.Input.WeighingEnabled.Configuration.InputEnableWeighingCfg)f.GetType().GetProperty("DataSource").GetValue(f, null);
+                        row.Instance = "EW1";
+                        row.InputNumber = "4";
+                        row.ScaleAlias = scale;
+                        UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
+                    })
+                    .On(list, f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.CLOSE));
+                    IO_Manager.Input.WeighingEnabled.Configuration.InputEnableWeighingList.Show();
+                    driver.Finish();
+                }
+                Assert.Equal(new[] { "4" }, enable.SelectByScaleAlias(scale).Select(r => r.InputNumber).ToArray());
+
+                peer = Links.Connect(port, 5000);
+                Stream s = peer.GetStream();
+                Links.Write(s, "XN\r");
+                Assert.Contains("1.250", Links.ReadLine(s, 5000));
+                SetInput("4", true);
+                Links.Write(s, "XN\r");
+                Assert.Equal("??\r\n", Links.ReadLine(s, 5000));
+            }
+            finally
+            {
+                plugin.Restart();
+                if (peer != null)
+                    peer.Close();
+                SetInput("4", false);
+                List<IO_Manager.Input.WeighingEnabled.Configuration.InputEnableWeighingCfg> rows = enable.SelectByScaleAlias(scale);
+                if (rows != null && rows.Count > 0)
+                    enable.Delete(rows);
+            }
+        }
+
         public class EchoCommand : TransmissionManager.ExtensionPoint.ICommand
         {
             public string Process(string dato, string bilancia, string valore, TransmissionManager.Transmissions.ITransmission transmission)
