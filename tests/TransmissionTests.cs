@@ -77,6 +77,27 @@ namespace Tests
             return null;
         }
 
+        /// <summary>What the peer gets in the time.</summary>
+        public static string ReadFor(Stream s, int ms)
+        {
+            StringBuilder text = new StringBuilder();
+            Stopwatch sw = Stopwatch.StartNew();
+            byte[] one = new byte[1];
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                try
+                {
+                    if (s.Read(one, 0, 1) <= 0)
+                        break;
+                    text.Append((char)one[0]);
+                }
+                catch (IOException)
+                {
+                }
+            }
+            return text.ToString();
+        }
+
         /// <summary>Lines from the peer until one matches, or null.</summary>
         public static string ReadUntil(Stream s, Func<string, bool> match, int ms)
         {
@@ -573,6 +594,43 @@ namespace Tests
                 if (rows != null && rows.Count > 0)
                     enable.Delete(rows);
             }
+        }
+
+        /// <summary>
+        /// Each built-in weight string on a network link sent on request: every format gives its
+        /// line with the weight in it (BRAMETRO1 also on its ENQ request).
+        /// </summary>
+        [Fact]
+        public void EachBuiltInStringIsSentOnRequest()
+        {
+            string[] formats = { "ExtendedString", "CB", "ZENDALIA", "Cardinal", "Cardinal 748P", "BRAMETRO1", "Extended-traffic-light" };
+            for (int i = 0; i < formats.Length; i++)
+                Links.Config.Network.Create("NetF" + i, scale, 40720 + i, 300, 1, formats[i], "ARichiesta", false, "val_point", false, null, null, null, false);
+            IPluginProcessor plugin = Links.Plugin();
+            plugin.Start();
+            List<TcpClient> peers = new List<TcpClient>();
+            Dictionary<string, string> lines = new Dictionary<string, string>();
+            try
+            {
+                for (int i = 0; i < formats.Length; i++)
+                    peers.Add(Links.Connect(40720 + i, 5000));
+                // The link takes in new peers once a second.
+                Thread.Sleep(1500);
+                TransmissionManager.TransmissionManager.Instance.SendString();
+                Links.Write(peers[Array.IndexOf(formats, "BRAMETRO1")].GetStream(), TransmissionManager.TransmissionManager.ENQ);
+                Thread.Sleep(2000);
+                for (int i = 0; i < formats.Length; i++)
+                    lines[formats[i]] = Links.ReadFor(peers[i].GetStream(), 300);
+            }
+            finally
+            {
+                plugin.Restart();
+                foreach (TcpClient peer in peers)
+                    peer.Close();
+            }
+            string shown = string.Join(" | ", lines.Select(l => l.Key + ": " + l.Value.Replace("\r", "\\r").Replace("\n", "\\n")));
+            // CB gives the weight without its decimal point.
+            Assert.True(lines.Values.All(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"1\.?250")), shown);
         }
 
         public class EchoCommand : TransmissionManager.ExtensionPoint.ICommand
