@@ -424,8 +424,6 @@ namespace Tests
                     TransmissionManager.TransmissionManager.Instance.SendString();
                     string weight = Links.ReadUntil(s, l => l.StartsWith("$"), 5000);
                     Assert.NotNull(weight);
-                    // The link waits for the acknowledgement only once the string is written.
-                    Thread.Sleep(300);
                     Links.Write(s, TransmissionManager.TransmissionManager.ACK);
                     Assert.True(Touch.PumpUntil(() => Output("3"), 3000), "the output is not set");
                     Assert.True(Touch.PumpUntil(() => !Output("3"), 5000), "the output stays set");

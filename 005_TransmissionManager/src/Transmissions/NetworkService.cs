@@ -298,8 +298,10 @@ namespace TransmissionManager.Transmissions {
     public void WriteStringAckNak(string msg) {
       try {
         fReceived = ReceivedInWaiting.Nothing;
-        WriteString(msg);
+        // Waiting starts before the string leaves, so an acknowledgement that comes at once is
+        // read as one.
         fWaitingAck = true;
+        WriteString(msg);
         ushort retryCount = 0;
         //max 3 tentativi
         while (true) {
