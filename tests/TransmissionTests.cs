@@ -631,6 +631,28 @@ namespace Tests
             Assert.True(lines.Values.All(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"1\.?250")), shown);
         }
 
+        /// <summary>The terminal number typed in its form is saved in the .sdf.</summary>
+        [Fact]
+        public void TerminalNumberFormSavesTheNumber()
+        {
+            TerminalNumber saved = Links.Config.TerminalNumber.SelectByInstance("SingleInstance");
+            try
+            {
+                using (var form = new TransmissionManager.Configuration.TerminalNumberForm())
+                {
+                    form.Show();
+                    UiDriver.Field<AdvUIControls.AdvUITextBox>(form, "pTxtTerminal").Text = "7";
+                    UiDriver.Call(form, "pBtnSave_Click", null, null);
+                }
+                Assert.Equal(7, Links.Config.TerminalNumber.SelectByInstance("SingleInstance").param_TerminalNumber);
+            }
+            finally
+            {
+                Links.Config.TerminalNumber.Update(saved);
+                ConfigFunctions.Instance.CaricaConfigurazione();
+            }
+        }
+
         public class EchoCommand : TransmissionManager.ExtensionPoint.ICommand
         {
             public string Process(string dato, string bilancia, string valore, TransmissionManager.Transmissions.ITransmission transmission)
