@@ -321,22 +321,17 @@ namespace Tests
         }
 
         /// <summary>
-        /// A fieldbus link on the Profibus card of slot 2 (its dual-port memory a file, as the
-        /// device stand-in keeps it): each cyclic frame is a counter and the weight string in the
-        /// area the terminal sends; a command the master writes with a new trigger is answered there.
+        /// A fieldbus link on the Profibus card of slot 2 (the device stand-in's dual-port memory,
+        /// its master side written through the card's own driver call): each cyclic frame is a
+        /// counter and the weight string in the area the terminal sends; a command the master
+        /// writes with a new trigger is answered there.
         /// </summary>
         [Fact]
         public void FieldbusLinkSendsFramesAndAnswersTheMaster()
         {
             const string slot = @"HKEY_LOCAL_MACHINE\Drivers\BuiltIn\Slot2";
-            string memoryDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fieldbus" + Guid.NewGuid().ToString("N"));
-            string saved = Environment.GetEnvironmentVariable("DEVICE_MEMORY_DIR");
-            Directory.CreateDirectory(memoryDir);
-            string card = System.IO.Path.Combine(memoryDir, "OPB2.mem");
-            File.WriteAllBytes(card, new byte[0x40000]);
             Microsoft.Win32.Registry.SetValue(slot, "Prefix", "OPB");
             Microsoft.Win32.Registry.SetValue(slot, "ProfibusAddress", 5, Microsoft.Win32.RegistryValueKind.DWord);
-            Environment.SetEnvironmentVariable("DEVICE_MEMORY_DIR", memoryDir);
             IPluginProcessor plugin = Links.Plugin();
             try
             {
@@ -344,46 +339,34 @@ namespace Tests
                 MultiFieldBus.Manager.Instance.Start();
                 if (!MultiFieldBus.Manager.Instance.Transmissions.Any(d => d.DevName == "ELRIFEN2:"))
                     MultiFieldBus.Manager.Instance.Transmissions.Add(new MultiFieldBus.FieldBusDevice(slot, 2, 5));
+                MultiFieldBus.FieldBusDevice card = MultiFieldBus.Manager.Instance.Transmissions.First(d => d.DevName == "ELRIFEN2:");
+                System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                Action<string> master = text =>
+                {
+                    byte[] data = Encoding.ASCII.GetBytes(text.PadRight(64, '\0'));
+                    typeof(MultiFieldBus.FieldBusDevice).GetMethod("ELRIFENSet_data", any).Invoke(card,
+                        new object[] { typeof(MultiFieldBus.FieldBusDevice).GetField("DATA_RD_AREA", any).GetValue(card), data, data.Length });
+                };
+                master("");
                 Links.Config.Fieldbus.Create("FbTest", scale, 200, "ExtendedString", "Ciclico", false, "val_point", "ELRIFEN2:", null, null);
                 plugin.Start();
 
-                Func<int, string> sent = offset =>
-                {
-                    using (FileStream fs = new FileStream(card, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                    {
-                        byte[] area = new byte[64];
-                        fs.Seek(offset, SeekOrigin.Begin);
-                        fs.Read(area, 0, area.Length);
-                        return Encoding.ASCII.GetString(area);
-                    }
-                };
-                Assert.True(Touch.PumpUntil(() => sent(0).Substring(1).StartsWith("$"), 5000), sent(0));
-                Assert.Contains("1.250", sent(0));
-                Assert.InRange((int)sent(0)[0], 1, 127);
+                Func<string> sent = () => card.ReadWRArea(0, 63);
+                Assert.True(Touch.PumpUntil(() => sent().Substring(1).StartsWith("$"), 5000), sent());
+                Assert.Contains("1.250", sent());
+                Assert.InRange((int)sent()[0], 1, 127);
 
-                using (FileStream fs = new FileStream(card, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
-                {
-                    fs.Seek(0x20000, SeekOrigin.Begin);
-                    byte[] command = Encoding.ASCII.GetBytes("7EX\r\0");
-                    fs.Write(command, 0, command.Length);
-                }
                 // EX stops the frames; then XB is answered after the trigger.
+                master("7EX\r");
                 Thread.Sleep(1500);
-                using (FileStream fs = new FileStream(card, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
-                {
-                    fs.Seek(0x20000, SeekOrigin.Begin);
-                    byte[] command = Encoding.ASCII.GetBytes("8XB\r\0");
-                    fs.Write(command, 0, command.Length);
-                }
-                Assert.True(Touch.PumpUntil(() => sent(0).StartsWith("8"), 5000), sent(0));
-                Assert.Contains("1.250 kg B\r\n", sent(0));
+                master("8XB\r");
+                Assert.True(Touch.PumpUntil(() => sent().StartsWith("8"), 5000), sent());
+                Assert.Contains("1.250 kg B\r\n", sent());
             }
             finally
             {
                 plugin.Restart();
-                Environment.SetEnvironmentVariable("DEVICE_MEMORY_DIR", saved);
                 Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"Drivers\BuiltIn\Slot2", false);
-                Directory.Delete(memoryDir, true);
             }
         }
 
