@@ -347,7 +347,9 @@ namespace Tests
                     typeof(MultiFieldBus.FieldBusDevice).GetMethod("ELRIFENSet_data", any).Invoke(card,
                         new object[] { typeof(MultiFieldBus.FieldBusDevice).GetField("DATA_RD_AREA", any).GetValue(card), data, data.Length });
                 };
+                // Both areas start empty, whatever another user of the card left in them.
                 master("");
+                card.WriteString(new string('\0', 64));
                 Links.Config.Fieldbus.Create("FbTest", scale, 200, "ExtendedString", "Ciclico", false, "val_point", "ELRIFEN2:", null, null);
                 plugin.Start();
 
