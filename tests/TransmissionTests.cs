@@ -64,8 +64,9 @@ namespace Tests
                 {
                     n = s.Read(one, 0, 1);
                 }
-                catch (IOException)
+                catch (Exception ex) when (ex is IOException || ex is TimeoutException)
                 {
+                    // A read timed out: wait on until the time is up.
                     continue;
                 }
                 if (n <= 0)
@@ -91,7 +92,7 @@ namespace Tests
                         break;
                     text.Append((char)one[0]);
                 }
-                catch (IOException)
+                catch (Exception ex) when (ex is IOException || ex is TimeoutException)
                 {
                 }
             }
