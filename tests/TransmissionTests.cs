@@ -120,36 +120,26 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs ManagedFramework.exe as the device starts it, from its place in the device tree,
-        /// and hands a peer of its network link on the port to act; the program is ended after.
+        /// Runs ManagedFramework.exe as the device starts it (DeviceProgram), until its network
+        /// link on the port takes peers, and hands a peer to act; the program is ended after.
         /// </summary>
         public static void RunProgram(int port, Action<Stream> act)
         {
-            string app = Path.EnvironmentInfo.Instance.ApplicationFolder;
-            ProcessStartInfo info = new ProcessStartInfo("mono", "ManagedFramework.exe")
+            Func<bool> listening = () =>
             {
-                WorkingDirectory = app.Replace('\\', '/'),
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
-            using (Process program = Process.Start(info))
-            {
-                program.OutputDataReceived += delegate { };
-                program.ErrorDataReceived += delegate { };
-                program.BeginOutputReadLine();
-                program.BeginErrorReadLine();
                 try
                 {
-                    using (TcpClient peer = Connect(port, 120000))
-                        act(peer.GetStream());
+                    using (new TcpClient("127.0.0.1", port))
+                        return true;
                 }
-                finally
+                catch (SocketException)
                 {
-                    program.Kill();
-                    program.WaitForExit(10000);
+                    return false;
                 }
-            }
+            };
+            using (new DeviceProgram("", listening))
+            using (TcpClient peer = Connect(port, 5000))
+                act(peer.GetStream());
         }
 
         public static TcpClient Connect(int port, int ms)
