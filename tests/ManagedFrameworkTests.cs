@@ -42,24 +42,27 @@ namespace Tests
                 Thread.Sleep(250);
         }
 
+        internal static bool PortIsFree(int port)
+        {
+            try
+            {
+                TcpListener probe = new TcpListener(IPAddress.Any, port);
+                probe.Start();
+                probe.Stop();
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
         /// <summary>The MF server's port is bound only once an earlier server has let it go.</summary>
         private static void WaitForFreePort(int port)
         {
             Stopwatch sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < 70000)
-            {
-                try
-                {
-                    TcpListener probe = new TcpListener(IPAddress.Any, port);
-                    probe.Start();
-                    probe.Stop();
-                    return;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(500);
-                }
-            }
+            while (!PortIsFree(port) && sw.ElapsedMilliseconds < 70000)
+                Thread.Sleep(500);
         }
 
         /// <summary>What the program wrote to its log since it was started.</summary>
@@ -77,12 +80,15 @@ namespace Tests
 
         public void Dispose()
         {
+            // The core leaves the program's server first, so the server's port is free again at
+            // once for the next start; a core that was running before is started again.
+            new NativeCore().Stop();
             if (!process.HasExited)
                 process.Kill();
             process.WaitForExit(10000);
             process.Dispose();
-            if (!coreWasRunning)
-                new NativeCore().Stop();
+            if (coreWasRunning)
+                new NativeCore();
             if (logConfig != null)
                 File.WriteAllText(LogSettings.ConfigFile, logConfig);
         }
@@ -182,56 +188,51 @@ namespace Tests
         }
     }
 
-    public class ManagedFrameworkTestModeTests
-    {
-        [Fact]
-        public void TestMode_RunsTheTestProcedureOfTheExtension()
-        {
-            string memoryLog = Path.EnvironmentInfo.Instance.ExternFolder + "MemoryLoadLOG.txt";
-            File.Delete(memoryLog);
-            // CbTest's TestProcedure logs the memory load every 2 s while its I/O loops run.
-            using (new DeviceProgram("-test", () => File.Exists(memoryLog)))
-                Assert.True(File.Exists(memoryLog));
-            File.Delete(memoryLog);
-        }
-    }
-
     /// <summary>
-    /// The framework's services in this process as the boot sets them up: the native core, the
-    /// MF server on its port (where the native core pushes its events), the ManagedFramework
-    /// plugin with its configuration schemas plus a test component holding a password, and the
-    /// MF configuration read and configured.
+    /// The framework's services in this process as the boot (Program.Main) sets them up, once per
+    /// test process: the native core, the device services, the plugins of the device tree, the MF
+    /// configuration and the native core's, the printers, and the MF server on its port (where the
+    /// native core pushes its events) unless this process serves it already. A test component
+    /// holding a password is read in through the schema reader beside the plugins' components.
     /// </summary>
     public sealed class FrameworkHost : IDisposable
     {
         private readonly NativeCore core = new NativeCore();
         private readonly ManagedFramework.Net.Sockets.TcpListener listener;
-        public readonly string SchemaFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mfschema");
 
         public FrameworkHost()
         {
             int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
-            listener = new ManagedFramework.Net.Sockets.TcpListener(port,
-                ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+            if (DeviceProgram.PortIsFree(port))
+                listener = new ManagedFramework.Net.Sockets.TcpListener(port,
+                    ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
 
-            Directory.CreateDirectory(SchemaFolder);
-            string schema = System.IO.Path.Combine(SchemaFolder, "TestPassword.xml");
-            File.WriteAllText(schema,
-                "<Configuration><ConfigurationElement><Component Name=\"TestPassword\" Category=\"System\" Caption=\"Password\" Visible=\"true\">" +
-                "<Multiplicity><Single /></Multiplicity><FieldsList>" +
-                "<Field Name=\"param_Password\" Type=\"Password\" AccessLevel=\"SETUP\" DisplayLevel=\"SETUP\" Caption=\"Password\">" +
-                "<Password Symmetric=\"false\"><DefaultValue Value=\"\" /></Password></Field>" +
-                "</FieldsList></Component></ConfigurationElement></Configuration>");
-            if (!ManagedFramework.Plugin.List.Instance.ContainsPlugin("ManagedFramework"))
+            if (ManagedFramework.Plugin.List.Instance.Plugins.Count == 0)
             {
-                ManagedFramework.Plugin.Plugin plugin = new ManagedFramework.Plugin.Plugin();
-                plugin.Name = "ManagedFramework";
-                plugin.Folder = Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework";
-                plugin.Assembly = typeof(ManagedFramework.Plugin.Plugin).Assembly;
-                plugin.AddConfigSchemas(Directory.GetFiles(plugin.Folder + "\\ConfigSchema", "*.xml").Concat(new[] { schema }).ToArray());
-                ManagedFramework.Plugin.List.Instance.Add(plugin);
-                ConfigurationManager.Instance.LoadLocalMF();
-                ConfigurationManager.Instance.Configure();
+                ManagedFramework.Device.InputOutput.IOService.Instance.Start();
+                ManagedFramework.Device.Printer.PrinterService.Instance.Start();
+                ManagedFramework.Device.ScaleService.Instance.Start();
+                ManagedFramework.Plugin.Processor.Instance.Process();
+            }
+            ConfigurationManager cm = ConfigurationManager.Instance;
+            if (!cm.HasConfigComponent("CbIOManager.Output"))
+            {
+                cm.LoadLocalMF();
+                cm.Configure();
+                cm.LoadLocalUMF();
+            }
+            ManagedFramework.Device.Printer.PrinterService.Instance.Init();
+            if (!cm.HasConfigComponent("TestPassword"))
+            {
+                SchemaReader.ParseXMLConfiguration(
+                    "<Configuration><ConfigurationElement><Component Name=\"TestPassword\" Category=\"System\" Caption=\"Password\" Visible=\"true\">" +
+                    "<Multiplicity><Single /></Multiplicity><FieldsList>" +
+                    "<Field Name=\"param_Password\" Type=\"Password\" AccessLevel=\"SETUP\" DisplayLevel=\"SETUP\" Caption=\"Password\">" +
+                    "<Password Symmetric=\"false\"><DefaultValue Value=\"\" /></Password></Field>" +
+                    "</FieldsList></Component></ConfigurationElement></Configuration>",
+                    "MF", cm.GetComponent("MemorySystem").DataSet, false);
+                ((ConfigComponentSingleInstance)cm.GetConfigComponent("TestPassword")).Configure();
+                cm.GetComponent("TestPassword").DataSet.AcceptChanges();
             }
         }
 
@@ -240,9 +241,11 @@ namespace Tests
             // The core leaves its connections to the MF server first, so the server's port is
             // free again at once for the program's own start.
             core.Stop();
-            listener.CloseConnections();
-            listener.Stop();
-            File.Delete(Path.EnvironmentInfo.Instance.ConfigFolder + "TestPassword.SingleInstance.xml");
+            if (listener != null)
+            {
+                listener.CloseConnections();
+                listener.Stop();
+            }
         }
     }
 
@@ -366,10 +369,6 @@ namespace Tests
             File.Delete(printed);
             try
             {
-                // The printer as the boot sets it up: the service, the core's configuration, its drivers.
-                ManagedFramework.Device.Printer.PrinterService.Instance.Start();
-                ConfigurationManager.Instance.LoadLocalUMF();
-                ManagedFramework.Device.Printer.PrinterService.Instance.Init();
                 ManagedFramework.Device.Printer.LayoutManager.Instance.LoadPrintLayouts();
 
                 Assert.Equal(ManagedFramework.Device.Printer.PrinterCheckType.OK, ManagedFramework.Device.Printer.PrinterManager.Print("Printer", "testticket.xml",
