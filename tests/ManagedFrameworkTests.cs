@@ -32,7 +32,6 @@ namespace Tests
             LogSettings.Write("", "INFO", "", false, "");
             logStart = File.Exists(LogSettings.LogFile) ? new FileInfo(LogSettings.LogFile).Length : 0;
 
-            WaitForFreePort(Path.EnvironmentInfo.Instance.MFServerPortNumber);
             ProcessStartInfo info = new ProcessStartInfo("mono", "ManagedFramework.exe " + args);
             info.WorkingDirectory = Path.EnvironmentInfo.Instance.ApplicationFolder.Replace('\\', '/');
             info.UseShellExecute = false;
@@ -57,14 +56,6 @@ namespace Tests
             }
         }
 
-        /// <summary>The MF server's port is bound only once an earlier server has let it go.</summary>
-        private static void WaitForFreePort(int port)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!PortIsFree(port) && sw.ElapsedMilliseconds < 70000)
-                Thread.Sleep(500);
-        }
-
         /// <summary>What the program wrote to its log since it was started.</summary>
         public string Log
         {
@@ -80,15 +71,12 @@ namespace Tests
 
         public void Dispose()
         {
-            // The core leaves the program's server first, so the server's port is free again at
-            // once for the next start; a core that was running before is started again.
-            new NativeCore().Stop();
             if (!process.HasExited)
                 process.Kill();
             process.WaitForExit(10000);
             process.Dispose();
-            if (coreWasRunning)
-                new NativeCore();
+            if (!coreWasRunning)
+                new NativeCore().Stop();
             if (logConfig != null)
                 File.WriteAllText(LogSettings.ConfigFile, logConfig);
         }
@@ -238,14 +226,12 @@ namespace Tests
 
         public void Dispose()
         {
-            // The core leaves its connections to the MF server first, so the server's port is
-            // free again at once for the program's own start.
-            core.Stop();
             if (listener != null)
             {
                 listener.CloseConnections();
                 listener.Stop();
             }
+            core.Dispose();
         }
     }
 
