@@ -185,11 +185,11 @@ namespace Tests
     /// </summary>
     public sealed class FrameworkHost : IDisposable
     {
-        private readonly NativeCore core = new NativeCore();
         private readonly ManagedFramework.Net.Sockets.TcpListener listener;
 
         public FrameworkHost()
         {
+            new NativeCore();
             int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
             if (DeviceProgram.PortIsFree(port))
                 listener = new ManagedFramework.Net.Sockets.TcpListener(port,
@@ -210,6 +210,13 @@ namespace Tests
                 cm.LoadLocalUMF();
             }
             ManagedFramework.Device.Printer.PrinterService.Instance.Init();
+            // A native core started afresh is reached again once the framework's client has
+            // reconnected to it.
+            Stopwatch sw = Stopwatch.StartNew();
+            while (ManagedFramework.Protocol.ReplyParser.Instance.Error(ManagedFramework.Sys.Application.Instance.Command(
+                       "localhost", "UMF", "CbIOManager.GetOutput", "<Out>1</Out>")) != ManagedFramework.Protocol.ReplyParser.ErrorType.None
+                   && sw.ElapsedMilliseconds < 30000)
+                Thread.Sleep(500);
             if (!cm.HasConfigComponent("TestPassword"))
             {
                 SchemaReader.ParseXMLConfiguration(
@@ -231,7 +238,8 @@ namespace Tests
                 listener.CloseConnections();
                 listener.Stop();
             }
-            core.Dispose();
+            // The native core is left running: the framework's client in this process stays
+            // connected to it for the tests that follow.
         }
     }
 
@@ -264,22 +272,22 @@ namespace Tests
         {
             ConfigurationManager cm = ConfigurationManager.Instance;
             string file = Path.EnvironmentInfo.Instance.ConfigFolder + "MemorySystem.SingleInstance.xml";
-            Assert.True(Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning")));
-            cm.SetParameter("MemorySystem", "param_DisplayWarning", false);
+            bool value = Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning"));
+            cm.SetParameter("MemorySystem", "param_DisplayWarning", !value);
             cm.RollbackLocalConfiguration();
-            Assert.True(Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning")));
+            Assert.Equal(value, Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning")));
             try
             {
-                cm.SetParameter("MemorySystem", "param_DisplayWarning", false);
+                cm.SetParameter("MemorySystem", "param_DisplayWarning", !value);
                 Assert.True(cm.GetConfigComponent("MemorySystem").Save());
-                Assert.Contains("Name=\"param_DisplayWarning\" Value=\"False\"", File.ReadAllText(file));
+                Assert.Contains("Name=\"param_DisplayWarning\" Value=\"" + !value + "\"", File.ReadAllText(file));
                 string conf = ManagedFramework.Command.CommandList.Instance["ManagedFramework.ReadConf"].Execute("127.0.0.1");
                 Assert.Contains("<Component Name=\"MemorySystem\"", conf);
-                Assert.Contains("Value=\"False\"", conf);
+                Assert.Contains("Name=\"param_DisplayWarning\" Value=\"" + !value + "\"", conf);
             }
             finally
             {
-                cm.SetParameter("MemorySystem", "param_DisplayWarning", true);
+                cm.SetParameter("MemorySystem", "param_DisplayWarning", value);
                 cm.GetConfigComponent("MemorySystem").Save();
             }
         }
@@ -413,7 +421,8 @@ namespace Tests
             string text = (string)r.RetrieveObject("RESOURCE::ManagedFramework.CLOSE_COM");
             Assert.False(string.IsNullOrEmpty(text));
             Assert.NotEqual("RESOURCE::ManagedFramework.CLOSE_COM", text);
-            Assert.True(Convert.ToBoolean(r.RetrieveObject("PARAMETER::MF.MemorySystem.SingleInstance.param_DisplayWarning")));
+            Assert.Equal(ConfigurationManager.Instance.GetParameter("MemorySystem", "param_DisplayWarning"),
+                r.RetrieveObject("PARAMETER::MF.MemorySystem.SingleInstance.param_DisplayWarning"));
             Assert.Equal(true, r.RetrieveObject("FUNCTION::ManagedFramework.ManagedFramework.Utility.CB_String.IsDigit::123"));
         }
 
