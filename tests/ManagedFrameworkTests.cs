@@ -32,7 +32,6 @@ namespace Tests
             LogSettings.Write("", "INFO", "", false, "");
             logStart = File.Exists(LogSettings.LogFile) ? new FileInfo(LogSettings.LogFile).Length : 0;
 
-            WaitForFreePort(Path.EnvironmentInfo.Instance.MFServerPortNumber);
             ProcessStartInfo info = new ProcessStartInfo("mono", "ManagedFramework.exe " + args);
             info.WorkingDirectory = Path.EnvironmentInfo.Instance.ApplicationFolder.Replace('\\', '/');
             info.UseShellExecute = false;
@@ -42,23 +41,18 @@ namespace Tests
                 Thread.Sleep(250);
         }
 
-        /// <summary>The MF server's port is bound only once an earlier server has let it go.</summary>
-        private static void WaitForFreePort(int port)
+        internal static bool PortIsFree(int port)
         {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < 70000)
+            try
             {
-                try
-                {
-                    TcpListener probe = new TcpListener(IPAddress.Any, port);
-                    probe.Start();
-                    probe.Stop();
-                    return;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(500);
-                }
+                TcpListener probe = new TcpListener(IPAddress.Any, port);
+                probe.Start();
+                probe.Stop();
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
             }
         }
 
@@ -184,8 +178,9 @@ namespace Tests
 
     /// <summary>
     /// The framework booted once in the test process as Program.Main boots it (without its
-    /// server): the device services, the plugins of the device tree, the MF configuration (with a
-    /// test component holding a password) configured, and the native core's configuration.
+    /// server): the device services, the plugins of the device tree, the MF configuration and the
+    /// native core's, the printers, and a test component holding a password, read in through the
+    /// schema reader beside the plugins' components.
     /// </summary>
     public static class InProcessFramework
     {
@@ -193,33 +188,42 @@ namespace Tests
 
         public static void Boot()
         {
-            if (booted)
-                return;
-            booted = true;
-            ManagedFramework.Device.InputOutput.IOService.Instance.Start();
-            ManagedFramework.Device.Printer.PrinterService.Instance.Start();
-            ManagedFramework.Device.ScaleService.Instance.Start();
-            ManagedFramework.Plugin.Processor.Instance.Process();
-
-            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mfschema");
-            Directory.CreateDirectory(folder);
-            string schema = System.IO.Path.Combine(folder, "TestPassword.xml");
-            File.WriteAllText(schema,
-                "<Configuration><ConfigurationElement><Component Name=\"TestPassword\" Category=\"System\" Caption=\"Password\" Visible=\"true\">" +
-                "<Multiplicity><Single /></Multiplicity><FieldsList>" +
-                "<Field Name=\"param_Password\" Type=\"Password\" AccessLevel=\"SETUP\" DisplayLevel=\"SETUP\" Caption=\"Password\">" +
-                "<Password Symmetric=\"false\"><DefaultValue Value=\"\" /></Password></Field>" +
-                "</FieldsList></Component></ConfigurationElement></Configuration>");
-            ((ManagedFramework.Plugin.Plugin)ManagedFramework.Plugin.List.Instance["ManagedFramework"]).AddConfigSchemas(new[] { schema });
-            ConfigurationManager.Instance.LoadLocalMF();
-            ConfigurationManager.Instance.Configure();
-            ConfigurationManager.Instance.LoadLocalUMF();
+            ConfigurationManager cm = ConfigurationManager.Instance;
+            if (!booted)
+            {
+                booted = true;
+                ManagedFramework.Device.InputOutput.IOService.Instance.Start();
+                ManagedFramework.Device.Printer.PrinterService.Instance.Start();
+                ManagedFramework.Device.ScaleService.Instance.Start();
+                ManagedFramework.Plugin.Processor.Instance.Process();
+                cm.LoadLocalMF();
+                cm.Configure();
+                cm.LoadLocalUMF();
+                ManagedFramework.Device.Printer.PrinterService.Instance.Init();
+                SchemaReader.ParseXMLConfiguration(
+                    "<Configuration><ConfigurationElement><Component Name=\"TestPassword\" Category=\"System\" Caption=\"Password\" Visible=\"true\">" +
+                    "<Multiplicity><Single /></Multiplicity><FieldsList>" +
+                    "<Field Name=\"param_Password\" Type=\"Password\" AccessLevel=\"SETUP\" DisplayLevel=\"SETUP\" Caption=\"Password\">" +
+                    "<Password Symmetric=\"false\"><DefaultValue Value=\"\" /></Password></Field>" +
+                    "</FieldsList></Component></ConfigurationElement></Configuration>",
+                    "MF", cm.GetComponent("MemorySystem").DataSet, false);
+                ((ConfigComponentSingleInstance)cm.GetConfigComponent("TestPassword")).Configure();
+                cm.GetComponent("TestPassword").DataSet.AcceptChanges();
+            }
+            // A native core started afresh is reached again once the framework's client has
+            // reconnected to it.
+            Stopwatch sw = Stopwatch.StartNew();
+            while (ManagedFramework.Protocol.ReplyParser.Instance.Error(ManagedFramework.Sys.Application.Instance.Command(
+                       "localhost", "UMF", "CbIOManager.GetOutput", "<Out>1</Out>")) != ManagedFramework.Protocol.ReplyParser.ErrorType.None
+                   && sw.ElapsedMilliseconds < 30000)
+                Thread.Sleep(500);
         }
     }
 
     /// <summary>
-    /// The framework's services in this process as the boot sets them up, with the MF server on
-    /// its port (where the native core pushes its events).
+    /// The framework in this process (InProcessFramework) with the native core running and the MF
+    /// server on its port (where the native core pushes its events) unless this process serves it
+    /// already.
     /// </summary>
     public sealed class FrameworkHost : IDisposable
     {
@@ -227,17 +231,23 @@ namespace Tests
 
         public FrameworkHost()
         {
+            new NativeCore();
             int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
-            listener = new ManagedFramework.Net.Sockets.TcpListener(port,
-                ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+            if (DeviceProgram.PortIsFree(port))
+                listener = new ManagedFramework.Net.Sockets.TcpListener(port,
+                    ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
             InProcessFramework.Boot();
         }
 
         public void Dispose()
         {
-            listener.CloseConnections();
-            listener.Stop();
-            File.Delete(Path.EnvironmentInfo.Instance.ConfigFolder + "TestPassword.SingleInstance.xml");
+            if (listener != null)
+            {
+                listener.CloseConnections();
+                listener.Stop();
+            }
+            // The native core is left running: the framework's client in this process stays
+            // connected to it for the tests that follow.
         }
     }
 
@@ -271,22 +281,22 @@ namespace Tests
         {
             ConfigurationManager cm = ConfigurationManager.Instance;
             string file = Path.EnvironmentInfo.Instance.ConfigFolder + "MemorySystem.SingleInstance.xml";
-            Assert.True(Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning")));
-            cm.SetParameter("MemorySystem", "param_DisplayWarning", false);
+            bool value = Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning"));
+            cm.SetParameter("MemorySystem", "param_DisplayWarning", !value);
             cm.RollbackLocalConfiguration();
-            Assert.True(Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning")));
+            Assert.Equal(value, Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning")));
             try
             {
-                cm.SetParameter("MemorySystem", "param_DisplayWarning", false);
+                cm.SetParameter("MemorySystem", "param_DisplayWarning", !value);
                 Assert.True(cm.GetConfigComponent("MemorySystem").Save());
-                Assert.Contains("Name=\"param_DisplayWarning\" Value=\"False\"", File.ReadAllText(file));
+                Assert.Contains("Name=\"param_DisplayWarning\" Value=\"" + !value + "\"", File.ReadAllText(file));
                 string conf = ManagedFramework.Command.CommandList.Instance["ManagedFramework.ReadConf"].Execute("127.0.0.1");
                 Assert.Contains("<Component Name=\"MemorySystem\"", conf);
-                Assert.Contains("Value=\"False\"", conf);
+                Assert.Contains("Name=\"param_DisplayWarning\" Value=\"" + !value + "\"", conf);
             }
             finally
             {
-                cm.SetParameter("MemorySystem", "param_DisplayWarning", true);
+                cm.SetParameter("MemorySystem", "param_DisplayWarning", value);
                 cm.GetConfigComponent("MemorySystem").Save();
             }
         }
@@ -362,8 +372,6 @@ namespace Tests
             File.Delete(printed);
             try
             {
-                // The printer's drivers as the boot sets them up.
-                ManagedFramework.Device.Printer.PrinterService.Instance.Init();
                 ManagedFramework.Device.Printer.LayoutManager.Instance.LoadPrintLayouts();
 
                 Assert.Equal(ManagedFramework.Device.Printer.PrinterCheckType.OK, ManagedFramework.Device.Printer.PrinterManager.Print("Printer", "testticket.xml",
@@ -422,7 +430,8 @@ namespace Tests
             string text = (string)r.RetrieveObject("RESOURCE::ManagedFramework.CLOSE_COM");
             Assert.False(string.IsNullOrEmpty(text));
             Assert.NotEqual("RESOURCE::ManagedFramework.CLOSE_COM", text);
-            Assert.True(Convert.ToBoolean(r.RetrieveObject("PARAMETER::MF.MemorySystem.SingleInstance.param_DisplayWarning")));
+            Assert.Equal(ConfigurationManager.Instance.GetParameter("MemorySystem", "param_DisplayWarning"),
+                r.RetrieveObject("PARAMETER::MF.MemorySystem.SingleInstance.param_DisplayWarning"));
             Assert.Equal(true, r.RetrieveObject("FUNCTION::ManagedFramework.ManagedFramework.Utility.CB_String.IsDigit::123"));
         }
 
