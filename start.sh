@@ -24,6 +24,9 @@ lay 030_TestDxxx/bin/Debug/net48 "$root/Public/TestDxxx"
 lay 029_StartUpdater/bin/Debug/net48 "$root"
 # The device's power tool lives in \windows, which is on the search path.
 cp stubs/SetPowerState/bin/Debug/net48/SetPowerState.exe /windows/ && chmod +x /windows/SetPowerState.exe
+# The backlight tool the stand-by screen calls.
+mkdir -p "$root/Public/Utility"
+cp stubs/SetBacklight/bin/Debug/net48/set_backlight.exe "$root/Public/Utility/" && chmod +x "$root/Public/Utility/set_backlight.exe"
 
 case "$prog" in
   --lay) exit 0 ;;

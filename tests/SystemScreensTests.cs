@@ -314,6 +314,91 @@ namespace Tests
         }
 
         [Fact]
+        public void LogViewerShowsTheLogAndEmptiesIt()
+        {
+            LogSettings.Quiet();
+            Log.LogFile.StoreError(new InvalidOperationException("entry for the log viewer"));
+            string shown = null, after = null;
+            using (UiDriver ui = new UiDriver())
+            {
+                ui.On<ManagedFramework.SysManagers.LogManager.UILogForm>(f =>
+                {
+                    shown = UiDriver.Field<UIElement>(f, "uiTextBoxMF").Text;
+                    Tap(f, "uiButtonResetLog");
+                })
+                .Answer("Yes")
+                .On<ManagedFramework.SysManagers.LogManager.UILogForm>(f =>
+                {
+                    after = UiDriver.Field<UIElement>(f, "uiTextBoxMF").Text;
+                    Tap(f, "uiButtonBack");
+                });
+                new ManagedFramework.SysManagers.LogManager.UILogForm().ShowDialog();
+                ui.Finish();
+            }
+            Assert.Contains("entry for the log viewer", shown);
+            Assert.Equal(string.Empty, after);
+            Assert.False(File.Exists(Path.EnvironmentInfo.Instance.LogFilePath));
+        }
+
+        [Fact]
+        public void TourShowsOnePageForEachPictureOfTheTourFolder()
+        {
+            string folder = Path.EnvironmentInfo.Instance.CustomTourFolder;
+            Directory.CreateDirectory(folder);
+            string picture = folder + "\\page1.png";
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(40, 30))
+            using (MemoryStream png = new MemoryStream())
+            {
+                b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                File.WriteAllBytes(picture, png.ToArray());
+            }
+            int pages = 0;
+            try
+            {
+                Drive(() => new ManagedFramework.Help.TourForm().ShowDialog(), ui => ui.On<ManagedFramework.Help.TourForm>(f =>
+                {
+                    pages = UiDriver.Field<UIPagePanel>(f, "uiPagePanel").Children.Count;
+                    Tap(f, "uiButtonBack");
+                }));
+            }
+            finally
+            {
+                File.Delete(picture);
+            }
+            Assert.Equal(1, pages);
+        }
+
+        [Fact]
+        public void MemoryScreenShowsFreeAndUsedMemory()
+        {
+            string free = null;
+            Drive(ManagedFramework.Utility.TaskManager.ShowMemoryForm, ui => ui.On<ManagedFramework.Windows.Forms.Memory>(f =>
+            {
+                free = UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemFree").Text;
+                f.Close();
+            }));
+            Assert.Matches(@" [0-9]+ byte [0-9]+%$", free);
+        }
+
+        [Fact]
+        public void StandbyTurnsTheBacklightOffUntilATapWakesTheTerminal()
+        {
+            string log = Path.EnvironmentInfo.Instance.UtilityDir + "set_backlight.log";
+            File.Delete(log);
+            string during = null;
+            Drive(ManagedFramework.Standby.Manager.Execute, ui => ui.On<ManagedFramework.Standby.WakeUp>(f =>
+            {
+                Touch.PumpUntil(() => File.Exists(log), 10000);
+                during = File.ReadAllText(log);
+                UiDriver.Call(f, "OnClick", EventArgs.Empty);
+            }));
+            Touch.PumpUntil(() => File.ReadAllText(log).Contains("on"), 10000);
+            Assert.Equal("off", during.Trim());
+            Assert.Equal(new[] { "off", "on" }, File.ReadAllLines(log));
+            File.Delete(log);
+        }
+
+        [Fact]
         public void BuzzerSettingIsSavedInBeeperCfg()
         {
             // The manager makes the file with its defaults when the device has none.

@@ -147,12 +147,12 @@ namespace ManagedFramework.Password
                 }
                 else
                 {
-                    OkMessage.ShowDialog((string)RetrieveResource.Instance.ValidRetriveObject("RESOURCE::ManagedFramework.confirmPwError"), this.Text);
+                    OkMessage.ShowDialog(this.Text, (string)RetrieveResource.Instance.ValidRetriveObject("RESOURCE::ManagedFramework.confirmPwError"));
                 }
             }
             else
             {
-                OkMessage.ShowDialog((string)RetrieveResource.Instance.ValidRetriveObject("RESOURCE::ManagedFramework.errorPassword"), this.Text);
+                OkMessage.ShowDialog(this.Text, (string)RetrieveResource.Instance.ValidRetriveObject("RESOURCE::ManagedFramework.errorPassword"));
             }
                 // The form closes on success and on every error, so a failed attempt needs the
                 // dialog reopened.
