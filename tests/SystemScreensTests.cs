@@ -145,15 +145,21 @@ namespace Tests
                 server = new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
         }
 
+        /// <summary>Sends a message to a port of this terminal and waits for the reply.</summary>
+        private static void Send(int port, string message)
+        {
+            using (System.Net.Sockets.TcpClient c = new System.Net.Sockets.TcpClient("127.0.0.1", port))
+            {
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(message + "\0");
+                c.GetStream().Write(bytes, 0, bytes.Length);
+                c.GetStream().Read(new byte[1024], 0, 1024);
+            }
+        }
+
         /// <summary>Sends a command to the native core stand-in (its emulator commands).</summary>
         private static void Emulator(string name, string data)
         {
-            using (System.Net.Sockets.TcpClient c = new System.Net.Sockets.TcpClient("127.0.0.1", Path.EnvironmentInfo.Instance.UMFServerPortNumber))
-            {
-                byte[] command = System.Text.Encoding.UTF8.GetBytes("<Command><Name>" + name + "</Name><Data>" + data + "</Data></Command>\0");
-                c.GetStream().Write(command, 0, command.Length);
-                c.GetStream().Read(new byte[1024], 0, 1024);
-            }
+            Send(Path.EnvironmentInfo.Instance.UMFServerPortNumber, "<Command><Name>" + name + "</Name><Data>" + data + "</Data></Command>");
         }
 
         [Fact]
@@ -378,6 +384,27 @@ namespace Tests
                 f.Close();
             }));
             Assert.Matches(@" [0-9]+ byte [0-9]+%$", free);
+        }
+
+        [Fact]
+        public void NoMemoryEventOfTheNativeCoreShowsTheWarning()
+        {
+            LoadConfiguration();
+            StartServer();
+            // What the framework's plugin start does (Starter.Start).
+            ManagedFramework.Utility.TaskManager.Instance.InitMemoryParameters();
+            ManagedFramework.Utility.TaskManager.Instance.SubscribeNoMemoryEvent();
+            // The native core pushes the event to the framework's server.
+            Send(Path.EnvironmentInfo.Instance.MFServerPortNumber, "<Event><Name>UMF.CORE.NoMemory</Name><Data>Over1</Data></Event>");
+            // The warning is shown from the thread that handles the event: it is answered there.
+            Form box = null;
+            Touch.PumpUntil(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(UiDriver.IsMessageBox)) != null, 10000);
+            Assert.NotNull(box);
+            string text = string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text));
+            box.BeginInvoke(new MethodInvoker(() => box.Controls.OfType<Button>().First().PerformClick()));
+            Assert.True(Touch.PumpUntil(() => !Application.OpenForms.Cast<Form>().Any(UiDriver.IsMessageBox), 10000));
+            // Over1 is the low-memory warning (Over2 the out-of-memory one).
+            Assert.Equal(ManagedFramework.Windows.Forms.Utility.Instance.GetLocalizableText("ManagedFramework.msg_LowMemory"), text);
         }
 
         [Fact]
