@@ -95,6 +95,11 @@ namespace Tests
                 ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.LoadLocalMF();
                 ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.Configure();
                 ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.LoadLocalUMF();
+                // The start-up progress screen the loading opened closes when the start is over,
+                // as at the end of Program.Main (message boxes show on the thread of the first form).
+                if (Touch.PumpUntil(() => Application.OpenForms.OfType<ManagedFramework.Load.StartForm>().Any(), 5000))
+                    ManagedFramework.Load.Start.EndStart = true;
+                Touch.PumpUntil(() => !Application.OpenForms.OfType<ManagedFramework.Load.StartForm>().Any(), 5000);
             }
         }
 
@@ -128,6 +133,8 @@ namespace Tests
             }
             finally
             {
+                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.SetParameter("MemorySystem", "param_DisplayWarning", true);
+                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.SaveLocalConfiguration();
                 File.WriteAllText(file, saved);
             }
         }
@@ -415,11 +422,11 @@ namespace Tests
             string during = null;
             Drive(ManagedFramework.Standby.Manager.Execute, ui => ui.On<ManagedFramework.Standby.WakeUp>(f =>
             {
-                Touch.PumpUntil(() => File.Exists(log), 10000);
+                Touch.PumpUntil(() => File.Exists(log) && File.ReadAllText(log).EndsWith("\n"), 10000);
                 during = File.ReadAllText(log);
                 UiDriver.Call(f, "OnClick", EventArgs.Empty);
             }));
-            Touch.PumpUntil(() => File.ReadAllText(log).Contains("on"), 10000);
+            Touch.PumpUntil(() => File.ReadAllLines(log).Length == 2, 10000);
             Assert.Equal("off", during.Trim());
             Assert.Equal(new[] { "off", "on" }, File.ReadAllLines(log));
             File.Delete(log);
