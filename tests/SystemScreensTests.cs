@@ -95,6 +95,7 @@ namespace Tests
                 ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.LoadLocalMF();
                 ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.Configure();
                 ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.LoadLocalUMF();
+                ManagedFramework.Device.Printer.PrinterService.Instance.Init();
                 // The start-up progress screen the loading opened closes when the start is over,
                 // as at the end of Program.Main (message boxes show on the thread of the first form).
                 if (Touch.PumpUntil(() => Application.OpenForms.OfType<ManagedFramework.Load.StartForm>().Any(), 5000))
@@ -203,6 +204,32 @@ namespace Tests
             Assert.Equal("4711", card);
             Assert.Contains("1", inputs);
             Assert.True(output);
+        }
+
+        [Fact]
+        public void TestMenuChecksThePrinterChosen()
+        {
+            LoadConfiguration();
+            string printer = ManagedFramework.Device.Printer.PrinterService.Instance.GetLocalAliasList().First();
+            using (UiDriver ui = new UiDriver())
+            {
+                Form menu = null;
+                ui.On<ManagedFramework.Device.Test.TestMenu>(f => { menu = f; Tap(f, "uiButtonCheckPrinter"); })
+                  .On("EditorForm`1", f =>
+                  {
+                      object editor = UiDriver.Field<object>(menu, "pEditor");
+                      var items = UiDriver.Field<System.Collections.IList>(editor, "pItems");
+                      ((AdvUIDataManager.ComboBoxItem)items[0]).SelectedItem = printer;
+                      UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
+                  })
+                  .Answer("OK")
+                  .On("EditorForm`1", f => f.Close())
+                  .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonClose"));
+                ManagedFramework.GraphicCommand.ShowTestMenu();
+                ui.Finish();
+                // The native core's printer is ready.
+                Assert.Equal(new[] { ManagedFramework.Device.Test.TestMenu.GetMessage("pt_NoError") }, ui.Messages);
+            }
         }
 
         [Fact]
