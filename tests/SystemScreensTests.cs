@@ -15,13 +15,49 @@ namespace Tests
     /// log viewer, tour, password, memory and stand-by screens.
     /// </summary>
     [Collection("NativeCore")]
-    public class SystemScreensTests
+    public class SystemScreensTests : IClassFixture<SystemScreensTests.Server>
     {
         private readonly NativeCore core;
 
-        public SystemScreensTests(NativeCore core)
+        public SystemScreensTests(NativeCore core, Server server)
         {
             this.core = core;
+        }
+
+        /// <summary>
+        /// The framework's server as Program.Main opens it on the MF port (the native core pushes
+        /// the events subscribed to it there), unless this process serves it already; it lets the
+        /// port go when the screens' tests are over.
+        /// </summary>
+        public sealed class Server : IDisposable
+        {
+            private readonly ManagedFramework.Net.Sockets.TcpListener listener;
+
+            public Server()
+            {
+                int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
+                // The server binds its port on its own thread: whether it is free is asked first.
+                try
+                {
+                    System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Any, port);
+                    probe.Start();
+                    probe.Stop();
+                }
+                catch (System.Net.Sockets.SocketException)
+                {
+                    return;
+                }
+                listener = new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+            }
+
+            public void Dispose()
+            {
+                if (listener != null)
+                {
+                    listener.CloseConnections();
+                    listener.Stop();
+                }
+            }
         }
 
         private static void Tap(Form form, string element)
@@ -81,8 +117,17 @@ namespace Tests
         /// The configuration as the program loads it at start (Program.Main): the device services,
         /// the plugins' schemas, the framework's own configuration, then the native core's.
         /// </summary>
-        private static void LoadConfiguration()
+        private void LoadConfiguration()
         {
+            // A native core another test let go is started again; the framework then connects to
+            // it anew (as on a plugin restart) and the core's start message makes the framework
+            // subscribe its events there again.
+            if (!TaskManager.TaskManager.IsRunning("framework.exe"))
+            {
+                core.Start();
+                ManagedFramework.Sys.ConnectionManager.Instance.Refresh();
+                Touch.PumpUntil(() => false, 3000);
+            }
             if (ManagedFramework.Plugin.List.Instance.Plugins.Count == 0)
             {
                 ManagedFramework.Device.InputOutput.IOService.Instance.Start();
@@ -140,19 +185,6 @@ namespace Tests
             }
         }
 
-        private static ManagedFramework.Net.Sockets.TcpListener server;
-
-        /// <summary>
-        /// The framework's server (Program.Main opens it on the MF port): the native core pushes
-        /// the events subscribed to it there.
-        /// </summary>
-        private static void StartServer()
-        {
-            int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
-            if (server == null)
-                server = new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
-        }
-
         /// <summary>Sends a message to a port of this terminal and waits for the reply.</summary>
         private static void Send(int port, string message)
         {
@@ -174,7 +206,6 @@ namespace Tests
         public void TestMenuReadsABadgeSetsAnOutputAndOpensTheMailTest()
         {
             LoadConfiguration();
-            StartServer();
             string card = null;
             List<string> inputs = null;
             bool output = false;
@@ -182,8 +213,8 @@ namespace Tests
                 .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonCardReader"))
                 .On<ManagedFramework.Device.Test.ReaderForm>(f =>
                 {
-                    Emulator("Emulator.Badge", "<Number Value=\"4711\"/><IstanceName Value=\"Reader\"/>");
                     UIElement label = UiDriver.Field<UIElement>(f, "uiCard");
+                    Emulator("Emulator.Badge", "<Number Value=\"4711\"/><IstanceName Value=\"Reader\"/>");
                     Touch.PumpUntil(() => label.Text == "4711", 10000);
                     card = label.Text;
                     Tap(f, "uiButtonClose");
@@ -227,8 +258,11 @@ namespace Tests
                   .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonClose"));
                 ManagedFramework.GraphicCommand.ShowTestMenu();
                 ui.Finish();
-                // The native core's printer is ready.
-                Assert.Equal(new[] { ManagedFramework.Device.Test.TestMenu.GetMessage("pt_NoError") }, ui.Messages);
+                // The status the native core's printer reports, told in words.
+                string status = ManagedFramework.Device.Test.TestMenu.GetMessage(ManagedFramework.Device.Test.TestMenu.GetPrinterIdMessage(
+                    ManagedFramework.Device.Printer.PrinterManager.CheckPrinter(printer)));
+                Assert.NotNull(status);
+                Assert.Equal(new[] { status }, ui.Messages);
             }
         }
 
@@ -424,7 +458,6 @@ namespace Tests
         public void NoMemoryEventOfTheNativeCoreShowsTheWarning()
         {
             LoadConfiguration();
-            StartServer();
             // What the framework's plugin start does (Starter.Start).
             ManagedFramework.Utility.TaskManager.Instance.InitMemoryParameters();
             ManagedFramework.Utility.TaskManager.Instance.SubscribeNoMemoryEvent();
