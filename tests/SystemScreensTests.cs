@@ -65,6 +65,14 @@ namespace Tests
             Touch.Tap(UiDriver.Field<UIElement>(form, element));
         }
 
+        /// <summary>A tap on a button control.</summary>
+        private static void Press(Control button)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, button.Width / 2, button.Height / 2, 0);
+            UiDriver.Call(button, "OnMouseDown", e);
+            UiDriver.Call(button, "OnMouseUp", e);
+        }
+
         /// <summary>A tap on the toolbar item with that index (in the order the items were added).</summary>
         private static void TapToolbar(Form form, string toolbar, int index)
         {
@@ -449,7 +457,7 @@ namespace Tests
             Drive(ManagedFramework.Utility.TaskManager.ShowMemoryForm, ui => ui.On<ManagedFramework.Windows.Forms.Memory>(f =>
             {
                 free = UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemFree").Text;
-                f.Close();
+                Press(UiDriver.Field<Control>(f, "pBtnEsc"));
             }));
             Assert.Matches(@" [0-9]+ byte [0-9]+%$", free);
         }
@@ -472,6 +480,66 @@ namespace Tests
             Assert.True(Touch.PumpUntil(() => !Application.OpenForms.Cast<Form>().Any(UiDriver.IsMessageBox), 10000));
             // Over1 is the low-memory warning (Over2 the out-of-memory one).
             Assert.Equal(ManagedFramework.Windows.Forms.Utility.Instance.GetLocalizableText("ManagedFramework.msg_LowMemory"), text);
+        }
+
+        [Fact]
+        public void PasswordChangeScreenSavesTheNewPasswordAndRefusesAWrongOldOne()
+        {
+            LoadConfiguration();
+            ManagedFramework.ConfigurationSystem.ConfigurationManager cm = ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance;
+            // No shipped component holds a password: a test one is read in beside the others.
+            if (!cm.HasConfigComponent("TestPassword"))
+            {
+                ManagedFramework.ConfigurationSystem.SchemaReader.ParseXMLConfiguration(
+                    "<Configuration><ConfigurationElement><Component Name=\"TestPassword\" Category=\"System\" Caption=\"Password\" Visible=\"true\">" +
+                    "<Multiplicity><Single /></Multiplicity><FieldsList>" +
+                    "<Field Name=\"param_Password\" Type=\"Password\" AccessLevel=\"SETUP\" DisplayLevel=\"SETUP\" Caption=\"Password\">" +
+                    "<Password Symmetric=\"false\"><DefaultValue Value=\"\" /></Password></Field>" +
+                    "</FieldsList></Component></ConfigurationElement></Configuration>",
+                    "MF", cm.GetComponent("MemorySystem").DataSet, false);
+                ((ManagedFramework.ConfigurationSystem.ConfigComponentSingleInstance)cm.GetConfigComponent("TestPassword")).Configure();
+                cm.GetComponent("TestPassword").DataSet.AcceptChanges();
+            }
+            object stored = cm.GetParameter("TestPassword", "param_Password");
+            cm.SetParameter("TestPassword", "param_Password", string.Empty);
+            Action<string, string, string> change = (oldPw, newPw1, newPw2) =>
+                Drive(() => new ManagedFramework.Password.ChangePasswordForm("TestPassword", "param_Password").ShowDialog(),
+                    ui => ui.On<ManagedFramework.Password.ChangePasswordForm>(f =>
+                    {
+                        UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemOldPw").Text = oldPw;
+                        UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemNewPw1").Text = newPw1;
+                        UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemNewPw2").Text = newPw2;
+                        Press(UiDriver.Field<Control>(f, "pBtnEsc"));
+                    }));
+            try
+            {
+                // No password yet: any old one is taken.
+                change("", "4711", "4711");
+                Assert.True(ManagedFramework.Password.PasswordManager.Instance.VerifyPassword("TestPassword", "param_Password", "4711"));
+                Assert.False(ManagedFramework.Password.PasswordManager.Instance.VerifyPassword("TestPassword", "param_Password", "1234"));
+
+                // A wrong old password is told under the screen's title and changes nothing.
+                string title = null;
+                using (UiDriver ui = new UiDriver())
+                {
+                    ui.On<ManagedFramework.Password.ChangePasswordForm>(f =>
+                    {
+                        title = f.Text;
+                        UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemOldPw").Text = "1234";
+                        UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemNewPw1").Text = "9";
+                        UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemNewPw2").Text = "9";
+                        Press(UiDriver.Field<Control>(f, "pBtnEsc"));
+                    }).Answer("OK");
+                    new ManagedFramework.Password.ChangePasswordForm("TestPassword", "param_Password").ShowDialog();
+                    ui.Finish();
+                    Assert.StartsWith(title + " ", ui.Messages.Single());
+                }
+                Assert.True(ManagedFramework.Password.PasswordManager.Instance.VerifyPassword("TestPassword", "param_Password", "4711"));
+            }
+            finally
+            {
+                cm.SetParameter("TestPassword", "param_Password", stored);
+            }
         }
 
         [Fact]

@@ -131,7 +131,8 @@ namespace Resco.Controls.OutlookControls
 
         protected override void OnEnabledChanged(EventArgs e)
         {
-            pPressed = false;
+            // A press begun while enabled still ends in a click: a button may disable itself
+            // while its click runs (the framework's AdvButton does so before the base handler).
             base.OnEnabledChanged(e);
             Invalidate();
         }
