@@ -200,6 +200,11 @@ namespace Tests
                 cm.Configure();
                 cm.LoadLocalUMF();
                 ManagedFramework.Device.Printer.PrinterService.Instance.Init();
+                // The start-up progress screen the loading opened closes when the start is over,
+                // as at the end of Program.Main (message boxes show on the thread of the first form).
+                if (Touch.PumpUntil(() => System.Windows.Forms.Application.OpenForms.OfType<ManagedFramework.Load.StartForm>().Any(), 5000))
+                    ManagedFramework.Load.Start.EndStart = true;
+                Touch.PumpUntil(() => !System.Windows.Forms.Application.OpenForms.OfType<ManagedFramework.Load.StartForm>().Any(), 5000);
                 SchemaReader.ParseXMLConfiguration(
                     "<Configuration><ConfigurationElement><Component Name=\"TestPassword\" Category=\"System\" Caption=\"Password\" Visible=\"true\">" +
                     "<Multiplicity><Single /></Multiplicity><FieldsList>" +

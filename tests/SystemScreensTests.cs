@@ -15,18 +15,62 @@ namespace Tests
     /// log viewer, tour, password, memory and stand-by screens.
     /// </summary>
     [Collection("NativeCore")]
-    public class SystemScreensTests
+    public class SystemScreensTests : IClassFixture<SystemScreensTests.Server>
     {
         private readonly NativeCore core;
 
-        public SystemScreensTests(NativeCore core)
+        public SystemScreensTests(NativeCore core, Server server)
         {
             this.core = core;
+        }
+
+        /// <summary>
+        /// The framework's server as Program.Main opens it on the MF port (the native core pushes
+        /// the events subscribed to it there), unless this process serves it already; it lets the
+        /// port go when the screens' tests are over.
+        /// </summary>
+        public sealed class Server : IDisposable
+        {
+            private readonly ManagedFramework.Net.Sockets.TcpListener listener;
+
+            public Server()
+            {
+                int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
+                // The server binds its port on its own thread: whether it is free is asked first.
+                try
+                {
+                    System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Any, port);
+                    probe.Start();
+                    probe.Stop();
+                }
+                catch (System.Net.Sockets.SocketException)
+                {
+                    return;
+                }
+                listener = new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+            }
+
+            public void Dispose()
+            {
+                if (listener != null)
+                {
+                    listener.CloseConnections();
+                    listener.Stop();
+                }
+            }
         }
 
         private static void Tap(Form form, string element)
         {
             Touch.Tap(UiDriver.Field<UIElement>(form, element));
+        }
+
+        /// <summary>A tap on a button control.</summary>
+        private static void Press(Control button)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, button.Width / 2, button.Height / 2, 0);
+            UiDriver.Call(button, "OnMouseDown", e);
+            UiDriver.Call(button, "OnMouseUp", e);
         }
 
         /// <summary>A tap on the toolbar item with that index (in the order the items were added).</summary>
@@ -81,8 +125,17 @@ namespace Tests
         /// The configuration as the program loads it at start (Program.Main): the device services,
         /// the plugins' schemas, the framework's own configuration, then the native core's.
         /// </summary>
-        private static void LoadConfiguration()
+        private void LoadConfiguration()
         {
+            // A native core another test let go is started again; the framework then connects to
+            // it anew (as on a plugin restart) and the core's start message makes the framework
+            // subscribe its events there again.
+            if (!TaskManager.TaskManager.IsRunning("framework.exe"))
+            {
+                core.Start();
+                ManagedFramework.Sys.ConnectionManager.Instance.Refresh();
+                Touch.PumpUntil(() => false, 3000);
+            }
             InProcessFramework.Boot();
         }
 
@@ -116,77 +169,91 @@ namespace Tests
             }
             finally
             {
-                // The framework in this process takes the shipped value back too.
                 ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.SetParameter("MemorySystem", "param_DisplayWarning", true);
-                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.GetConfigComponent("MemorySystem").Save();
+                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.SaveLocalConfiguration();
                 File.WriteAllText(file, saved);
             }
         }
 
-        /// <summary>
-        /// The framework's server (Program.Main opens it on the MF port): the native core pushes
-        /// the events subscribed to it there. It is closed when the test ends, for the programs
-        /// other tests start.
-        /// </summary>
-        private static ManagedFramework.Net.Sockets.TcpListener StartServer()
+        /// <summary>Sends a message to a port of this terminal and waits for the reply.</summary>
+        private static void Send(int port, string message)
         {
-            int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
-            return new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+            using (System.Net.Sockets.TcpClient c = new System.Net.Sockets.TcpClient("127.0.0.1", port))
+            {
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(message + "\0");
+                c.GetStream().Write(bytes, 0, bytes.Length);
+                c.GetStream().Read(new byte[1024], 0, 1024);
+            }
         }
 
         /// <summary>Sends a command to the native core stand-in (its emulator commands).</summary>
         private static void Emulator(string name, string data)
         {
-            using (System.Net.Sockets.TcpClient c = new System.Net.Sockets.TcpClient("127.0.0.1", Path.EnvironmentInfo.Instance.UMFServerPortNumber))
-            {
-                byte[] command = System.Text.Encoding.UTF8.GetBytes("<Command><Name>" + name + "</Name><Data>" + data + "</Data></Command>\0");
-                c.GetStream().Write(command, 0, command.Length);
-                c.GetStream().Read(new byte[1024], 0, 1024);
-            }
+            Send(Path.EnvironmentInfo.Instance.UMFServerPortNumber, "<Command><Name>" + name + "</Name><Data>" + data + "</Data></Command>");
         }
 
         [Fact]
         public void TestMenuReadsABadgeSetsAnOutputAndOpensTheMailTest()
         {
             LoadConfiguration();
-            ManagedFramework.Net.Sockets.TcpListener server = StartServer();
             string card = null;
             List<string> inputs = null;
             bool output = false;
-            try
-            {
-                Drive(ManagedFramework.GraphicCommand.ShowTestMenu, ui => ui
-                    .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonCardReader"))
-                    .On<ManagedFramework.Device.Test.ReaderForm>(f =>
-                    {
-                        Emulator("Emulator.Badge", "<Number Value=\"4711\"/><IstanceName Value=\"Reader\"/>");
-                        UIElement label = UiDriver.Field<UIElement>(f, "uiCard");
-                        Touch.PumpUntil(() => label.Text == "4711", 10000);
-                        card = label.Text;
-                        Tap(f, "uiButtonClose");
-                    })
-                    .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonIO"))
-                    .On<ManagedFramework.Device.Test.TestIOForm>(f =>
-                    {
-                        inputs = f.Controls.Cast<Control>().Where(c => c.Name.StartsWith("IN")).Select(c => c.Text).ToList();
-                        bool before = ManagedFramework.Device.IO.IOManager.GetOutput("1");
-                        UiDriver.Call(f.Controls["OUT1"], "OnClick", EventArgs.Empty);
-                        output = ManagedFramework.Device.IO.IOManager.GetOutput("1") != before;
-                        ManagedFramework.Device.IO.IOManager.SetOutput("1", before);
-                        UiDriver.Field<Button>(f, "buttonClose").PerformClick();
-                    })
-                    .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "pBtnMail"))
-                    .On("EmailTestForm", f => f.Close())
-                    .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonClose")), 60000);
-            }
-            finally
-            {
-                server.CloseConnections();
-                server.Stop();
-            }
+            Drive(ManagedFramework.GraphicCommand.ShowTestMenu, ui => ui
+                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonCardReader"))
+                .On<ManagedFramework.Device.Test.ReaderForm>(f =>
+                {
+                    UIElement label = UiDriver.Field<UIElement>(f, "uiCard");
+                    Emulator("Emulator.Badge", "<Number Value=\"4711\"/><IstanceName Value=\"Reader\"/>");
+                    Touch.PumpUntil(() => label.Text == "4711", 10000);
+                    card = label.Text;
+                    Tap(f, "uiButtonClose");
+                })
+                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonIO"))
+                .On<ManagedFramework.Device.Test.TestIOForm>(f =>
+                {
+                    inputs = f.Controls.Cast<Control>().Where(c => c.Name.StartsWith("IN")).Select(c => c.Text).ToList();
+                    bool before = ManagedFramework.Device.IO.IOManager.GetOutput("1");
+                    UiDriver.Call(f.Controls["OUT1"], "OnClick", EventArgs.Empty);
+                    output = ManagedFramework.Device.IO.IOManager.GetOutput("1") != before;
+                    ManagedFramework.Device.IO.IOManager.SetOutput("1", before);
+                    UiDriver.Field<Button>(f, "buttonClose").PerformClick();
+                })
+                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "pBtnMail"))
+                .On("EmailTestForm", f => f.Close())
+                .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonClose")), 60000);
             Assert.Equal("4711", card);
             Assert.Contains("1", inputs);
             Assert.True(output);
+        }
+
+        [Fact]
+        public void TestMenuChecksThePrinterChosen()
+        {
+            LoadConfiguration();
+            string printer = ManagedFramework.Device.Printer.PrinterService.Instance.GetLocalAliasList().First();
+            using (UiDriver ui = new UiDriver())
+            {
+                Form menu = null;
+                ui.On<ManagedFramework.Device.Test.TestMenu>(f => { menu = f; Tap(f, "uiButtonCheckPrinter"); })
+                  .On("EditorForm`1", f =>
+                  {
+                      object editor = UiDriver.Field<object>(menu, "pEditor");
+                      var items = UiDriver.Field<System.Collections.IList>(editor, "pItems");
+                      ((AdvUIDataManager.ComboBoxItem)items[0]).SelectedItem = printer;
+                      UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
+                  })
+                  .Answer("OK")
+                  .On("EditorForm`1", f => f.Close())
+                  .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonClose"));
+                ManagedFramework.GraphicCommand.ShowTestMenu();
+                ui.Finish();
+                // The status the native core's printer reports, told in words.
+                string status = ManagedFramework.Device.Test.TestMenu.GetMessage(ManagedFramework.Device.Test.TestMenu.GetPrinterIdMessage(
+                    ManagedFramework.Device.Printer.PrinterManager.CheckPrinter(printer)));
+                Assert.NotNull(status);
+                Assert.Equal(new[] { status }, ui.Messages);
+            }
         }
 
         [Fact]
@@ -308,6 +375,171 @@ namespace Tests
                 Assert.Equal("1.5", NativeParameter("CbSetpoint.Range", "1", "WeightMin"));
                 Assert.Equal("9.5", NativeParameter("CbSetpoint.Range", "1", "WeightMax"));
             });
+        }
+
+        [Fact]
+        public void LogViewerShowsTheLogAndEmptiesIt()
+        {
+            LogSettings.Quiet();
+            Log.LogFile.StoreError(new InvalidOperationException("entry for the log viewer"));
+            string shown = null, after = null;
+            using (UiDriver ui = new UiDriver())
+            {
+                ui.On<ManagedFramework.SysManagers.LogManager.UILogForm>(f =>
+                {
+                    shown = UiDriver.Field<UIElement>(f, "uiTextBoxMF").Text;
+                    Tap(f, "uiButtonResetLog");
+                })
+                .Answer("Yes")
+                .On<ManagedFramework.SysManagers.LogManager.UILogForm>(f =>
+                {
+                    after = UiDriver.Field<UIElement>(f, "uiTextBoxMF").Text;
+                    Tap(f, "uiButtonBack");
+                });
+                new ManagedFramework.SysManagers.LogManager.UILogForm().ShowDialog();
+                ui.Finish();
+            }
+            Assert.Contains("entry for the log viewer", shown);
+            Assert.Equal(string.Empty, after);
+            Assert.False(File.Exists(Path.EnvironmentInfo.Instance.LogFilePath));
+        }
+
+        [Fact]
+        public void TourShowsOnePageForEachPictureOfTheTourFolder()
+        {
+            string folder = Path.EnvironmentInfo.Instance.CustomTourFolder;
+            Directory.CreateDirectory(folder);
+            string picture = folder + "\\page1.png";
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(40, 30))
+            using (MemoryStream png = new MemoryStream())
+            {
+                b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                File.WriteAllBytes(picture, png.ToArray());
+            }
+            int pages = 0;
+            try
+            {
+                Drive(() => new ManagedFramework.Help.TourForm().ShowDialog(), ui => ui.On<ManagedFramework.Help.TourForm>(f =>
+                {
+                    pages = UiDriver.Field<UIPagePanel>(f, "uiPagePanel").Children.Count;
+                    Tap(f, "uiButtonBack");
+                }));
+            }
+            finally
+            {
+                File.Delete(picture);
+            }
+            Assert.Equal(1, pages);
+        }
+
+        [Fact]
+        public void MemoryScreenShowsFreeAndUsedMemory()
+        {
+            string free = null;
+            Drive(ManagedFramework.Utility.TaskManager.ShowMemoryForm, ui => ui.On<ManagedFramework.Windows.Forms.Memory>(f =>
+            {
+                free = UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemFree").Text;
+                Press(UiDriver.Field<Control>(f, "pBtnEsc"));
+            }));
+            Assert.Matches(@" [0-9]+ byte [0-9]+%$", free);
+        }
+
+        [Fact]
+        public void NoMemoryEventOfTheNativeCoreShowsTheWarning()
+        {
+            LoadConfiguration();
+            // What the framework's plugin start does (Starter.Start).
+            ManagedFramework.Utility.TaskManager.Instance.InitMemoryParameters();
+            ManagedFramework.Utility.TaskManager.Instance.SubscribeNoMemoryEvent();
+            // The native core pushes the event to the framework's server.
+            Send(Path.EnvironmentInfo.Instance.MFServerPortNumber, "<Event><Name>UMF.CORE.NoMemory</Name><Data>Over1</Data></Event>");
+            // The warning is shown from the thread that handles the event: it is answered there.
+            Form box = null;
+            Touch.PumpUntil(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(UiDriver.IsMessageBox)) != null, 10000);
+            Assert.NotNull(box);
+            string text = string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text));
+            box.BeginInvoke(new MethodInvoker(() => box.Controls.OfType<Button>().First().PerformClick()));
+            Assert.True(Touch.PumpUntil(() => !Application.OpenForms.Cast<Form>().Any(UiDriver.IsMessageBox), 10000));
+            // Over1 is the low-memory warning (Over2 the out-of-memory one).
+            Assert.Equal(ManagedFramework.Windows.Forms.Utility.Instance.GetLocalizableText("ManagedFramework.msg_LowMemory"), text);
+        }
+
+        [Fact]
+        public void PasswordChangeScreenSavesTheNewPasswordAndRefusesAWrongOldOne()
+        {
+            LoadConfiguration();
+            ManagedFramework.ConfigurationSystem.ConfigurationManager cm = ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance;
+            // No shipped component holds a password: a test one is read in beside the others.
+            if (!cm.HasConfigComponent("TestPassword"))
+            {
+                ManagedFramework.ConfigurationSystem.SchemaReader.ParseXMLConfiguration(
+                    "<Configuration><ConfigurationElement><Component Name=\"TestPassword\" Category=\"System\" Caption=\"Password\" Visible=\"true\">" +
+                    "<Multiplicity><Single /></Multiplicity><FieldsList>" +
+                    "<Field Name=\"param_Password\" Type=\"Password\" AccessLevel=\"SETUP\" DisplayLevel=\"SETUP\" Caption=\"Password\">" +
+                    "<Password Symmetric=\"false\"><DefaultValue Value=\"\" /></Password></Field>" +
+                    "</FieldsList></Component></ConfigurationElement></Configuration>",
+                    "MF", cm.GetComponent("MemorySystem").DataSet, false);
+                ((ManagedFramework.ConfigurationSystem.ConfigComponentSingleInstance)cm.GetConfigComponent("TestPassword")).Configure();
+                cm.GetComponent("TestPassword").DataSet.AcceptChanges();
+            }
+            object stored = cm.GetParameter("TestPassword", "param_Password");
+            cm.SetParameter("TestPassword", "param_Password", string.Empty);
+            Action<string, string, string> change = (oldPw, newPw1, newPw2) =>
+                Drive(() => new ManagedFramework.Password.ChangePasswordForm("TestPassword", "param_Password").ShowDialog(),
+                    ui => ui.On<ManagedFramework.Password.ChangePasswordForm>(f =>
+                    {
+                        UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemOldPw").Text = oldPw;
+                        UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemNewPw1").Text = newPw1;
+                        UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemNewPw2").Text = newPw2;
+                        Press(UiDriver.Field<Control>(f, "pBtnEsc"));
+                    }));
+            try
+            {
+                // No password yet: any old one is taken.
+                change("", "4711", "4711");
+                Assert.True(ManagedFramework.Password.PasswordManager.Instance.VerifyPassword("TestPassword", "param_Password", "4711"));
+                Assert.False(ManagedFramework.Password.PasswordManager.Instance.VerifyPassword("TestPassword", "param_Password", "1234"));
+
+                // A wrong old password is told under the screen's title and changes nothing.
+                string title = null;
+                using (UiDriver ui = new UiDriver())
+                {
+                    ui.On<ManagedFramework.Password.ChangePasswordForm>(f =>
+                    {
+                        title = f.Text;
+                        UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemOldPw").Text = "1234";
+                        UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemNewPw1").Text = "9";
+                        UiDriver.Field<Resco.Controls.DetailView.Item>(f, "itemNewPw2").Text = "9";
+                        Press(UiDriver.Field<Control>(f, "pBtnEsc"));
+                    }).Answer("OK");
+                    new ManagedFramework.Password.ChangePasswordForm("TestPassword", "param_Password").ShowDialog();
+                    ui.Finish();
+                    Assert.StartsWith(title + " ", ui.Messages.Single());
+                }
+                Assert.True(ManagedFramework.Password.PasswordManager.Instance.VerifyPassword("TestPassword", "param_Password", "4711"));
+            }
+            finally
+            {
+                cm.SetParameter("TestPassword", "param_Password", stored);
+            }
+        }
+
+        [Fact]
+        public void StandbyTurnsTheBacklightOffUntilATapWakesTheTerminal()
+        {
+            string log = Path.EnvironmentInfo.Instance.UtilityDir + "set_backlight.log";
+            File.Delete(log);
+            string during = null;
+            Drive(ManagedFramework.Standby.Manager.Execute, ui => ui.On<ManagedFramework.Standby.WakeUp>(f =>
+            {
+                Touch.PumpUntil(() => File.Exists(log) && File.ReadAllText(log).EndsWith("\n"), 10000);
+                during = File.ReadAllText(log);
+                UiDriver.Call(f, "OnClick", EventArgs.Empty);
+            }));
+            Touch.PumpUntil(() => File.ReadAllLines(log).Length == 2, 10000);
+            Assert.Equal("off", during.Trim());
+            Assert.Equal(new[] { "off", "on" }, File.ReadAllLines(log));
+            File.Delete(log);
         }
 
         [Fact]
