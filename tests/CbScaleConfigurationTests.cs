@@ -579,6 +579,10 @@ namespace Tests
             // The framework's server, which takes the core's events (unless one of this run has it
             // already), and the framework's own start.
             int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
+            // A program another test ended leaves the port taken for a while.
+            System.Diagnostics.Stopwatch wait = System.Diagnostics.Stopwatch.StartNew();
+            while (!PortIsFree(port) && wait.ElapsedMilliseconds < 70000)
+                System.Threading.Thread.Sleep(500);
             ManagedFramework.Net.Sockets.TcpListener server = PortIsFree(port)
                 ? new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port))
                 : null;
