@@ -170,6 +170,8 @@ namespace Tests
 
         public TransmissionTests(NativeCore core)
         {
+            // Another fixture may have stopped the shared core.
+            core.Start();
             LogSettings.Quiet();
             Scales.Clear();
             scale = Scales.AddInternal();
@@ -184,6 +186,8 @@ namespace Tests
             // The plugin's start reads the fieldbus cards of the registry once a process; the next
             // user reads them again, as the cards it fits.
             MultiFieldBus.Manager.Instance.Transmissions.Clear();
+            // With no input function left in the tables, this process stops listening to the inputs.
+            IO_Manager.Input.InputManager.Init();
             typeof(MultiFieldBus.Manager).GetField("pStarted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(MultiFieldBus.Manager.Instance, false);
         }
 
@@ -258,8 +262,7 @@ namespace Tests
             {
                 SetInput("1", false);
                 SetInput("2", false);
-                txCfg.InputNumber = string.Empty;
-                tx.Update(txCfg);
+                tx.Delete(new List<IO_Manager.Input.RequestTx.Configuration.InputTxCfg> { txCfg });
                 tare.Delete(new List<IO_Manager.Input.AutoTare.Configuration.InputAutoTareCfg> { tareCfg });
             }
         }
@@ -359,7 +362,14 @@ namespace Tests
             finally
             {
                 plugin.Restart();
-                Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"Drivers\BuiltIn\Slot2", false);
+                try
+                {
+                    Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"Drivers\BuiltIn\Slot2", false);
+                }
+                catch (IOException)
+                {
+                    // The registry's folder of the card is gone already.
+                }
             }
         }
 
@@ -369,9 +379,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// A network link with AckNak acknowledgements: the peer's ACK pulses the transmission-OK
-        /// output of IO_Manager (output 3 for 2 s); MP on the EVDELIX link stays refused without
-        /// its licence key.
+        /// A network link with AckNak acknowledgements in the running program, sending on the
+        /// transmission-request input: the peer's ACK pulses the transmission-OK output of
+        /// IO_Manager (output 3 for 2 s); MP on the EVDELIX link stays refused without its licence
+        /// key.
         /// </summary>
         [Fact]
         public void AckFromTheNetworkPeerSignalsTransmissionOkAndMpStaysRefused()
@@ -381,23 +392,27 @@ namespace Tests
             ConfigEvdelix evdelix = Links.Config.ConfigEvdelix.SelectByInstance("SingleInstance");
             evdelix.Transmission = "NetAck";
             Links.Config.ConfigEvdelix.Update(evdelix);
+            // The plugin's start binds the functions' tables, as in the program.
             IPluginProcessor plugin = Links.Plugin();
             plugin.Start();
+            plugin.Restart();
             var ok = IO_Manager.Output.TransmissionOk.Configuration.TransmissionOkCfgDbManager.TransmissionOkCfgDbMgr;
             var cfg = ok.Configuration;
-            TcpClient peer = null;
+            var tx = IO_Manager.Input.RequestTx.Configuration.InputTxCfgDbManager.InputTxCfgDbMgr;
+            var txCfg = tx.Configuration;
             try
             {
                 cfg.OutputNumber = "3";
                 cfg.ActivationTimeSec = 2;
                 ok.Update(cfg);
-                peer = Links.Connect(port, 5000);
+                txCfg.InputNumber = "2";
+                tx.Update(txCfg);
+                Links.RunProgram(port, s =>
                 {
-                    Stream s = peer.GetStream();
                     // The link takes in new peers once a second.
                     Thread.Sleep(1500);
                     Assert.False(Output("3"));
-                    TransmissionManager.TransmissionManager.Instance.SendString();
+                    SetInput("2", true);
                     string weight = Links.ReadUntil(s, l => l.StartsWith("$"), 5000);
                     Assert.NotNull(weight);
                     Links.Write(s, TransmissionManager.TransmissionManager.ACK);
@@ -406,14 +421,12 @@ namespace Tests
 
                     Links.Write(s, "MP\r");
                     Assert.Equal("??\r\n", Links.ReadLine(s, 5000));
-                }
+                });
             }
             finally
             {
-                // Links stop before their peers leave.
-                plugin.Restart();
-                if (peer != null)
-                    peer.Close();
+                SetInput("2", false);
+                tx.Delete(new List<IO_Manager.Input.RequestTx.Configuration.InputTxCfg> { txCfg });
                 cfg.OutputNumber = string.Empty;
                 cfg.ActivationTimeSec = null;
                 ok.Update(cfg);
@@ -526,10 +539,11 @@ namespace Tests
             const int port = 40716;
             const string list = "EditableObjectForm`1";
             Links.Config.Network.Create("NetEn", scale, port, 300, 1, "ExtendedString", "ComandiRemoti", false, "val_point", false, null, null, null, true);
+            // The plugin's start binds the functions' tables, as in the program.
             IPluginProcessor plugin = Links.Plugin();
             plugin.Start();
+            plugin.Restart();
             var enable = IO_Manager.Input.WeighingEnabled.Configuration.InputEnableWeighingCfgDbManager.InputEnableWeighingCfgDbMgr;
-            TcpClient peer = null;
             try
             {
                 using (var driver = new UiDriver())
@@ -550,19 +564,17 @@ namespace Tests
                 }
                 Assert.Equal(new[] { "4" }, enable.SelectByScaleAlias(scale).Select(r => r.InputNumber).ToArray());
 
-                peer = Links.Connect(port, 5000);
-                Stream s = peer.GetStream();
-                Links.Write(s, "XN\r");
-                Assert.Contains("1.250", Links.ReadLine(s, 5000));
-                SetInput("4", true);
-                Links.Write(s, "XN\r");
-                Assert.Equal("??\r\n", Links.ReadLine(s, 5000));
+                Links.RunProgram(port, s =>
+                {
+                    Links.Write(s, "XN\r");
+                    Assert.Contains("1.250", Links.ReadLine(s, 5000));
+                    SetInput("4", true);
+                    Links.Write(s, "XN\r");
+                    Assert.Equal("??\r\n", Links.ReadLine(s, 5000));
+                });
             }
             finally
             {
-                plugin.Restart();
-                if (peer != null)
-                    peer.Close();
                 SetInput("4", false);
                 List<IO_Manager.Input.WeighingEnabled.Configuration.InputEnableWeighingCfg> rows = enable.SelectByScaleAlias(scale);
                 if (rows != null && rows.Count > 0)
