@@ -586,6 +586,8 @@ namespace Tests
             ManagedFramework.Net.Sockets.TcpListener server = PortIsFree(port)
                 ? new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port))
                 : null;
+            // The framework in this process, connected to the core running now.
+            InProcessFramework.Boot();
             if (!started)
             {
                 new ManagedFramework.Starter().Start();

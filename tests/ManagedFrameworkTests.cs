@@ -215,13 +215,17 @@ namespace Tests
                 ((ConfigComponentSingleInstance)cm.GetConfigComponent("TestPassword")).Configure();
                 cm.GetComponent("TestPassword").DataSet.AcceptChanges();
             }
-            // A native core started afresh is reached again once the framework's client has
-            // reconnected to it.
-            Stopwatch sw = Stopwatch.StartNew();
-            while (ManagedFramework.Protocol.ReplyParser.Instance.Error(ManagedFramework.Sys.Application.Instance.Command(
-                       "localhost", "UMF", "CbIOManager.GetOutput", "<Out>1</Out>")) != ManagedFramework.Protocol.ReplyParser.ErrorType.None
-                   && sw.ElapsedMilliseconds < 30000)
-                Thread.Sleep(500);
+            Func<bool> reached = () => ManagedFramework.Protocol.ReplyParser.Instance.Error(ManagedFramework.Sys.Application.Instance.Command(
+                "localhost", "UMF", "CbIOManager.GetOutput", "<Out>1</Out>")) == ManagedFramework.Protocol.ReplyParser.ErrorType.None;
+            if (!reached())
+            {
+                // A native core started afresh since: the framework connects to it anew (as on a
+                // plugin restart) and is reached once its client has.
+                ManagedFramework.Sys.ConnectionManager.Instance.Refresh();
+                Stopwatch sw = Stopwatch.StartNew();
+                while (!reached() && sw.ElapsedMilliseconds < 30000)
+                    Thread.Sleep(500);
+            }
         }
     }
 
