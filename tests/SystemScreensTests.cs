@@ -136,25 +136,38 @@ namespace Tests
                 ManagedFramework.Sys.ConnectionManager.Instance.Refresh();
                 Touch.PumpUntil(() => false, 3000);
             }
-            if (ManagedFramework.Plugin.List.Instance.Plugins.Count == 0)
+            // Other tests may have set up parts of it already: each part is set up once.
+            foreach (Action start in new Action[] { ManagedFramework.Device.InputOutput.IOService.Instance.Start,
+                ManagedFramework.Device.Printer.PrinterService.Instance.Start, ManagedFramework.Device.ScaleService.Instance.Start })
             {
-                ManagedFramework.Device.InputOutput.IOService.Instance.Start();
-                ManagedFramework.Device.Printer.PrinterService.Instance.Start();
-                ManagedFramework.Device.ScaleService.Instance.Start();
-                ManagedFramework.Plugin.Processor.Instance.Process();
+                try
+                {
+                    start();
+                }
+                catch (ArgumentException)
+                {
+                    // The service is registered already.
+                }
             }
-            if (!ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.HasConfigComponent("CbIOManager.Output"))
+            // Of the plugins only the framework's own is loaded (its configuration schemas), as
+            // the plugin processor loads it; the others' tests load theirs.
+            if (!ManagedFramework.Plugin.List.Instance.ContainsPlugin("ManagedFramework"))
+                ManagedFramework.Plugin.Processor.Instance.Load_PluginAndExtensionPoint(Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework", null);
+            ManagedFramework.ConfigurationSystem.ConfigurationManager cm = ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance;
+            if (!cm.HasConfigComponent("MemorySystem"))
             {
-                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.LoadLocalMF();
-                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.Configure();
-                ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.LoadLocalUMF();
+                cm.LoadLocalMF();
+                cm.Configure();
+            }
+            if (!cm.HasConfigComponent("CbIOManager.Output"))
+                cm.LoadLocalUMF();
+            if (ManagedFramework.Device.Printer.PrinterService.Instance.GetLocalAliasList().Count == 0)
                 ManagedFramework.Device.Printer.PrinterService.Instance.Init();
-                // The start-up progress screen the loading opened closes when the start is over,
-                // as at the end of Program.Main (message boxes show on the thread of the first form).
-                if (Touch.PumpUntil(() => Application.OpenForms.OfType<ManagedFramework.Load.StartForm>().Any(), 5000))
-                    ManagedFramework.Load.Start.EndStart = true;
-                Touch.PumpUntil(() => !Application.OpenForms.OfType<ManagedFramework.Load.StartForm>().Any(), 5000);
-            }
+            // The start-up progress screen the loading opens closes when the start is over, as at
+            // the end of Program.Main (message boxes show on the thread of the first form).
+            if (Application.OpenForms.OfType<ManagedFramework.Load.StartForm>().Any())
+                ManagedFramework.Load.Start.EndStart = true;
+            Touch.PumpUntil(() => !Application.OpenForms.OfType<ManagedFramework.Load.StartForm>().Any(), 5000);
         }
 
         [Fact]
@@ -271,6 +284,50 @@ namespace Tests
                     ManagedFramework.Device.Printer.PrinterManager.CheckPrinter(printer)));
                 Assert.NotNull(status);
                 Assert.Equal(new[] { status }, ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void TestMenuPrintsTheLayoutChosenOnThePrinterChosen()
+        {
+            LoadConfiguration();
+            string printer = ManagedFramework.Device.Printer.PrinterService.Instance.GetLocalAliasList().First();
+            string layout = Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + "\\screentest.bpl";
+            string printed = Path.EnvironmentInfo.Instance.NativeFrameworkDir + "Printer\\" + printer + ".txt";
+            // The program makes the folder at its start.
+            Directory.CreateDirectory(Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder);
+            File.WriteAllText(layout,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Layout Version=\"2\" Description=\"Test\" OptimalWidth=\"40\">" +
+                "<PageSetup TopMargin=\"0\" BottomMargin=\"0\" LeftMargin=\"0\" RightMargin=\"0\" Orientation=\"Portrait\" />" +
+                "<CommandsList><Command><Text Offset=\"0\"><Txt Value=\"Test page\" /></Text></Command></CommandsList></Layout>");
+            File.Delete(printed);
+            try
+            {
+                using (UiDriver ui = new UiDriver())
+                {
+                    Form menu = null;
+                    ui.On<ManagedFramework.Device.Test.TestMenu>(f => { menu = f; Tap(f, "uiButtonPrint"); })
+                      .On("EditorForm`1", f =>
+                      {
+                          var items = UiDriver.Field<System.Collections.IList>(UiDriver.Field<object>(menu, "pEditor"), "pItems");
+                          ((AdvUIDataManager.ComboBoxItem)items[0]).SelectedItem = printer;
+                          ((AdvUIDataManager.TextBoxItem)items[2]).UIControl.Text = "screentest.bpl";
+                          UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
+                      })
+                      .Answer("OK")
+                      .On("EditorForm`1", f => f.Close())
+                      .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonClose"));
+                    ManagedFramework.GraphicCommand.ShowTestMenu();
+                    ui.Finish();
+                    Assert.Equal(new[] { ManagedFramework.Localization.Translator.Instance.GetText("ManagedFramework.msg_test_print_ok") }, ui.Messages);
+                }
+                // The print job reached the native core's printer.
+                Assert.True(File.Exists(printed));
+            }
+            finally
+            {
+                File.Delete(layout);
+                File.Delete(printed);
             }
         }
 
