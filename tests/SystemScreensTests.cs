@@ -98,7 +98,8 @@ namespace Tests
         public void SystemMenuButtonsOpenTheirScreens()
         {
             List<string> opened = new List<string>();
-            Action<Form> close = f => { opened.Add(f.GetType().FullName); f.Close(); };
+            List<Form> shown = new List<Form>();
+            Action<Form> close = f => { opened.Add(f.GetType().FullName); shown.Add(f); f.Close(); };
             string[] buttons = { "pBtnFramework", "pBtnLog", "pBtnAccessLevel", "pBtnCOM", "pBtnHardware", "pBtnDateTime", "pBtnNativeLog", "pBtnScale" };
             string[] screens = { "BeeperCfgForm", "LogCfgForm", "AccessLevelForm", "COMListForm", "ConfigurationForm", "DateTimeForm", "FrameworkForm", "MetroMenuForm" };
             Drive(ManagedFramework.GraphicCommand.ShowConfigurationForm, ui =>
@@ -112,6 +113,10 @@ namespace Tests
                 ui.On<ManagedFramework.Configuration.SystemForm>(f => { Tap(f, "uiButtonNextPage"); Tap(f, "pBtnMail"); }).On("EmailForm", close);
                 ui.On<ManagedFramework.Configuration.SystemForm>(f => Tap(f, "pBtnClose"));
             }, 60000);
+            // The screens the menus show without disposing them stop their timers (the metro
+            // menu's seal state) with the test.
+            foreach (Form f in shown)
+                f.Dispose();
             Assert.Equal(new[]
             {
                 "ManagedFramework.Configuration.BeeperCfgForm", "Log.LogCfgForm", "AccessLvl.Configuration.AccessLevelForm",
