@@ -32,7 +32,6 @@ namespace Tests
             LogSettings.Write("", "INFO", "", false, "");
             logStart = File.Exists(LogSettings.LogFile) ? new FileInfo(LogSettings.LogFile).Length : 0;
 
-            WaitForFreePort(Path.EnvironmentInfo.Instance.MFServerPortNumber);
             ProcessStartInfo info = new ProcessStartInfo("mono", "ManagedFramework.exe " + args);
             info.WorkingDirectory = Path.EnvironmentInfo.Instance.ApplicationFolder.Replace('\\', '/');
             info.UseShellExecute = false;
@@ -42,23 +41,18 @@ namespace Tests
                 Thread.Sleep(250);
         }
 
-        /// <summary>The MF server's port is bound only once an earlier server has let it go.</summary>
-        private static void WaitForFreePort(int port)
+        internal static bool PortIsFree(int port)
         {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < 70000)
+            try
             {
-                try
-                {
-                    TcpListener probe = new TcpListener(IPAddress.Any, port);
-                    probe.Start();
-                    probe.Stop();
-                    return;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(500);
-                }
+                TcpListener probe = new TcpListener(IPAddress.Any, port);
+                probe.Start();
+                probe.Stop();
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
             }
         }
 
@@ -183,55 +177,86 @@ namespace Tests
     }
 
     /// <summary>
-    /// The framework's services in this process as the boot sets them up: the native core, the
-    /// MF server on its port (where the native core pushes its events), the ManagedFramework
-    /// plugin with its configuration schemas plus a test component holding a password, and the
-    /// MF configuration read and configured.
+    /// The framework booted once in the test process as Program.Main boots it (without its
+    /// server): the device services, the plugins of the device tree, the MF configuration and the
+    /// native core's, the printers, and a test component holding a password, read in through the
+    /// schema reader beside the plugins' components.
+    /// </summary>
+    public static class InProcessFramework
+    {
+        private static bool booted;
+
+        public static void Boot()
+        {
+            ConfigurationManager cm = ConfigurationManager.Instance;
+            if (!booted)
+            {
+                booted = true;
+                ManagedFramework.Device.InputOutput.IOService.Instance.Start();
+                ManagedFramework.Device.Printer.PrinterService.Instance.Start();
+                ManagedFramework.Device.ScaleService.Instance.Start();
+                ManagedFramework.Plugin.Processor.Instance.Process();
+                cm.LoadLocalMF();
+                cm.Configure();
+                cm.LoadLocalUMF();
+                ManagedFramework.Device.Printer.PrinterService.Instance.Init();
+                // The start-up progress screen the loading opened closes when the start is over,
+                // as at the end of Program.Main (message boxes show on the thread of the first form).
+                if (Touch.PumpUntil(() => System.Windows.Forms.Application.OpenForms.OfType<ManagedFramework.Load.StartForm>().Any(), 5000))
+                    ManagedFramework.Load.Start.EndStart = true;
+                Touch.PumpUntil(() => !System.Windows.Forms.Application.OpenForms.OfType<ManagedFramework.Load.StartForm>().Any(), 5000);
+                SchemaReader.ParseXMLConfiguration(
+                    "<Configuration><ConfigurationElement><Component Name=\"TestPassword\" Category=\"System\" Caption=\"Password\" Visible=\"true\">" +
+                    "<Multiplicity><Single /></Multiplicity><FieldsList>" +
+                    "<Field Name=\"param_Password\" Type=\"Password\" AccessLevel=\"SETUP\" DisplayLevel=\"SETUP\" Caption=\"Password\">" +
+                    "<Password Symmetric=\"false\"><DefaultValue Value=\"\" /></Password></Field>" +
+                    "</FieldsList></Component></ConfigurationElement></Configuration>",
+                    "MF", cm.GetComponent("MemorySystem").DataSet, false);
+                ((ConfigComponentSingleInstance)cm.GetConfigComponent("TestPassword")).Configure();
+                cm.GetComponent("TestPassword").DataSet.AcceptChanges();
+            }
+            // A native core started afresh is reached again once the framework's client has
+            // reconnected to it.
+            Stopwatch sw = Stopwatch.StartNew();
+            while (ManagedFramework.Protocol.ReplyParser.Instance.Error(ManagedFramework.Sys.Application.Instance.Command(
+                       "localhost", "UMF", "CbIOManager.GetOutput", "<Out>1</Out>")) != ManagedFramework.Protocol.ReplyParser.ErrorType.None
+                   && sw.ElapsedMilliseconds < 30000)
+                Thread.Sleep(500);
+        }
+    }
+
+    /// <summary>
+    /// The framework in this process (InProcessFramework) with the native core running and the MF
+    /// server on its port (where the native core pushes its events) unless this process serves it
+    /// already.
     /// </summary>
     public sealed class FrameworkHost : IDisposable
     {
-        private readonly NativeCore core = new NativeCore();
         private readonly ManagedFramework.Net.Sockets.TcpListener listener;
-        public readonly string SchemaFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mfschema");
 
         public FrameworkHost()
         {
+            new NativeCore();
             int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
-            listener = new ManagedFramework.Net.Sockets.TcpListener(port,
-                ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
-
-            Directory.CreateDirectory(SchemaFolder);
-            string schema = System.IO.Path.Combine(SchemaFolder, "TestPassword.xml");
-            File.WriteAllText(schema,
-                "<Configuration><ConfigurationElement><Component Name=\"TestPassword\" Category=\"System\" Caption=\"Password\" Visible=\"true\">" +
-                "<Multiplicity><Single /></Multiplicity><FieldsList>" +
-                "<Field Name=\"param_Password\" Type=\"Password\" AccessLevel=\"SETUP\" DisplayLevel=\"SETUP\" Caption=\"Password\">" +
-                "<Password Symmetric=\"false\"><DefaultValue Value=\"\" /></Password></Field>" +
-                "</FieldsList></Component></ConfigurationElement></Configuration>");
-            if (!ManagedFramework.Plugin.List.Instance.ContainsPlugin("ManagedFramework"))
-            {
-                ManagedFramework.Plugin.Plugin plugin = new ManagedFramework.Plugin.Plugin();
-                plugin.Name = "ManagedFramework";
-                plugin.Folder = Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework";
-                plugin.Assembly = typeof(ManagedFramework.Plugin.Plugin).Assembly;
-                plugin.AddConfigSchemas(Directory.GetFiles(plugin.Folder + "\\ConfigSchema", "*.xml").Concat(new[] { schema }).ToArray());
-                ManagedFramework.Plugin.List.Instance.Add(plugin);
-                ConfigurationManager.Instance.LoadLocalMF();
-                ConfigurationManager.Instance.Configure();
-            }
+            if (DeviceProgram.PortIsFree(port))
+                listener = new ManagedFramework.Net.Sockets.TcpListener(port,
+                    ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port));
+            InProcessFramework.Boot();
         }
 
         public void Dispose()
         {
-            // The core leaves its connections to the MF server first, so the server's port is
-            // free again at once for the program's own start.
-            core.Stop();
-            listener.CloseConnections();
-            listener.Stop();
-            File.Delete(Path.EnvironmentInfo.Instance.ConfigFolder + "TestPassword.SingleInstance.xml");
+            if (listener != null)
+            {
+                listener.CloseConnections();
+                listener.Stop();
+            }
+            // The native core is left running: the framework's client in this process stays
+            // connected to it for the tests that follow.
         }
     }
 
+    [Collection("NativeCore")]
     public class ManagedFrameworkServiceTests : IClassFixture<FrameworkHost>
     {
         public ManagedFrameworkServiceTests(FrameworkHost host)
@@ -261,22 +286,22 @@ namespace Tests
         {
             ConfigurationManager cm = ConfigurationManager.Instance;
             string file = Path.EnvironmentInfo.Instance.ConfigFolder + "MemorySystem.SingleInstance.xml";
-            Assert.True(Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning")));
-            cm.SetParameter("MemorySystem", "param_DisplayWarning", false);
+            bool value = Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning"));
+            cm.SetParameter("MemorySystem", "param_DisplayWarning", !value);
             cm.RollbackLocalConfiguration();
-            Assert.True(Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning")));
+            Assert.Equal(value, Convert.ToBoolean(cm.GetParameter("MemorySystem", "param_DisplayWarning")));
             try
             {
-                cm.SetParameter("MemorySystem", "param_DisplayWarning", false);
+                cm.SetParameter("MemorySystem", "param_DisplayWarning", !value);
                 Assert.True(cm.GetConfigComponent("MemorySystem").Save());
-                Assert.Contains("Name=\"param_DisplayWarning\" Value=\"False\"", File.ReadAllText(file));
+                Assert.Contains("Name=\"param_DisplayWarning\" Value=\"" + !value + "\"", File.ReadAllText(file));
                 string conf = ManagedFramework.Command.CommandList.Instance["ManagedFramework.ReadConf"].Execute("127.0.0.1");
                 Assert.Contains("<Component Name=\"MemorySystem\"", conf);
-                Assert.Contains("Value=\"False\"", conf);
+                Assert.Contains("Name=\"param_DisplayWarning\" Value=\"" + !value + "\"", conf);
             }
             finally
             {
-                cm.SetParameter("MemorySystem", "param_DisplayWarning", true);
+                cm.SetParameter("MemorySystem", "param_DisplayWarning", value);
                 cm.GetConfigComponent("MemorySystem").Save();
             }
         }
@@ -352,10 +377,6 @@ namespace Tests
             File.Delete(printed);
             try
             {
-                // The printer as the boot sets it up: the service, the core's configuration, its drivers.
-                ManagedFramework.Device.Printer.PrinterService.Instance.Start();
-                ConfigurationManager.Instance.LoadLocalUMF();
-                ManagedFramework.Device.Printer.PrinterService.Instance.Init();
                 ManagedFramework.Device.Printer.LayoutManager.Instance.LoadPrintLayouts();
 
                 Assert.Equal(ManagedFramework.Device.Printer.PrinterCheckType.OK, ManagedFramework.Device.Printer.PrinterManager.Print("Printer", "testticket.xml",
@@ -414,7 +435,8 @@ namespace Tests
             string text = (string)r.RetrieveObject("RESOURCE::ManagedFramework.CLOSE_COM");
             Assert.False(string.IsNullOrEmpty(text));
             Assert.NotEqual("RESOURCE::ManagedFramework.CLOSE_COM", text);
-            Assert.True(Convert.ToBoolean(r.RetrieveObject("PARAMETER::MF.MemorySystem.SingleInstance.param_DisplayWarning")));
+            Assert.Equal(ConfigurationManager.Instance.GetParameter("MemorySystem", "param_DisplayWarning"),
+                r.RetrieveObject("PARAMETER::MF.MemorySystem.SingleInstance.param_DisplayWarning"));
             Assert.Equal(true, r.RetrieveObject("FUNCTION::ManagedFramework.ManagedFramework.Utility.CB_String.IsDigit::123"));
         }
 

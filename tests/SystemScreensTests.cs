@@ -141,38 +141,7 @@ namespace Tests
                 ManagedFramework.Sys.ConnectionManager.Instance.Refresh();
                 Touch.PumpUntil(() => false, 3000);
             }
-            // Other tests may have set up parts of it already: each part is set up once.
-            foreach (Action start in new Action[] { ManagedFramework.Device.InputOutput.IOService.Instance.Start,
-                ManagedFramework.Device.Printer.PrinterService.Instance.Start, ManagedFramework.Device.ScaleService.Instance.Start })
-            {
-                try
-                {
-                    start();
-                }
-                catch (ArgumentException)
-                {
-                    // The service is registered already.
-                }
-            }
-            // Of the plugins only the framework's own is loaded (its configuration schemas), as
-            // the plugin processor loads it; the others' tests load theirs.
-            if (!ManagedFramework.Plugin.List.Instance.ContainsPlugin("ManagedFramework"))
-                ManagedFramework.Plugin.Processor.Instance.Load_PluginAndExtensionPoint(Path.EnvironmentInfo.Instance.PluginFolder + "\\ManagedFramework", null);
-            ManagedFramework.ConfigurationSystem.ConfigurationManager cm = ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance;
-            if (!cm.HasConfigComponent("MemorySystem"))
-            {
-                cm.LoadLocalMF();
-                cm.Configure();
-            }
-            if (!cm.HasConfigComponent("CbIOManager.Output"))
-                cm.LoadLocalUMF();
-            if (ManagedFramework.Device.Printer.PrinterService.Instance.GetLocalAliasList().Count == 0)
-                ManagedFramework.Device.Printer.PrinterService.Instance.Init();
-            // The start-up progress screen the loading opens closes when the start is over, as at
-            // the end of Program.Main (message boxes show on the thread of the first form).
-            if (Application.OpenForms.OfType<ManagedFramework.Load.StartForm>().Any())
-                ManagedFramework.Load.Start.EndStart = true;
-            Touch.PumpUntil(() => !Application.OpenForms.OfType<ManagedFramework.Load.StartForm>().Any(), 5000);
+            InProcessFramework.Boot();
         }
 
         [Fact]
@@ -549,19 +518,7 @@ namespace Tests
         {
             LoadConfiguration();
             ManagedFramework.ConfigurationSystem.ConfigurationManager cm = ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance;
-            // No shipped component holds a password: a test one is read in beside the others.
-            if (!cm.HasConfigComponent("TestPassword"))
-            {
-                ManagedFramework.ConfigurationSystem.SchemaReader.ParseXMLConfiguration(
-                    "<Configuration><ConfigurationElement><Component Name=\"TestPassword\" Category=\"System\" Caption=\"Password\" Visible=\"true\">" +
-                    "<Multiplicity><Single /></Multiplicity><FieldsList>" +
-                    "<Field Name=\"param_Password\" Type=\"Password\" AccessLevel=\"SETUP\" DisplayLevel=\"SETUP\" Caption=\"Password\">" +
-                    "<Password Symmetric=\"false\"><DefaultValue Value=\"\" /></Password></Field>" +
-                    "</FieldsList></Component></ConfigurationElement></Configuration>",
-                    "MF", cm.GetComponent("MemorySystem").DataSet, false);
-                ((ManagedFramework.ConfigurationSystem.ConfigComponentSingleInstance)cm.GetConfigComponent("TestPassword")).Configure();
-                cm.GetComponent("TestPassword").DataSet.AcceptChanges();
-            }
+            // No shipped component holds a password: the booted framework holds a test one.
             object stored = cm.GetParameter("TestPassword", "param_Password");
             cm.SetParameter("TestPassword", "param_Password", string.Empty);
             Action<string, string, string> change = (oldPw, newPw1, newPw2) =>

@@ -64,8 +64,9 @@ namespace Tests
                 {
                     n = s.Read(one, 0, 1);
                 }
-                catch (IOException)
+                catch (Exception ex) when (ex is IOException || ex is TimeoutException)
                 {
+                    // A read timed out: wait on until the time is up.
                     continue;
                 }
                 if (n <= 0)
@@ -75,6 +76,27 @@ namespace Tests
                     return line.ToString();
             }
             return null;
+        }
+
+        /// <summary>What the peer gets in the time.</summary>
+        public static string ReadFor(Stream s, int ms)
+        {
+            StringBuilder text = new StringBuilder();
+            Stopwatch sw = Stopwatch.StartNew();
+            byte[] one = new byte[1];
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                try
+                {
+                    if (s.Read(one, 0, 1) <= 0)
+                        break;
+                    text.Append((char)one[0]);
+                }
+                catch (Exception ex) when (ex is IOException || ex is TimeoutException)
+                {
+                }
+            }
+            return text.ToString();
         }
 
         /// <summary>Lines from the peer until one matches, or null.</summary>
@@ -95,6 +117,29 @@ namespace Tests
             byte[] b = Encoding.ASCII.GetBytes(text);
             s.Write(b, 0, b.Length);
             s.Flush();
+        }
+
+        /// <summary>
+        /// Runs ManagedFramework.exe as the device starts it (DeviceProgram), until its network
+        /// link on the port takes peers, and hands a peer to act; the program is ended after.
+        /// </summary>
+        public static void RunProgram(int port, Action<Stream> act)
+        {
+            Func<bool> listening = () =>
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", port))
+                        return true;
+                }
+                catch (SocketException)
+                {
+                    return false;
+                }
+            };
+            using (new DeviceProgram("", listening))
+            using (TcpClient peer = Connect(port, 5000))
+                act(peer.GetStream());
         }
 
         public static TcpClient Connect(int port, int ms)
@@ -125,6 +170,8 @@ namespace Tests
 
         public TransmissionTests(NativeCore core)
         {
+            // Another fixture may have stopped the shared core.
+            core.Start();
             LogSettings.Quiet();
             Scales.Clear();
             scale = Scales.AddInternal();
@@ -136,6 +183,12 @@ namespace Tests
         {
             Links.Clear();
             Scales.Clear();
+            // The plugin's start reads the fieldbus cards of the registry once a process; the next
+            // user reads them again, as the cards it fits.
+            MultiFieldBus.Manager.Instance.Transmissions.Clear();
+            // With no input function left in the tables, this process stops listening to the inputs.
+            IO_Manager.Input.InputManager.Init();
+            typeof(MultiFieldBus.Manager).GetField("pStarted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(MultiFieldBus.Manager.Instance, false);
         }
 
         /// <summary>
@@ -148,39 +201,69 @@ namespace Tests
         {
             const int port = 40711;
             Links.Config.Network.Create("NetRun", scale, port, 300, 1, "ExtendedString", "Ciclico", false, "val_point", false, null, null, null, false);
-            string app = Path.EnvironmentInfo.Instance.ApplicationFolder;
-            ProcessStartInfo info = new ProcessStartInfo("mono", "ManagedFramework.exe")
+            Links.RunProgram(port, s =>
             {
-                WorkingDirectory = app.Replace('\\', '/'),
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
-            using (Process program = Process.Start(info))
+                string weight = Links.ReadUntil(s, l => l.StartsWith("$"), 10000);
+                Assert.NotNull(weight);
+                Assert.Contains("1.250", weight);
+                Links.Write(s, "XB\r");
+                string gross = Links.ReadUntil(s, l => l.EndsWith(" B\r\n"), 10000);
+                Assert.NotNull(gross);
+                Assert.Contains("1.250", gross);
+            });
+        }
+
+        private static void SetInput(string no, bool status)
+        {
+            CbCommunication.LocalCommandManager.SendCommand("<Command><Name>Emulator.SetInput</Name><Data><In Value=\"" + no
+                + "\"/><Status Value=\"" + status + "\"/></Data></Command>");
+        }
+
+        /// <summary>
+        /// IO_Manager's inputs in the running program, bound by the plugin's start to their tables
+        /// in the .sdf: an edge of the transmission-request input sends the string on request, an
+        /// edge of the auto-tare input clears the scale's tare.
+        /// </summary>
+        [Fact]
+        public void ProgramRunsTheActionsOfInputEdges()
+        {
+            const int port = 40715;
+            Links.Config.Network.Create("NetIn", scale, port, 300, 1, "ExtendedString", "ARichiesta", false, "val_point", false, null, null, null, false);
+            // The functions' tables as their set-up saves them.
+            IPluginProcessor plugin = Links.Plugin();
+            plugin.Start();
+            plugin.Restart();
+            var tx = IO_Manager.Input.RequestTx.Configuration.InputTxCfgDbManager.InputTxCfgDbMgr;
+            var txCfg = tx.Configuration;
+            txCfg.InputNumber = "2";
+            tx.Update(txCfg);
+            var tare = IO_Manager.Input.AutoTare.Configuration.InputAutoTareCfgDbManager.InputAutoTareCfgDbMgr;
+            var tareCfg = new IO_Manager.Input.AutoTare.Configuration.InputAutoTareCfg { Instance = "AT1", InputNumber = "1", ScaleAlias = scale };
+            tare.Insert(tareCfg);
+            try
             {
-                program.OutputDataReceived += delegate { };
-                program.ErrorDataReceived += delegate { };
-                program.BeginOutputReadLine();
-                program.BeginErrorReadLine();
-                try
+                Links.RunProgram(port, s =>
                 {
-                    using (TcpClient peer = Links.Connect(port, 120000))
-                    {
-                        Stream s = peer.GetStream();
-                        string weight = Links.ReadUntil(s, l => l.StartsWith("$"), 10000);
-                        Assert.NotNull(weight);
-                        Assert.Contains("1.250", weight);
-                        Links.Write(s, "XB\r");
-                        string gross = Links.ReadUntil(s, l => l.EndsWith(" B\r\n"), 10000);
-                        Assert.NotNull(gross);
-                        Assert.Contains("1.250", gross);
-                    }
-                }
-                finally
-                {
-                    program.Kill();
-                    program.WaitForExit(10000);
-                }
+                    Thread.Sleep(1500);
+                    SetInput("2", true);
+                    string weight = Links.ReadUntil(s, l => l.StartsWith("$"), 10000);
+                    Assert.NotNull(weight);
+                    Assert.Contains("1.250", weight);
+
+                    // With a tare in operation, the auto-tare input clears it (the scale
+                    // reports its tare operation as the tare status the manager reads).
+                    Assert.True(CbScale.ScaleDevice.Autotare(scale));
+                    Assert.True(CbScale.ScaleDevice.GetStatus(scale).TareSet);
+                    SetInput("1", true);
+                    Assert.True(Touch.PumpUntil(() => !CbScale.ScaleDevice.GetStatus(scale).TareSet, 5000), "the tare stays");
+                });
+            }
+            finally
+            {
+                SetInput("1", false);
+                SetInput("2", false);
+                tx.Delete(new List<IO_Manager.Input.RequestTx.Configuration.InputTxCfg> { txCfg });
+                tare.Delete(new List<IO_Manager.Input.AutoTare.Configuration.InputAutoTareCfg> { tareCfg });
             }
         }
 
@@ -232,22 +315,17 @@ namespace Tests
         }
 
         /// <summary>
-        /// A fieldbus link on the Profibus card of slot 2 (its dual-port memory a file, as the
-        /// device stand-in keeps it): each cyclic frame is a counter and the weight string in the
-        /// area the terminal sends; a command the master writes with a new trigger is answered there.
+        /// A fieldbus link on the Profibus card of slot 2 (the device stand-in's dual-port memory,
+        /// its master side written through the card's own driver call): each cyclic frame is a
+        /// counter and the weight string in the area the terminal sends; a command the master
+        /// writes with a new trigger is answered there.
         /// </summary>
         [Fact]
         public void FieldbusLinkSendsFramesAndAnswersTheMaster()
         {
             const string slot = @"HKEY_LOCAL_MACHINE\Drivers\BuiltIn\Slot2";
-            string memoryDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fieldbus" + Guid.NewGuid().ToString("N"));
-            string saved = Environment.GetEnvironmentVariable("DEVICE_MEMORY_DIR");
-            Directory.CreateDirectory(memoryDir);
-            string card = System.IO.Path.Combine(memoryDir, "OPB2.mem");
-            File.WriteAllBytes(card, new byte[0x40000]);
             Microsoft.Win32.Registry.SetValue(slot, "Prefix", "OPB");
             Microsoft.Win32.Registry.SetValue(slot, "ProfibusAddress", 5, Microsoft.Win32.RegistryValueKind.DWord);
-            Environment.SetEnvironmentVariable("DEVICE_MEMORY_DIR", memoryDir);
             IPluginProcessor plugin = Links.Plugin();
             try
             {
@@ -255,46 +333,43 @@ namespace Tests
                 MultiFieldBus.Manager.Instance.Start();
                 if (!MultiFieldBus.Manager.Instance.Transmissions.Any(d => d.DevName == "ELRIFEN2:"))
                     MultiFieldBus.Manager.Instance.Transmissions.Add(new MultiFieldBus.FieldBusDevice(slot, 2, 5));
+                MultiFieldBus.FieldBusDevice card = MultiFieldBus.Manager.Instance.Transmissions.First(d => d.DevName == "ELRIFEN2:");
+                System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                Action<string> master = text =>
+                {
+                    byte[] data = Encoding.ASCII.GetBytes(text.PadRight(64, '\0'));
+                    typeof(MultiFieldBus.FieldBusDevice).GetMethod("ELRIFENSet_data", any).Invoke(card,
+                        new object[] { typeof(MultiFieldBus.FieldBusDevice).GetField("DATA_RD_AREA", any).GetValue(card), data, data.Length });
+                };
+                // Both areas start empty, whatever another user of the card left in them.
+                master("");
+                card.WriteString(new string('\0', 64));
                 Links.Config.Fieldbus.Create("FbTest", scale, 200, "ExtendedString", "Ciclico", false, "val_point", "ELRIFEN2:", null, null);
                 plugin.Start();
 
-                Func<int, string> sent = offset =>
-                {
-                    using (FileStream fs = new FileStream(card, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                    {
-                        byte[] area = new byte[64];
-                        fs.Seek(offset, SeekOrigin.Begin);
-                        fs.Read(area, 0, area.Length);
-                        return Encoding.ASCII.GetString(area);
-                    }
-                };
-                Assert.True(Touch.PumpUntil(() => sent(0).Substring(1).StartsWith("$"), 5000), sent(0));
-                Assert.Contains("1.250", sent(0));
-                Assert.InRange((int)sent(0)[0], 1, 127);
+                Func<string> sent = () => card.ReadWRArea(0, 63);
+                Assert.True(Touch.PumpUntil(() => sent().Substring(1).StartsWith("$"), 5000), sent());
+                Assert.Contains("1.250", sent());
+                Assert.InRange((int)sent()[0], 1, 127);
 
-                using (FileStream fs = new FileStream(card, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
-                {
-                    fs.Seek(0x20000, SeekOrigin.Begin);
-                    byte[] command = Encoding.ASCII.GetBytes("7EX\r\0");
-                    fs.Write(command, 0, command.Length);
-                }
                 // EX stops the frames; then XB is answered after the trigger.
+                master("7EX\r");
                 Thread.Sleep(1500);
-                using (FileStream fs = new FileStream(card, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
-                {
-                    fs.Seek(0x20000, SeekOrigin.Begin);
-                    byte[] command = Encoding.ASCII.GetBytes("8XB\r\0");
-                    fs.Write(command, 0, command.Length);
-                }
-                Assert.True(Touch.PumpUntil(() => sent(0).StartsWith("8"), 5000), sent(0));
-                Assert.Contains("1.250 kg B\r\n", sent(0));
+                master("8XB\r");
+                Assert.True(Touch.PumpUntil(() => sent().StartsWith("8"), 5000), sent());
+                Assert.Contains("1.250 kg B\r\n", sent());
             }
             finally
             {
                 plugin.Restart();
-                Environment.SetEnvironmentVariable("DEVICE_MEMORY_DIR", saved);
-                Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"Drivers\BuiltIn\Slot2", false);
-                Directory.Delete(memoryDir, true);
+                try
+                {
+                    Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"Drivers\BuiltIn\Slot2", false);
+                }
+                catch (IOException)
+                {
+                    // The registry's folder of the card is gone already.
+                }
             }
         }
 
@@ -304,9 +379,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// A network link with AckNak acknowledgements: the peer's ACK pulses the transmission-OK
-        /// output of IO_Manager (output 3 for 2 s); MP on the EVDELIX link stays refused without
-        /// its licence key.
+        /// A network link with AckNak acknowledgements in the running program, sending on the
+        /// transmission-request input: the peer's ACK pulses the transmission-OK output of
+        /// IO_Manager (output 3 for 2 s); MP on the EVDELIX link stays refused without its licence
+        /// key.
         /// </summary>
         [Fact]
         public void AckFromTheNetworkPeerSignalsTransmissionOkAndMpStaysRefused()
@@ -316,41 +392,41 @@ namespace Tests
             ConfigEvdelix evdelix = Links.Config.ConfigEvdelix.SelectByInstance("SingleInstance");
             evdelix.Transmission = "NetAck";
             Links.Config.ConfigEvdelix.Update(evdelix);
+            // The plugin's start binds the functions' tables, as in the program.
             IPluginProcessor plugin = Links.Plugin();
             plugin.Start();
+            plugin.Restart();
             var ok = IO_Manager.Output.TransmissionOk.Configuration.TransmissionOkCfgDbManager.TransmissionOkCfgDbMgr;
             var cfg = ok.Configuration;
-            TcpClient peer = null;
+            var tx = IO_Manager.Input.RequestTx.Configuration.InputTxCfgDbManager.InputTxCfgDbMgr;
+            var txCfg = tx.Configuration;
             try
             {
                 cfg.OutputNumber = "3";
                 cfg.ActivationTimeSec = 2;
                 ok.Update(cfg);
-                peer = Links.Connect(port, 5000);
+                txCfg.InputNumber = "2";
+                tx.Update(txCfg);
+                Links.RunProgram(port, s =>
                 {
-                    Stream s = peer.GetStream();
                     // The link takes in new peers once a second.
                     Thread.Sleep(1500);
                     Assert.False(Output("3"));
-                    TransmissionManager.TransmissionManager.Instance.SendString();
+                    SetInput("2", true);
                     string weight = Links.ReadUntil(s, l => l.StartsWith("$"), 5000);
                     Assert.NotNull(weight);
-                    // The link waits for the acknowledgement only once the string is written.
-                    Thread.Sleep(300);
                     Links.Write(s, TransmissionManager.TransmissionManager.ACK);
                     Assert.True(Touch.PumpUntil(() => Output("3"), 3000), "the output is not set");
                     Assert.True(Touch.PumpUntil(() => !Output("3"), 5000), "the output stays set");
 
                     Links.Write(s, "MP\r");
                     Assert.Equal("??\r\n", Links.ReadLine(s, 5000));
-                }
+                });
             }
             finally
             {
-                // Links stop before their peers leave.
-                plugin.Restart();
-                if (peer != null)
-                    peer.Close();
+                SetInput("2", false);
+                tx.Delete(new List<IO_Manager.Input.RequestTx.Configuration.InputTxCfg> { txCfg });
                 cfg.OutputNumber = string.Empty;
                 cfg.ActivationTimeSec = null;
                 ok.Update(cfg);
@@ -449,6 +525,119 @@ namespace Tests
                 Links.Plugin().Restart();
                 if (peer != null)
                     peer.Close();
+            }
+        }
+
+        /// <summary>
+        /// IO_Manager's weighing-enable list saves an input for the scale in its table; a network
+        /// link that suspends its weight by input then answers XN with the net weight while the
+        /// input is off and with ?? while it is on.
+        /// </summary>
+        [Fact]
+        public void WeighingEnableInputFromItsListSuspendsTheNetWeight()
+        {
+            const int port = 40716;
+            const string list = "EditableObjectForm`1";
+            Links.Config.Network.Create("NetEn", scale, port, 300, 1, "ExtendedString", "ComandiRemoti", false, "val_point", false, null, null, null, true);
+            // The plugin's start binds the functions' tables, as in the program.
+            IPluginProcessor plugin = Links.Plugin();
+            plugin.Start();
+            plugin.Restart();
+            var enable = IO_Manager.Input.WeighingEnabled.Configuration.InputEnableWeighingCfgDbManager.InputEnableWeighingCfgDbMgr;
+            try
+            {
+                using (var driver = new UiDriver())
+                {
+                    driver.On(list, f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.INSERT))
+                    .On("EditorForm`1", f =>
+                    {
+                        // What the operator enters and picks in the editor's fields.
+                        var row = (IO_Manager.Input.WeighingEnabled.Configuration.InputEnableWeighingCfg)f.GetType().GetProperty("DataSource").GetValue(f, null);
+                        row.Instance = "EW1";
+                        row.InputNumber = "4";
+                        row.ScaleAlias = scale;
+                        UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
+                    })
+                    .On(list, f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.CLOSE));
+                    IO_Manager.Input.WeighingEnabled.Configuration.InputEnableWeighingList.Show();
+                    driver.Finish();
+                }
+                Assert.Equal(new[] { "4" }, enable.SelectByScaleAlias(scale).Select(r => r.InputNumber).ToArray());
+
+                Links.RunProgram(port, s =>
+                {
+                    Links.Write(s, "XN\r");
+                    Assert.Contains("1.250", Links.ReadLine(s, 5000));
+                    SetInput("4", true);
+                    Links.Write(s, "XN\r");
+                    Assert.Equal("??\r\n", Links.ReadLine(s, 5000));
+                });
+            }
+            finally
+            {
+                SetInput("4", false);
+                List<IO_Manager.Input.WeighingEnabled.Configuration.InputEnableWeighingCfg> rows = enable.SelectByScaleAlias(scale);
+                if (rows != null && rows.Count > 0)
+                    enable.Delete(rows);
+            }
+        }
+
+        /// <summary>
+        /// Each built-in weight string on a network link sent on request: every format gives its
+        /// line with the weight in it (BRAMETRO1 also on its ENQ request).
+        /// </summary>
+        [Fact]
+        public void EachBuiltInStringIsSentOnRequest()
+        {
+            string[] formats = { "ExtendedString", "CB", "ZENDALIA", "Cardinal", "Cardinal 748P", "BRAMETRO1", "Extended-traffic-light" };
+            for (int i = 0; i < formats.Length; i++)
+                Links.Config.Network.Create("NetF" + i, scale, 40720 + i, 300, 1, formats[i], "ARichiesta", false, "val_point", false, null, null, null, false);
+            IPluginProcessor plugin = Links.Plugin();
+            plugin.Start();
+            List<TcpClient> peers = new List<TcpClient>();
+            Dictionary<string, string> lines = new Dictionary<string, string>();
+            try
+            {
+                for (int i = 0; i < formats.Length; i++)
+                    peers.Add(Links.Connect(40720 + i, 5000));
+                // The link takes in new peers once a second.
+                Thread.Sleep(1500);
+                TransmissionManager.TransmissionManager.Instance.SendString();
+                Links.Write(peers[Array.IndexOf(formats, "BRAMETRO1")].GetStream(), TransmissionManager.TransmissionManager.ENQ);
+                Thread.Sleep(2000);
+                for (int i = 0; i < formats.Length; i++)
+                    lines[formats[i]] = Links.ReadFor(peers[i].GetStream(), 300);
+            }
+            finally
+            {
+                plugin.Restart();
+                foreach (TcpClient peer in peers)
+                    peer.Close();
+            }
+            string shown = string.Join(" | ", lines.Select(l => l.Key + ": " + l.Value.Replace("\r", "\\r").Replace("\n", "\\n")));
+            // CB gives the weight without its decimal point.
+            Assert.True(lines.Values.All(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"1\.?250")), shown);
+        }
+
+        /// <summary>The terminal number typed in its form is saved in the .sdf.</summary>
+        [Fact]
+        public void TerminalNumberFormSavesTheNumber()
+        {
+            TerminalNumber saved = Links.Config.TerminalNumber.SelectByInstance("SingleInstance");
+            try
+            {
+                using (var form = new TransmissionManager.Configuration.TerminalNumberForm())
+                {
+                    form.Show();
+                    UiDriver.Field<AdvUIControls.AdvUITextBox>(form, "pTxtTerminal").Text = "7";
+                    UiDriver.Call(form, "pBtnSave_Click", null, null);
+                }
+                Assert.Equal(7, Links.Config.TerminalNumber.SelectByInstance("SingleInstance").param_TerminalNumber);
+            }
+            finally
+            {
+                Links.Config.TerminalNumber.Update(saved);
+                ConfigFunctions.Instance.CaricaConfigurazione();
             }
         }
 
