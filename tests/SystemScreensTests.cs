@@ -98,7 +98,8 @@ namespace Tests
         public void SystemMenuButtonsOpenTheirScreens()
         {
             List<string> opened = new List<string>();
-            Action<Form> close = f => { opened.Add(f.GetType().FullName); f.Close(); };
+            List<Form> shown = new List<Form>();
+            Action<Form> close = f => { opened.Add(f.GetType().FullName); shown.Add(f); f.Close(); };
             string[] buttons = { "pBtnFramework", "pBtnLog", "pBtnAccessLevel", "pBtnCOM", "pBtnHardware", "pBtnDateTime", "pBtnNativeLog", "pBtnScale" };
             string[] screens = { "BeeperCfgForm", "LogCfgForm", "AccessLevelForm", "COMListForm", "ConfigurationForm", "DateTimeForm", "FrameworkForm", "MetroMenuForm" };
             Drive(ManagedFramework.GraphicCommand.ShowConfigurationForm, ui =>
@@ -112,6 +113,10 @@ namespace Tests
                 ui.On<ManagedFramework.Configuration.SystemForm>(f => { Tap(f, "uiButtonNextPage"); Tap(f, "pBtnMail"); }).On("EmailForm", close);
                 ui.On<ManagedFramework.Configuration.SystemForm>(f => Tap(f, "pBtnClose"));
             }, 60000);
+            // The screens the menus show without disposing them stop their timers (the metro
+            // menu's seal state) with the test.
+            foreach (Form f in shown)
+                f.Dispose();
             Assert.Equal(new[]
             {
                 "ManagedFramework.Configuration.BeeperCfgForm", "Log.LogCfgForm", "AccessLvl.Configuration.AccessLevelForm",
@@ -253,6 +258,50 @@ namespace Tests
                     ManagedFramework.Device.Printer.PrinterManager.CheckPrinter(printer)));
                 Assert.NotNull(status);
                 Assert.Equal(new[] { status }, ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void TestMenuPrintsTheLayoutChosenOnThePrinterChosen()
+        {
+            LoadConfiguration();
+            string printer = ManagedFramework.Device.Printer.PrinterService.Instance.GetLocalAliasList().First();
+            string layout = Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + "\\screentest.bpl";
+            string printed = Path.EnvironmentInfo.Instance.NativeFrameworkDir + "Printer\\" + printer + ".txt";
+            // The program makes the folder at its start.
+            Directory.CreateDirectory(Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder);
+            File.WriteAllText(layout,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Layout Version=\"2\" Description=\"Test\" OptimalWidth=\"40\">" +
+                "<PageSetup TopMargin=\"0\" BottomMargin=\"0\" LeftMargin=\"0\" RightMargin=\"0\" Orientation=\"Portrait\" />" +
+                "<CommandsList><Command><Text Offset=\"0\"><Txt Value=\"Test page\" /></Text></Command></CommandsList></Layout>");
+            File.Delete(printed);
+            try
+            {
+                using (UiDriver ui = new UiDriver())
+                {
+                    Form menu = null;
+                    ui.On<ManagedFramework.Device.Test.TestMenu>(f => { menu = f; Tap(f, "uiButtonPrint"); })
+                      .On("EditorForm`1", f =>
+                      {
+                          var items = UiDriver.Field<System.Collections.IList>(UiDriver.Field<object>(menu, "pEditor"), "pItems");
+                          ((AdvUIDataManager.ComboBoxItem)items[0]).SelectedItem = printer;
+                          ((AdvUIDataManager.TextBoxItem)items[2]).UIControl.Text = "screentest.bpl";
+                          UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
+                      })
+                      .Answer("OK")
+                      .On("EditorForm`1", f => f.Close())
+                      .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonClose"));
+                    ManagedFramework.GraphicCommand.ShowTestMenu();
+                    ui.Finish();
+                    Assert.Equal(new[] { ManagedFramework.Localization.Translator.Instance.GetText("ManagedFramework.msg_test_print_ok") }, ui.Messages);
+                }
+                // The print job reached the native core's printer.
+                Assert.True(File.Exists(printed));
+            }
+            finally
+            {
+                File.Delete(layout);
+                File.Delete(printed);
             }
         }
 
@@ -469,19 +518,7 @@ namespace Tests
         {
             LoadConfiguration();
             ManagedFramework.ConfigurationSystem.ConfigurationManager cm = ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance;
-            // No shipped component holds a password: a test one is read in beside the others.
-            if (!cm.HasConfigComponent("TestPassword"))
-            {
-                ManagedFramework.ConfigurationSystem.SchemaReader.ParseXMLConfiguration(
-                    "<Configuration><ConfigurationElement><Component Name=\"TestPassword\" Category=\"System\" Caption=\"Password\" Visible=\"true\">" +
-                    "<Multiplicity><Single /></Multiplicity><FieldsList>" +
-                    "<Field Name=\"param_Password\" Type=\"Password\" AccessLevel=\"SETUP\" DisplayLevel=\"SETUP\" Caption=\"Password\">" +
-                    "<Password Symmetric=\"false\"><DefaultValue Value=\"\" /></Password></Field>" +
-                    "</FieldsList></Component></ConfigurationElement></Configuration>",
-                    "MF", cm.GetComponent("MemorySystem").DataSet, false);
-                ((ManagedFramework.ConfigurationSystem.ConfigComponentSingleInstance)cm.GetConfigComponent("TestPassword")).Configure();
-                cm.GetComponent("TestPassword").DataSet.AcceptChanges();
-            }
+            // No shipped component holds a password: the booted framework holds a test one.
             object stored = cm.GetParameter("TestPassword", "param_Password");
             cm.SetParameter("TestPassword", "param_Password", string.Empty);
             Action<string, string, string> change = (oldPw, newPw1, newPw2) =>
