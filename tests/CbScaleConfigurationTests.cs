@@ -573,7 +573,13 @@ namespace Tests
             Assert.Contains("ManagedFramework [ 1.0.0.0 ]", File.ReadAllText(Path.EnvironmentInfo.Instance.ExternFolder + "\\info.txt"));
         }
 
+        /// <summary>
+        /// Runs in a test process of its own (CI runs the tests of this trait apart): after the
+        /// other tests have restarted the core under the framework booted in the process, the
+        /// core's events no longer reach it.
+        /// </summary>
         [Fact]
+        [Trait("Process", "Own")]
         public void TheMemoryDevicesManagerReportsADiskTheCoreSeesComingAndGoing()
         {
             // The framework's server, which takes the core's events (unless one of this run has it

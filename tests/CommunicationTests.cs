@@ -83,7 +83,14 @@ namespace Tests
     [CollectionDefinition("NativeCore")]
     public class NativeCoreCollection : ICollectionFixture<NativeCore> { }
 
-    [Collection("NativeCore")]
+    /// <summary>
+    /// The communication tests stop and start the native core: they run on their own, before the
+    /// framework is booted in the test process (whose connections a restarted core leaves stale).
+    /// </summary>
+    [CollectionDefinition("Communication")]
+    public class CommunicationCollection : ICollectionFixture<NativeCore> { }
+
+    [Collection("Communication")]
     public class CommunicationTests
     {
         private readonly NativeCore core;

@@ -215,6 +215,8 @@ namespace Tests
                 ((ConfigComponentSingleInstance)cm.GetConfigComponent("TestPassword")).Configure();
                 cm.GetComponent("TestPassword").DataSet.AcceptChanges();
             }
+            // The native core runs (another test may have let it go).
+            new NativeCore();
             Func<bool> reached = () => ManagedFramework.Protocol.ReplyParser.Instance.Error(ManagedFramework.Sys.Application.Instance.Command(
                 "localhost", "UMF", "CbIOManager.GetOutput", "<Out>1</Out>")) == ManagedFramework.Protocol.ReplyParser.ErrorType.None;
             if (!reached())
@@ -224,7 +226,7 @@ namespace Tests
                 ManagedFramework.Sys.ConnectionManager.Instance.Refresh();
                 Stopwatch sw = Stopwatch.StartNew();
                 while (!reached() && sw.ElapsedMilliseconds < 30000)
-                    Thread.Sleep(500);
+                    Touch.PumpUntil(() => false, 500);
             }
         }
     }
