@@ -140,21 +140,6 @@ namespace Tests
             m.Invoke(owner, new object[m.GetParameters().Length]);
         }
 
-        private static bool PortIsFree(int port)
-        {
-            try
-            {
-                System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Any, port);
-                probe.Start();
-                probe.Stop();
-                return true;
-            }
-            catch (System.Net.Sockets.SocketException)
-            {
-                return false;
-            }
-        }
-
         /// <summary>The framework's start, once for the run (its subscriptions stay).</summary>
         private static bool started;
 
@@ -587,9 +572,9 @@ namespace Tests
             int port = Path.EnvironmentInfo.Instance.MFServerPortNumber;
             // A program another test ended leaves the port taken for a while.
             System.Diagnostics.Stopwatch wait = System.Diagnostics.Stopwatch.StartNew();
-            while (!PortIsFree(port) && wait.ElapsedMilliseconds < 70000)
+            while (!DeviceProgram.PortIsFree(port) && wait.ElapsedMilliseconds < 70000)
                 System.Threading.Thread.Sleep(500);
-            ManagedFramework.Net.Sockets.TcpListener server = PortIsFree(port)
+            ManagedFramework.Net.Sockets.TcpListener server = DeviceProgram.PortIsFree(port)
                 ? new ManagedFramework.Net.Sockets.TcpListener(port, ManagedFramework.ServerProtocol.ProtocolProviderFactory.Instance.GetProtocolProvider(port))
                 : null;
             // The framework in this process, connected to the core running now.
