@@ -268,16 +268,17 @@ namespace Tests
                     .On<UIInputBox>(box => { box.Value = "Pdf2"; UiDriver.Call(box, "pBtnConfirm_Click", null, null); })
                     .On<ConfigPdfForm>(f =>
                     {
-                        // The file page, the mail page, the FTP page and its server settings.
+                        // The file page, the mail page, the FTP page and its server settings,
+                        // each control tapped where the panel's grids lay it out.
                         object panel = UiDriver.Field<object>(f, "pPnlPdfPanel");
                         UiDriver.Field<AdvUITextBox>(panel, "pTxtFile").Text = "weighing.pdf";
-                        UiDriver.Call(panel, "pBtnNext_Click", null, null);
-                        UiDriver.Call(panel, "pSwitchEnableEmail_Click", null, null);
+                        Touch.Tap(UiDriver.Field<Resco.UIElements.UIElement>(panel, "pBtnNext"));
+                        Touch.Tap(UiDriver.Field<Resco.UIElements.UIElement>(panel, "pSwitchEnableEmail"));
                         UiDriver.Field<AdvUITextBox>(panel, "pTxtMailTo").Text = "office@example.com";
-                        UiDriver.Call(panel, "pBtnNext_Click", null, null);
-                        UiDriver.Call(panel, "uiSwitchButtonSendFtp_Click", null, null);
+                        Touch.Tap(UiDriver.Field<Resco.UIElements.UIElement>(panel, "pBtnNext2"));
+                        Touch.Tap(UiDriver.Field<Resco.UIElements.UIElement>(panel, "uiSwitchButtonSendFtp"));
                         UiDriver.Field<AdvUITextBox>(panel, "uiTextBoxHostFolder").Text = "pdf";
-                        UiDriver.Call(panel, "uiButtonFtpConfig_Click", null, null);
+                        Touch.Tap(UiDriver.Field<Resco.UIElements.UIElement>(panel, "uiButtonFtpConfig"));
                     })
                     .On("ConfigForm", f =>
                     {

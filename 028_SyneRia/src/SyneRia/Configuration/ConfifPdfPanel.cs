@@ -281,11 +281,11 @@ namespace SyneRia.Configuration
 			// 
 			this.uiGridPanel2.Children.Add(this.uiGridPanel1, 0, 0);
 			this.uiGridPanel2.Children.Add(this.pBtnNext, 1, 0);
-			this.uiGridPanel2.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel2.Columns.Add(new Resco.UIElements.GridLinePosition(80D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel2.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel2.Columns.Add(new Resco.UIElements.GridLinePosition(80D, Resco.UIElements.GridLineValueType.Pixels, true));
 			this.uiGridPanel2.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 640, 440);
 			this.uiGridPanel2.Name = "uiGridPanel2";
-			this.uiGridPanel2.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
+			this.uiGridPanel2.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
 			// 
 			// uiGridPanel1
 			// 
@@ -300,15 +300,15 @@ namespace SyneRia.Configuration
 			this.uiGridPanel1.Children.Add(this.uiTextBoxDelTxPdfAfterDays, 1, 4);
 			this.uiGridPanel1.Children.Add(this.pComboPrintDriver, 1, 3);
 			this.uiGridPanel1.Children.Add(this.pLblPrintDriver, 0, 3);
-			this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
+			this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
 			this.uiGridPanel1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 560, 440);
 			this.uiGridPanel1.Name = "uiGridPanel1";
-			this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
+			this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
 			this.uiGridPanel1.TabIndex = 2;
 			// 
 			// pLblFileName
@@ -470,12 +470,12 @@ namespace SyneRia.Configuration
 			this.uiGridPanel3.Children.Add(this.uiGridPanel4, 1, 0);
 			this.uiGridPanel3.Children.Add(this.pBtnPrev, 0, 0);
 			this.uiGridPanel3.Children.Add(this.pBtnNext2, 2, 0);
-			this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(80D, Resco.UIElements.GridLineValueType.Fraction, true));
-			this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(80D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(80D, Resco.UIElements.GridLineValueType.Pixels, true));
+			this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(80D, Resco.UIElements.GridLineValueType.Pixels, true));
 			this.uiGridPanel3.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 640, 440);
 			this.uiGridPanel3.Name = "uiGridPanel3";
-			this.uiGridPanel3.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
+			this.uiGridPanel3.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
 			this.uiGridPanel3.TabIndex = 1;
 			// 
 			// uiGridPanel4
@@ -493,16 +493,16 @@ namespace SyneRia.Configuration
 			this.uiGridPanel4.Children.Add(this.pTxtSubject, 1, 4);
 			this.uiGridPanel4.Children.Add(this.pLblText, 0, 5);
 			this.uiGridPanel4.Children.Add(this.pTxtText, 1, 5);
-			this.uiGridPanel4.Columns.Add(new Resco.UIElements.GridLinePosition(80D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel4.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
+			this.uiGridPanel4.Columns.Add(new Resco.UIElements.GridLinePosition(80D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel4.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
 			this.uiGridPanel4.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 480, 440);
 			this.uiGridPanel4.Name = "uiGridPanel4";
-			this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
+			this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
 			this.uiGridPanel4.TabIndex = 2;
 			// 
 			// advUILabel5
@@ -725,11 +725,11 @@ namespace SyneRia.Configuration
 			// 
 			this.uiGridPanel5.Children.Add(this.btnPrev2, 0, 0);
 			this.uiGridPanel5.Children.Add(this.uiGridPanel6, 1, 0);
-			this.uiGridPanel5.Columns.Add(new Resco.UIElements.GridLinePosition(80D, Resco.UIElements.GridLineValueType.Fraction, true));
-			this.uiGridPanel5.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
+			this.uiGridPanel5.Columns.Add(new Resco.UIElements.GridLinePosition(80D, Resco.UIElements.GridLineValueType.Pixels, true));
+			this.uiGridPanel5.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
 			this.uiGridPanel5.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 640, 440);
 			this.uiGridPanel5.Name = "uiGridPanel5";
-			this.uiGridPanel5.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
+			this.uiGridPanel5.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
 			this.uiGridPanel5.TabIndex = 2;
 			// 
 			// btnPrev2
@@ -755,15 +755,15 @@ namespace SyneRia.Configuration
 			this.uiGridPanel6.Children.Add(this.uiLabelHostFolder, 0, 1);
 			this.uiGridPanel6.Children.Add(this.uiTextBoxHostFolder, 1, 1);
 			this.uiGridPanel6.Children.Add(this.uiButtonFtpConfig, 1, 4);
-			this.uiGridPanel6.Columns.Add(new Resco.UIElements.GridLinePosition(80D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel6.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
+			this.uiGridPanel6.Columns.Add(new Resco.UIElements.GridLinePosition(80D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel6.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
 			this.uiGridPanel6.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 560, 440);
 			this.uiGridPanel6.Name = "uiGridPanel6";
-			this.uiGridPanel6.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel6.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel6.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel6.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
-			this.uiGridPanel6.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixels, true));
+			this.uiGridPanel6.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel6.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel6.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel6.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
+			this.uiGridPanel6.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Fraction, true));
 			this.uiGridPanel6.TabIndex = 4;
 			// 
 			// uiLabelSendFtp
