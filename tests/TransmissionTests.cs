@@ -142,6 +142,8 @@ namespace Tests
                 act(peer.GetStream());
         }
 
+        // The links of these tests listen on ports below Linux's ephemeral range (32768 up), which
+        // a client socket of another test could be holding.
         public static TcpClient Connect(int port, int ms)
         {
             Stopwatch sw = Stopwatch.StartNew();
@@ -199,7 +201,7 @@ namespace Tests
         [Fact]
         public void ProgramStartsThePluginAndItsNetworkLinkAnswersAPeer()
         {
-            const int port = 40711;
+            const int port = 20711;
             Links.Config.Network.Create("NetRun", scale, port, 300, 1, "ExtendedString", "Ciclico", false, "val_point", false, null, null, null, false);
             Links.RunProgram(port, s =>
             {
@@ -227,7 +229,7 @@ namespace Tests
         [Fact]
         public void ProgramRunsTheActionsOfInputEdges()
         {
-            const int port = 40715;
+            const int port = 20715;
             Links.Config.Network.Create("NetIn", scale, port, 300, 1, "ExtendedString", "ARichiesta", false, "val_point", false, null, null, null, false);
             // The functions' tables as their set-up saves them.
             IPluginProcessor plugin = Links.Plugin();
@@ -387,7 +389,7 @@ namespace Tests
         [Fact]
         public void AckFromTheNetworkPeerSignalsTransmissionOkAndMpStaysRefused()
         {
-            const int port = 40713;
+            const int port = 20713;
             Links.Config.Network.Create("NetAck", scale, port, 300, 1, "ExtendedString", "AckNak", false, "val_point", false, null, null, null, false);
             ConfigEvdelix evdelix = Links.Config.ConfigEvdelix.SelectByInstance("SingleInstance");
             evdelix.Transmission = "NetAck";
@@ -478,7 +480,7 @@ namespace Tests
         [Fact]
         public void SetUpScreensAddANetworkLinkThatStartsWhenTheyClose()
         {
-            const int port = 40714;
+            const int port = 20714;
             string[] listed = null;
             TcpClient peer = null;
             try
@@ -536,7 +538,7 @@ namespace Tests
         [Fact]
         public void WeighingEnableInputFromItsListSuspendsTheNetWeight()
         {
-            const int port = 40716;
+            const int port = 20716;
             const string list = "EditableObjectForm`1";
             Links.Config.Network.Create("NetEn", scale, port, 300, 1, "ExtendedString", "ComandiRemoti", false, "val_point", false, null, null, null, true);
             // The plugin's start binds the functions' tables, as in the program.
@@ -591,7 +593,7 @@ namespace Tests
         {
             string[] formats = { "ExtendedString", "CB", "ZENDALIA", "Cardinal", "Cardinal 748P", "BRAMETRO1", "Extended-traffic-light" };
             for (int i = 0; i < formats.Length; i++)
-                Links.Config.Network.Create("NetF" + i, scale, 40720 + i, 300, 1, formats[i], "ARichiesta", false, "val_point", false, null, null, null, false);
+                Links.Config.Network.Create("NetF" + i, scale, 20720 + i, 300, 1, formats[i], "ARichiesta", false, "val_point", false, null, null, null, false);
             IPluginProcessor plugin = Links.Plugin();
             plugin.Start();
             List<TcpClient> peers = new List<TcpClient>();
@@ -599,7 +601,7 @@ namespace Tests
             try
             {
                 for (int i = 0; i < formats.Length; i++)
-                    peers.Add(Links.Connect(40720 + i, 5000));
+                    peers.Add(Links.Connect(20720 + i, 5000));
                 // The link takes in new peers once a second.
                 Thread.Sleep(1500);
                 TransmissionManager.TransmissionManager.Instance.SendString();
@@ -680,7 +682,7 @@ namespace Tests
             new TransmissionManager.ExtensionPoint.StringExtProcessor().ProcessExtension(Extension("String",
                 "<Function FullClassName=\"Tests.TransmissionTests+PlainString\" StringName=\"Plain\" ReceiveCommands=\"true\"/>"));
 
-            const int port = 40712;
+            const int port = 20712;
             Links.Config.Network.Create("NetExt", scale, port, 300, 1, "Plain", "ARichiesta", false, "val_point", false, null, null, null, false);
             IPluginProcessor plugin = Links.Plugin();
             plugin.Start();
