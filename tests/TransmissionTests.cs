@@ -224,7 +224,7 @@ namespace Tests
         /// <summary>
         /// IO_Manager's inputs in the running program, bound by the plugin's start to their tables
         /// in the .sdf: an edge of the transmission-request input sends the string on request, an
-        /// edge of the auto-tare input clears the scale's tare.
+        /// edge of the auto-tare input tares the scale and the next clears its tare.
         /// </summary>
         [Fact]
         public void ProgramRunsTheActionsOfInputEdges()
@@ -252,10 +252,10 @@ namespace Tests
                     Assert.NotNull(weight);
                     Assert.Contains("1.250", weight);
 
-                    // With a tare in operation, the auto-tare input clears it (the scale
-                    // reports its tare operation as the tare status the manager reads).
-                    Assert.True(CbScale.ScaleDevice.Autotare(scale));
-                    Assert.True(CbScale.ScaleDevice.GetStatus(scale).TareSet);
+                    // The auto-tare input takes a tare, and its next edge clears it.
+                    SetInput("1", true);
+                    Assert.True(Touch.PumpUntil(() => CbScale.ScaleDevice.GetStatus(scale).TareSet, 5000), "no tare is taken");
+                    SetInput("1", false);
                     SetInput("1", true);
                     Assert.True(Touch.PumpUntil(() => !CbScale.ScaleDevice.GetStatus(scale).TareSet, 5000), "the tare stays");
                 });
@@ -307,6 +307,12 @@ namespace Tests
                     Links.Write(peer.BaseStream, "XB\r");
                     Links.Write(peer.BaseStream, "QQ" + RemoteCommands.Instance.CalculateChecksum("QQ") + "\r");
                     Assert.Equal("??\r\n", Links.ReadLine(peer.BaseStream, 5000));
+
+                    // AT tares the scale with the weight on it; XT reads the tare back.
+                    Links.Write(peer.BaseStream, "AT" + RemoteCommands.Instance.CalculateChecksum("AT") + "\r");
+                    Assert.StartsWith("OK", Links.ReadLine(peer.BaseStream, 5000));
+                    Links.Write(peer.BaseStream, "XT" + RemoteCommands.Instance.CalculateChecksum("XT") + "\r");
+                    Assert.Contains("1.250 kg TE", Links.ReadLine(peer.BaseStream, 5000));
                 }
             }
             finally

@@ -339,13 +339,16 @@ namespace Umf
             }
         }
 
-        /// <summary>TARE OPERATION: one hex digit, 1 autotare, 2 preset, 4 preset P1, 8 preset P2.</summary>
+        /// <summary>
+        /// TARE OPERATION: the tare operations the scale's tare setting (DISTARA) allows, one hex
+        /// digit: 1 autotare, 2 preset, 4 preset P1, 8 preset P2; 0 with tare off.
+        /// </summary>
         string TareOperation
         {
             get
             {
-                int[] bits = { 0, 1, 2, 2 | 4, 2 | 8 };
-                return bits[pTareSource].ToString("X1");
+                int bits = (AutoTareAllowed ? 1 : 0) | (PresetTareAllowed ? 2 : 0) | (PresetTareAllowed && pP1 != 0 ? 4 : 0) | (PresetTareAllowed && pP2 != 0 ? 8 : 0);
+                return bits.ToString("X1");
             }
         }
 
