@@ -116,7 +116,6 @@ namespace Tests
         {
             Scales.Clear();
             LogSettings.Quiet();
-            MetroModules.Write(Path.EnvironmentInfo.Instance.NativeFrameworkPath);
         }
 
         public void Dispose()
@@ -129,6 +128,8 @@ namespace Tests
         {
             string a = Scales.AddInternal();
             RalneNia.MetroVersionManager.SerialNumber = "TEST-001";
+            // The module list as the device tree ships it.
+            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../NAND_Flash/Public/metro.crx"), Path.EnvironmentInfo.Instance.BaseFolder + "metro.crx", true);
 
             Screens.Steps(EVDELIX.GraphicCommand.ShowMetroMenu,
                 f => f is RalneNia.Graphic.MetroMenuForm && Screens.Tap(f, "pMetroInfo"),
