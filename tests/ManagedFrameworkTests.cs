@@ -83,8 +83,8 @@ namespace Tests
     }
 
     /// <summary>
-    /// The device booted by ManagedFramework.exe, with a plugin folder whose manifest fails the
-    /// schema (no Version) laid beside the shipped ones.
+    /// The device booted by ManagedFramework.exe, with a plugin folder whose manifest lacks its
+    /// Version laid beside the shipped ones.
     /// </summary>
     public sealed class BootedDevice : IDisposable
     {
@@ -173,6 +173,40 @@ namespace Tests
             Assert.StartsWith(ok, conf);
             Assert.Contains("Component Name=\"MemorySystem\"", conf);
             Assert.StartsWith("<ResultOperation><Error>", Send("<Command><Name>ManagedFramework.NoSuchCommand</Name></Command>"));
+        }
+
+        [Fact]
+        public void MfServer_RunsTheCommandsTheFrameworkRegistersAtBoot()
+        {
+            string backlight = Path.EnvironmentInfo.Instance.UtilityDir + "set_backlight.log";
+            string host = Path.EnvironmentInfo.Instance.NativeConfigFolder + "Core.Hosts.Peer.xml";
+            File.Delete(backlight);
+            // Stand-by answers once a tap on the wake-up screen has woken the terminal.
+            System.Threading.Tasks.Task<string> standby = System.Threading.Tasks.Task.Run(() => Send("<Command><Name>ManagedFramework.Standby</Name></Command>"));
+            using (Process tap = Process.Start("xdotool", "search --sync --onlyvisible --name ^WakeUp$ mousemove --window %1 50 50 click 1"))
+                tap.WaitForExit(20000);
+            Assert.Equal("<ResultOperation><Ok>True</Ok></ResultOperation>", standby.Result);
+            Touch.PumpUntil(() => File.ReadAllLines(backlight).Length == 2, 10000);
+            Assert.Equal(new[] { "off", "on" }, File.ReadAllLines(backlight));
+            // The current UI language applied again.
+            Assert.Equal("<ResultOperation><Ok>" + System.Globalization.CultureInfo.CurrentCulture.Name + "</Ok></ResultOperation>",
+                Send("<Command><Name>ManagedFramework.UpdateResources</Name></Command>"));
+            // A PLC command goes to the native core's run-time logic manager.
+            Assert.Equal("<ResultOperation><Ok><ResultOperation><Ok></Ok></ResultOperation></Ok></ResultOperation>",
+                Send("<Command><Name>ManagedFramework.PlcCommand</Name><Data><Command Value=\"Start\"/><Param Value=\"1\"/></Data></Command>"));
+            Assert.Contains("CbRTLManager.Start <Param Value=\"1\" />", File.ReadAllText(Path.EnvironmentInfo.Instance.NativeFrameworkLOGPath));
+            // The native core authenticates a host of its configuration (address and ID) with a new key.
+            File.WriteAllText(host, "<Configuration><Instance Component=\"Core.Hosts\"><Param Name=\"Instance\" Value=\"Peer\"/><Param Name=\"param_ID\" Value=\"7\"/>" +
+                "<Param Name=\"param_Type\" Value=\"Network\"/><Param Name=\"param_IP\" Value=\"127.0.0.1\"/></Instance></Configuration>");
+            try
+            {
+                Assert.Matches("^<ResultOperation><Ok><ResultOperation><Ok><Node Address=\"Peer\" Key=\"[0-9]+\" />",
+                    Send("<Command><Name>ManagedFramework.Authentication</Name><Data><ID Value=\"7\"/></Data></Command>"));
+            }
+            finally
+            {
+                File.Delete(host);
+            }
         }
     }
 

@@ -74,9 +74,13 @@ namespace ManagedFramework
             #region Load configs
 
             loadConfigMF();
-            // Registers the Error command between the two config loads.
+            // Registers the commands of the framework itself between the two config loads.
             ManagedFramework.Command.CommandList.Instance["Error"] = new ManagedFramework.Command.Error();
             ManagedFramework.Command.CommandList.Instance["ManagedFramework.Change_UI_Language"] = new Localization.ChangeUILanguage();
+            ManagedFramework.Command.CommandList.Instance["ManagedFramework.UpdateResources"] = new Localization.UpdateResources();
+            ManagedFramework.Command.CommandList.Instance["ManagedFramework.Standby"] = new Standby.Manager();
+            ManagedFramework.Command.CommandList.Instance["ManagedFramework.Authentication"] = new Metrology.Command.Authentication();
+            ManagedFramework.Command.CommandList.Instance["ManagedFramework.PlcCommand"] = new Device.Plc.Command();
             // The UMF load depends on the MF configuration loaded just before.
             loadConfigUMF();
 

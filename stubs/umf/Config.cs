@@ -15,6 +15,7 @@ namespace Umf
         const string PrinterComponent = "CBPrinter.PrinterCB";
         const string RangeComponent = "CbSetpoint.Range";
         const string SetpointComponent = "CbSetpoint.Setpoint";
+        const string HostsComponent = "Core.Hosts";
 
         /// <summary>The serial ports of this terminal and the protocols each supports (1=232, 2=422, 4=485).</summary>
         static readonly string[] Ports = { "COM1", "COM2", "COM3", "COM4" };
@@ -232,6 +233,47 @@ namespace Umf
                 if (v.Key != "Instance")
                     sb.Append(Param(v.Key, v.Value));
             WriteInstance(SetpointComponent, instance, sb.ToString());
+        }
+
+        /// <summary>Key of each node authenticated here (Core.Authentication), by its host name, while the core runs.</summary>
+        static readonly Dictionary<string, int> pNodeKeys = new Dictionary<string, int>();
+        static readonly Random pRandom = new Random();
+
+        static string NodeKey(string host)
+        {
+            return "<Node Address=\"" + Program.Escape(host) + "\" Key=\"" + pNodeKeys[host] + "\" />";
+        }
+
+        /// <summary>
+        /// Core.Authentication: the node at the address must be a host of Core.Hosts with that ID.
+        /// It gets a new key, the one the checksums of its commands are made with; the answer, also
+        /// pushed as CORE.Authentication, is &lt;Node Address="host" Key=".."/&gt;.
+        /// </summary>
+        public static string Authenticate(string ip, string id)
+        {
+            foreach (string file in InstanceFiles(HostsComponent))
+            {
+                Dictionary<string, string> values = Values(file);
+                string value;
+                if (values.TryGetValue("param_IP", out value) && value == ip && values.TryGetValue("param_ID", out value) && value == id)
+                {
+                    string host = values["Instance"];
+                    pNodeKeys[host] = pRandom.Next(1, int.MaxValue);
+                    Events.Push("CORE.Authentication", NodeKey(host));
+                    Program.Log("node " + host + " authenticated from " + ip);
+                    return NodeKey(host);
+                }
+            }
+            throw new UmfException(4, "Authentication refused: no host " + ip + " with ID " + id);
+        }
+
+        /// <summary>Core.GetLocalAuthenticationList: the nodes authenticated here and their keys.</summary>
+        public static string LocalAuthenticationList()
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (string host in pNodeKeys.Keys)
+                sb.Append(NodeKey(host));
+            return sb.ToString();
         }
 
         static string ComFile(string port)

@@ -201,8 +201,8 @@ namespace Umf
                 switch (root.Name)
                 {
                     case "Command":
-                        // A checksum marks a protected command from a remote legal instrument; no
-                        // remote node is ever authenticated here, so none is accepted.
+                        // A checksum marks a protected command from a remote legal instrument; this
+                        // core does not verify checksums, so none is accepted.
                         if (root.HasAttribute("Checksum"))
                             throw new UmfException(4, "Node not authenticated");
                         string name = root["Name"] == null ? string.Empty : root["Name"].InnerText.Trim();
@@ -273,8 +273,8 @@ namespace Umf
                 case "Core.DeleteInstanceFile": Config.DeleteInstance(Attr(data, "Component"), Attr(data, "Instance")); return string.Empty;
                 case "Core.SERVICECALL": return Printer.ServiceCall(data);
                 case "Core.Exit": Log("exit requested"); pExit = true; return string.Empty;
-                case "Core.Authentication": throw new UmfException(4, "Authentication refused");
-                case "Core.GetLocalAuthenticationList":
+                case "Core.Authentication": return Config.Authenticate(Attr(data, "IpAddress"), Attr(data, "ID"));
+                case "Core.GetLocalAuthenticationList": return Config.LocalAuthenticationList();
                 case "Core.GetRemoteAuthenticationList": return string.Empty;
                 case "Core.GetLegalInstrument": return State.Legal ? "True" : "False";
                 case "Core.SetLegalInstrument": State.Legal = true; State.Save(); return string.Empty;
