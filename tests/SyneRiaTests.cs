@@ -309,25 +309,35 @@ namespace Tests
         }
 
         [Fact]
-        public void CopyPdfListsThePdfsAndDeletePdfDeletesThemOnceConfirmed()
+        public void CopyPdfCopiesThePdfsToACardAndDeletePdfDeletesThemOnceConfirmed()
         {
             StartPlugin();
             string ticket = Path.EnvironmentInfo.Instance.ExternFolder + "syneria_ticket.pdf";
+            string card = Path.StorageDevice.STORAGE_CARD;
             File.WriteAllText(ticket, "%PDF-1.4");
+            Directory.CreateDirectory(card);
             try
             {
                 List<string> listed = null;
+                Action<object, string> tap = (o, name) => Touch.Tap(UiDriver.Field<Resco.UIElements.UIElement>(o, name));
                 using (UiDriver driver = new UiDriver())
                 {
                     driver.On<CopyPDFForm>(f =>
                     {
                         listed = UiDriver.Field<CheckFilesPanel>(f, "checkFilesPanel").Items;
-                        UiDriver.Call(f, "uiButtonClose_Click", null, null);
+                        // The PDFs are listed from the NAND flash: it is no destination.
+                        MemoryDevices.MemoryDevicesPanel devices = UiDriver.Field<MemoryDevices.MemoryDevicesPanel>(f, "memoryDevices");
+                        tap(devices, "uiButtonNandFlash");
+                        Assert.Equal(MemoryDevices.MemoryDevicesPanel.Buttons.NONE, devices.SelectedItem);
+                        tap(devices, "uiButtonStorageCard");
+                        tap(f, "uiButtonCopyAll");
+                        tap(f, "uiButtonClose");
                     });
                     RunFunction<CopyPDFForm>("SyneRia.CopyPDF.Execute");
                     driver.Finish();
                 }
                 Assert.Contains(listed, f => f.EndsWith("syneria_ticket.pdf"));
+                Assert.Equal("%PDF-1.4", File.ReadAllText(card + "\\syneria_ticket.pdf"));
 
                 using (UiDriver driver = new UiDriver())
                 {
@@ -342,6 +352,7 @@ namespace Tests
             finally
             {
                 File.Delete(ticket);
+                Directory.Delete(card, true);
             }
         }
     }

@@ -134,6 +134,10 @@ namespace Tests
                 byte[] dac = new byte[1];
                 Assert.Equal(1, i2c_slot.Instance.I2CReadByte((byte)option_io.dac_address_XX50.DAC_LED_BACKLIGHT, 0, dac));
                 Assert.Equal(100, dac[0]);
+
+                Find<Button>(f, "button_store").PerformClick();         // Permanent Store
+                Assert.Equal(1, i2c_slot.Instance.I2CReadByte((byte)option_io.dac_address_XX50.DAC_LED_BACKLIGHT, 0x20, dac));
+                Assert.Equal(100, dac[0]);
             }
         }
 

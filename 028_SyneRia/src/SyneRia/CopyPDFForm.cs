@@ -13,6 +13,7 @@ namespace SyneRia
 			InitializeComponent();
             initResources();
             checkFilesPanel.Load();
+            memoryDevices.Init(false);
 		}
 
         private void initResources()

@@ -572,6 +572,7 @@ namespace TestDxxx
 			this.button_store.Size = new System.Drawing.Size(173, 42);
 			this.button_store.TabIndex = 5;
 			this.button_store.Text = "Permanent Store";
+			this.button_store.Click += new System.EventHandler(this.button1_Click);
 			// 
 			// button_display_off
 			// 
