@@ -95,18 +95,20 @@ namespace Tests
             };
         }
 
-        /// <summary>The sum setting screen: the scales of setting are checked and confirmed.</summary>
+        /// <summary>The sum setting screen: the check boxes of the scales of setting are tapped and confirmed.</summary>
         private static Func<Form, bool> Sum(params string[] setting)
         {
             return f =>
             {
                 if (!(f is CbScaleConfiguration.Form.Scale.SumSettingForm))
                     return false;
-                object list = Screens.Field<object>(f, "checkScalePanel1").GetType().GetField("ScaleList", Any).GetValue(Screens.Field<object>(f, "checkScalePanel1"));
-                foreach (object item in (System.Collections.IEnumerable)((UIListView)list).DataSource)
+                UIListView list = Screens.Field<UIListView>(Screens.Field<object>(f, "checkScalePanel1"), "ScaleList");
+                int row = 0, height = list.DataTemplate.Height;
+                foreach (object item in (System.Collections.IEnumerable)list.DataSource)
                 {
-                    PropertyInfo name = item.GetType().GetProperty("Name");
-                    item.GetType().GetProperty("Checked").SetValue(item, setting.Contains((string)name.GetValue(item, null)), null);
+                    if (setting.Contains((string)item.GetType().GetProperty("Name").GetValue(item, null)))
+                        Touch.Tap(list, new System.Drawing.Point(40, row * height + height / 2));
+                    row++;
                 }
                 return Screens.Tap(f, "pBtnConfirm");
             };

@@ -531,6 +531,36 @@ namespace Tests
         }
 
         /// <summary>
+        /// The edit button of the selected row of the Network list opens the link in NetworkForm,
+        /// which saves the changed port in the .sdf.
+        /// </summary>
+        [Fact]
+        public void TheEditButtonOfTheSelectedLinkSavesItsChangedPort()
+        {
+            Links.Config.Network.Create("NetEdit", scale, 20717, 300, 1, "ExtendedString", "Ciclico", false, "val_point", false, null, null, null, false);
+            using (var driver = new UiDriver())
+            {
+                driver.On("NetworkListForm", f =>
+                {
+                    var list = UiDriver.Field<Resco.UIElements.UIListView>(f, "pLstComponent");
+                    // The first tap selects the row, the second taps the edit button the selected row shows.
+                    Touch.Tap(list, new System.Drawing.Point(list.Width - 40, 30));
+                    Touch.Tap(list, new System.Drawing.Point(list.Width - 40, 30));
+                })
+                .On("NetworkForm", f =>
+                {
+                    UiDriver.Field<Network>(f, "pItem").param_Port = 20718;
+                    Touch.Tap(UiDriver.Field<Resco.UIElements.UIElement>(f, "pBtnSave"));
+                })
+                .On("NetworkListForm", f => f.Close());
+                using (var form = new TransmissionManager.Configuration.NetworkListForm())
+                    form.ShowDialog();
+                driver.Finish();
+            }
+            Assert.Equal(20718, Links.Config.Network.SelectByInstance("NetEdit").param_Port);
+        }
+
+        /// <summary>
         /// IO_Manager's weighing-enable list saves an input for the scale in its table; a network
         /// link that suspends its weight by input then answers XN with the net weight while the
         /// input is off and with ?? while it is on.

@@ -47,7 +47,7 @@ namespace Resco.UIElements
     /// A scrolling list of the items of DataSource. Each row is drawn with DataTemplate (bound to
     /// the item through its DataContext), AlternateDataTemplate on odd rows, SelectedDataTemplate for
     /// the selected row, or as text when there is no template. A tap selects a row and raises
-    /// SelectedIndexChanged and SelectedItemChanged.
+    /// SelectedIndexChanged and SelectedItemChanged, then goes to the control of the row under it.
     /// </summary>
     public class UIListView : UIScrollView
     {
@@ -59,6 +59,8 @@ namespace Resco.UIElements
         private Font selectedFont;
         private Color selectedBackColor = SystemColors.Highlight, selectedForeColor = SystemColors.HighlightText;
         private int pressedRow = -1;
+        private UIControl pressedTemplate;
+        private UIElement pressedElement;
 
         public UIListView()
         {
@@ -287,17 +289,66 @@ namespace Resco.UIElements
             return this;
         }
 
+        /// <summary>
+        /// Lays the template over the row, bound to its item, and gives the element of it that
+        /// takes a tap at the point (element coordinates), or null when none (or a disabled one) does.
+        /// </summary>
+        private UIElement RowElementAt(int row, UIControl t, Point p)
+        {
+            if (t == null || row < 0 || row >= items.Count)
+                return null;
+            Rectangle area = ContentRectangle;
+            t.parent = this;
+            t.DataContext = items[row];
+            t.Arrange(new Rectangle(area.X, area.Y + RowTop(row), area.Width, RowHeight(row)));
+            UIElement hit = t.HitTest(new Point(p.X + ScrollOffset.X, p.Y + ScrollOffset.Y));
+            while (hit != null && hit != this && !hit.HandlesMouse)
+                hit = hit.parent;
+            return hit == this || !hit.EnabledInTree ? null : hit;
+        }
+
+        /// <summary>The tap given in the list's coordinates, in those of an element of a row.</summary>
+        private UIMouseEventArgs RowArgs(UIElement element, UIMouseEventArgs e)
+        {
+            Point o = element.OriginInHost(), l = OriginInHost();
+            int dx = o.X - l.X, dy = o.Y - l.Y;
+            return new UIMouseEventArgs(e.Button, e.X - dx, e.Y - dy, new Point(e.MouseDownLocation.X - dx, e.MouseDownLocation.Y - dy));
+        }
+
         protected override void OnMouseDown(UIMouseEventArgs e)
         {
             pressedRow = RowAt(new Point(e.X, e.Y));
+            pressedTemplate = pressedRow < 0 ? null : TemplateFor(pressedRow);
+            pressedElement = RowElementAt(pressedRow, pressedTemplate, new Point(e.X, e.Y));
             base.OnMouseDown(e);
+            if (pressedElement != null)
+                pressedElement.RaiseMouseDown(RowArgs(pressedElement, e));
         }
 
+        protected override void OnMouseUp(UIMouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (pressedElement != null)
+            {
+                // Rows drawn since the press have laid the template elsewhere.
+                RowElementAt(pressedRow, pressedTemplate, new Point(e.X, e.Y));
+                pressedElement.RaiseMouseUp(RowArgs(pressedElement, e));
+            }
+        }
+
+        /// <summary>A tap selects its row, then goes to the control of the row under it (a button, a check box).</summary>
         protected override void OnClick(UIMouseEventArgs e)
         {
-            int row = RowAt(new Point(e.X, e.Y));
+            Point p = new Point(e.X, e.Y);
+            int row = RowAt(p);
+            UIElement element = pressedElement;
+            pressedElement = null;
             if (row >= 0 && row == pressedRow)
+            {
                 SetSelectedIndex(row);
+                if (element != null && RowElementAt(row, pressedTemplate, p) == element)
+                    element.RaiseClick(RowArgs(element, e));
+            }
             base.OnClick(e);
         }
 
@@ -346,7 +397,13 @@ namespace Resco.UIElements
             t.parent = this;
             t.DataContext = items[index];
             t.Arrange(row);
+            // The template serves every row: the pressed control looks pressed in its own row only.
+            bool down = pressedElement != null && pressedElement.pressed;
+            if (down)
+                pressedElement.pressed = index == pressedRow;
             t.PaintTree(g, origin);
+            if (down)
+                pressedElement.pressed = true;
         }
     }
 
