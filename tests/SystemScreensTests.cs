@@ -266,41 +266,58 @@ namespace Tests
         {
             LoadConfiguration();
             string printer = ManagedFramework.Device.Printer.PrinterService.Instance.GetLocalAliasList().First();
-            string layout = Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + "\\screentest.bpl";
+            string layout = Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + "\\screentest";
             string printed = Path.EnvironmentInfo.Instance.NativeFrameworkDir + "Printer\\" + printer + ".txt";
             // The program makes the folder at its start.
             Directory.CreateDirectory(Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder);
-            File.WriteAllText(layout,
+            File.WriteAllText(layout + ".bpl",
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?><Layout Version=\"2\" Description=\"Test\" OptimalWidth=\"40\">" +
                 "<PageSetup TopMargin=\"0\" BottomMargin=\"0\" LeftMargin=\"0\" RightMargin=\"0\" Orientation=\"Portrait\" />" +
-                "<CommandsList><Command><Text Offset=\"0\"><Txt Value=\"Test page\" /></Text></Command></CommandsList></Layout>");
+                "<CommandsList><Command><Text Offset=\"0\" TestLabel=\"Page two\"><Txt Value=\"Page two\" /></Text></Command></CommandsList></Layout>");
+            // A version 1 layout.
+            File.WriteAllText(layout + ".xml",
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Layout Name=\"ScreenTest\">" +
+                "<PrintModel Name=\"VKP80II\" Type=\"text\" Paper=\"Ticket\" Orientation=\"Portrait\" SizeX=\"80\" SizeY=\"0\" MarginLeft=\"0\" MarginRight=\"0\" MarginTop=\"0\" MarginBottom=\"0\" />" +
+                "<CommandsList><Command><SingleField FontName=\"Arial\" FontColor=\"Black\" FontFormat=\"Normal\" FontSize=\"10\" PositionX=\"0\" PositionY=\"0\" Enabled=\"True\" " +
+                "Font=\"Normal\" TypeFont=\"Normal\" Margin=\"0\" ExpX=\"1\" ExpY=\"1\" Rotation=\"0\" Justify=\"Left\" Empty=\"False\">" +
+                "<Text Name=\"Page one\" /></SingleField></Command></CommandsList></Layout>");
             File.Delete(printed);
             try
             {
                 using (UiDriver ui = new UiDriver())
                 {
                     Form menu = null;
-                    ui.On<ManagedFramework.Device.Test.TestMenu>(f => { menu = f; Tap(f, "uiButtonPrint"); })
-                      .On("EditorForm`1", f =>
-                      {
-                          var items = UiDriver.Field<System.Collections.IList>(UiDriver.Field<object>(menu, "pEditor"), "pItems");
-                          ((AdvUIDataManager.ComboBoxItem)items[0]).SelectedItem = printer;
-                          ((AdvUIDataManager.TextBoxItem)items[2]).UIControl.Text = "screentest.bpl";
-                          UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
-                      })
-                      .Answer("OK")
-                      .On("EditorForm`1", f => f.Close())
+                    ui.On<ManagedFramework.Device.Test.TestMenu>(f => { menu = f; Tap(f, "uiButtonPrint"); });
+                    // Each layout is picked from the list the filter gives, as the folder lists it.
+                    foreach (string filter in new[] { "*.bpl", "*.xml" })
+                    {
+                        ui.On("EditorForm`1", f =>
+                          {
+                              var items = UiDriver.Field<System.Collections.IList>(UiDriver.Field<object>(menu, "pEditor"), "pItems");
+                              ((AdvUIDataManager.ComboBoxItem)items[0]).SelectedItem = printer;
+                              ((AdvUIDataManager.ComboBoxItem)items[1]).SelectedItem = filter;
+                              Touch.Tap(((AdvUIDataManager.Item)items[2]).UIControl);
+                          })
+                          .On("StringForm", f => Touch.Tap(UiDriver.Field<AdvUIControls.WrapDataView>(f, "wrapDataView").Children
+                              .First(c => ((UIControl)c).DataContext.Equals("screentest" + filter.Substring(1)))))
+                          .On("EditorForm`1", f => UiDriver.Call(f, "uiButtonSaveClose_Click", null, null))
+                          .Answer("OK");
+                    }
+                    ui.On("EditorForm`1", f => f.Close())
                       .On<ManagedFramework.Device.Test.TestMenu>(f => Tap(f, "uiButtonClose"));
                     ManagedFramework.GraphicCommand.ShowTestMenu();
                     ui.Finish();
-                    Assert.Equal(new[] { ManagedFramework.Localization.Translator.Instance.GetText("ManagedFramework.msg_test_print_ok") }, ui.Messages);
+                    string ok = ManagedFramework.Localization.Translator.Instance.GetText("ManagedFramework.msg_test_print_ok");
+                    Assert.Equal(new[] { ok, ok }, ui.Messages);
                 }
-                // The print job reached the native core's printer.
-                Assert.True(File.Exists(printed));
+                // Both print jobs reached the native core's printer.
+                Assert.Contains("Page two", File.ReadAllText(printed));
+                Assert.Contains("Page one", File.ReadAllText(printed));
             }
             finally
             {
-                File.Delete(layout);
+                File.Delete(layout + ".bpl");
+                File.Delete(layout + ".xml");
                 File.Delete(printed);
             }
         }

@@ -94,12 +94,12 @@ namespace ManagedFramework.Device.Printer
         }
 
         /// <summary>
-        /// Keeps the text after the last backslash: "\Printer\A.xml" becomes "A.xml". A name with
-        /// no backslash is returned as is.
+        /// Keeps the text after the last backslash or slash: "\Printer\A.xml" and "\Printer/A.xml"
+        /// become "A.xml". A name with neither is returned as is.
         /// </summary>
         private string getFileName(string name)
         {
-            int pathIndex = name.LastIndexOf("\\");
+            int pathIndex = name.LastIndexOfAny(new char[] { '\\', '/' });
             if (pathIndex > -1)
                 return name.Substring(pathIndex + 1);
 

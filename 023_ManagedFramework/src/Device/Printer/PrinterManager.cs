@@ -309,9 +309,9 @@ namespace ManagedFramework.Device.Printer
 
         private static string getFileName(string name)
         {
-            // Cuts at the last backslash and lower-cases the name, so it matches the lower-case
-            // keys used by the layout managers.
-            int index = name.LastIndexOf("\\");
+            // Cuts at the last separator, a backslash or a slash (Mono gives "folder/name"), and
+            // lower-cases the name, so it matches the lower-case keys used by the layout managers.
+            int index = name.LastIndexOfAny(new char[] { '\\', '/' });
             if(index>-1)
                 return name.Substring(index + 1).ToLower();
 
