@@ -34,6 +34,9 @@ namespace ManagedFramework.Load
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(320, 64);
             ResumeLayout(false);
+            // The handle is made here, on the thread that runs the form, so the boot thread's
+            // updates are invoked on it even before the form is shown.
+            CreateHandle();
         }
 
         /// <summary>
