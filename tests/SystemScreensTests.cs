@@ -352,8 +352,8 @@ namespace Tests
                 });
                 new ManagedFramework.KeyManager.UIServiceForm().ShowDialog();
                 ui.Finish();
-                // The refusal is told in one box.
-                Assert.Single(ui.Messages);
+                // The refusal is told in one box, in words rather than its resource id.
+                Assert.Equal(ManagedFramework.Localization.Translator.Instance.GetText("ManagedFramework.msg_KeyNoValid"), Assert.Single(ui.Messages));
             }
             Assert.NotEmpty(services);
             // The code is made afresh each time from the terminal's MAC and the service (a random
