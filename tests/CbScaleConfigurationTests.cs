@@ -480,13 +480,19 @@ namespace Tests
                 {
                     if (!(f is CbScaleConfiguration.Form.Scale.InternalScale.FormZeroFullScale))
                         return false;
-                    // The empty scale, then the full scale loaded with 10 kg.
-                    Scales.SetWeight(a, "0");
-                    Call(f, "genericScalePanelZero_ButtonCalibrate_Click");
-                    Scales.SetWeight(a, "10");
-                    Screens.Field<CbScaleConfiguration.Form.Scale.InternalScale.GenericScalePanel>(f, "genericScalePanelFullScale").WeightValue = "10";
-                    Call(f, "genericScalePanelFullScale_ButtonCalibrate_Click");
-                    return Post(f, f, "dataCurrentGenericScalePanel1_ButtonConfirm_ClickdataCurrentGenericScalePanel1_ButtonConfirm_Click");
+                    // The empty scale, then the full scale loaded with 10 kg, each button tapped
+                    // where the form lays it out.
+                    Func<string, string, UIElement> button = (panel, name) => Screens.Field<UIElement>(Screens.Field<object>(f, panel), name);
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        Scales.SetWeight(a, "0");
+                        Touch.Tap(button("genericScalePanelZero", "uiButtonCalibrate"));
+                        Scales.SetWeight(a, "10");
+                        Screens.Field<CbScaleConfiguration.Form.Scale.InternalScale.GenericScalePanel>(f, "genericScalePanelFullScale").WeightValue = "10";
+                        Touch.Tap(button("genericScalePanelFullScale", "uiButtonCalibrate"));
+                        Touch.Tap(button("dataCurrentGenericScalePanel1", "uiButtonConfirm"));
+                    }));
+                    return true;
                 },
                 f => Screens.Answer(f, "Calibration done.", "OK"),
                 f => f is CbScaleConfiguration.Form.Scale.InternalScale.CalibrationMenu && Screens.Tap(f, "pBtnClose"),

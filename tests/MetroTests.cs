@@ -245,7 +245,14 @@ namespace Tests
                     return Screens.Tap(f, "pBtnConfirm");
                 },
                 f => Screens.Answer(f, "Wrong password.", "OK"),
-                f => f is RalneNia.Graphic.YearPwdForm && Screens.Tap(f, "pBtnCancel"));
+                f =>
+                {
+                    if (!(f is RalneNia.Graphic.YearPwdForm))
+                        return false;
+                    // Cancel tapped where the dialog lays it out.
+                    f.BeginInvoke(new Action(() => Touch.Tap(Screens.Field<UIElement>(f, "pBtnCancel"))));
+                    return true;
+                });
 
             Assert.False(granted);
             Assert.Equal(EVDELIX.GraphicCommand.Login.Denied, login);

@@ -144,17 +144,17 @@ namespace CbScaleConfiguration.Panel.InternalScale
             // 
             this.pGridCalibration.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Stretch, Resco.UIElements.VAlignment.Stretch, 0, 0, 0, 0, 640, 480);
             this.pGridCalibration.Name = "pGridCalibration";
-            this.pGridCalibration.Columns.Add(new Resco.UIElements.GridLinePosition(80, Resco.UIElements.GridLineValueType.Pixel, true));
-            this.pGridCalibration.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel, true));
-            this.pGridCalibration.Columns.Add(new Resco.UIElements.GridLinePosition(80, Resco.UIElements.GridLineValueType.Pixel, true));
-            this.pGridCalibration.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel, true));
-            this.pGridCalibration.Columns.Add(new Resco.UIElements.GridLinePosition(80, Resco.UIElements.GridLineValueType.Pixel, true));
-            this.pGridCalibration.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel, true));
-            this.pGridCalibration.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel, true));
-            this.pGridCalibration.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel, true));
-            this.pGridCalibration.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel, true));
-            this.pGridCalibration.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel, true));
-            this.pGridCalibration.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.pGridCalibration.Columns.Add(new Resco.UIElements.GridLinePosition(80, Resco.UIElements.GridLineValueType.Percent, true));
+            this.pGridCalibration.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent, true));
+            this.pGridCalibration.Columns.Add(new Resco.UIElements.GridLinePosition(80, Resco.UIElements.GridLineValueType.Percent, true));
+            this.pGridCalibration.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent, true));
+            this.pGridCalibration.Columns.Add(new Resco.UIElements.GridLinePosition(80, Resco.UIElements.GridLineValueType.Percent, true));
+            this.pGridCalibration.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent, true));
+            this.pGridCalibration.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent, true));
+            this.pGridCalibration.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent, true));
+            this.pGridCalibration.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent, true));
+            this.pGridCalibration.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent, true));
+            this.pGridCalibration.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent, true));
             // 
             // pLblC_ZERO
             // 

@@ -264,14 +264,14 @@ internal class YearPwdForm : System.Windows.Forms.Form
             this.uiGridPanel2.Children.Add(this.pLblPwd, 0, 2);
             this.uiGridPanel2.Children.Add(this.pTxtPwd, 1, 2);
             this.uiGridPanel2.Children.Add(this.uiGridPanel3, 1, 0);
-            this.uiGridPanel2.Columns.Add(new Resco.UIElements.GridLinePosition(200D, Resco.UIElements.GridLineValueType.Percent, true));
-            this.uiGridPanel2.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel2.Columns.Add(new Resco.UIElements.GridLinePosition(200D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel2.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Percent, true));
             this.uiGridPanel2.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 0, 0, 0, 0, 634, 344);
             this.uiGridPanel2.Name = "uiGridPanel2";
-            this.uiGridPanel2.Rows.Add(new Resco.UIElements.GridLinePosition(40D, Resco.UIElements.GridLineValueType.Percent, true));
-            this.uiGridPanel2.Rows.Add(new Resco.UIElements.GridLinePosition(60D, Resco.UIElements.GridLineValueType.Percent, true));
-            this.uiGridPanel2.Rows.Add(new Resco.UIElements.GridLinePosition(60D, Resco.UIElements.GridLineValueType.Percent, true));
-            this.uiGridPanel2.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel2.Rows.Add(new Resco.UIElements.GridLinePosition(40D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel2.Rows.Add(new Resco.UIElements.GridLinePosition(60D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel2.Rows.Add(new Resco.UIElements.GridLinePosition(60D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel2.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Percent, true));
             // 
             // pLblUser
             // 
@@ -351,11 +351,11 @@ internal class YearPwdForm : System.Windows.Forms.Form
             // 
             this.uiGridPanel3.Children.Add(this.pLblYear, 0, 0);
             this.uiGridPanel3.Children.Add(this.pLblYearValue, 1, 0);
-            this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
             this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Percent, true));
+            this.uiGridPanel3.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
             this.uiGridPanel3.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 0, 0, 0, 0, 434, 40);
             this.uiGridPanel3.Name = "uiGridPanel3";
-            this.uiGridPanel3.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel3.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Percent, true));
             this.uiGridPanel3.TabIndex = 3;
             // 
             // pLblYear
@@ -392,15 +392,15 @@ internal class YearPwdForm : System.Windows.Forms.Form
             this.uiGridPanel1.Children.Add(this.pTxtPwdOT, 1, 3);
             this.uiGridPanel1.Children.Add(this.uiGridPanel6, 1, 0);
             this.uiGridPanel1.Children.Add(this.uiGridPanel5, 1, 1);
-            this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(200D, Resco.UIElements.GridLineValueType.Percent, true));
-            this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(200D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Percent, true));
             this.uiGridPanel1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 0, 0, 0, 0, 640, 350);
             this.uiGridPanel1.Name = "uiGridPanel1";
-            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(40D, Resco.UIElements.GridLineValueType.Percent, true));
-            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(40D, Resco.UIElements.GridLineValueType.Percent, true));
-            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(60D, Resco.UIElements.GridLineValueType.Percent, true));
-            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(60D, Resco.UIElements.GridLineValueType.Percent, true));
-            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(40D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(40D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(60D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(60D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Percent, true));
             // 
             // pLblUserOT
             // 
@@ -480,11 +480,11 @@ internal class YearPwdForm : System.Windows.Forms.Form
             // 
             this.uiGridPanel6.Children.Add(this.pLblAccessCount, 0, 0);
             this.uiGridPanel6.Children.Add(this.pLblAccessCountValue, 1, 0);
-            this.uiGridPanel6.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
-            this.uiGridPanel6.Columns.Add(new Resco.UIElements.GridLinePosition(200D, Resco.UIElements.GridLineValueType.Percent, true));
+            this.uiGridPanel6.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Percent, true));
+            this.uiGridPanel6.Columns.Add(new Resco.UIElements.GridLinePosition(200D, Resco.UIElements.GridLineValueType.Pixel, true));
             this.uiGridPanel6.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 0, 0, 0, 0, 440, 40);
             this.uiGridPanel6.Name = "uiGridPanel6";
-            this.uiGridPanel6.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel6.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Percent, true));
             this.uiGridPanel6.TabIndex = 4;
             // 
             // pLblAccessCount
@@ -511,11 +511,11 @@ internal class YearPwdForm : System.Windows.Forms.Form
             // 
             this.uiGridPanel5.Children.Add(this.pLblSerialNumber, 0, 0);
             this.uiGridPanel5.Children.Add(this.pLblSerialNumberValue, 1, 0);
-            this.uiGridPanel5.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
-            this.uiGridPanel5.Columns.Add(new Resco.UIElements.GridLinePosition(200D, Resco.UIElements.GridLineValueType.Percent, true));
+            this.uiGridPanel5.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Percent, true));
+            this.uiGridPanel5.Columns.Add(new Resco.UIElements.GridLinePosition(200D, Resco.UIElements.GridLineValueType.Pixel, true));
             this.uiGridPanel5.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Center, Resco.UIElements.VAlignment.Center, 0, 0, 0, 0, 440, 40);
             this.uiGridPanel5.Name = "uiGridPanel5";
-            this.uiGridPanel5.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel5.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Percent, true));
             this.uiGridPanel5.TabIndex = 4;
             // 
             // pLblSerialNumber
@@ -543,11 +543,11 @@ internal class YearPwdForm : System.Windows.Forms.Form
             this.uiGridPanel4.CellPadding = new Resco.UIElements.Thickness(5);
             this.uiGridPanel4.Children.Add(this.pBtnCancel, 0, 0);
             this.uiGridPanel4.Children.Add(this.pBtnConfirm, 1, 0);
-            this.uiGridPanel4.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
-            this.uiGridPanel4.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel4.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Percent, true));
+            this.uiGridPanel4.Columns.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Percent, true));
             this.uiGridPanel4.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Left, Resco.UIElements.VAlignment.Bottom, 0, 0, 0, 0, 640, 80);
             this.uiGridPanel4.Name = "uiGridPanel4";
-            this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Pixel, true));
+            this.uiGridPanel4.Rows.Add(new Resco.UIElements.GridLinePosition(100D, Resco.UIElements.GridLineValueType.Percent, true));
             this.uiGridPanel4.TabIndex = 3;
             // 
             // pBtnCancel

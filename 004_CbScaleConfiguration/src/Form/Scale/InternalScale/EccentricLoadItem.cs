@@ -116,13 +116,13 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiGridPanel1.Children.Add(this.pLabel, 0, 0);
             this.uiGridPanel1.Children.Add(this.pProgress, 1, 0);
             this.uiGridPanel1.Children.Add(this.pLblText, 1, 0);
-            this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(30, Resco.UIElements.GridLineValueType.Pixel));
-            this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel));
+            this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(30, Resco.UIElements.GridLineValueType.Percent));
+            this.uiGridPanel1.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent));
             this.uiGridPanel1.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 334, 85);
             this.uiGridPanel1.Name = "uiGridPanel1";
             this.uiGridPanel1.Padding = new Resco.UIElements.Thickness(3);
             this.uiGridPanel1.RoundedCornerRadius = 10;
-            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel));
+            this.uiGridPanel1.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent));
             // 
             // pLabel
             // 

@@ -66,13 +66,13 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiGridPanelComplete.Children.Add(this.uiLabelParamName, 0, 1);
             this.uiGridPanelComplete.Children.Add(this.uiButtonCalibrate, 2, 0, 1, 2);
             this.uiGridPanelComplete.Children.Add(this.uiGridPanelDataValue, 1, 0, 1, 2);
-            this.uiGridPanelComplete.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel));
-            this.uiGridPanelComplete.Columns.Add(new Resco.UIElements.GridLinePosition(300, Resco.UIElements.GridLineValueType.Percent));
-            this.uiGridPanelComplete.Columns.Add(new Resco.UIElements.GridLinePosition(110, Resco.UIElements.GridLineValueType.Percent));
+            this.uiGridPanelComplete.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent));
+            this.uiGridPanelComplete.Columns.Add(new Resco.UIElements.GridLinePosition(300, Resco.UIElements.GridLineValueType.Pixel));
+            this.uiGridPanelComplete.Columns.Add(new Resco.UIElements.GridLinePosition(110, Resco.UIElements.GridLineValueType.Pixel));
             this.uiGridPanelComplete.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 2, 2, 2, 2, 628, 138);
             this.uiGridPanelComplete.Name = "uiGridPanelComplete";
-            this.uiGridPanelComplete.Rows.Add(new Resco.UIElements.GridLinePosition(75, Resco.UIElements.GridLineValueType.Pixel));
-            this.uiGridPanelComplete.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel));
+            this.uiGridPanelComplete.Rows.Add(new Resco.UIElements.GridLinePosition(75, Resco.UIElements.GridLineValueType.Percent));
+            this.uiGridPanelComplete.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent));
             // 
             // uiLabelParamName
             // 
@@ -104,13 +104,13 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             this.uiGridPanelDataValue.Children.Add(this.uiLabelPoints, 1, 0);
             this.uiGridPanelDataValue.Children.Add(this.uiTextBoxWeight, 0, 1);
             this.uiGridPanelDataValue.Children.Add(this.uiTextBoxPoints, 1, 1);
-            this.uiGridPanelDataValue.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel));
-            this.uiGridPanelDataValue.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel));
+            this.uiGridPanelDataValue.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent));
+            this.uiGridPanelDataValue.Columns.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent));
             resources.ApplyResources(this.uiGridPanelDataValue, "uiGridPanelDataValue");
             this.uiGridPanelDataValue.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Fill, 0, 0, 0, 0, 300, 137);
             this.uiGridPanelDataValue.Name = "uiGridPanelDataValue";
-            this.uiGridPanelDataValue.Rows.Add(new Resco.UIElements.GridLinePosition(75, Resco.UIElements.GridLineValueType.Pixel));
-            this.uiGridPanelDataValue.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Pixel));
+            this.uiGridPanelDataValue.Rows.Add(new Resco.UIElements.GridLinePosition(75, Resco.UIElements.GridLineValueType.Percent));
+            this.uiGridPanelDataValue.Rows.Add(new Resco.UIElements.GridLinePosition(100, Resco.UIElements.GridLineValueType.Percent));
             this.uiGridPanelDataValue.TabIndex = 2;
             // 
             // uiLabelWeight
