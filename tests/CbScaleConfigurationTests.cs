@@ -136,12 +136,6 @@ namespace Tests
             };
         }
 
-        private static void Call(object owner, string method)
-        {
-            MethodInfo m = owner.GetType().GetMethod(method, Any);
-            m.Invoke(owner, new object[m.GetParameters().Length]);
-        }
-
         /// <summary>The framework's start, once for the run (its subscriptions stay).</summary>
         private static bool started;
 
