@@ -149,7 +149,7 @@ namespace Tests
         {
             LoadConfiguration();
             string file = Path.EnvironmentInfo.Instance.ConfigFolder + "MemorySystem.SingleInstance.xml";
-            string saved = File.ReadAllText(file);
+            string saved = File.ReadAllText(file), range = File.ReadAllText(NativeFile("CbSetpoint.Range", "1"));
             List<string> system = null, hardware = null;
             try
             {
@@ -161,9 +161,25 @@ namespace Tests
                     tree.SelectedNode = tree.Nodes.Cast<Resco.Controls.AdvancedTree.Node>().First(n => (string)n["Component"] == "MemorySystem");
                     var view = UiDriver.Field<ManagedFramework.ConfigurationSystem.Graphics.InstanceConfigDetailView>(page, "dvInstance");
                     view.InstanceView.Items.Cast<Resco.Controls.DetailView.Item>().First(i => i.DataMember == "param_DisplayWarning").Value = false;
-                    UiDriver.Field<ManagedFramework.Windows.Forms.AdvTabControl>(f, "pTabControl").SelectedIndex = 1;
+                    TapToolbar(f, "pTabControl", 1);
                     var hw = UiDriver.Field<ManagedFramework.ConfigurationSystem.Graphics.ConfigurationCategoryTabPage>(f, "pCatHardware");
                     hardware = UiDriver.Field<ManagedFramework.Windows.Forms.AdvTree>(hw, "atComponents").Nodes.Cast<Resco.Controls.AdvancedTree.Node>().Select(n => (string)n["Component"]).ToList();
+                    // Device tab: the first range (the row under "Ranges", rows are 40 high), its
+                    // output number typed on the keyboard.
+                    TapToolbar(f, "pTabControl", 2);
+                    var device = UiDriver.Field<ManagedFramework.ConfigurationSystem.Graphics.ConfigurationCategoryTabPage>(f, "pCatDevice");
+                    Action<Control, System.Drawing.Rectangle> tap = (c, r) =>
+                    {
+                        MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+                        UiDriver.Call(c, "OnMouseDown", e);
+                        UiDriver.Call(c, "OnMouseUp", e);
+                    };
+                    tap(UiDriver.Field<Control>(device, "atComponents"), new System.Drawing.Rectangle(0, 40, 100, 40));
+                    var outputs = UiDriver.Field<ManagedFramework.ConfigurationSystem.Graphics.InstanceConfigDetailView>(device, "dvInstance").InstanceView;
+                    tap(outputs, (System.Drawing.Rectangle)UiDriver.Call(outputs, "ClientBounds", outputs.Items.Cast<Resco.Controls.DetailView.Item>().First(i => i.DataMember == "param_OutputNumber")));
+                    Touch.Key(f, "<-");
+                    Touch.Key(f, "2");
+                    Touch.Key(f, "Enter");
                     // Save, then Esc (the third and fourth items).
                     TapToolbar(f, "pToolbar", 2);
                     TapToolbar(f, "pToolbar", 3);
@@ -171,12 +187,14 @@ namespace Tests
                 Assert.Contains("MemorySystem", system);
                 Assert.Contains("CbIOManager.Output", hardware);
                 Assert.Contains("Name=\"param_DisplayWarning\" Value=\"False\"", File.ReadAllText(file));
+                Assert.Equal("2", NativeParameter("CbSetpoint.Range", "1", "param_OutputNumber"));
             }
             finally
             {
                 ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.SetParameter("MemorySystem", "param_DisplayWarning", true);
                 ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.SaveLocalConfiguration();
                 File.WriteAllText(file, saved);
+                File.WriteAllText(NativeFile("CbSetpoint.Range", "1"), range);
             }
         }
 

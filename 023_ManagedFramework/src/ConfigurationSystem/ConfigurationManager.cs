@@ -200,10 +200,11 @@ namespace ManagedFramework.ConfigurationSystem
         /// </summary>
         private void SaveAndRestart(bool umfHasChanges, bool mfHasChanges)
         {
-            // Native changes are only saved and restarted on Windows CE; elsewhere the native flag
-            // still triggers the plugin restart below.
+            // Native changes are saved and the native core restarted where it runs beside this
+            // program (Windows CE, or Linux); elsewhere the native flag still triggers the plugin
+            // restart below.
             if (umfHasChanges &&
-                Environment.OSVersion.Platform == PlatformID.WinCE)
+                (Environment.OSVersion.Platform == PlatformID.WinCE || Environment.OSVersion.Platform == PlatformID.Unix))
             {
                 // UMF is on the device
                 foreach (ExtFunctionInfo info in ExtFunctionsManager.Instance.UMFBeforeSave)

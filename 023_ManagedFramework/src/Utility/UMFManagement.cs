@@ -32,6 +32,8 @@ namespace ManagedFramework.Utility
             Process nativeProcess = new Process();
 			nativeProcess.StartInfo.FileName = Path.EnvironmentInfo.Instance.NativeFrameworkPath;
 			
+            // The start message of an earlier start (the boot's) does not count for this one.
+            pAutoEvent.Reset();
             if (!nativeProcess.Start())
             {
                 throw new Exception(ExceptionCategory.UMFManagement, ExceptionDetail.UMFStartError);
@@ -51,6 +53,9 @@ namespace ManagedFramework.Utility
                     LogFile.ReportError(new System.Exception(ReplyParser.Instance.GetData(output)));
             }
             catch (TcpIp.Exception) { }
+            // The link to the core that exits is closed, so the next command connects to the
+            // core started next.
+            ConnectionManager.Instance.Close(NetInfo.LOCALHOST, "UMF");
         }
 
         public void UMFRestart()

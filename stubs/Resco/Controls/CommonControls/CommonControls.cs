@@ -293,7 +293,7 @@ namespace Resco.Controls.CommonControls
             Invalidate();
         }
 
-        private Rectangle TabBounds(int index)
+        private Rectangle ItemBounds(int index)
         {
             int x = 0;
             for (int i = 0; i < index; i++)
@@ -312,9 +312,11 @@ namespace Resco.Controls.CommonControls
             Invalidate();
         }
 
-        protected override void OnResize(EventArgs e)
+        // Layout runs when the control's bounds change and when a page is added or its bounds
+        // are set, so the pages always stand below the tab row.
+        protected override void OnLayout(LayoutEventArgs levent)
         {
-            base.OnResize(e);
+            base.OnLayout(levent);
             LayoutPages();
         }
 
@@ -325,7 +327,7 @@ namespace Resco.Controls.CommonControls
                 return;
             for (int i = 0; i < pPages.Count; i++)
             {
-                if (TabBounds(i).Contains(e.Location) && pPages[i].TabItem.Enabled)
+                if (ItemBounds(i).Contains(e.Location) && pPages[i].TabItem.Enabled)
                 {
                     SelectedIndex = i;
                     return;
@@ -336,7 +338,7 @@ namespace Resco.Controls.CommonControls
         protected override void OnPaint(PaintEventArgs e)
         {
             for (int i = 0; i < pPages.Count; i++)
-                pPages[i].TabItem.Draw(e.Graphics, TabBounds(i), i == pSelectedIndex, pPages[i].Text, Font);
+                pPages[i].TabItem.Draw(e.Graphics, ItemBounds(i), i == pSelectedIndex, pPages[i].Text, Font);
             base.OnPaint(e);
         }
 
