@@ -65,22 +65,25 @@ namespace Tests
             Touch.Tap(UiDriver.Field<UIElement>(form, element));
         }
 
+        /// <summary>A tap on the centre of an area of a control.</summary>
+        private static void TapAt(Control c, System.Drawing.Rectangle r)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            UiDriver.Call(c, "OnMouseDown", e);
+            UiDriver.Call(c, "OnMouseUp", e);
+        }
+
         /// <summary>A tap on a button control.</summary>
         private static void Press(Control button)
         {
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, button.Width / 2, button.Height / 2, 0);
-            UiDriver.Call(button, "OnMouseDown", e);
-            UiDriver.Call(button, "OnMouseUp", e);
+            TapAt(button, new System.Drawing.Rectangle(System.Drawing.Point.Empty, button.Size));
         }
 
         /// <summary>A tap on the toolbar item with that index (in the order the items were added).</summary>
         private static void TapToolbar(Form form, string toolbar, int index)
         {
             Control bar = UiDriver.Field<Control>(form, toolbar);
-            System.Drawing.Rectangle r = (System.Drawing.Rectangle)UiDriver.Call(bar, "ItemBounds", index);
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
-            UiDriver.Call(bar, "OnMouseDown", e);
-            UiDriver.Call(bar, "OnMouseUp", e);
+            TapAt(bar, (System.Drawing.Rectangle)UiDriver.Call(bar, "ItemBounds", index));
         }
 
         /// <summary>Runs the steps on the screens call opens; fails when one is not reached.</summary>
@@ -168,15 +171,9 @@ namespace Tests
                     // output number typed on the keyboard.
                     TapToolbar(f, "pTabControl", 2);
                     var device = UiDriver.Field<ManagedFramework.ConfigurationSystem.Graphics.ConfigurationCategoryTabPage>(f, "pCatDevice");
-                    Action<Control, System.Drawing.Rectangle> tap = (c, r) =>
-                    {
-                        MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
-                        UiDriver.Call(c, "OnMouseDown", e);
-                        UiDriver.Call(c, "OnMouseUp", e);
-                    };
-                    tap(UiDriver.Field<Control>(device, "atComponents"), new System.Drawing.Rectangle(0, 40, 100, 40));
+                    TapAt(UiDriver.Field<Control>(device, "atComponents"), new System.Drawing.Rectangle(0, 40, 100, 40));
                     var outputs = UiDriver.Field<ManagedFramework.ConfigurationSystem.Graphics.InstanceConfigDetailView>(device, "dvInstance").InstanceView;
-                    tap(outputs, (System.Drawing.Rectangle)UiDriver.Call(outputs, "ClientBounds", outputs.Items.Cast<Resco.Controls.DetailView.Item>().First(i => i.DataMember == "param_OutputNumber")));
+                    TapAt(outputs, (System.Drawing.Rectangle)UiDriver.Call(outputs, "ClientBounds", outputs.Items.Cast<Resco.Controls.DetailView.Item>().First(i => i.DataMember == "param_OutputNumber")));
                     Touch.Key(f, "<-");
                     Touch.Key(f, "2");
                     Touch.Key(f, "Enter");
@@ -371,7 +368,9 @@ namespace Tests
                 new ManagedFramework.KeyManager.UIServiceForm().ShowDialog();
                 ui.Finish();
                 // The refusal is told in one box, in words rather than its resource id.
-                Assert.Equal(ManagedFramework.Localization.Translator.Instance.GetText("ManagedFramework.msg_KeyNoValid"), Assert.Single(ui.Messages));
+                string refusal = Assert.Single(ui.Messages);
+                Assert.Equal(ManagedFramework.Localization.Translator.Instance.GetText("ManagedFramework.msg_KeyNoValid"), refusal);
+                Assert.DoesNotContain("msg_KeyNoValid", refusal);
             }
             Assert.NotEmpty(services);
             // The code is made afresh each time from the terminal's MAC and the service (a random
