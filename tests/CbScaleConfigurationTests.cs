@@ -370,6 +370,7 @@ namespace Tests
                         if (!(f is ScaleListForm) || RalneNia.ScaleManager.Instance.ScaleNameList.Count < 3)
                             return false;
                         sum = RalneNia.ScaleManager.Instance.ScaleNameList.Max();
+                        Assert.Equal("S", sum);
                         Assert.Equal(a + "+" + b, EVDELIX.Scale.GetSumSetting(sum));
                         Assert.Equal(ScaleDefinition.ScaleType.SUM_STD, EVDELIX.Scale.GetScaleType(sum));
                         return Screens.Tap(f, "pBtnDel");

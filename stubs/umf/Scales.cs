@@ -40,8 +40,8 @@ namespace Umf
         }
 
         /// <summary>
-        /// Scales of a board or port take the first free name of A-D; summing scales take E-H. The
-        /// reply is the new scale's name.
+        /// Scales of a board or port take the first free name of A-D; a summing scale takes S, the name
+        /// the weighing screens read, or when S is taken the first free name of E-H. The reply is the new scale's name.
         /// </summary>
         public static string Add(string kind, string sum, string protocol, string port)
         {
@@ -55,7 +55,7 @@ namespace Umf
                     if (Get(m).Summing)
                         throw new UmfException(16, "A summing scale cannot be summed: " + m);
             }
-            char name = summing ? 'E' : 'A';
+            char name = summing ? (All.ContainsKey('S') ? 'E' : 'S') : 'A';
             while (All.ContainsKey(name) && name < (summing ? 'H' : 'D'))
                 name++;
             if (All.ContainsKey(name))
