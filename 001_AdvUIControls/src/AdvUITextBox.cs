@@ -482,6 +482,11 @@ namespace AdvUIControls
                     // converted.
                     while (val.EndsWith(getDecSeparator().ToString()))
                         val = val.Remove(val.Length - 1, 1);
+                    if (String.IsNullOrEmpty(val))
+                    {
+                        val = DefaultText;
+                        break;
+                    }
                     
                     if (!String.IsNullOrEmpty(pMinusValue))
                     {
@@ -558,9 +563,9 @@ namespace AdvUIControls
                 && SelectionStart != 0)
             {
                 if (hasMinus)
-                    val = val.Insert(SelectionStart - 1, CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+                    val = val.Insert(Math.Min(SelectionStart - 1, val.Length), CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                 else
-                    val = val.Insert(SelectionStart, CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+                    val = val.Insert(Math.Min(SelectionStart, val.Length), CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
             }
             switch (key)
             {
