@@ -88,7 +88,7 @@ namespace AdvUIControls.Drawing
                     File.Copy(f, customColorsSetFolder + Filename, true);
                 }
 
-                CustomColorsSetFolder = EnvironmentInfo.Instance.CustomColorsSetFolder;
+                CustomColorsSetFolder = customColorsSetFolder;
             }
 
 
@@ -103,7 +103,7 @@ namespace AdvUIControls.Drawing
                     pDefault = x.GetAttribute("Default");
                 }
                 if (!string.IsNullOrEmpty(CustomColorsSetFolder))
-                    load(EnvironmentInfo.Instance.CustomColorsSetFolder + "\\" + pCurrent + ".xml");
+                    load(CustomColorsSetFolder + "\\" + pCurrent + ".xml");
                 else
                     load(EnvironmentInfo.Instance.ColorsSetFolder + "\\" + pCurrent + ".xml");
             }
