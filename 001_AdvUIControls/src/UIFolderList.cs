@@ -123,6 +123,8 @@ namespace AdvUIControls
         {
             // Example: the item "Storage Card" gives CurrentRoot "\Storage Card". Listeners read
             // CurrentRoot after the event fires.
+            if (!e.Item.Check)
+                return;
             pCurrentRoot = @"\" + e.Item.Text;
             OnSelectedItem();
         }
