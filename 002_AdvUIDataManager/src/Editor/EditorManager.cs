@@ -23,6 +23,7 @@ namespace AdvUIDataManager.Editor
     {
         protected List<Item> pItems;
         private AdvUIControls.AdvUITextBox.DataTypeEnum? pKeyboardOverride = null;
+        private T pCreatedItem = null;
 
         public EditorManager()
         {
@@ -79,7 +80,7 @@ namespace AdvUIDataManager.Editor
             EditorForm.DataManager = DataManager;
 
             // The created record is stored back in DataSource, so a second InitForm on the same
-            // manager edits it as UPDATE.
+            // manager edits it as INSERT until it is saved, then as UPDATE.
             if (DataSource == null)
             {
                 if (DataManager != null)
@@ -87,13 +88,14 @@ namespace AdvUIDataManager.Editor
                     T newItem = DataManager.Create();
                     EditorForm.DataSource = newItem;
                     DataSource = newItem;
+                    pCreatedItem = newItem;
                     EditorForm.SaveOperationType = SaveOperationTypeEnum.INSERT;
                 }
             }
             else
             {
                 EditorForm.DataSource = DataSource;
-                EditorForm.SaveOperationType = SaveOperationTypeEnum.UPDATE;
+                EditorForm.SaveOperationType = object.ReferenceEquals(DataSource, pCreatedItem) ? SaveOperationTypeEnum.INSERT : SaveOperationTypeEnum.UPDATE;
             }
 
             if (pItems != null)
@@ -141,9 +143,16 @@ namespace AdvUIDataManager.Editor
         {
             if (e.KeyChar == '\r')
             {
-                if (EditorForm.Save())
+                try
                 {
-                    EditorForm.Close();
+                    if (EditorForm.Save())
+                    {
+                        EditorForm.Close();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Log.LogFile.ShowError(ex);
                 }
             }
             else if (e.KeyChar == (char)27)
@@ -257,6 +266,7 @@ namespace AdvUIDataManager.Editor
 
         private void pForm_ItemsSaved(object sender, EventArgs e)
         {
+            pCreatedItem = null;
             if (ItemsSaved != null)
             {
                 ItemsSaved(this, e);
