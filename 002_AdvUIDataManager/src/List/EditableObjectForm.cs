@@ -335,6 +335,10 @@ namespace AdvUIDataManager.List
                 {
                     command = DataManager.ConnectionManager.CreateCommand();
                 }
+                if (ScrollDataManager != null)
+                {
+                    ScrollDataManager.CurrentPage = 0;
+                }
                 return loadDataSource(PageItemsNumber, command);
             }
             catch (Exception ex)
@@ -363,11 +367,9 @@ namespace AdvUIDataManager.List
             // search is confirmed.
             if (!ShowSearchWindowAsFirst)
             {
-                ScrollDataManager.CurrentPage = 0;
                 List<T> dataSource = null;
-				// A non-zero size loads one page. Offset = CurrentPage * size, and CurrentPage was
-				// just reset to 0, so this is always the first page, for example rows 0 to 9 for a
-				// size of 10.
+				// A non-zero size loads one page. Offset = CurrentPage * size, for example rows 0
+				// to 9 for page 0 and a size of 10.
 				if ( itemNumber != 0 )
 				{
                     dataSource = pDataManager.Select(ScrollDataManager.CurrentPage * itemNumber, itemNumber, SortByValue, AscSorting, Filter, command);
@@ -409,8 +411,11 @@ namespace AdvUIDataManager.List
         {
             // Detaches the loading callbacks so the data managers no longer hold this form.
             // Removing a handler that was never added has no effect.
-            DataManager.DataLoading -= dataLoading;
-            DataManager.EndDataLoding -= endDataLoding;
+            if (DataManager != null)
+            {
+                DataManager.DataLoading -= dataLoading;
+                DataManager.EndDataLoding -= endDataLoding;
+            }
             pDataLoadingManager.EndDataLoding -= endDataLoadingManager;
             pEditorManager.EditorClosing -= pEditorManager_EditorClosing;
 
@@ -688,6 +693,7 @@ namespace AdvUIDataManager.List
                                 // The data manager returns the number of deleted rows, and that
                                 // number is shown to the user.
                                 OkMessage.ShowDialog(string.Format("{0} {1}", Resource.DeletedItems, DataManager.Delete(Filter, command)));
+                                ScrollDataManager.CurrentPage = 0;
                                 loadDataSource(PageItemsNumber, command);
                                 updateData = true;
                             }
@@ -745,6 +751,7 @@ namespace AdvUIDataManager.List
                         {
                             SortBy = pSortManager.SortBy;
                             AscSorting = pSortManager.Ascending;
+                            ScrollDataManager.CurrentPage = 0;
                             loadDataSource(PageItemsNumber, command);
                         }
                         break;
@@ -860,8 +867,9 @@ namespace AdvUIDataManager.List
             }
             catch (Exception ex)
             {
-                // Any failure in a delete rolls back before the error is shown.
-                if (useTransaction && DataManager.ConnectionManager != null)
+                // Any failure in a delete rolls back a transaction this form began before the
+                // error is shown.
+                if (useTransaction && pCommand == null && DataManager.ConnectionManager != null)
                 {
                     DataManager.ConnectionManager.Rollback(true, command);
                 }
