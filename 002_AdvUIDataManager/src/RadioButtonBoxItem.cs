@@ -29,11 +29,11 @@ namespace AdvUIDataManager
             set
             {
                 this.pSelectedItem = value;
-                // The lookup uses the display member as the dictionary key, which matches only
-                // when value and display member are equal, as with the single-argument AddItem.
-                if (this.pDataSourceItems.ContainsKey(value.DisplayMember))
+                // The entry is looked up by display member; the first match wins.
+                DataSourceItem entry = value != null ? this.findByDisplayMember(value.DisplayMember) : null;
+                if (entry != null)
                 {
-                    this.pSelectedText = this.pDataSourceItems[value.DisplayMember].DisplayMember;
+                    this.pSelectedText = entry.DisplayMember;
                 }
                 else this.pSelectedText = null;
             }
@@ -54,6 +54,15 @@ namespace AdvUIDataManager
                 else
                     this.pSelectedItem = null;
             }
+        }
+
+        private DataSourceItem findByDisplayMember(string displayMember)
+        {
+            foreach (DataSourceItem item in this.pDataSourceItems.Values)
+            {
+                if (item.DisplayMember == displayMember) return item;
+            }
+            return null;
         }
 
         public event EventHandler SelectedItemChanged;
