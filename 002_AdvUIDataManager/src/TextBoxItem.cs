@@ -116,7 +116,7 @@ namespace AdvUIDataManager
 			// Set button image state to none
 			clearTextButton.StateIcon = Resco.UIElements.StateIcon.None;
 			
-			clearTextButton.VisibleMode = UITextBoxButtonVisibleMode.WhenEmpty;
+			clearTextButton.VisibleMode = UITextBoxButtonVisibleMode.WhenNotEmpty;
 
 			return clearTextButton;
 		}
