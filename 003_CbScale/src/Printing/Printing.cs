@@ -52,6 +52,9 @@ namespace CbScale.Printing
             if (!EVDELIX.Scale.LockValid(ScaleName, 10000))
                 throw new LockException("Valid lock error");
 
+            try
+            {
+
             // A summable scale records every scale in the summable list, not only the scale that
             // was named.
             if (EVDELIX.Scale.GetScaleType(ScaleName) == ScaleType.SUM_STD)
@@ -79,9 +82,15 @@ namespace CbScale.Printing
                 storeWeight(0, ScaleName, ref Result);
                 Result.Counter = 1;
             }
+            }
+            catch
+            {
+                EVDELIX.Scale.Unlock(ScaleName);
+                throw;
+            }
 
-            // Only the named scale is unlocked, and this step is not reached if an earlier read
-            // throws.
+            // Only the named scale is unlocked, and if an earlier read throws it is unlocked
+            // before the exception is passed on.
             if (!EVDELIX.Scale.Unlock(ScaleName))
                 throw new LockException("Unlock error");
 
