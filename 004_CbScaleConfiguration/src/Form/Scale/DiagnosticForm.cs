@@ -370,6 +370,10 @@ namespace CbScaleConfiguration.Form.Scale
         // stays as it is.
         if (!string.IsNullOrEmpty(sSF.SelectedScale))
         {
+          pWeightViewer.Stop();
+          pTimerWeight.Enabled = false;
+          cellDiagnosticPanel1.PointsRefreshEnabled = false;
+
           this.Hide();
           // The new form gets the same showScale flag, so the selector stays available on every
           // form opened this way; this form stays hidden until that dialog returns, then closes
