@@ -121,6 +121,8 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             // cell, then the final write. If a sampling step throws, pStatus is not advanced, so
             // the next press repeats the same step.
             Cursor.Current = Cursors.WaitCursor;
+            try
+            {
             switch (pStatus)
             {
                 case ReplaceStatus.DEAD_LOAD:
@@ -153,7 +155,15 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
                         break;
                     }
             }
-            Cursor.Current = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                LogFile.ShowError(ex);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
         }
 
         #endregion -- Events --
@@ -203,6 +213,7 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             // Nota : attendo fine campionamento
             SamplingStatusDCStruct tmpStatus = pScale.GetSamplingStatusDC;
             Thread.Sleep(pWaitInterval);
+            tmpStatus = pScale.GetSamplingStatusDC;
             while (tmpStatus.Status == SamplingStatus.PROCESSING)
             {
                 updateGraphic(tmpStatus);
