@@ -204,9 +204,10 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
 
                 TelriVan.SamplingStatusDCStruct tmpStatus = pScale.GetSamplingStatusDC;
 
-                // The first status is read right after the start and is only checked again after
-                // the delay.
+                // The status is read again after the delay, so the device has had time to switch
+                // to in-progress before the loop checks it.
                 System.Threading.Thread.Sleep(pWaitInterval);
+                tmpStatus = pScale.GetSamplingStatusDC;
                 while (tmpStatus.Status == TelriVan.SamplingStatus.PROCESSING)
                 {
                     updateGraphic(tmpStatus);
