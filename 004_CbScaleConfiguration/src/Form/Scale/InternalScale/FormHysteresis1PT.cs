@@ -245,12 +245,13 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             // Defaults for the load weights: INTC when non-zero, else MAX1, else half of capacity.
             // MAX1 is also rejected when it equals capacity, so the intermediate point never
             // duplicates full scale. Example: capacity 3000 with INTC and MAX1 both 0 gives 1500.
-            float f1 = float.Parse(genericScalePanel1StLoading.WeightValue);
+            float f1;
+            float.TryParse(genericScalePanel1StLoading.WeightValue, out f1);
             // ak nie je nastavena citam INT1 = polovica na urval
             if (f1 == 0.0F)
             {
                 genericScalePanel1StLoading.WeightValue = pScale.PARAM_MAX1;
-                f1 = float.Parse(genericScalePanel1StLoading.WeightValue);
+                float.TryParse(genericScalePanel1StLoading.WeightValue, out f1);
                 // ak nie je ani ta, tak sa pouzije jedna polovica z rozsahu vahy
                 if (f1 == 0.0F || f1 == f)
                 {
@@ -260,12 +261,11 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             genericScalePanel1StUnloading.WeightValue = pScale.PARAM_P_INTS;
             float f2 = float.Parse(genericScalePanel1StUnloading.WeightValue);
             // With no stored INTS, the unloading weight copies the loading value, so by default
-            // both directions are calibrated at the same load. Example: f1 = 1500 gives 1500. f1
-            // is the value before any half-capacity fallback, so when that fallback is taken the
-            // copy is MAX1 or 0.
+            // both directions are calibrated at the same load. Example: f1 = 1500 gives 1500. The
+            // copy is the shown loading value, including any half-capacity fallback.
             if (f2 == 0.0F)
             {
-                f2 = f1;
+                f2 = float.Parse(genericScalePanel1StLoading.WeightValue);
                 genericScalePanel1StUnloading.WeightValue = String.Format("{0}", f2);
             }
 
