@@ -253,14 +253,16 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             float tmpCapacity = float.Parse(genericScalePanelFullScale.WeightValue);
 
             genericScalePanel1StLoading.WeightValue = pScale.PARAM_P_INTC;
-            float tmpP_Int1C = float.Parse(genericScalePanel1StLoading.WeightValue);
+            float tmpP_Int1C;
+            float.TryParse(genericScalePanel1StLoading.WeightValue, out tmpP_Int1C);
             if (tmpP_Int1C == 0.0f)
             {
                 genericScalePanel1StLoading.WeightValue = pScale.PARAM_MAX1;
-                tmpP_Int1C = float.Parse(genericScalePanel1StLoading.WeightValue);
+                float.TryParse(genericScalePanel1StLoading.WeightValue, out tmpP_Int1C);
                 if ((tmpP_Int1C == 0.0f) || (tmpP_Int1C == tmpCapacity))
                 {
                     genericScalePanel1StLoading.WeightValue = String.Format("{0}", tmpCapacity / 2.0f);
+                    tmpP_Int1C = float.Parse(genericScalePanel1StLoading.WeightValue);
                 }
             }
 
