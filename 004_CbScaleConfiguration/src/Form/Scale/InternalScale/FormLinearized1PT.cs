@@ -78,14 +78,15 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             // gives a usable value it falls back to half the capacity.
             this.genericScalePanel1StLoading.WeightValue = pScale.PARAM_P_INTC;//Načitanie hodnoty z P_INTC
 
-            float P_INTCF = float.Parse(this.genericScalePanel1StLoading.WeightValue);//float P_INTC
+            float P_INTCF;
+            float.TryParse(this.genericScalePanel1StLoading.WeightValue, out P_INTCF);//float P_INTC
             //Ak sa nepodarilo načítanie  a nedá sa preveriť či je to ´maximum: (!=|==) MaxF tak je nastaevnie  na hodnotu nula
             if (P_INTCF == 0)
             {
                 // A MAX1 equal to the capacity is rejected because the intermediate point would
                 // then coincide with the full-scale point.
                 this.genericScalePanel1StLoading.WeightValue = pScale.PARAM_MAX1;
-                P_INTCF = float.Parse(this.genericScalePanel1StLoading.WeightValue);//float P_INTC                
+                float.TryParse(this.genericScalePanel1StLoading.WeightValue, out P_INTCF);//float P_INTC
                 if (P_INTCF == 0 || P_INTCF == MaxF)//Neúspešné načítanie a ani nie je počiatočným zaťažením
                 {
                     // For example, a capacity of 600 gives 300. Half of an odd capacity such as 15
