@@ -42,6 +42,8 @@ namespace CbScaleConfiguration.Panel
                 // Parameter mode is entered before any screen opens, and ShowDialog blocks, so the
                 // scale stays in that mode until the screen is closed.
                 scale.EnterParamMode();
+                try
+                {
 
                 switch (scale.Type)
                 {
@@ -113,7 +115,11 @@ namespace CbScaleConfiguration.Panel
 
                 // A type with no case opens no screen, but the scale still enters and leaves
                 // parameter mode.
-                scale.ExitParamMode();
+                }
+                finally
+                {
+                    scale.ExitParamMode();
+                }
             }
             catch (Exception e)
             {
