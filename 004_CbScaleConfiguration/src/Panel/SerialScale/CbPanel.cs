@@ -58,7 +58,8 @@ namespace CbScaleConfiguration.Panel.SerialScale
 
         public void Init()
         {
-            pComboPort.DataBindings.Add(new ElementBinding("SelectedItem", "PARAM_PORT", DataSourceUpdateMode.OnPropertyChanged, false));
+            if (pComboPort.DataBindings.Count == 0)
+                pComboPort.DataBindings.Add(new ElementBinding("SelectedItem", "PARAM_PORT", DataSourceUpdateMode.OnPropertyChanged, false));
             // The port list is read once, when Init runs, so a port added later appears only after
             // the next Init.
             pComboPort.DataSource = Command.GetCOMList().ToArray();
