@@ -48,7 +48,8 @@ namespace CbScaleConfiguration.Panel.SerialScale
         public void Init()
         {
             this.pSwithcStAut.DataBindings.Add(new ElementBinding("Checked", "PARAM_STAUT_BOOL", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
-            this.pComboPort.DataBindings.Add(new ElementBinding("SelectedItem", "PARAM_PORT", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
+            if (this.pComboPort.DataBindings.Count == 0)
+                this.pComboPort.DataBindings.Add(new ElementBinding("SelectedItem", "PARAM_PORT", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
 
             // Ports are listed when Init runs, not in the constructor, so the list shows the ports
             // present when the panel is set up.
@@ -96,8 +97,8 @@ namespace CbScaleConfiguration.Panel.SerialScale
                 case "3MD":
                     this.pLblMAX1.Visible = !pLegal;
                     this.pLblMAX2.Visible = !pLegal;
-                    this.pTxtMAX1.Enabled = !pLegal;
-                    this.pTxtMAX2.Enabled = !pLegal;
+                    this.pTxtMAX1.Visible = !pLegal;
+                    this.pTxtMAX2.Visible = !pLegal;
                     break;
                 default:
                     break;
