@@ -98,9 +98,10 @@ namespace CbScaleConfiguration.Panel.SerialScale
         }
         public void Init()
         {
-            // The port binding is added here rather than only in InitializeComponent; each call to
-            // Init adds another binding on SelectedItem, so Init should run once per panel.
-            pComboPort.DataBindings.Add(new ElementBinding("SelectedItem", "PARAM_PORT", DataSourceUpdateMode.OnPropertyChanged, false));
+            // The port binding is normally added in InitializeComponent; it is only added here when
+            // the combo has no binding yet, so SelectedItem is never bound twice.
+            if (pComboPort.DataBindings.Count == 0)
+                pComboPort.DataBindings.Add(new ElementBinding("SelectedItem", "PARAM_PORT", DataSourceUpdateMode.OnPropertyChanged, false));
             // The port list is read from the system each time Init runs, so the bound PARAM_PORT
             // value can only be selected if it matches an entry in this list.
             pComboPort.DataSource = Command.GetCOMList().ToArray();
