@@ -147,7 +147,7 @@ namespace TransmissionManager.Configuration
         }
         /// <summary>
         /// Inserts the record when no row exists for this instance, otherwise updates it. Errors
-        /// are logged and swallowed here, so the caller closes the form even if the write fails.
+        /// are logged and passed on, so the caller shows them and keeps the form open.
         /// </summary>
         internal void Save()
         {
@@ -165,6 +165,7 @@ namespace TransmissionManager.Configuration
             catch (Exception ex)
             {
                 LogFile.StoreError(ex);
+                throw;
             }
         }
 
@@ -184,7 +185,7 @@ namespace TransmissionManager.Configuration
                 }
                 catch (Exception ex)
                 {
-                    LogFile.StoreError(ex);
+                    LogFile.ShowError(ex);
                 }
             }
         }
@@ -276,10 +277,10 @@ namespace TransmissionManager.Configuration
                             new TransmissionProtocol(TransmissionProtocol.COMANDIREMOTI, Localization.Resource.ComandiRemoti)};
                     break;
                 default:
-                    // Formats not named above are looked up in AvailableStrings by the combo text,
-                    // not by stringName. Remote commands are offered only if that format declares
-                    // ReceiveCommands; an empty text falls back to the two-entry list.
-                    if (!string.IsNullOrEmpty(pComboString.Text) && TransmissionManager.Instance.AvailableStrings[pComboString.Text].ReceiveCommands)
+                    // Formats not named above are looked up in AvailableStrings by stringName.
+                    // Remote commands are offered only if that format declares ReceiveCommands; an
+                    // empty or unknown name falls back to the two-entry list.
+                    if (!string.IsNullOrEmpty(stringName) && TransmissionManager.Instance.AvailableStrings.ContainsKey(stringName) && TransmissionManager.Instance.AvailableStrings[stringName].ReceiveCommands)
                     {
                         list = new TransmissionProtocol[]{
                                 new TransmissionProtocol(TransmissionProtocol.CICLICO, Localization.Resource.Ciclico),
