@@ -176,6 +176,7 @@ namespace TransmissionManager.Configuration
             catch (Exception ex)
             {
                 Log.LogFile.StoreError(ex);
+                throw;
             }
 
         }
@@ -186,8 +187,8 @@ namespace TransmissionManager.Configuration
         {
             if (Check())
             {
-                // Save logs its own errors, so this handler catches only what escapes it, such as
-                // a failure in Close.
+                // Save logs its own errors and passes them on, so a failed save is reported here
+                // and the form stays open.
                 try
                 {
                     Save();
@@ -195,7 +196,7 @@ namespace TransmissionManager.Configuration
                 }
                 catch(Exception ex)
                 {
-                    Log.LogFile.ReportError(ex);
+                    Log.LogFile.ShowError(ex);
                 }
             }
         }
@@ -289,8 +290,8 @@ namespace TransmissionManager.Configuration
 
                 default:
                     //recupery stringa corrispondente
-                    if (!string.IsNullOrEmpty(pComboString.Text) &&
-                        TransmissionManager.Instance.AvailableStrings[pComboString.Text].ReceiveCommands)
+                    if (!string.IsNullOrEmpty(stringName) &&
+                        TransmissionManager.Instance.AvailableStrings[stringName].ReceiveCommands)
                     {
                         dsArray = new TransmissionProtocol[] {
                     new TransmissionProtocol(TransmissionProtocol.CICLICO, Resource.Ciclico),
