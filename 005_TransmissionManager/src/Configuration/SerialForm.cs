@@ -82,7 +82,7 @@ namespace TransmissionManager.Configuration
       }
       catch (Exception ex)
       {
-        Log.LogFile.ReportError(ex);
+        Log.LogFile.ShowError(ex);
       }
     }
 
@@ -188,9 +188,9 @@ namespace TransmissionManager.Configuration
       }
       catch (Exception ex)
       {
-        // Errors are only stored here, so pBtnSave_Click still closes the form after a failed
-        // save.
+        // Errors are stored and passed on, so pBtnSave_Click shows them and keeps the form open.
         Log.LogFile.StoreError(ex);
+        throw;
       }
     }
 
@@ -240,9 +240,9 @@ namespace TransmissionManager.Configuration
           };
           break;
         default:
-          // Unknown strings are looked up by the combo text; the remote command option appears
+          // Unknown strings are looked up by the given string name; the remote command option appears
           // only when that string reports ReceiveCommands.
-          if (!string.IsNullOrEmpty(pComboString.Text) && TransmissionManager.Instance.AvailableStrings[pComboString.Text].ReceiveCommands)
+          if (!string.IsNullOrEmpty(stringName) && TransmissionManager.Instance.AvailableStrings[stringName].ReceiveCommands)
           {
             protocols = new TransmissionProtocol[]
             {
