@@ -77,17 +77,14 @@ namespace TransmissionManager.Configuration
                 // Writes the bound object back through the repository; a null DataContext reaches
                 // Update as null.
                 ConfigFunctions.Instance.ConfigRepository.TerminalNumber.Update(uiGridPanel1.DataContext as TerminalNumber);
+                // The form closes only when the save succeeded.
+                Close();
             }
             catch (Exception ex)
             {
-                // A failed save is only logged; the edited values stay in memory and the form
-                // closes anyway.
+                // A failed save is logged and shown; the form stays open so the user can retry.
                 Log.LogFile.ReportError(ex);
-            }
-            finally
-            {
-                // The form closes whether or not the save succeeded.
-                Close();
+                MessageBox.Show(ex.Message);
             }
         }
 
