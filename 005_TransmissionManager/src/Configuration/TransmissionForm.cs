@@ -48,37 +48,37 @@ namespace TransmissionManager.Configuration
         }
 
         /// <summary>
-        /// Sub-forms are shown modelessly, so this form stays open beneath them and restarts
+        /// Sub-forms are shown modally, so this form stays open beneath them and restarts
         /// transmission only when it is closed.
         /// </summary>
         private void uiButtonEvdelix_Click(object sender, UIMouseEventArgs e)
         {
             ConfigEvdelixForm configEvdelixForm = new ConfigEvdelixForm();
-            configEvdelixForm.Show();
+            configEvdelixForm.ShowDialog();
         }
 
         private void uiButtonNetwork_Click(object sender, UIMouseEventArgs e)
         {
             NetworkListForm networkForm = new NetworkListForm();
-            networkForm.Show();
+            networkForm.ShowDialog();
         }
 
         private void uiButtonSerial_Click(object sender, UIMouseEventArgs e)
         {
             SerialListForm serialForm = new SerialListForm();
-            serialForm.Show();
+            serialForm.ShowDialog();
         }
 
         private void uiButtonDeviceNumber_Click(object sender, UIMouseEventArgs e)
         {
             TerminalNumberForm terminalForm = new TerminalNumberForm();
-            terminalForm.Show();
+            terminalForm.ShowDialog();
         }
 
         private void uiButtonFieldbus_Click(object sender, UIMouseEventArgs e)
         {
             FieldbusListForm fieldbusForm = new FieldbusListForm();
-            fieldbusForm.Show();
+            fieldbusForm.ShowDialog();
         }
     }
 }
