@@ -165,11 +165,18 @@ namespace TransmissionManager.DBStore.PluginTransmissionManager
                 }
             }
         }
+        private static string deleteWhere(TerminalNumber item)
+        {
+            return " WHERE " + (item.Instance == null ? "Instance IS NULL" : "Instance = @Instance")
+                + " AND " + (item.param_TerminalNumber == null ? "param_TerminalNumber IS NULL" : "param_TerminalNumber = @param_TerminalNumber")
+                + " AND " + (item.param_ProgressivoBrametro == null ? "param_ProgressivoBrametro IS NULL" : "param_ProgressivoBrametro = @param_ProgressivoBrametro");
+        }
+
         public void Delete(TerminalNumber item)
         {
             using (SqlCeCommand cmd = EntityBase.CreateCommand(Transaction))
             {
-                cmd.CommandText = "DELETE FROM [TerminalNumber] WHERE Instance = @Instance AND param_TerminalNumber = @param_TerminalNumber AND param_ProgressivoBrametro = @param_ProgressivoBrametro";
+                cmd.CommandText = "DELETE FROM [TerminalNumber]" + deleteWhere(item);
                 cmd.Parameters.Add("@Instance", System.Data.SqlDbType.NVarChar);
                 cmd.Parameters["@Instance"].Value = (item.Instance == null) ? DBNull.Value : (object)item.Instance;
                 cmd.Parameters.Add("@param_TerminalNumber", System.Data.SqlDbType.Int);
@@ -190,11 +197,12 @@ namespace TransmissionManager.DBStore.PluginTransmissionManager
                 cmd.Parameters.Add("@Instance", System.Data.SqlDbType.NVarChar);
                 cmd.Parameters.Add("@param_TerminalNumber", System.Data.SqlDbType.Int);
                 cmd.Parameters.Add("@param_ProgressivoBrametro", System.Data.SqlDbType.NVarChar);
-                // The command is prepared once, and only the parameter values change for each item
-                // in the loop.
+                // The command is prepared once; for each item the WHERE text follows which of its
+                // values are null, and the parameter values change.
                 cmd.Prepare();
                 foreach (TerminalNumber item in items)
                 {
+                    cmd.CommandText = "DELETE FROM [TerminalNumber]" + deleteWhere(item);
                     cmd.Parameters["@Instance"].Value = (item.Instance == null) ? DBNull.Value : (object)item.Instance;
                     cmd.Parameters["@param_TerminalNumber"].Value = (item.param_TerminalNumber != null) ? item.param_TerminalNumber : (object)DBNull.Value;
                     cmd.Parameters["@param_ProgressivoBrametro"].Value = (item.param_ProgressivoBrametro == null) ? DBNull.Value : (object)item.param_ProgressivoBrametro;
