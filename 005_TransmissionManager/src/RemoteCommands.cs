@@ -73,7 +73,7 @@ namespace TransmissionManager
                 else
                 {
                     stringcell = receivedString.Substring(iscale - 1, length - iscale + 1);
-                    receivedString = receivedString.Substring(0, length - iscale);
+                    receivedString = receivedString.Substring(0, iscale - 1);
                 }
             }
 
