@@ -247,7 +247,7 @@ namespace TransmissionManager.Transmissions
             try
             {
                 exitLettura = true;
-                if (lettura != null)
+                if (lettura != null && lettura != Thread.CurrentThread)
                 {
                     lettura.Join(2000);
                 }
