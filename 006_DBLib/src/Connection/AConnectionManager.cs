@@ -148,6 +148,12 @@ namespace DBLib.Connection
                 catch (Exception eCommit)
                 {
                     LogFile.StoreMessage("(AConnectionManager) Error Commit: " + eCommit.Message);
+                    if (pIsPermanent && pCurrentTransaction != null)
+                    {
+                        pCurrentTransaction.Dispose();
+                        pCurrentTransaction = null;
+                    }
+                    throw;
                 }
                 finally
                 {
