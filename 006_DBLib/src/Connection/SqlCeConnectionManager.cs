@@ -80,6 +80,11 @@ namespace DBLib.Connection
 					}
 				} catch (Exception ex) {
 					LogFile.StoreMessage("(SqlCeConnectionManager) Error Commit: " + ex.Message);
+					if (pIsPermanent && pCurrentTransaction != null) {
+						pCurrentTransaction.Dispose();
+						pCurrentTransaction = null;
+					}
+					throw;
 				} finally {
 					// With close true, the connection is closed even after a failed commit.
 					if (close) {
