@@ -51,7 +51,14 @@ namespace DBLib
                 if (reader.Read())
                 {
                     type = reader[0].ToString();
-                    return (ColumnType)Enum.Parse(typeof(ColumnType), type, true);
+                    try
+                    {
+                        return (ColumnType)Enum.Parse(typeof(ColumnType), type, true);
+                    }
+                    catch (ArgumentException)
+                    {
+                        return ColumnType.NOTVALID;
+                    }
                 }
             }
             return ColumnType.NOTVALID;
@@ -79,6 +86,7 @@ namespace DBLib
             {
                 if (reader.Read())
                 {
+                    reader.Close();
                     cmd.CommandText = string.Format("ALTER TABLE {0} DROP COLUMN {1}", tableName, columnName);
                     cmd.ExecuteNonQuery();
                     return true;
@@ -99,8 +107,10 @@ namespace DBLib
                 {
                     if (reader.Read())
                     {
+                        string indexName = reader[0].ToString();
+                        reader.Close();
                         cmd.CommandText = string.Format("ALTER TABLE {0} DROP CONSTRAINT {1}",
-                                                        tableName, reader[0].ToString());
+                                                        tableName, indexName);
                         cmd.ExecuteNonQuery();
 
                         cmd.CommandText = string.Format("ALTER TABLE {0} ALTER COLUMN {1} NVARCHAR(20) NOT NULL",
