@@ -199,9 +199,11 @@ namespace DBLib.RemoteDevice
                 stream.Write(data, 0, data.Length);
 
                 data = new byte[1024];
+                bool stopReceived = false;
                 do
                 {
                     int bytes = stream.Read(data, 0, data.Length);
+                    stopReceived = data[bytes - 1] == STOP_CHAR;
 
                     // The first and last bytes of each read are checked against the frame
                     // characters, so a frame split over several reads has START removed only from
@@ -224,10 +226,10 @@ namespace DBLib.RemoteDevice
                         respString.Append(Encoding.UTF8.GetString(data, 0, bytes));
                     }
 
-                    // Gives the device time to send more bytes before DataAvailable is checked.
-                    // Without the pause the loop can stop early and return a partial response.
+                    // Gives the device time to send more bytes before the next read.
+                    // Reading goes on until the STOP frame character has arrived.
                     Thread.Sleep(100);
-                } while (stream.DataAvailable);
+                } while (!stopReceived);
 
                 stream.Close();
                 client.Close();
