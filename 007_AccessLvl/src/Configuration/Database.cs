@@ -39,8 +39,6 @@ namespace AccessLvl.Configuration
                 pManager.Commit(true, pCommand);
 
                 var item = check();
-                if (item != null)
-                    this.Repository.Create(item);
             }
             catch (Exception ex)
             {
