@@ -84,7 +84,11 @@ namespace CbCommunication
             try
             {
                 if (!client.Client.Connected)
+                {
+                    client.Close();
+                    client = new TcpClient();
                     client.Connect(ipLocalEndPoint);
+                }
 
                 NetworkStream serverStream = client.GetStream();
 
@@ -123,7 +127,7 @@ namespace CbCommunication
                     Thread.Sleep(50);
 
                 }
-                while (serverStream.DataAvailable);
+                while (serverStream.DataAvailable || (readBytes > 0 && readBuffer[readBytes - 1] != 0));
                 if (completeMessage.Length > 0)
                 {
                     // Removes the last received character, the terminator the engine appends,
