@@ -42,7 +42,7 @@ namespace MemoryDevices
             }
             // NAND flash is listed as always present, although the add and remove checks never
             // look at it.
-            pDeviceList.Add(MemDeviceType.NAND_FLASH);
+            lock (pDeviceList) pDeviceList.Add(MemDeviceType.NAND_FLASH);
         }
 
         private void memDevice(object sender, ObjectEventArgs args)
@@ -75,20 +75,23 @@ namespace MemoryDevices
             {
                 // The pDeviceList check keeps a device that is already known from being reported
                 // again.
-                if (!pDeviceList.Contains(MemDeviceType.SD) && StorageDevice.EnableStorageCard())
+                lock (pDeviceList)
                 {
-                    onDeviceAdded(MemDeviceType.SD);
-                    return;
-                }
-                else if (!pDeviceList.Contains(MemDeviceType.HD1) && StorageDevice.EnableHardDisk())
-                {
-                    onDeviceAdded(MemDeviceType.HD1);
-                    return;
-                }
-                else if (!pDeviceList.Contains(MemDeviceType.HD2) && StorageDevice.EnableHardDisk2())
-                {
-                    onDeviceAdded(MemDeviceType.HD2);
-                    return;
+                    if (!pDeviceList.Contains(MemDeviceType.SD) && StorageDevice.EnableStorageCard())
+                    {
+                        onDeviceAdded(MemDeviceType.SD);
+                        return;
+                    }
+                    else if (!pDeviceList.Contains(MemDeviceType.HD1) && StorageDevice.EnableHardDisk())
+                    {
+                        onDeviceAdded(MemDeviceType.HD1);
+                        return;
+                    }
+                    else if (!pDeviceList.Contains(MemDeviceType.HD2) && StorageDevice.EnableHardDisk2())
+                    {
+                        onDeviceAdded(MemDeviceType.HD2);
+                        return;
+                    }
                 }
                 Thread.Sleep(1000);
             }
@@ -100,20 +103,23 @@ namespace MemoryDevices
             // available, and gives up after about ten seconds.
             for (int counter = 0; counter < 10; counter++)
             {
-                if (pDeviceList.Contains(MemDeviceType.SD) && !StorageDevice.EnableStorageCard())
+                lock (pDeviceList)
                 {
-                    onDeviceRemoved(MemDeviceType.SD);
-                    return;
-                }
-                else if (pDeviceList.Contains(MemDeviceType.HD1) && !StorageDevice.EnableHardDisk())
-                {
-                    onDeviceRemoved(MemDeviceType.HD1);
-                    return;
-                }
-                else if (pDeviceList.Contains(MemDeviceType.HD2) && !StorageDevice.EnableHardDisk2())
-                {
-                    onDeviceRemoved(MemDeviceType.HD2);
-                    return;
+                    if (pDeviceList.Contains(MemDeviceType.SD) && !StorageDevice.EnableStorageCard())
+                    {
+                        onDeviceRemoved(MemDeviceType.SD);
+                        return;
+                    }
+                    else if (pDeviceList.Contains(MemDeviceType.HD1) && !StorageDevice.EnableHardDisk())
+                    {
+                        onDeviceRemoved(MemDeviceType.HD1);
+                        return;
+                    }
+                    else if (pDeviceList.Contains(MemDeviceType.HD2) && !StorageDevice.EnableHardDisk2())
+                    {
+                        onDeviceRemoved(MemDeviceType.HD2);
+                        return;
+                    }
                 }
                 Thread.Sleep(1000);
             }
