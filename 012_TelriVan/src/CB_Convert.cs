@@ -86,7 +86,7 @@ namespace TelriVan
         /// </summary>
         static public decimal ToDecimalNumber(string value, IFormatProvider provider)
         {
-            return Convert.ToDecimal(value, CultureNumberSeparator(((NumberFormatInfo)provider).NumberDecimalSeparator, value));
+            return Convert.ToDecimal(value, CultureNumberSeparator(NumberFormatInfo.GetInstance(provider).NumberDecimalSeparator, value));
         }
 
     }
