@@ -80,8 +80,8 @@ namespace TelriVan
 				value = Parameters[key];
 				if (value == "Not valid")
 				{
-					// With a null status word, every status property below throws
-					// NullReferenceException.
+					// With a null status word, the status properties below report
+					// no status.
 					this.pStatusWord = null;
 				}
 				else
@@ -112,7 +112,7 @@ namespace TelriVan
 
 		public bool UnderWeight
 		{
-			get { return pStatusWord.UnderWeight; }
+			get { return pStatusWord != null && pStatusWord.UnderWeight; }
 		}
 
 		/// <summary>
@@ -123,7 +123,7 @@ namespace TelriVan
 		{
 			get
 			{
-				if (!pStatusWord.TareSet)
+				if (pStatusWord == null || !pStatusWord.TareSet)
 					return TareTypeEnum.NONE;
 
 				if (pStatusWord.TareType)
@@ -135,27 +135,27 @@ namespace TelriVan
 
 		public bool StableWeight
 		{
-			get { return pStatusWord.StableWeight; }
+			get { return pStatusWord != null && pStatusWord.StableWeight; }
 		}
 
 		public bool OverWeight
 		{
-			get { return pStatusWord.OverWeight; }
+			get { return pStatusWord != null && pStatusWord.OverWeight; }
 		}
 
 		public bool MinWeight
 		{
-			get { return pStatusWord.MinWeight; }
+			get { return pStatusWord != null && pStatusWord.MinWeight; }
 		}
 
 		public bool CenterZero
 		{
-			get { return pStatusWord.CenterZero; }
+			get { return pStatusWord != null && pStatusWord.CenterZero; }
 		}
 
 		public string StatusWord
 		{
-			get { return pStatusWord.StatusWord; }
+			get { return pStatusWord == null ? string.Empty : pStatusWord.StatusWord; }
 		}
 
 		/// <summary>
