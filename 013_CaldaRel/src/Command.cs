@@ -34,7 +34,7 @@ namespace CaldaRel
             foreach (string line in res)
             {
                 if (line.IndexOf("Instance") > 0)
-                    r.Add(line.Substring(line.IndexOf("\"") + 1, line.Length - line.LastIndexOf("\"") + 1));
+                    r.Add(line.Substring(line.IndexOf("\"") + 1, line.LastIndexOf("\"") - line.IndexOf("\"") - 1));
             }
             return r;
         }
