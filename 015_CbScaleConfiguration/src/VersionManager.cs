@@ -87,6 +87,7 @@ namespace CbScaleConfiguration
                 // lines give null.
                 temp.Description = sr.ReadLine();
                 temp.Date = sr.ReadLine();
+                sr.Close();
                 // Publishing here overwrites any version already stored in Config.Device.
                 Config.Device.ApplicationVersion = temp;
             }
@@ -99,6 +100,7 @@ namespace CbScaleConfiguration
                 StreamReader sr = patchInfoFile.OpenText();
                 // Only the first line is read as the patch number; an empty file leaves it null.
                 patchVersion = sr.ReadLine();
+                sr.Close();
             }
 
         }
