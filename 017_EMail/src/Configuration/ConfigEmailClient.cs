@@ -41,8 +41,8 @@ namespace EMail.Configuration
                 case SECURITY_EXPLICIT:
                     return ComponentPro.Net.SecurityMode.Explicit;
             }
-            // Null or any unknown security text falls back to no encryption instead of failing.
-            return ComponentPro.Net.SecurityMode.None;
+            // Null or any unknown security text fails rather than falling back to no encryption.
+            throw new System.InvalidOperationException(String.Concat("Unknown value for param_Security: ", _param_Security ?? "(null)"));
         }
 
         public int GetPort()
