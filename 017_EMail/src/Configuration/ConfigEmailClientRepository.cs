@@ -54,6 +54,7 @@ namespace EMail.Configuration
                         // Only the 'SingleInstance' row is migrated; any other row keeps a null
                         // param_Security once param_Ssl is dropped.
                         command.CommandText = "SELECT * FROM ConfigEmailClient WHERE Instance = 'SingleInstance'";
+                        List<ConfigEmailClient> lvMigrated = new List<ConfigEmailClient>();
                         using (IDataReader reader = command.ExecuteReader())
                         {
                             while (reader.Read())
@@ -75,12 +76,14 @@ namespace EMail.Configuration
                                     lvConfig.param_Security = "SSL/TLS";
                                 else
                                     lvConfig.param_Security = "None";
-                                // Reuses the command that owns the open reader, and Update
-                                // overwrites CommandText and adds parameters; the loop relies on
+                                // Rows are written after the reader is closed, since Update
+                                // overwrites CommandText and adds parameters; this relies on
                                 // at most one matching row.
-                                Update(command, lvConfig);
+                                lvMigrated.Add(lvConfig);
                             }
                         }
+                        foreach (ConfigEmailClient lvItem in lvMigrated)
+                            Update(command, lvItem);
                         // Both old columns are dropped only after the row has been rewritten, so
                         // the flag is never lost before its value is carried over.
                         InfoSchema.DropColumn(command, "ConfigEmailClient", "param_Ssl");
