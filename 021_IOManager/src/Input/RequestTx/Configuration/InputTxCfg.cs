@@ -25,11 +25,11 @@ namespace IO_Manager.Input.RequestTx.Configuration
             }
             set
             {
-                // The length check reads the current value, not the new one, and is skipped while
-                // the field is still null.
-                if (_Instance != null)
+                // The length check reads the new value and is skipped when
+                // the new value is null.
+                if (value != null)
                 {
-                    if (this.Instance.Length > Instance_Max_Length)
+                    if (value.Length > Instance_Max_Length)
                     {
                         throw new ArgumentException("Max length for Instance is 20");
                     }
@@ -55,9 +55,9 @@ namespace IO_Manager.Input.RequestTx.Configuration
             }
             set
             {
-                if (_InputNumber != null)
+                if (value != null)
                 {
-                    if (this.InputNumber.Length > InputNumber_Max_Length)
+                    if (value.Length > InputNumber_Max_Length)
                     {
                         throw new ArgumentException("Max length for InputNumber is 5");
                     }
