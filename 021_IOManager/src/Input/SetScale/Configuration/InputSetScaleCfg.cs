@@ -32,7 +32,7 @@ namespace IO_Manager.Input.SetScale.Configuration
 			get { return _Instance; }
 			set
 			{
-				if ((_Instance != null) && (Instance.Length > InputSetScaleCfg.Instance_Max_Length))
+				if ((value != null) && (value.Length > InputSetScaleCfg.Instance_Max_Length))
 				{
 					throw new System.ArgumentException("Max length for Instance is 20");
 				}
@@ -48,7 +48,7 @@ namespace IO_Manager.Input.SetScale.Configuration
 			get { return _InputNumber; }
 			set
 			{
-				if ((_InputNumber != null) && (InputNumber.Length > InputSetScaleCfg.InputNumber_Max_Length))
+				if ((value != null) && (value.Length > InputSetScaleCfg.InputNumber_Max_Length))
 				{
 					throw new System.ArgumentException("Max length for InputNumber is 5");
 				}
@@ -63,7 +63,7 @@ namespace IO_Manager.Input.SetScale.Configuration
 			get { return _ScaleAlias; }
 			set
 			{
-				if ((_ScaleAlias != null) && (ScaleAlias.Length > InputSetScaleCfg.ScaleAlias_Max_Length))
+				if ((value != null) && (value.Length > InputSetScaleCfg.ScaleAlias_Max_Length))
 				{
 					throw new System.ArgumentException("Max length for ScaleAlias is 5");
 				}
