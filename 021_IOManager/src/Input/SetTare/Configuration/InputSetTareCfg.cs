@@ -42,7 +42,7 @@ namespace IO_Manager.Input.SetTare.Configuration
             get { return _Instance; }
             set
             {
-                if (_Instance != null && Instance.Length > Instance_Max_Length)
+                if (value != null && value.Length > Instance_Max_Length)
                 {
                     throw new ArgumentException("Max length for Instance is 20");
                 }
@@ -61,7 +61,7 @@ namespace IO_Manager.Input.SetTare.Configuration
             get { return _InputNumber; }
             set
             {
-                if (_InputNumber != null && InputNumber.Length > InputNumber_Max_Length)
+                if (value != null && value.Length > InputNumber_Max_Length)
                 {
                     throw new ArgumentException("Max length for InputNumber is 5");
                 }
@@ -78,7 +78,7 @@ namespace IO_Manager.Input.SetTare.Configuration
             get { return _ScaleAlias; }
             set
             {
-                if (_ScaleAlias != null && ScaleAlias.Length > ScaleAlias_Max_Length)
+                if (value != null && value.Length > ScaleAlias_Max_Length)
                 {
                     throw new ArgumentException("Max length for ScaleAlias is 5");
                 }
