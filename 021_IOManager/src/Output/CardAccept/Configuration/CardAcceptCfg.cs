@@ -25,9 +25,9 @@ namespace IO_Manager.Output.CardAccept.Configuration
             get { return _Instance; }
             set
             {
-                // The length is checked on the value already stored, not on the incoming one, so a
-                // new over-long value is not rejected here.
-                if (_Instance != null && Instance.Length > Instance_Max_Length)
+                // The length is checked on the incoming value, so a
+                // new over-long value is rejected here.
+                if (value != null && value.Length > Instance_Max_Length)
                 {
                     throw new ArgumentException("Max length for " + CardAcceptCfgPropertyNames.Instance + " is " +
                                                 Instance_Max_Length);
@@ -41,7 +41,7 @@ namespace IO_Manager.Output.CardAccept.Configuration
             get { return _OutputNumber; }
             set
             {
-                if (_OutputNumber != null && OutputNumber.Length > OutputNumber_Max_Length)
+                if (value != null && value.Length > OutputNumber_Max_Length)
                 {
                     throw new ArgumentException("Max length for " + CardAcceptCfgPropertyNames.OutputNumber + " is " +
                                                 OutputNumber_Max_Length);
