@@ -32,7 +32,7 @@ namespace IO_Manager.Output.ScaleSelected.Configuration
 			get { return _Instance; }
 			set
 			{
-				if ((_Instance != null) && (Instance.Length > OutputScaleSelectedCfg.Instance_Max_Length))
+				if ((value != null) && (value.Length > OutputScaleSelectedCfg.Instance_Max_Length))
 				{
 					throw new System.ArgumentException("Max length for Instance is 20");
 				}
@@ -48,7 +48,7 @@ namespace IO_Manager.Output.ScaleSelected.Configuration
 			get { return _OutputNumber; }
 			set
 			{
-				if ((_OutputNumber != null) && (OutputNumber.Length > OutputScaleSelectedCfg.OutputNumber_Max_Length))
+				if ((value != null) && (value.Length > OutputScaleSelectedCfg.OutputNumber_Max_Length))
 				{
 					throw new System.ArgumentException("Max length for OutputNumber is 5");
 				}
@@ -63,7 +63,7 @@ namespace IO_Manager.Output.ScaleSelected.Configuration
 			get { return _ScaleAlias; }
 			set
 			{
-				if ((_ScaleAlias != null) && (ScaleAlias.Length > OutputScaleSelectedCfg.ScaleAlias_Max_Length))
+				if ((value != null) && (value.Length > OutputScaleSelectedCfg.ScaleAlias_Max_Length))
 				{
 					throw new System.ArgumentException("Max length for ScaleAlias is 5");
 				}
