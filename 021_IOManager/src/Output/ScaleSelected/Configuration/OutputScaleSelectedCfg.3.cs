@@ -22,9 +22,9 @@ namespace IO_Manager.Output.ScaleSelected.Configuration
             get { return _Instance; }
             set
             {
-                // The check reads the stored value, not the incoming one, so a new long value
-                // passes this test.
-                if (_Instance != null && Instance.Length > Instance_Max_Length)
+                // The check reads the incoming value, so a long value is rejected
+                // before it is stored.
+                if (value != null && value.Length > Instance_Max_Length)
                 {
                     throw new ArgumentException("Max length for " + OutputScaleSelectedCfgPropertyNames.Instance + " is " + Instance_Max_Length);
                 }
@@ -37,7 +37,7 @@ namespace IO_Manager.Output.ScaleSelected.Configuration
             get { return _OutputNumber; }
             set
             {
-                if (_OutputNumber != null && OutputNumber.Length > OutputNumber_Max_Length)
+                if (value != null && value.Length > OutputNumber_Max_Length)
                 {
                     throw new ArgumentException("Max length for " + OutputScaleSelectedCfgPropertyNames.OutputNumber + " is " + OutputNumber_Max_Length);
                 }
@@ -50,8 +50,8 @@ namespace IO_Manager.Output.ScaleSelected.Configuration
             get { return _ScaleAlias; }
             set
             {
-                // Same rule: the existing alias is checked, not the one being set.
-                if (_ScaleAlias != null && ScaleAlias.Length > ScaleAlias_Max_Length)
+                // Same rule: the alias being set is checked.
+                if (value != null && value.Length > ScaleAlias_Max_Length)
                 {
                     throw new ArgumentException("Max length for " + OutputScaleSelectedCfgPropertyNames.ScaleAlias + " is " + ScaleAlias_Max_Length);
                 }
