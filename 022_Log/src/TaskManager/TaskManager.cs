@@ -188,6 +188,7 @@ namespace TaskManager {
         public static IList<UInt32> PIDlist(String ProcessName)
         {
             List<UInt32> retVal = new List<UInt32>();
+            if (pProcessesList == null) loadList();
             // This reads the cached snapshot without reloading it, so it stays stale until
             // IsRunning or RefreshList runs. The match is case-sensitive on the raw name, while
             // the name list holds lowercase copies.
@@ -232,6 +233,7 @@ namespace TaskManager {
             // Only PIDs present in the last snapshot can be killed. A PID that was never loaded,
             // or a process that started after the last refresh, returns false without calling the
             // OS.
+            if (pProcessesList == null) loadList();
             if (pProcessesList.ContainsKey(PID))
             {
                 UInt32 exitCode = 0;
@@ -252,8 +254,8 @@ namespace TaskManager {
         {
             // Clearing the collections is redundant, because loadList replaces both with new
             // instances anyway.
-            pProcessesList.Clear();
-            pProcessesNameList.Clear();
+            if (pProcessesList != null) pProcessesList.Clear();
+            if (pProcessesNameList != null) pProcessesNameList.Clear();
             loadList();
         }
 
