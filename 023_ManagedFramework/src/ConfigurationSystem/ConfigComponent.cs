@@ -384,10 +384,28 @@ namespace ManagedFramework.ConfigurationSystem
 		/// <returns></returns>
 		public string GetNextInstanceName()
 		{
-			// Example: caption "Serial Port" with 2 rows gives "SerialPort3". The name can clash
-			// with an existing instance if rows were deleted.
+			// Example: caption "Serial Port" with 2 rows gives "SerialPort3". The number is raised
+			// until the name is not used by an existing instance.
 			string name = this.Caption.Replace(" ", "");
-			return name + (Rows.Count + 1).ToString();
+			int number = Rows.Count + 1;
+			while (InstanceNameExists(name + number.ToString()))
+			{
+				number++;
+			}
+			return name + number.ToString();
+		}
+
+		private bool InstanceNameExists(string instanceName)
+		{
+			if (!Columns.Contains("Instance"))
+				return false;
+			foreach (DataRow row in Rows)
+			{
+				DataRowVersion version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
+				if (string.Equals(Convert.ToString(row["Instance", version]), instanceName))
+					return true;
+			}
+			return false;
 		}
 
 		public bool IsModified
