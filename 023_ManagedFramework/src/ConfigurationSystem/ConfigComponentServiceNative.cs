@@ -93,11 +93,12 @@ namespace ManagedFramework.ConfigurationSystem
         /// </remarks>
         public override DataRow AddInstance(string instanceName)
         {
-            // The alias is written before the instance row. With an empty name, the alias gets the
-            // empty name while the base class generates one for the instance.
-            WriteAlias(instanceName);
+            // The instance row is added first, so the alias gets the name the base class
+            // generates when the name is empty.
+            DataRow instanceRow = base.AddInstance(instanceName);
+            WriteAlias(instanceRow["Instance"].ToString());
 
-            return base.AddInstance(instanceName);
+            return instanceRow;
         }
         /// <summary>
         /// Deletes selected instance
