@@ -716,8 +716,8 @@ namespace ManagedFramework.ConfigurationSystem
                     }
                     else
                     {
-                        // Values are concatenated without XML escaping.
-                        result += "Value=\"" + row[column].ToString() + "\"/>";
+                        // Values are XML escaped before they are concatenated.
+                        result += "Value=\"" + EscapeXml(row[column].ToString()) + "\"/>";
                     }
                 }
             }
@@ -728,6 +728,12 @@ namespace ManagedFramework.ConfigurationSystem
         }
 
 
+
+        private static string EscapeXml(string value)
+        {
+            return value.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;")
+                        .Replace("\"", "&quot;").Replace("'", "&apos;");
+        }
 
         /// <summary>
         /// XORs the CRC32 of each MAC byte into a fixed seed and returns eight uppercase hex
