@@ -226,7 +226,7 @@ namespace ManagedFramework.ConfigurationSystem.Graphics
                 }
             }
             // if all items have no category ==> count items and setup divide into pages if there are more than MAX_ITEMS items
-            if (pCategories.Keys.Count > 1) // are there items with a defined category
+            if (pCategories.Keys.Count > 1 || (pCategories.Keys.Count == 1 && !pCategories.ContainsKey(String.Empty))) // are there items with a defined category
             {
                 // Setup paging
                 this.InstanceView.PagingStyle = RescoPageStyle.Standard;
