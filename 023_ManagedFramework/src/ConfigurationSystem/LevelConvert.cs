@@ -112,8 +112,7 @@ namespace ManagedFramework.ConfigurationSystem
 		{
 			DisplayLevelEnum lResult = DisplayLevelEnum.BASE;
 			
-			// "volatile" has no case here, so that string throws. Matching is exact and
-			// case-sensitive, and null reaches the default branch.
+			// Matching is exact and case-sensitive, and null reaches the default branch.
 			switch (AValue)
 			{
 				case "base": lResult = DisplayLevelEnum.BASE;
@@ -125,6 +124,8 @@ namespace ManagedFramework.ConfigurationSystem
 				case "hidden": lResult = DisplayLevelEnum.HIDDEN;
 					break;
 				case "reserved": lResult = DisplayLevelEnum.RESERVED;
+					break;
+				case "volatile": lResult = DisplayLevelEnum.VOLATILE;
 					break;
 				default: throw new Exception(ExceptionCategory.PARSER, "Unknown Enumeration string");
 			}
