@@ -167,8 +167,15 @@ namespace ManagedFramework.ConfigurationSystem
 		    // constraint has been created; a changed enum value then updates the rows that use it.
 		    foreach (DataRelation tRelation in relationList)
             {
-                dataSet.Relations.Add(tRelation);
-                tRelation.ChildKeyConstraint.UpdateRule = Rule.Cascade;
+                try
+                {
+                    dataSet.Relations.Add(tRelation);
+                    tRelation.ChildKeyConstraint.UpdateRule = Rule.Cascade;
+                }
+                catch (System.Exception ex)
+                {
+                    LogFile.ReportError(ex);
+                }
             }
 		}
 
@@ -335,6 +342,7 @@ namespace ManagedFramework.ConfigurationSystem
 										{
 											XmlDoc.Read();
 										}
+										continue;
 									}
 								}
 								else if (XmlDoc.LocalName == "Param")
@@ -361,7 +369,6 @@ namespace ManagedFramework.ConfigurationSystem
 											{
 												XmlDoc.Read();
 											}
-											XmlDoc.Read();
 											continue;
 										}
 									}
