@@ -11,6 +11,7 @@ namespace CursorNew
         private ImageList iList;
         private bool run, alive;
         private Control ct;
+        private readonly object drawSync = new object();
 
         #region pattern singleton
         private static readonly WaitCursor instance = new WaitCursor();
@@ -40,6 +41,7 @@ namespace CursorNew
 			iList.Images.Add(img4);
 			Thread tr = new Thread(tFunc);
 			tr.Name = "Cursor";
+			tr.IsBackground = true;
 			alive = true;
 			run = false;
 			tr.Start();
@@ -54,26 +56,33 @@ namespace CursorNew
             run = true;
         }
         public void Stop(Control f) {
-            cursorGraphics.Dispose();
+            lock (drawSync) {
+                run = false;
+                cursorGraphics.Dispose();
+            }
             ct.Hide();
 			ct.Location = new Point(368, 268);
             f.Controls.Remove(ct);
-            run = false;
         }
         public void Close() {
-            alive = false;
-            ct.Dispose();
-            iList.Dispose();
+            lock (drawSync) {
+                alive = false;
+                run = false;
+                ct.Dispose();
+                iList.Dispose();
+            }
         }
         #endregion
         #region funkcie
         private void tFunc() {
             int i = 0;
             while (alive) {
-                if (run) {
-                    cursorGraphics.DrawImage(iList.Images[i++], 0, 0);
-                    if (i > iList.Images.Count - 1) {
-                        i = 0;
+                lock (drawSync) {
+                    if (run && alive) {
+                        cursorGraphics.DrawImage(iList.Images[i++], 0, 0);
+                        if (i > iList.Images.Count - 1) {
+                            i = 0;
+                        }
                     }
                 }
 
