@@ -36,7 +36,7 @@ namespace ManagedFramework.Device.Plc
                     reader.Read();
                     // Advances past whitespace and end tags to the next Param; leaving the loop on
                     // any other element or at Data ends the parameter list.
-                    while (reader.NodeType != XmlNodeType.Element && reader.LocalName != "Data")
+                    while (reader.NodeType != XmlNodeType.Element && reader.LocalName != "Data" && !reader.EOF)
                     {
                         reader.Read();
                     }
