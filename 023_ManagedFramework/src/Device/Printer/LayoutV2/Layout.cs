@@ -130,7 +130,8 @@ namespace ManagedFramework.Device.Printer.LayoutV2
             // does not swallow the commands.
             while ((reader.LocalName != "PageSetup") && 
                     (reader.LocalName != "Command") &&
-                    (reader.LocalName != "$EndSearchNode$"))
+                    (reader.LocalName != "$EndSearchNode$") &&
+                    !reader.EOF)
             {//If we don't find the page setup node. So just exit    
                 reader.Read();
             }
