@@ -401,22 +401,23 @@ namespace ManagedFramework.Device.Printer.NativePrinter
                     }
                     else
                     {
-                        buffer = buffer.Remove(len - 1, buffer.Length - len);
+                        buffer = buffer.Remove(len, buffer.Length - len);
                     }
                 }
                 else
                 {
-                    // Values no longer than len are padded with the configured character, on the
-                    // left for Right justification and on the right otherwise.
+                    // Values no longer than len are padded with the configured character (a space
+                    // when none is configured), on the left for Right justification and on the
+                    // right otherwise.
                     if (character.ToString() != null)
                     {
                         if (justify == JustifySimpleType.Right)
                         {
-                            buffer = buffer.PadLeft(len, character);
+                            buffer = buffer.PadLeft(len, character != 0 ? character : ' ');
                         }
                         else
                         {
-                            buffer = buffer.PadRight(len, character);
+                            buffer = buffer.PadRight(len, character != 0 ? character : ' ');
                         }
                     }
                 }
@@ -611,10 +612,10 @@ namespace ManagedFramework.Device.Printer.NativePrinter
                         n = (field.Len - buffer.Length) / 2;
                         for (int k = 0; k <= n - 1; k++)
                         {
-                            buffer.Insert(0, " ");
+                            buffer = buffer.Insert(0, " ");
                         }
 
-                        n = field.Len - buffer.Length - n;
+                        n = field.Len - buffer.Length;
 
                         for (int k = 0; k <= n - 1; k++)
                         {
@@ -632,7 +633,7 @@ namespace ManagedFramework.Device.Printer.NativePrinter
                             }
                             else if (field.Justify == JustifyType.Right)
                             {
-                                buffer.Insert(0, " ");
+                                buffer = buffer.PadLeft(field.Len);
                             }
                         }
                     }
@@ -654,7 +655,7 @@ namespace ManagedFramework.Device.Printer.NativePrinter
                   spazio +
                   "OffsetX=\"" + field.PositionX.ToString() + "\"" +
                   spazio +
-                  "OffsetY=\"" + field.PositionY.ToString() + "\"><Field>" + buffer +
+                  "OffsetY=\"" + field.PositionY.ToString() + "\"><Field>" + Utility.Xml.ConvertSpecialXmlChar(buffer) +
                   "</Field></MobileField></Item>";
             }
             return sb;
