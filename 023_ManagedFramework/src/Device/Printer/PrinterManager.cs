@@ -49,13 +49,15 @@ namespace ManagedFramework.Device.Printer
                 case 1:
                     return alias[0];
                 default:
-                    int index = MessageBoxEx.ShowList(
+                    int? index = MessageBoxEx.ShowList(
                             ManagedFramework.Localization.Translator.Instance.GetText("ManagedFramework.printer"),
                             null,
-                            alias.ToArray()).Value;
+                            alias.ToArray());
+                    if (!index.HasValue)
+                        return null;
                     // The chosen index is used directly, so the list box must return a position
                     // inside alias.
-                    return alias[index];
+                    return alias[index.Value];
             }
         }
 
