@@ -148,7 +148,7 @@ namespace ManagedFramework.Except
 		/// <summary>Costruttore dell'eccezione cui vengono passati l'indice del messaggio di Dettagli, un aggettivo-messaggio di Dettagli e uno di livello Box e uno di livello Dettagli</summary>
 		public Base(string resourceFolder, int areaIndex, int categoryIndex, string categoryFeaturesMsg,  int detailsIndex, string detailsMsg, string detailsFeaturesMsg)
 		{
-            indexException 	= new Index(areaIndex, categoryIndex, detailsIndex, detailsFeaturesMsg);
+            indexException 	= new Index(areaIndex, categoryIndex, categoryFeaturesMsg, detailsIndex, detailsFeaturesMsg);
 			
 			pCallAssembly = Assembly.GetCallingAssembly();
 			
@@ -276,16 +276,16 @@ namespace ManagedFramework.Except
 		#endregion
 		
 		/// <summary>
-		/// Only the details, the extra text and the assembly name pass through
-		/// ReplaceXmlSpecialChars. The other fields are inserted as they stand. Null parts give
+		/// The title, the box text, the details, the extra text and the assembly name pass through
+		/// ReplaceXmlSpecialChars. IndexError is inserted as it stands. Null parts give
 		/// empty elements.
 		/// </summary>
 		public string XmlError {
 			get {
 				string errors = "<Error>"
 								+ "<IndexError>"+IndexError+"</IndexError>"
-								+ "<MsgTitle>"+AreaMessage+"</MsgTitle>"
-								+ "<MsgBox>"+CategoryMessage+"</MsgBox>"
+								+ "<MsgTitle>"+ReplaceXmlSpecialChars(AreaMessage)+"</MsgTitle>"
+								+ "<MsgBox>"+ReplaceXmlSpecialChars(CategoryMessage)+"</MsgBox>"
 								+ "<MsgDetails>"+ReplaceXmlSpecialChars(DetailsMessage)+"</MsgDetails>"
 								+ "<MsgDetailsExtra>"+ReplaceXmlSpecialChars(DetailsMessageExtra)+"</MsgDetailsExtra>"
 								+ "<Assembly>"+ReplaceXmlSpecialChars(pCallAssembly.FullName)+"</Assembly>"
