@@ -380,7 +380,7 @@ namespace ManagedFramework.Localization
                 return (object)getPublicObject(plugin.Name, Naming.Instance.GetLocalName(resourceId));
             }
 
-            return (string)getPublicObject(resourceId);
+            return getPublicObject(resourceId);
         }
 
         #region Obsolete
