@@ -23,6 +23,8 @@ namespace ManagedFramework.Net.Sockets
         /// once.
         /// </summary>
         private StringBuilder completeMessage = new StringBuilder();
+
+        private Decoder utf8Decoder = Encoding.UTF8.GetDecoder();
         
         private string pErrorMessage;
 
@@ -119,7 +121,14 @@ namespace ManagedFramework.Net.Sockets
                 // A blocking one-byte read; the byte is kept in completeMessage rather than
                 // discarded.
                 i = stream.Read(readBuffer, 0, 1);
-                completeMessage.Append(Encoding.UTF8.GetString(readBuffer, 0, i));
+                if (i == 0)
+                {
+                    String IpAddress=((IPEndPoint)client.Client.RemoteEndPoint).Address.ToString();
+                    String Port=((IPEndPoint)client.Client.RemoteEndPoint).Port.ToString();
+                    pErrorMessage = String.Format("Client disconnected endpoint {0} port {1}",IpAddress,Port);
+                    return false;
+                }
+                completeMessage.Append(DecodeBytes(readBuffer, i));
             }
             catch (System.Exception ex)
             {
@@ -165,7 +174,7 @@ namespace ManagedFramework.Net.Sockets
                     while (stream.DataAvailable)
                     {
                         i = stream.Read(readBuffer, 0, readBuffer.Length);
-                        completeMessage.Append(Encoding.UTF8.GetString(readBuffer, 0, i));
+                        completeMessage.Append(DecodeBytes(readBuffer, i));
                         //muy importante para leer caracteres especiales
                         System.Threading.Thread.Sleep(50);
                     }
@@ -192,10 +201,9 @@ namespace ManagedFramework.Net.Sockets
             if (completeMessage.Length > 0)
             {   
                 String tmpString;
-                // Drops the last character, expected to be the zero terminator, and clears the
-                // buffer for the next message; for "abc\0" the result is "abc".
-                tmpString = completeMessage.Remove(completeMessage.Length - 1, 1).ToString();
-                completeMessage.Length = 0;
+                // Takes the text up to the first zero terminator and keeps the rest buffered for
+                // the next message; for "abc\0" the result is "abc".
+                tmpString = TakeMessage();
                 return tmpString;
             }
             else
@@ -229,7 +237,10 @@ namespace ManagedFramework.Net.Sockets
                     // The number of polls is timeout divided by looptime; for 3000 ms and 100 ms
                     // that gives 30 checks, about 3 seconds. looptime must not be zero.
                     int loopCount=(int)timeout/looptime;
-                    while (!stream.DataAvailable)
+                    // Waits again while the terminator has not arrived yet.
+                    do
+                    {
+                    while (!stream.DataAvailable && completeMessage.ToString().IndexOf('\0') < 0)
                     {
                         Thread.Sleep(looptime);
                         if(((loopCount=loopCount-1))<=0)
@@ -237,6 +248,7 @@ namespace ManagedFramework.Net.Sockets
                             String IpAddress=((IPEndPoint)item.Client.RemoteEndPoint).Address.ToString();
                             String Port=((IPEndPoint)item.Client.RemoteEndPoint).Port.ToString();
                             pErrorMessage=String.Format("Read timeout endpoint {0} port {1}",IpAddress,Port);             
+                            completeMessage.Length=0;
                             return null;
                         } 
                     }
@@ -246,10 +258,11 @@ namespace ManagedFramework.Net.Sockets
                     while (stream.DataAvailable)
                     {
                         i = stream.Read(readBuffer, 0, readBuffer.Length);
-                        completeMessage.Append(Encoding.UTF8.GetString(readBuffer, 0, i));
+                        completeMessage.Append(DecodeBytes(readBuffer, i));
                         //muy importante para leer caracteres especiales
                         Thread.Sleep(50);
                     }
+                    } while (completeMessage.ToString().IndexOf('\0') < 0);
                 }
                 else
                 { 
@@ -269,10 +282,9 @@ namespace ManagedFramework.Net.Sockets
 
             if(completeMessage.Length>0)
             {
-                // Same handling as the other Read: the final character is removed and the buffer
-                // reset.
-                String tmpString=completeMessage.Remove(completeMessage.Length-1,1).ToString();
-                completeMessage.Length=0;
+                // Same handling as the other Read: the text up to the terminator is returned and
+                // the rest kept buffered.
+                String tmpString=TakeMessage();
                 return tmpString;
             }
             else
@@ -320,6 +332,23 @@ namespace ManagedFramework.Net.Sockets
             buffer.CopyTo(tmpBuffer,0);
             tmpBuffer[buffer.Length] = 0;
             return tmpBuffer;
-        }           
+        }
+
+        private string DecodeBytes(byte[] buffer, int count)
+        {
+            char[] chars = new char[utf8Decoder.GetCharCount(buffer, 0, count)];
+            utf8Decoder.GetChars(buffer, 0, count, chars, 0);
+            return new string(chars);
+        }
+
+        private string TakeMessage()
+        {
+            string buffered = completeMessage.ToString();
+            int end = buffered.IndexOf('\0');
+            if (end < 0)
+                return string.Empty;
+            completeMessage.Remove(0, end + 1);
+            return buffered.Substring(0, end);
+        }
     }
 }
