@@ -302,10 +302,13 @@ namespace ManagedFramework.Plugin
             {
                 // Stays true only if every removal succeeds. A null plugin gives false.
                 bool ret = true;
-                for (int i = 0; null != item[i]; i++)
+                for (int i = 0; null != item[i]; )
                 {
                     if (!((Plugin)item).RemoveExtensionPoint(item[i]))
+                    {
                         ret = false;
+                        i++;
+                    }
                 }
                 return ret;
             }
