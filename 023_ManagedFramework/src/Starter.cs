@@ -42,11 +42,27 @@ namespace ManagedFramework
 		/// <summary>
 		/// Native high-resolution timer from the Windows CE core library.
 		/// </summary>
-		[DllImport("coredll.dll")]
-		public static extern int QueryPerformanceCounter(ref double Counter);
+		[DllImport("coredll.dll", EntryPoint = "QueryPerformanceCounter")]
+		private static extern int NativeQueryPerformanceCounter(ref long Counter);
 
-		[DllImport("coredll.dll")]
-		public static extern int QueryPerformanceFrequency(ref double Frequency);
+		[DllImport("coredll.dll", EntryPoint = "QueryPerformanceFrequency")]
+		private static extern int NativeQueryPerformanceFrequency(ref long Frequency);
+
+		public static int QueryPerformanceCounter(ref double Counter)
+		{
+			long value = 0;
+			int result = NativeQueryPerformanceCounter(ref value);
+			Counter = value;
+			return result;
+		}
+
+		public static int QueryPerformanceFrequency(ref double Frequency)
+		{
+			long value = 0;
+			int result = NativeQueryPerformanceFrequency(ref value);
+			Frequency = value;
+			return result;
+		}
 		#endregion kernel
 	}//end class Starter
 }//end namespace ManagedFramework
