@@ -203,7 +203,7 @@ namespace ManagedFramework.Sys
 				//ok
 				try
 				{
-					InitRound = float.Parse(reader.GetAttribute("Value"));
+					InitRound = float.Parse(reader.GetAttribute("Value"), numberFormat);
 				}
 				catch { throw new Exception(ExceptionCategory.SystemData, ExceptionDetail.LoadData, string.Format(" ({0}) InitRound={1} ", Name, reader.GetAttribute("Value"))); }
 				reader.Read();
