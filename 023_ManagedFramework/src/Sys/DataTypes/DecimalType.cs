@@ -239,9 +239,9 @@ namespace ManagedFramework.Sys.DataTypes
 
         private void SetDefault(decimal value)
         {
-            // decimal.ToString uses the current culture, while specifyInitData parses with
-            // numberFormat, so the separator written here can differ from the one read there.
-            defaultValue = value.ToString();
+            // The value is written with numberFormat, the same format specifyInitData and
+            // GetDefault parse with.
+            defaultValue = value.ToString(numberFormat);
         }
 
         private decimal GetDefault()
@@ -251,7 +251,7 @@ namespace ManagedFramework.Sys.DataTypes
             decimal res = decimal.Parse(DefaultValue_Def);
             try
             {
-                res = decimal.Parse(defaultValue);
+                res = decimal.Parse(defaultValue, numberFormat);
             }
             catch
             {
@@ -315,6 +315,8 @@ namespace ManagedFramework.Sys.DataTypes
 
             // This steps from the type element onto its first child.
             reader.Read();
+            while (reader.NodeType != XmlNodeType.Element && reader.LocalName != Name)
+                reader.Read();
 
             //### BOUNDARY
             if (reader.LocalName == "Boundary")
@@ -414,9 +416,8 @@ namespace ManagedFramework.Sys.DataTypes
             {
                 try
                 {
-                    // float.Parse uses the current culture, so "0.5" may fail on a device whose
-                    // separator is a comma.
-                    InitRound = float.Parse(reader.GetAttribute("Value"));
+                    // float.Parse uses numberFormat, so the XML uses one separator on every device.
+                    InitRound = float.Parse(reader.GetAttribute("Value"), numberFormat);
                 }
                 catch
                 {
@@ -449,6 +450,8 @@ namespace ManagedFramework.Sys.DataTypes
                 // The IsNull element is expected to contain a child element; only a child named
                 // NotNull makes the type non-nullable, and any other content leaves it nullable.
                 reader.Read();
+                while (reader.NodeType != XmlNodeType.Element && reader.LocalName != Name)
+                    reader.Read();
                 if (reader.LocalName == "NotNull")
                     Nullable = false;
                 else
