@@ -274,7 +274,15 @@ namespace ManagedFramework.Sys
             // ".UMF" for a remote one.
             string destinationKey = this.CompleteEventName(ipAddress, "UMF");
 
-            foreach (DataEvent dataEvent in pEvents.Values)
+            List<DataEvent> events = new List<DataEvent>();
+            lock (pEventSync)
+            {
+                foreach (DataEvent dataEvent in pEvents.Values)
+                {
+                    events.Add(dataEvent);
+                }
+            }
+            foreach (DataEvent dataEvent in events)
             {
                 // Matches names that start with the key and do not contain it again further on.
                 if (dataEvent.FullName.LastIndexOf(destinationKey) == 0)
