@@ -6,7 +6,7 @@ namespace ManagedFramework.Sys
     {
         protected override string ReplacePublicName(string key)
         {
-            if (ConnectionManager.Instance.PubLocalName != null && key.Substring(0, ConnectionManager.Instance.PubLocalName.Length) == ConnectionManager.Instance.PubLocalName)
+            if (ConnectionManager.Instance.PubLocalName != null && key.StartsWith(ConnectionManager.Instance.PubLocalName, StringComparison.Ordinal) && key.IndexOf('.') >= 0)
             {
                 key = NetInfo.LOCALHOST + key.Substring(key.IndexOf('.'));
             }
