@@ -68,7 +68,7 @@ namespace ManagedFramework.TestManager
             System.Threading.Thread thr = new System.Threading.Thread(new System.Threading.ThreadStart(testThread));
             thr.Name = pProcedureName;
 
-            // Start returns straight away, and errors raised inside Execute are not caught here.
+            // Start returns straight away; errors raised inside Execute are logged by testThread.
             thr.Start();
          }
          catch(Exception ex)
@@ -79,7 +79,14 @@ namespace ManagedFramework.TestManager
 
       private void testThread()
       {
-         pTestClass.Execute();
+         try
+         {
+            pTestClass.Execute();
+         }
+         catch (Exception ex)
+         {
+            LogFile.ReportError(ex);
+         }
       }
    }
 }
