@@ -14,7 +14,7 @@ namespace ManagedFramework.Utility
             NumberFormatInfo numberFormatInfo = new NumberFormatInfo();
 
             if (currentCultureSeparator == "," &&
-                value.IndexOf('.') > 0)
+                value.IndexOf('.') > 0 && value.LastIndexOf('.') > value.LastIndexOf(','))
             {
                 separator = ".";
             }
@@ -35,10 +35,12 @@ namespace ManagedFramework.Utility
             if (separatorCultureType == SeparatorCultureType.Number)
             {
                 numberFormatInfo.NumberDecimalSeparator = separator;
+                numberFormatInfo.NumberGroupSeparator = separator == "," ? "." : ",";
             }
             else
             {
                 numberFormatInfo.CurrencyDecimalSeparator = separator;
+                numberFormatInfo.CurrencyGroupSeparator = separator == "," ? "." : ",";
             }
 
             return numberFormatInfo;
