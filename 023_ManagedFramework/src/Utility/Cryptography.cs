@@ -235,11 +235,7 @@ namespace ManagedFramework.Utility
 			byte[] resultArray = cTransform.TransformFinalBlock(toDecrypt, 0, toDecrypt.Length);
 
 			tdes.Clear();
-			string resultString = string.Empty;
-			for (int i = 0; i < resultArray.Length; i++)
-			{
-				resultString += (char)resultArray[i];
-			}
+			string resultString = UTF8Encoding.UTF8.GetString(resultArray);
 
 			return resultString;
 		}
