@@ -307,11 +307,11 @@ namespace ManagedFramework.Utility
             }
 
             weight = weight.Trim();
-            // Drops the last three characters, which are assumed to be a space and a two-letter
-            // unit: "12.5 kg" gives "12.5".
+            // Drops everything from the last space, which is assumed to start the unit:
+            // "12.5 kg" gives "12.5" and "5 g" gives "5".
             if (weight.IndexOf(' ') != -1)
             {
-                return weight.Substring(0, weight.Length - 3);
+                return weight.Substring(0, weight.LastIndexOf(' ')).TrimEnd();
             }
             return weight;
         }
