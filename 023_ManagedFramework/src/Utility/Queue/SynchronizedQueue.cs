@@ -53,9 +53,13 @@ namespace ManagedFramework.Utility.Queue
 					Message m = GetMessageFromQueue ();
 					if (m == null)
 						{
-						// Reset, then wait. A Set between the empty check and the Reset would be
-						// lost, so the wait would last until the next message.
-						theEvent.Reset();
+						// Reset under the queue lock only while the queue is still empty, then wait,
+						// so a Set after the empty check is kept.
+						lock (MessageQueue.SyncRoot)
+							{
+							if (MessageQueue.Count == 0)
+								theEvent.Reset();
+							}
 						theEvent.WaitOne();
 						//May receive null objects if multiple consumers
 						//call getMessage
