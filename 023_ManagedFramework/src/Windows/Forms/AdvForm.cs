@@ -127,7 +127,8 @@ namespace ManagedFramework.Windows.Forms
                 return;
             }
 
-            OnVisibilityChanged(false);
+            if (!Modal)
+                OnVisibilityChanged(false);
             base.Close();
         }
 
