@@ -37,7 +37,8 @@ namespace ManagedFramework.Windows.Forms
         protected override void Dispose(bool disposing)
         {
             // Items are cleared before base disposal releases the control.
-            dispose(this, null);
+            if (disposing)
+                dispose(this, null);
             base.Dispose(disposing);
         }
         /// <summary>
