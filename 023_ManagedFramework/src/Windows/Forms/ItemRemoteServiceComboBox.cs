@@ -30,6 +30,7 @@ namespace ManagedFramework.Windows.Forms
 
         private string pServiceName;
         private bool pLocal;
+        private EventHandler pNetChangeHandler;
         public ItemRemoteServiceComboBox(string serviceName, bool local)
             : base()
         {
@@ -43,14 +44,25 @@ namespace ManagedFramework.Windows.Forms
 
             Changed += new ItemEventHandler(ItemRemoteServiceComboBox_Changed);
             
-            ManagedFramework.Sys.ConnectionManager.Instance.NetChange += new EventHandler(Instance_NetChange);
+            WeakReference weakThis = new WeakReference(this);
+            EventHandler handler = null;
+            handler = delegate(object sender, EventArgs e)
+            {
+                ItemRemoteServiceComboBox target = (ItemRemoteServiceComboBox)weakThis.Target;
+                if (target != null)
+                    target.Instance_NetChange(sender, e);
+                else
+                    ManagedFramework.Sys.ConnectionManager.Instance.NetChange -= handler;
+            };
+            pNetChangeHandler = handler;
+            ManagedFramework.Sys.ConnectionManager.Instance.NetChange += handler;
             
             loadItems();
         }
 
         ~ItemRemoteServiceComboBox()
         {
-            ManagedFramework.Sys.ConnectionManager.Instance.NetChange -= new EventHandler(Instance_NetChange);
+            ManagedFramework.Sys.ConnectionManager.Instance.NetChange -= pNetChangeHandler;
         }
 
         private void Instance_NetChange(object sender, EventArgs e)
