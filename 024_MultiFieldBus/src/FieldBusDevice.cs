@@ -203,7 +203,8 @@ namespace MultiFieldBus
                 {
                     byte[] Buf = new byte[64];
 
-                    ELRIFENGet_data(DATA_RD_AREA, ref Buf, Buf.Length);
+                    if (!ELRIFENGet_data(DATA_RD_AREA, ref Buf, Buf.Length))
+                        throw new InvalidOperationException();
                     dataReceived = encoding.GetString(Buf, 0, Buf.Length);
                     // Substring counts decoded characters, not bytes, so a multibyte character in
                     // the area shifts every later position. Zero bytes come back as NUL
@@ -231,7 +232,8 @@ namespace MultiFieldBus
                 try
                 {
                     byte[] Buf = new byte[64];
-                    ELRIFENGet_data(DATA_WR_AREA, ref Buf, Buf.Length);
+                    if (!ELRIFENGet_data(DATA_WR_AREA, ref Buf, Buf.Length))
+                        throw new InvalidOperationException();
                     dataReceived = encoding.GetString(Buf, 0, Buf.Length);
                     retStr = dataReceived.Substring(start, num);
                 }
@@ -278,7 +280,8 @@ namespace MultiFieldBus
                 byte[] scegli = new byte[64];
 
                 // Reads the area first so that bytes outside the written range keep their values.
-                ELRIFENGet_data(DATA_WR_AREA, ref scegli, scegli.Length);
+                if (!ELRIFENGet_data(DATA_WR_AREA, ref scegli, scegli.Length))
+                    return false;
                 
                 // Copies at most counter bytes of str, starting at position index, and drops bytes
                 // that would land past 63. For example, index 60, counter 10 and "ABCDEFGH" put A
