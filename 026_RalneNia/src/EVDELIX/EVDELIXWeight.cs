@@ -110,9 +110,8 @@ namespace EVDELIX
                 return;
             }
 
-            // Counter counts filled slots anywhere, but ToXML writes slots 1..Counter in order. If
-            // slot 2 is empty and slot 3 is filled, Counter is 2, so ToXML writes slots 1 and 2,
-            // skipping 3.
+            // Counter counts filled slots anywhere. ToXML writes slots 2..4 only when they are
+            // filled, so with slot 2 empty and slot 3 filled it writes slots 1 and 3.
             pCounter = 0;
             if (!string.IsNullOrEmpty(pWeight1.Scale))
                 pCounter++;
@@ -171,11 +170,11 @@ namespace EVDELIX
             // The first slot is written even when Counter is 0.
             xml += string.Format("<Weight Scale=\"{0}\" Net=\"{1}\" Tare=\"{2}\"/>", Weight1.Scale, Weight1.Net.Trim(), Weight1.Tare.Trim());
 
-            if (Counter > 1)
+            if (!string.IsNullOrEmpty(Weight2.Scale))
                 xml += string.Format("<Weight Scale=\"{0}\" Net=\"{1}\" Tare=\"{2}\"/>", Weight2.Scale, Weight2.Net.Trim(), Weight2.Tare.Trim());
-            if (Counter > 2)
+            if (!string.IsNullOrEmpty(Weight3.Scale))
                 xml += string.Format("<Weight Scale=\"{0}\" Net=\"{1}\" Tare=\"{2}\"/>", Weight3.Scale, Weight3.Net.Trim(), Weight3.Tare.Trim());
-            if (Counter > 3)
+            if (!string.IsNullOrEmpty(Weight4.Scale))
                 xml += string.Format("<Weight Scale=\"{0}\" Net=\"{1}\" Tare=\"{2}\"/>", Weight4.Scale, Weight4.Net.Trim(), Weight4.Tare.Trim());
 
             xml += "</EVDELIX>";
