@@ -84,10 +84,16 @@ namespace EVDELIX.Graphic
                 this.btnDelete.Enabled = false;
                 this.btnExit.Enabled = false;
                 this.progressBar.Visible = true;
-                EVDELIXInfo.Instance.DeleteOldRecords(progressBar);
-                this.pWait.Visible = false;
-                this.btnExit.Enabled = true;
-                this.progressBar.Visible = false;
+                try
+                {
+                    EVDELIXInfo.Instance.DeleteOldRecords(progressBar);
+                }
+                finally
+                {
+                    this.pWait.Visible = false;
+                    this.btnExit.Enabled = true;
+                    this.progressBar.Visible = false;
+                }
                 // Reloads so that the list and pFileList show only the files still left.
                 loadList();
                 if (pFileList.Count == 0)
