@@ -137,6 +137,9 @@ namespace RalneNia
                 }
             }
 
+            if (id != value.ID)
+                value = new EVDELIXWeight(id, EVDELIXWeightStatus.G_ID_NOT_FOUND);
+
             return value;
         }
 
