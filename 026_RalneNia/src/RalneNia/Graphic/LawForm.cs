@@ -114,7 +114,11 @@ namespace RalneNia.Graphic
 					return;
 				}
 				if (YesNoMessage.ShowDialog(Resource.str_SaveCurrentChanges) != DialogResult.Yes)
+				{
+					this.pLaw = oldLaw;
+					this.pSeal = oldSeal;
 					return;
+				}
 
 				Cursor.Current = Cursors.WaitCursor;
 				MetroVersionManager.SetSealing(pLaw, pSeal);
