@@ -239,9 +239,8 @@ namespace RalneNia.Graphic
                         break;
                 }
 
-                // Only these two statuses fill date, device and weights; any other status leaves
-                // those labels and slots as they were, so a reused panel can still show the
-                // previous record's values.
+                // Only these two statuses fill date, device and weights; any other status resets
+                // those labels and hides the slots.
                 if (this.pEVDELIXWeight.Status == EVDELIXWeightStatus.OK || this.pEVDELIXWeight.Status == EVDELIXWeightStatus.G_DATACHK_ERRO)
                 {
                     // MMM uses the current culture's month abbreviation.
@@ -251,6 +250,15 @@ namespace RalneNia.Graphic
                     this.showWeightInfo(this.pEVDELIXWeight.Weight2, this.pWIV2);
                     this.showWeightInfo(this.pEVDELIXWeight.Weight3, this.pWIV3);
                     this.showWeightInfo(this.pEVDELIXWeight.Weight4, this.pWIV4);
+                }
+                else
+                {
+                    this.pDate.Text = "---";
+                    this.pDevice.Text = "---";
+                    this.pWIV1.Visible = false;
+                    this.pWIV2.Visible = false;
+                    this.pWIV3.Visible = false;
+                    this.pWIV4.Visible = false;
                 }
             }
         }
