@@ -101,6 +101,7 @@ namespace Resco.UIElements
         public int SelectedIndex
         {
             get { return selectedIndex; }
+            set { SelectTab(value); }
         }
 
         public int TabPagesSize

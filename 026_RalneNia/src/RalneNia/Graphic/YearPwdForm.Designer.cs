@@ -154,6 +154,7 @@ internal class YearPwdForm : System.Windows.Forms.Form
             case EVDELIX.GraphicCommand.ModeForm.OneShot:
                 // Einmal-Passwort
                 this.uiTabPanel.Toolbar.Items[0].Visible = false;
+                this.uiTabPanel.SelectedIndex = 1;
                 break;
             case EVDELIX.GraphicCommand.ModeForm.Yearly:
                 // Jahres-Passwort
