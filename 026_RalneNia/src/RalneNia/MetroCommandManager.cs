@@ -69,11 +69,12 @@ namespace RalneNia
         }
 
         /// <summary>
-        /// Unlike SetUserProtection, the user name here is inserted into the XML without escaping.
+        /// Like SetUserProtection, the user name here is escaped before being inserted into the XML.
         /// </summary>
         internal static void IncrementCounter(string user)
         {
-            SendCommand(string.Format(CMD_INCREMENT_COUNTER, user));
+            string temp = ReplaceXmlSpecialChars(user);
+            SendCommand(string.Format(CMD_INCREMENT_COUNTER, temp));
         }
 
         /// <summary>
