@@ -328,8 +328,8 @@ namespace RalneNia.MetroLog
         }
 
         /// <summary>
-        /// Rebuilds the log as tables by walking lines in file order. A line with ']' starts a new
-        /// header. "Current:" and "Original:" switch which side the following "Name == value" lines
+        /// Rebuilds the log as tables by walking lines in file order. A line that begins with " [" or
+        /// "METRO  [" and has ']' starts a new header. "Current:" and "Original:" switch which side the following "Name == value" lines
         /// fill. There is always one spare empty detail row waiting to be filled; it is removed at
         /// the end.
         /// </summary>
@@ -358,7 +358,9 @@ namespace RalneNia.MetroLog
                     if (!string.IsNullOrEmpty(row))
                     {
                         int posChiusuraParentesi = row.IndexOf(']');
-                        if (posChiusuraParentesi > 0)
+                        if (posChiusuraParentesi > 0 &&
+                            (row.StartsWith(" [", StringComparison.Ordinal) ||
+                             row.StartsWith(ConfigurationLogger.TagMetro + "  [", StringComparison.Ordinal)))
                         {
                             //header
                             rowHeader = headerTable.NewRow();
