@@ -218,7 +218,7 @@ namespace SyneRia
 					chb.Font = new Font("Tahoma", 16F, FontStyle.Regular);
                     chb.RoundedCornerRadius = 10;
                     chb.IsFocusable = false;
-                    // pItemChecked is not reset by Load or deleteAll, so it relies on these
+                    // pItemChecked is reset by deleteAll and otherwise relies on these
                     // handlers seeing every change.
                     chb.CheckedChanged += item_CheckedChanged;
                     ((UIUniformGrid)uiPagePanel.Children[i / this.pMaxItem]).Children.Add(chb);
@@ -255,6 +255,11 @@ namespace SyneRia
                 grid.Children.Clear();
             }
             this.uiPagePanel.Children.Clear();
+            if (this.pItemChecked != 0)
+            {
+                this.pItemChecked = 0;
+                this.onItemCheckedChanged();
+            }
         }
 
         /// <summary>
