@@ -82,7 +82,7 @@ namespace SyneRia.Configuration
 			this.pGrid.Children.Add(this.pBtnDel);
 			this.pGrid.Columns = 3;
 			this.pGrid.EnableScroll = false;
-			this.pGrid.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Top, 0, 0, 0, 0, 640, 80);
+			this.pGrid.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Fill, Resco.UIElements.VAlignment.Bottom, 0, 0, 0, 0, 640, 80);
 			this.pGrid.Name = "pGrid";
 			this.pGrid.Rows = 1;
 			this.pGrid.TabIndex = 1;
