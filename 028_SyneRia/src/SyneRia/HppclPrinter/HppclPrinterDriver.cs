@@ -70,6 +70,12 @@ namespace SyneRia.HppclPrinter
 
                 if (!string.IsNullOrEmpty(prl[0].param_PrintDriver))
                 {
+                    if (!Singleton<PrintManager>.Instance.PrintList.ContainsKey(prl[0].param_PrintDriver))
+                    {
+                        LogFile.ReportError(new ManagedFramework.Exception(ExceptionCategory.MakePrint, ExceptionDetail.Generic, "Network Printer - Print driver not found."));
+                        w_IpAddress = "";
+                        return PrinterCheckType.GENERIC_ERROR;
+                    }
                     pPrintDriver = Singleton<PrintManager>.Instance.PrintList[prl[0].param_PrintDriver];
                 }
 
