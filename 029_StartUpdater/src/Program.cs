@@ -31,13 +31,15 @@ namespace StartUpdater
                 Console.WriteLine("Overwriting...");
 
                 // Overwrite update file
+                string newPath = START_PATH + ".new";
+                File.Copy(args[0], newPath, true);
                 if (File.Exists(START_PATH))
                 {
                     File.Delete(START_PATH);
                 }
-                // Start.exe is deleted first, so if this copy throws, the catch block finds no
-                // file and does not relaunch the old application.
-                File.Copy(args[0], START_PATH, true);
+                // The update is copied beside Start.exe before the delete, so a missing or
+                // unreadable source leaves the old application in place for the catch block.
+                File.Move(newPath, START_PATH);
                 
                 Console.WriteLine("Update completed!");
                 Thread.Sleep(500);
