@@ -521,12 +521,14 @@ namespace TestDxxx
         {
             if (e.KeyCode == Keys.Enter)
             {
-                // The frequency is only written when Enter is pressed. Decimal.Parse throws on
-                // empty or non-numeric text, and nothing here catches it.
-                i2c_slot.Instance.write_float_reg(
-                    n_slot, 
-                    96,
-                    Decimal.Parse(this.text_freq.Text));
+                // The frequency is only written when Enter is pressed. Empty or non-numeric
+                // text is not written.
+                decimal freq;
+                if (Decimal.TryParse(this.text_freq.Text, out freq))
+                    i2c_slot.Instance.write_float_reg(
+                        n_slot, 
+                        96,
+                        freq);
             }
         }
 
