@@ -688,6 +688,7 @@ namespace TestDxxx
 			this.Controls.Add(this.panel1);
 			this.Name = "config_display";
 			this.Text = "config_display";
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.backlight_led_Closing);
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.panel1.ResumeLayout(false);
 			this.panel2.ResumeLayout(false);
