@@ -681,6 +681,10 @@ namespace TestDxxx
         private void button_start_Click(object sender, System.EventArgs e)
         {
             esegui_test = true;
+            if (t != null && t.IsAlive)
+            {
+                return;
+            }
             t = new Thread(CounterAutoTestThread);
             t.Start();
 
