@@ -180,6 +180,7 @@ namespace TestDxxx
             }
 
             this.init_response.Text = "";
+            serialnumber.Enabled = true;
 
             // Board addresses 1 to 9 are polled in order. After the loop, selected_scale holds the
             // chosen address, or 9 if no board is found. Later reads and writes act on that board.
