@@ -243,10 +243,10 @@ namespace TestDxxx
                         // of 6 means the CRC covers bufrx[1..4] and is compared with the word read
                         // from index 5, after which the length byte becomes 4.
                         ushort rxLength = bufrx[0];
-                        if (rxLength < 3)
+                        if ((rxLength < 3) || (rxLength >= nbyte_rx))
                         {
-                            // A length below 3 cannot hold any data plus a CRC, so the reply is
-                            // rejected.
+                            // A length below 3 cannot hold any data plus a CRC, and a length past
+                            // the bytes read cannot be checked, so the reply is rejected.
                             return 0;
                         }
                         ushort computedCrc = crc16.GetCRC16(this.initial_vector, bufrx, 1, rxLength - 2);
