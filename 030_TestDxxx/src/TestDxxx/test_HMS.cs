@@ -44,6 +44,7 @@ namespace TestDxxx
         private uint IOCTL_OPB_RELEASE = CTL_CODE(FILE_DEVICE_UNKNOWN, 0x899, 0, 0);
         private uint IOCTL_OPB_SET_VALUE = CTL_CODE(FILE_DEVICE_UNKNOWN, 0x896, 0, 0);
         private IntPtr hOPB;
+        private static readonly Random random_gen = new Random();
         private Label label_ris;
         private Label label_ris2;
         private Label label_ris3;
@@ -317,7 +318,7 @@ namespace TestDxxx
         /// </summary>
         private bool test_memory(int memory_type, int len, byte[] dati)
         {
-            Random random = new Random();
+            Random random = random_gen;
             random.NextBytes(dati);
             this.OPBSet_data(memory_type, ref dati, len);
             return this.check_memory(memory_type, len, dati);
