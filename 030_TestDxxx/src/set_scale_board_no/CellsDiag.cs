@@ -185,9 +185,13 @@ namespace set_scale_board_no
 
         private void button_change_baud_cells_Click(object sender, System.EventArgs e)
             {
-            // Convert.ToInt32 throws if the selector text is not a number, for example when the
+            // Nothing is written if the selector text is not a number, for example when the
             // value read from the scale is empty.
-            int nbaud = Convert.ToInt32(baud_new_value.Text);
+            int nbaud;
+            if (!int.TryParse(baud_new_value.Text, out nbaud))
+                {
+                return;
+                }
             // The same baud is written to every cell from 1 to ncelle. The reply of each write is
             // not checked.
             for (byte nc = 1; nc <= ncelle; nc++)
