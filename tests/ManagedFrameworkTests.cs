@@ -347,6 +347,32 @@ namespace Tests
         }
 
         [Fact]
+        public void Configuration_SavesATextWithQuotesAmpersandAndBrackets()
+        {
+            ConfigurationManager cm = ConfigurationManager.Instance;
+            string file = Path.EnvironmentInfo.Instance.ConfigFolder + "TestText.SingleInstance.xml";
+            SchemaReader.ParseXMLConfiguration(
+                "<Configuration><ConfigurationElement><Component Name=\"TestText\" Category=\"System\" Caption=\"Text\" Visible=\"true\">" +
+                "<Multiplicity><Single /></Multiplicity><FieldsList>" +
+                "<Field Name=\"param_Text\" Type=\"String\" AccessLevel=\"SETUP\" DisplayLevel=\"SETUP\" Caption=\"Text\">" +
+                "<String><Len Value=\"30\"/><DefaultValue Value=\"\" /></String></Field>" +
+                "</FieldsList></Component></ConfigurationElement></Configuration>",
+                "MF", cm.GetComponent("MemorySystem").DataSet, false);
+            ((ConfigComponentSingleInstance)cm.GetConfigComponent("TestText")).Configure();
+            try
+            {
+                cm.SetParameter("TestText", "param_Text", "Salt & \"Pepper\" <1>");
+                Assert.True(cm.GetConfigComponent("TestText").Save());
+                Assert.Equal("Salt & \"Pepper\" <1>", System.Xml.Linq.XDocument.Parse(File.ReadAllText(file)).Descendants("Param")
+                    .Single(p => (string)p.Attribute("Name") == "param_Text").Attribute("Value").Value);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void MfServer_PushesASubscribedEventThroughEventExecutive()
         {
             TcpListener subscriber = new TcpListener(IPAddress.Loopback, 5099);
