@@ -462,6 +462,24 @@ namespace Tests
         }
 
         [Fact]
+        public void PrinterManager_PrintsAVersion2LayoutWithoutCommands()
+        {
+            string layout = Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + "\\empty.bpl";
+            Directory.CreateDirectory(Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder);
+            File.WriteAllText(layout, "<?xml version=\"1.0\" encoding=\"utf-8\"?><Layout Version=\"2\" Description=\"Empty\" OptimalWidth=\"40\" />");
+            try
+            {
+                System.Threading.Tasks.Task<ManagedFramework.Device.Printer.PrinterCheckType> print = System.Threading.Tasks.Task.Run(() =>
+                    ManagedFramework.Device.Printer.PrinterManager.Print("Printer", "empty.bpl", new Dictionary<string, string>(), true));
+                Assert.True(print.Wait(30000), "printing an empty layout does not end");
+            }
+            finally
+            {
+                File.Delete(layout);
+            }
+        }
+
+        [Fact]
         public void CardReader_RaisesNewCardOnABadge()
         {
             string card = null;
