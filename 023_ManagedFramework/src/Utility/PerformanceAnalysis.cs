@@ -11,7 +11,7 @@ namespace ManagedFramework.Utility
         /// <summary>
         /// Counter relativo alla partenza della misurazione.
         /// </summary>
-        private static double pStartTime = 0.0;
+        private static long pStartTime = 0;
 
         /// <summary>
         /// QueryPerformanceCounter
@@ -19,7 +19,7 @@ namespace ManagedFramework.Utility
         /// <param name="Counter"></param>
         /// <returns></returns>
         [DllImport("coredll.dll", EntryPoint = "QueryPerformanceCounter")]
-		private static extern int QueryPerformanceCounter(ref double Counter);
+		private static extern int QueryPerformanceCounter(ref long Counter);
 
         /// <summary>
         /// QueryPerformanceFrequency
@@ -27,7 +27,7 @@ namespace ManagedFramework.Utility
         /// <param name="Frequency"></param>
         /// <returns></returns>
         [DllImport("coredll.dll", EntryPoint = "QueryPerformanceFrequency")]
-        private static extern int QueryPerformanceFrequency(ref double Frequency);
+        private static extern int QueryPerformanceFrequency(ref long Frequency);
         
         /// <summary>
         /// Imposta il counter iniziale.
@@ -46,14 +46,14 @@ namespace ManagedFramework.Utility
         /// <returns></returns>
         public static double GetElapsedTime()
         {
-            double lFrequency = 0.0;
-            double lCount = 0.0;
+            long lFrequency = 0;
+            long lCount = 0;
         
             QueryPerformanceCounter(ref lCount);
             QueryPerformanceFrequency(ref lFrequency);
             // Counter ticks divided by frequency give seconds, multiplied by 1000 for
             // milliseconds. For example, 5000 ticks at 1,000,000 Hz gives 5 ms.
-            return ((lCount - pStartTime) / lFrequency * 1000);
+            return ((double)(lCount - pStartTime) / lFrequency * 1000);
         }
 
         /// <summary>
