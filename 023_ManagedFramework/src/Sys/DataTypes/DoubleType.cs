@@ -166,9 +166,8 @@ namespace ManagedFramework.Sys.DataTypes
       /// <param name="value"></param>
       private void SetDefault(double value)
       {
-         // Uses the current culture, while CheckDefault parses with numberFormat, so the two can
-         // disagree on the decimal separator.
-         defaultValue = value.ToString();
+         // Uses numberFormat, the same format CheckDefault and GetDefault parse with.
+         defaultValue = value.ToString(numberFormat);
       }
 
       /// <summary>
@@ -183,7 +182,7 @@ namespace ManagedFramework.Sys.DataTypes
          double dValue = double.Parse(DefaultValue_Def);
          try
          {
-            dValue = double.Parse(defaultValue);
+            dValue = double.Parse(defaultValue, numberFormat);
          }
          catch
          {
