@@ -104,8 +104,8 @@ namespace ManagedFramework.Sys.DataTypes
 
         private void SetDefault(Single value)
         {
-            // Stored with the current culture's ToString, not with numberFormat.
-            defaultValue = value.ToString();
+            // Stored with numberFormat, the same format CheckDefault and GetDefault parse with.
+            defaultValue = value.ToString(numberFormat);
         }
 
         private Single GetDefault()
@@ -115,7 +115,7 @@ namespace ManagedFramework.Sys.DataTypes
             Single device = Single.Parse(DefaultValue_Def);
             try
             {
-                device = Single.Parse(defaultValue);
+                device = Single.Parse(defaultValue, numberFormat);
             }
             catch
             {
