@@ -556,5 +556,21 @@ namespace Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void CB_Convert_ReadsDotGroupsAndCommaDecimalsOnACommaCultureDevice()
+        {
+            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
+            try
+            {
+                Assert.Equal(1234.5m, ManagedFramework.Utility.CB_Convert.ToDecimalNumber("1.234,5"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
     }
 }
