@@ -572,5 +572,11 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void MathStr_GetWeight_KeepsEveryDigitBeforeAOneLetterUnit()
+        {
+            Assert.Equal("5", ManagedFramework.Utility.MathStr.GetWeight("5 g"));
+            Assert.Equal("12.5", ManagedFramework.Utility.MathStr.GetWeight("12.5 t"));
+        }
     }
 }
