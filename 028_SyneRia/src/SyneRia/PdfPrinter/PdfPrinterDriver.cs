@@ -151,6 +151,11 @@ namespace SyneRia.PdfPrinter
                 {
                     // The driver is looked up by its configured name in PrintList. When no name is
                     // set, pPrintDriver stays null and GeneratePrinting receives null.
+                    if (!Singleton<PrintManager>.Instance.PrintList.ContainsKey(u_configPdf.param_PrintDriver))
+                    {
+                        LogFile.ReportError(new ManagedFramework.Exception(ExceptionCategory.MakePrint, ExceptionDetail.Generic, "PDF Printer - Print driver not found."));
+                        return PrinterCheckType.GENERIC_ERROR;
+                    }
                     pPrintDriver = Singleton<PrintManager>.Instance.PrintList[u_configPdf.param_PrintDriver];
                 }
                 
