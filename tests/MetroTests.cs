@@ -226,6 +226,35 @@ namespace Tests
         }
 
         [Fact]
+        public void LawFormAsksAgainAfterANoAndSavesTheChange()
+        {
+            Scales.AddInternal();
+            try
+            {
+                Screens.Steps(EVDELIX.GraphicCommand.ShowSeal,
+                    f =>
+                    {
+                        if (!(f is RalneNia.Graphic.LawForm))
+                            return false;
+                        Screens.Field<OptionRadioBox>(f, "pRadioEurope").Checked = true;
+                        return Screens.Tap(f, "pBtnConfirm");
+                    },
+                    f => Screens.Answer(f, "Save the current changes?", "No"),
+                    f => f is RalneNia.Graphic.LawForm && Screens.Tap(f, "pBtnConfirm"),
+                    f => Screens.Answer(f, "Save the current changes?", "Yes"),
+                    f => Screens.Answer(f, "Saved.", "OK"));
+
+                string law = null, seal = null;
+                RalneNia.MetroVersionManager.GetSealing(ref law, ref seal);
+                Assert.Equal("Europe", law);
+            }
+            finally
+            {
+                RalneNia.MetroVersionManager.SetSealing(0, 0);
+            }
+        }
+
+        [Fact]
         public void YearPasswordFormRefusesAWrongOneTimePassword()
         {
             int count = ManagedFramework.Utility.Cryptography.AccessCount;
