@@ -58,6 +58,19 @@ namespace Tests
         }
 
         [Fact]
+        public void AMissingUpdateLeavesStartExeInPlace()
+        {
+            string windows = WindowsDir();
+            Directory.CreateDirectory("/NAND_Flash");
+            File.WriteAllText(StartExe, "old");
+
+            Run(windows, "\"" + System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".exe") + "\"");
+
+            Assert.Equal("old", File.ReadAllText(StartExe));
+            Assert.False(File.Exists(System.IO.Path.Combine(windows, "SetPowerState.log")));
+        }
+
+        [Fact]
         public void WithoutAnArgumentPrintsTheErrorAndChangesNothing()
         {
             string windows = WindowsDir();
