@@ -142,6 +142,23 @@ namespace Tests
         }
 
         [Fact]
+        public void DisplayScreenPutsTheUnstoredBacklightLevelBackOnClose()
+        {
+            Write((byte)option_io.dac_address_XX50.DAC_DIMMING_INVERTER, 0, 0x80);
+            Write((byte)option_io.dac_address_XX50.DAC_LED_BACKLIGHT, 0, 0x80);
+            config_display f = new config_display(new Form1050X());
+            f.Show();
+            byte addr = (byte)option_io.Instance.dac_addr_XX50;
+            byte[] dac = new byte[1];
+            Find<TrackBar>(f, "trackBar1").Value = 100;                 // moved, not stored
+            i2c_slot.Instance.I2CReadByte(addr, 0, dac);
+            Assert.NotEqual(0x80, dac[0]);
+            f.Close();
+            Assert.Equal(1, i2c_slot.Instance.I2CReadByte(addr, 0, dac));
+            Assert.Equal(0x80, dac[0]);
+        }
+
+        [Fact]
         public void AdcScreenShowsRevisionModeAndFrequencyAndSaves()
         {
             Write(SLOT1, 0, 0x41, 0x0A, 0x02, 0x01);                   // card 4, revision 1.2.A
@@ -159,6 +176,47 @@ namespace Tests
                 byte[] config = new byte[1];
                 i2c_slot.Instance.I2CReadByte(SLOT1, 92, config);
                 Assert.Equal(0xA1, config[0]);
+            }
+        }
+
+        [Fact]
+        public void AdcScreenLeavesTheFrequencyWhenEnterIsPressedOnAnEmptyBox()
+        {
+            Write(SLOT1, 96, BitConverter.GetBytes(50.5f));
+            using (Form_test_ADC f = new Form_test_ADC(1))
+            {
+                f.Show();
+                TextBox freq = Find<TextBox>(f, "text_freq");
+                freq.Text = "";
+                PressEnter(freq);
+                byte[] reg = new byte[4];
+                i2c_slot.Instance.I2CReadMultipleByte(SLOT1, 96, reg, 4);
+                Assert.Equal(50.5f, BitConverter.ToSingle(reg, 0));
+            }
+        }
+
+        [Fact]
+        public void CounterSweepPressedStartTwiceKeepsItsStep()
+        {
+            using (counter_auto_test f = new counter_auto_test(1))
+            {
+                f.Show();
+                RadioButton hz1 = Find<RadioButton>(f, "radioButton_1");
+                Button start = Find<Button>(f, "button_start");
+                try
+                {
+                    start.PerformClick();
+                    Assert.True(PumpUntil(() => hz1.Checked, 3000));
+                    start.PerformClick();                               // pressed again while the sweep runs
+                    PumpUntil(() => false, 300);
+                    Assert.True(hz1.Checked);                           // each step lasts 3 s
+                }
+                finally
+                {
+                    Find<Button>(f, "button_stop").PerformClick();
+                    PumpUntil(() => !hz1.Checked, 3000);
+                    PumpUntil(() => false, 200);
+                }
             }
         }
 
