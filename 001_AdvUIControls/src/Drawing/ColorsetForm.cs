@@ -16,7 +16,7 @@ namespace AdvUIControls.Drawing
 			string current = ColorsSet.Current;
 			string sPath;
 			if (!string.IsNullOrEmpty(ColorsSet.CustomColorsSetFolder))
-				sPath = Path.EnvironmentInfo.Instance.CustomColorsSetFolder;
+				sPath = ColorsSet.CustomColorsSetFolder;
 			else
 				sPath = Path.EnvironmentInfo.Instance.ColorsSetFolder;
 			// Every file in the folder becomes an option, whatever its extension; the folder is
