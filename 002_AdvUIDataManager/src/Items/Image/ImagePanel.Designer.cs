@@ -55,7 +55,7 @@ namespace AdvUIDataManager.Items.Image
 			this.uiTextBoxButton1.PressedBackground.BackColor = System.Drawing.Color.Transparent;
 			this.uiTextBoxButton1.Size = new System.Drawing.Size(18, 18);
 			this.uiTextBoxButton1.StateIcon = Resco.UIElements.StateIcon.None;
-			this.uiTextBoxButton1.VisibleMode = Resco.UIElements.UITextBoxButtonVisibleMode.WhenEmpty;
+			this.uiTextBoxButton1.VisibleMode = Resco.UIElements.UITextBoxButtonVisibleMode.WhenNotEmpty;
 			// 
 			// uiImage
 			// 
