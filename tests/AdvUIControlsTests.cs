@@ -328,6 +328,41 @@ namespace Tests
         }
 
         [Fact]
+        public void WeightFieldTakesTheSeparatorWithTheCaretPastTheUnit()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                using (Form form = new Form { ClientSize = new Size(640, 480), StartPosition = FormStartPosition.Manual, Location = Point.Empty })
+                {
+                    AdvUIElementPanelControl panel = new AdvUIElementPanelControl { Dock = DockStyle.Fill };
+                    AdvUITextBox box = new AdvUITextBox { DataType = AdvUITextBox.DataTypeEnum.WEIGHT, Layout = new ElementLayout(HAlignment.Stretch, VAlignment.Top, 10, 10, 10, 0, 620, 40) };
+                    panel.Children.Add(box);
+                    form.Controls.Add(panel);
+                    box.SetVirtualKeyboard(new AdvKeyboard(form));
+                    form.Show();
+                    Application.DoEvents();
+
+                    Touch.Tap(box);
+                    foreach (string key in new[] { "2", "5", "g" })
+                        Touch.Key(form, key);
+                    // The operator puts the caret after the unit.
+                    Touch.Tap(box, new Point(box.Width - 20, box.Height / 2));
+                    Assert.Equal(box.Text.Length, box.SelectionStart);
+                    foreach (string key in new[] { ".", "5", "Enter" })
+                        Touch.Key(form, key);
+
+                    Assert.Equal("25.5  g", box.Text);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void BeeperReachesTheBuzzer()
         {
             Beeper beeper = new Beeper { Enabed = true };
