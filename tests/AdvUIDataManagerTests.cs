@@ -223,6 +223,58 @@ namespace Tests
         }
 
         [Fact]
+        public void ListShowsThePageOfTheAddedRecordAndReturnsToItFromDetails()
+        {
+            var pages = new List<string[]>();
+            using (var driver = new UiDriver())
+            {
+                driver.On(LIST, f => Press(f, TableCmd.Button.INSERT))
+                .On("EditorForm`1", f =>
+                {
+                    pCode.UIControl.Text = "A8";
+                    pDescription.UIControl.Text = "article 8";
+                    UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
+                }).On(LIST, f =>
+                {
+                    pages.Add(Shown(f));
+                    // The operator opens A8 in details and goes back to the list.
+                    var view = UiDriver.Field<WrapDataView>(f, "wrapDataView");
+                    view.SelectedIndex = 1;
+                    UiDriver.Call(f, "wrapDataView_ItemClicked", view, EventArgs.Empty);
+                    pages.Add(Shown(f));
+                    Press(f, TableCmd.Button.CLOSE);
+                    pages.Add(Shown(f));
+                    Press(f, TableCmd.Button.CLOSE);
+                });
+                NewList().ShowListDialog();
+                driver.Finish();
+            }
+            Assert.Equal(new[] { "A7,A8", "A8", "A7,A8" }, pages.Select(p => string.Join(",", p)).ToArray());
+        }
+
+        [Fact]
+        public void EditorShownAgainAfterACancelInsertsTheNewRecord()
+        {
+            var editor = new AdvUIDataManager.Editor.EditorManager<Article> { DataManager = pManager };
+            editor.AddItem(pCode);
+            editor.AddItem(pDescription);
+            using (var driver = new UiDriver())
+            {
+                driver.On("EditorForm`1", f => f.Close());
+                editor.ShowDialogWindow();
+                driver.On("EditorForm`1", f =>
+                {
+                    pCode.UIControl.Text = "A8";
+                    pDescription.UIControl.Text = "article 8";
+                    UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
+                });
+                Assert.Equal(DialogResult.OK, editor.ShowDialogWindow());
+                driver.Finish();
+            }
+            Assert.Contains("A8", Codes());
+        }
+
+        [Fact]
         public void EditorReportsADuplicateKeyAndKeepsTheForm()
         {
             // Errors are shown to the operator.
