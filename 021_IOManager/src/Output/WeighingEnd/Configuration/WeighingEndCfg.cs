@@ -24,11 +24,11 @@ namespace IO_Manager.Output.WeighingEnd.Configuration
             }
             set
             {
-                // The length check reads the current value, not the new one, and is skipped while
-                // the field is still null.
-                if (_Instance != null)
+                // The length check reads the new value and is skipped when
+                // the new value is null.
+                if (value != null)
                 {
-                    if (this.Instance.Length > Instance_Max_Length)
+                    if (value.Length > Instance_Max_Length)
                     {
                         throw new ArgumentException("Max length for Instance is 20");
                     }
@@ -53,11 +53,11 @@ namespace IO_Manager.Output.WeighingEnd.Configuration
             }
             set
             {
-                // The length check reads the current value, not the new one, so a new value longer
-                // than 5 characters is still accepted.
-                if (_OutputNumber != null)
+                // The length check reads the new value, so a new value longer
+                // than 5 characters is rejected.
+                if (value != null)
                 {
-                    if (this.OutputNumber.Length > OutputNumber_Max_Length)
+                    if (value.Length > OutputNumber_Max_Length)
                     {
                         throw new ArgumentException("Max length for OutputNumber is 5");
                     }
