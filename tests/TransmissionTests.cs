@@ -621,6 +621,46 @@ namespace Tests
         }
 
         /// <summary>
+        /// IO_Manager's set-tare list: a name longer than the 20 characters of its column is
+        /// refused as it is entered, and the name entered after it is saved.
+        /// </summary>
+        [Fact]
+        public void SetTareListRefusesAnOverlongNameAndSavesTheNextOne()
+        {
+            const string list = "EditableObjectForm`1";
+            IPluginProcessor plugin = Links.Plugin();
+            plugin.Start();
+            var tare = IO_Manager.Input.SetTare.Configuration.InputSetTareCfgDbManager.InputSetTareCfgDbMgr;
+            try
+            {
+                using (var driver = new UiDriver())
+                {
+                    driver.On(list, f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.INSERT))
+                    .On("EditorForm`1", f =>
+                    {
+                        var row = (IO_Manager.Input.SetTare.Configuration.InputSetTareCfg)f.GetType().GetProperty("DataSource").GetValue(f, null);
+                        Assert.Throws<ArgumentException>(() => row.Instance = "Tare input of scale A");
+                        row.Instance = "ST1";
+                        row.InputNumber = "4";
+                        row.ScaleAlias = scale;
+                        UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
+                    })
+                    .On(list, f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.CLOSE));
+                    IO_Manager.Input.SetTare.Configuration.InputSetTareCfgList.Show();
+                    driver.Finish();
+                }
+                Assert.Equal("4", tare.Repository.Select("WHERE Instance = 'ST1'").InputNumber);
+            }
+            finally
+            {
+                var row = tare.Repository.Select("WHERE Instance = 'ST1'");
+                if (row != null)
+                    tare.Repository.Delete(row);
+                plugin.Restart();
+            }
+        }
+
+        /// <summary>
         /// Each built-in weight string on a network link sent on request: every format gives its
         /// line with the weight in it (BRAMETRO1 also on its ENQ request).
         /// </summary>
