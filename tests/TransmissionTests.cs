@@ -719,6 +719,38 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// With two scales, a remote command whose cell part holds a plus sign ("12ZE1+1": parameters
+        /// 12, command ZE, cell 1+, scale 1) reaches its command with its parameters.
+        /// </summary>
+        [Fact]
+        public void MultiscaleCommandWithACellPartReachesItsCommand()
+        {
+            new TransmissionManager.ExtensionPoint.CommandExtProcessor().ProcessExtension(Extension("Command",
+                "<Function FullClassName=\"Tests.TransmissionTests+EchoCommand\" CommandName=\"ZE\"/>"));
+            Scales.AddInternal();
+            const int port = 20731;
+            Links.Config.Network.Create("NetCell", scale, port, 300, 1, "ExtendedString", "ComandiRemoti", false, "val_point", false, null, null, null, false);
+            IPluginProcessor plugin = Links.Plugin();
+            plugin.Start();
+            TcpClient peer = null;
+            try
+            {
+                peer = Links.Connect(port, 5000);
+                Stream s = peer.GetStream();
+                // The link takes in new peers once a second.
+                Thread.Sleep(1500);
+                Links.Write(s, "12ZE1+1\r");
+                Assert.Equal("ECHO 12\r\n", Links.ReadUntil(s, l => !l.StartsWith("$"), 5000));
+            }
+            finally
+            {
+                plugin.Restart();
+                if (peer != null)
+                    peer.Close();
+            }
+        }
+
         public class EchoCommand : TransmissionManager.ExtensionPoint.ICommand
         {
             public string Process(string dato, string bilancia, string valore, TransmissionManager.Transmissions.ITransmission transmission)
