@@ -210,14 +210,15 @@ namespace CbScaleConfiguration.Form.Scale.InternalScale
             genericScalePanel1StLoading.WeightValue = pScale.PARAM_P_INTC;
             // The parsed value is only compared with zero and with full scale; the text put in the
             // panel is what is later sent as the calibration weight.
-            float firstWeight = float.Parse(genericScalePanel1StLoading.WeightValue);
+            float firstWeight;
+            float.TryParse(genericScalePanel1StLoading.WeightValue, out firstWeight);
             // A stored intermediate of zero means none was kept, so the default falls back to
             // PARAM_MAX1; if that is also zero or equals full scale, half the capacity is used,
             // e.g. capacity 30 gives 15.
             if (firstWeight == 0)
             {
                 genericScalePanel1StLoading.WeightValue = pScale.PARAM_MAX1;
-                firstWeight = float.Parse(genericScalePanel1StLoading.WeightValue);
+                float.TryParse(genericScalePanel1StLoading.WeightValue, out firstWeight);
                 if (firstWeight == 0 || firstWeight == fullScale)
                 {
                     genericScalePanel1StLoading.WeightValue = string.Format("{0}", fullScale / 2);
