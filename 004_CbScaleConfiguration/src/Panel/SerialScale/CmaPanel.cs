@@ -35,7 +35,8 @@ namespace CbScaleConfiguration.Panel.SerialScale
         /// </summary>
         public void Init()
         {
-            ((UIControl)pComboPort).DataBindings.Add(new ElementBinding("SelectedItem", "PARAM_PORT", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            if (((UIControl)pComboPort).DataBindings.Count == 0)
+                ((UIControl)pComboPort).DataBindings.Add(new ElementBinding("SelectedItem", "PARAM_PORT", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 
             // The port list comes from the COM ports found at call time; on legally certified
             // instruments the combo stays read-only, so the bound port cannot be changed here.
