@@ -109,8 +109,9 @@ namespace CbScaleConfiguration.Panel.SerialScale
         /// </summary>
         public void Init()
         {
-            // PARAM_PORT is bound here as well as in InitializeComponent.
-            pComboPort.DataBindings.Add(new Resco.UIElements.ElementBinding("SelectedItem", "PARAM_PORT", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            // PARAM_PORT is bound here only when InitializeComponent has not bound it.
+            if (pComboPort.DataBindings.Count == 0)
+                pComboPort.DataBindings.Add(new Resco.UIElements.ElementBinding("SelectedItem", "PARAM_PORT", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 
             // Ports are read when Init runs, so a port that appears later is not listed until Init
             // runs again.
