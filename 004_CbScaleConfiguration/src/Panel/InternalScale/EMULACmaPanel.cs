@@ -26,9 +26,10 @@ namespace CbScaleConfiguration.Panel.InternalScale
 
         public void Init()
         {
-            // The designer already binds PARAM_PORT to SelectedItem, so this is a second binding
-            // of the same property.
-            pComboPort.DataBindings.Add(new Resco.UIElements.ElementBinding("SelectedItem", "PARAM_PORT", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
+            // The designer already binds PARAM_PORT to SelectedItem, so it is bound here only when
+            // the combo has no binding yet.
+            if (pComboPort.DataBindings.Count == 0)
+                pComboPort.DataBindings.Add(new Resco.UIElements.ElementBinding("SelectedItem", "PARAM_PORT", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
             // Port choice is editable only when EVDELIX.IsLegalInstrument is false, so a certified
             // instrument keeps its configured port.
             pComboPort.Enabled = !EVDELIX.EVDELIX.IsLegalInstrument;
