@@ -883,5 +883,46 @@ namespace Tests
                 f => f is CbScaleConfiguration.Form.Scale.InternalScale.SyncroMenu && Screens.Tap(f, "pBtnClose"),
                 f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && Screens.Tap(f, "pBtnClose"));
         }
+
+        [Fact]
+        public void TheHysteresisProceduresUnloadAtTheHalfCapacityTheyLoadAt()
+        {
+            // No intermediate point is stored and the first range ends at the capacity, so the
+            // loading point falls back to half of the capacity of 30.
+            string a = Scales.AddInternal();
+            TelriVan.Scale scale = RalneNia.ScaleManager.Instance.GetScale(a);
+            scale.EnterParamMode();
+            scale.PARAM_MAX1 = "30";
+            scale.SaveParameters();
+            scale.ExitParamMode();
+            string ns = "CbScaleConfiguration.Form.Scale.InternalScale.";
+            Type menu = typeof(MetroMenuForm).Assembly.GetType(ns + "CalibrationMenu", true);
+            System.Collections.Generic.List<string> unloading = new System.Collections.Generic.List<string>();
+            Func<string, string, Func<Form, bool>[]> open = (button, screen) => new Func<Form, bool>[]
+            {
+                f => f.GetType() == menu && Screens.Tap(f, button),
+                f =>
+                {
+                    if (f.GetType().FullName != ns + screen)
+                        return false;
+                    unloading.Add(Screens.Text(Screens.Field<object>(f, "genericScalePanel1StUnloading"), "uiTextBoxWeight"));
+                    return Leave(f);
+                }
+            };
+            ScaleList(new Func<Form, bool>[]
+                {
+                    Pick(a),
+                    f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && TapIn(f, "internalScaleMenu1", "pBtnCalibrationProcedure")
+                }
+                .Concat(open("uiButtonLinHysteresis1PT", "FormHysteresis1PT"))
+                .Concat(open("uiButtonLinHysteresis2PT", "FormHysteresis2PT"))
+                .Concat(new Func<Form, bool>[]
+                {
+                    f => f.GetType() == menu && Screens.Tap(f, "pBtnClose"),
+                    f => f is CbScaleConfiguration.Form.Scale.InternalScale.InternalScaleMenuForm && Screens.Tap(f, "pBtnClose")
+                }).ToArray());
+            Assert.Equal(new[] { "15", "15" }, unloading);
+        }
+
     }
 }
