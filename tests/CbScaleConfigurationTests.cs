@@ -924,5 +924,43 @@ namespace Tests
             Assert.Equal(new[] { "15", "15" }, unloading);
         }
 
+        [Fact]
+        public void TheSerialScaleParametersShowEachBoxBesideItsLabel()
+        {
+            RalneNia.ScaleManager manager = RalneNia.ScaleManager.Instance;
+            string cma = manager.AddSerialScale("CMA", "COM3").InstanceName.ToString();
+            string estesa = manager.AddSerialScale("ESTESA", "COM2").InstanceName.ToString();
+            bool[] limits = null;
+            ScaleList(
+                Pick(cma),
+                f =>
+                {
+                    if (!(f is CbScaleConfiguration.Form.Scale.SerialScale.CmaForm))
+                        return false;
+                    // The box whose row holds the middle of the source label edits the source.
+                    object panel = Screens.Field<object>(f, "cmaPanel1");
+                    Func<string, string, bool> beside = (label, box) =>
+                    {
+                        System.Drawing.Rectangle l = Screens.Field<UIElement>(panel, label).Bounds, b = Screens.Field<UIElement>(panel, box).Bounds;
+                        return l.Top + l.Height / 2 >= b.Top && l.Top + l.Height / 2 < b.Bottom;
+                    };
+                    Assert.True(beside("pLblSorg", "pTxtSorg"));
+                    Assert.True(beside("pLblDest", "pTxtDest"));
+                    return Screens.Tap(f, "pBtnClose");
+                },
+                Pick(estesa),
+                f =>
+                {
+                    if (!(f is CbScaleConfiguration.Form.Scale.SerialScale.EstesaForm))
+                        return false;
+                    // Three ranges need both range limits.
+                    object panel = Screens.Field<object>(f, "estesaPanel1");
+                    Screens.Field<UIComboBox>(panel, "pComboNrang").SelectedItem = "3MD";
+                    limits = new[] { Screens.Field<UIElement>(panel, "pTxtMAX1").Visible, Screens.Field<UIElement>(panel, "pTxtMAX2").Visible };
+                    return Screens.Tap(f, "pBtnClose");
+                },
+                f => Screens.Answer(f, "Save the changes?", "No"));
+            Assert.Equal(new[] { true, true }, limits);
+        }
     }
 }
