@@ -16,12 +16,12 @@ mkdir -p "$app" "$root/Public/nativeframework" /windows
 # Shipped data: defaults only, what the device has saved since is kept.
 [ -d NAND_Flash ] && cp -rn NAND_Flash/. "$root/"
 lay() { [ -d "$1" ] && cp -r "$1"/. "$2/"; return 0; }
-lay 023_ManagedFramework/bin/Debug/net48 "$app"
-lay 004_CbScaleConfiguration/bin/Debug/net48 "$app"
-lay 013_CaldaRel/bin/Debug/net48 "$app"
+lay ManagedFramework/bin/Debug/net48 "$app"
+lay CbScaleConfiguration/bin/Debug/net48 "$app"
+lay CaldaRel/bin/Debug/net48 "$app"
 lay stubs/umf/bin/Debug/net48 "$root/Public/nativeframework"
-lay 030_TestDxxx/bin/Debug/net48 "$root/Public/TestDxxx"
-lay 029_StartUpdater/bin/Debug/net48 "$root"
+lay TestDxxx/bin/Debug/net48 "$root/Public/TestDxxx"
+lay StartUpdater/bin/Debug/net48 "$root"
 # The device's power tool lives in \windows, which is on the search path.
 cp stubs/SetPowerState/bin/Debug/net48/SetPowerState.exe /windows/ && chmod +x /windows/SetPowerState.exe
 # The backlight tool the stand-by screen calls.

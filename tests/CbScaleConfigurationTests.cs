@@ -15,7 +15,7 @@ namespace Tests
     /// <summary>
     /// The scale set-up and diagnostics program (CbScaleConfiguration.exe): its start screen with
     /// the live weights, the metro menu and the scale list with the settings of each scale, the
-    /// public scale API of 003 and the memory devices of 010.
+    /// public scale API of CbScale and the memory devices (MemoryDevices).
     /// </summary>
     [Collection("NativeCore")]
     public class CbScaleConfigurationTests : IDisposable

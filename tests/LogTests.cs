@@ -410,7 +410,7 @@ namespace Tests
         }
     }
 
-    /// <summary>TaskManager (022) on this machine's processes and memory.</summary>
+    /// <summary>TaskManager (Log) on this machine's processes and memory.</summary>
     public class TaskManagerTests
     {
         private static bool WaitFor(Func<bool> done)

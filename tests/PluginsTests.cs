@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The plugins the framework starts from their manifests: 016's Tools menu (-config), 027's
+    /// The plugins the framework starts from their manifests: CbConfiguration's Tools menu (-config), CbTest's
     /// weighing screen (no option) and its test procedure (-test). The starts run the deployed
     /// ManagedFramework.exe (DeviceProgram); the screens are driven in this process, opened as the
     /// plugins open them.

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The live weight viewer of 011 on a screen, and its settings.</summary>
+    /// <summary>The live weight viewer of CbWeightViewer on a screen, and its settings.</summary>
     [Collection("NativeCore")]
     public class WeightViewerTests : IDisposable
     {

@@ -40,7 +40,7 @@ void ce_set_last_error(int code);
 void ce_map_path(const char *in, char *out, size_t outlen);
 
 /*
- * The terminal model, as 019's ScaleDefinition.DeviceType numbers it: NOT_INIT 0, UNKNOWN 1,
+ * The terminal model, as ScaleDefinition.DeviceType numbers it: NOT_INIT 0, UNKNOWN 1,
  * DD1050 2, DD2050 3, DD1010 4, DD1050X 5, DD2050X 6, PC 7. Set by the environment variable DEVICE_TYPE
  * (a name such as "DD1050X" or its number); DD1050 when unset.
  */

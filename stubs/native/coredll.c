@@ -1,7 +1,7 @@
 /*
  * Stand-in for the Windows CE core library coredll.dll: the calls the code makes, done over Linux.
  * Disk space (statvfs), memory (/proc/meminfo), processes (the handle of a process is its PID, as
- * 022's TaskManager uses it), the performance counter (monotonic clock), the system clock (set for
+ * Log's TaskManager uses it), the performance counter (monotonic clock), the system clock (set for
  * real; refused without the right to set the clock, reported as the API does), the soft input
  * panel and the sound calls (plain: state kept in the process). The device calls (CreateFile,
  * DeviceIoControl, CloseHandle, ActivateDevice) are in devices.c.

@@ -19,7 +19,7 @@
  *   GIOn:            GPIO lines. Functions 2088 or 2072 set a line (in: DWORD line, int
  *                    direction, int value), 2089 or 2073 read it (in: int line, out: int value).
  *   I2Cn:            I2C bus. Function 0x810 or 0x820 runs a transaction: lpInBuffer holds an
- *                    I2CTRANSACTION (030's i2c_slot layout, with native pointers) whose
+ *                    I2CTRANSACTION (TestDxxx's i2c_slot layout, with native pointers) whose
  *                    mTransactions operations each have an opcode (0 = write, 1 = read), an offset
  *                    into mBuffer and a length, all to the 7-bit address mDeviceAddr. A device
  *                    there gives mErrorCode 0 (the structure is also copied to lpOutBuffer when
@@ -34,7 +34,7 @@
  *                      - scale boards (scaleboard.c) at the addresses SCALE_BOARDS lists: a
  *                        write is a command frame, the reads after it return the reply.
  *
- * SLOT_CARDS sets the option cards fitted: the card type of slots 1, 2 and 3 (030's
+ * SLOT_CARDS sets the option cards fitted: the card type of slots 1, 2 and 3 (TestDxxx's
  * i2c_slot.tipo_espansione), separated by commas, "-" for an empty slot; default "0x40,0x10,0x20"
  * (DAC/ADC/counter card, serial card, Profibus card). SCALE_BOARDS lists the scale boards' bus
  * addresses (1 to 9); default "1".
@@ -451,7 +451,7 @@ static BOOL gpio_ioctl(device *d, DWORD op, uint8_t *in, DWORD inSize, uint8_t *
     }
 }
 
-/* 030's i2c_slot.I2CTRANSACTION, laid out as the marshaller lays out that sequential struct. */
+/* TestDxxx's i2c_slot.I2CTRANSACTION, laid out as the marshaller lays out that sequential struct. */
 typedef struct {
     uint32_t mTransactions;
     uint32_t mClkSpeed;

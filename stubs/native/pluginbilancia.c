@@ -9,7 +9,7 @@
 #include <string.h>
 #include <unistd.h>
 
-/* 026 passes a StringBuilder of capacity 30. */
+/* RalneNia passes a StringBuilder of capacity 30. */
 #define SN_CAPACITY 30
 
 CE_EXPORT void GetSN(char *sn)

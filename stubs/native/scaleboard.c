@@ -1,6 +1,6 @@
 /*
  * Stand-in for the terminal's scale boards on the I2C bus: a plain board that answers the frames
- * of 030's option_scale (the command table at the top of option_scale.cs) and remembers what is
+ * of TestDxxx's option_scale (the command table at the top of option_scale.cs) and remembers what is
  * written to it. A write to the board is one frame [command, n, n parameter bytes]; the reads
  * that follow return [len, len data bytes]. Numbers travel big-endian, texts as ASCII without a
  * terminator, parameter names and values written as zero-terminated texts.

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the terminal's scale boards on the I2C bus (part of the coredll stand-in's I2C1:
- * device, devices.c). A plain board: it answers the command frames of 030's option_scale and
+ * device, devices.c). A plain board: it answers the command frames of TestDxxx's option_scale and
  * remembers what is written to it.
  */
 #ifndef CE_SCALEBOARD_H

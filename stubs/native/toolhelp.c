@@ -2,7 +2,7 @@
  * Stand-in for the Windows CE tool-help library toolhelp.dll: process snapshots read from /proc.
  * Each process is named as Windows CE names it, by its program file: "framework.exe" for
  * `mono .../framework.exe`, the program's file name for a native one. The PROCESSENTRY32 filled
- * here is the one 022's TaskManager.PROCESSENTRY32 reads (564 bytes, szExeFile in UTF-16).
+ * here is the one Log's TaskManager.PROCESSENTRY32 reads (564 bytes, szExeFile in UTF-16).
  */
 #define _GNU_SOURCE
 #include "common.h"

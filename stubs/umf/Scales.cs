@@ -1,5 +1,5 @@
 // Stand-in for the device's native core (UMF): the emulated scales, their variables, functions and
-// parameters (the names of 012's ScaleProperties, ScalesFlag, ScaleFunctions and ScaleParameter tables),
+// parameters (the names of TelriVan's ScaleProperties, ScalesFlag, ScaleFunctions and ScaleParameter tables),
 // the Bilancia.* commands and the statistics and diagnostics plugins.
 using System;
 using System.Collections.Generic;
