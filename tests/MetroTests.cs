@@ -236,7 +236,10 @@ namespace Tests
                     {
                         if (!(f is RalneNia.Graphic.LawForm))
                             return false;
-                        Screens.Field<OptionRadioBox>(f, "pRadioEurope").Checked = true;
+                        // Europe is the second row under the "Law" header.
+                        UIOptionView view = Screens.Field<UIOptionView>(f, "pOptionView");
+                        int header = view.HeaderFont.Height + 12, spacing = Screens.Field<OptionSection>(f, "pOptSectionLaw").Spacing;
+                        Touch.Tap(view, new System.Drawing.Point(view.Width / 2, view.BorderThickness + view.Padding.Top + header + view.RowHeight + spacing + view.RowHeight / 2));
                         return Screens.Tap(f, "pBtnConfirm");
                     },
                     f => Screens.Answer(f, "Save the current changes?", "No"),
