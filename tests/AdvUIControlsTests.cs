@@ -64,7 +64,7 @@ namespace Tests
                 top = top.Parent;
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 foreach (UIElementPanelControl host in All(f).OfType<UIElementPanelControl>())
-                    if (host.Children.Contains(top))
+                    if (host.Children.Contains(top) || typeof(UIElementControl).GetProperty("Popup", Any).GetValue(host) == top)
                         return host;
             throw new InvalidOperationException("no open form shows " + element.Name);
         }

@@ -955,7 +955,11 @@ namespace Tests
                         return false;
                     // Three ranges need both range limits.
                     object panel = Screens.Field<object>(f, "estesaPanel1");
-                    Screens.Field<UIComboBox>(panel, "pComboNrang").SelectedItem = "3MD";
+                    // A tap opens the list of ranges, a tap on its row picks "3MD" (rows are a font height and 16 high).
+                    UIComboBox ranges = Screens.Field<UIComboBox>(panel, "pComboNrang");
+                    Touch.Tap(ranges);
+                    int row = ranges.ListView.Font.Height + 16;
+                    Touch.Tap(ranges.ListView, new System.Drawing.Point(ranges.ListView.Width / 2, row * Array.IndexOf((string[])ranges.DataSource, "3MD") + row / 2));
                     limits = new[] { Screens.Field<UIElement>(panel, "pTxtMAX1").Visible, Screens.Field<UIElement>(panel, "pTxtMAX2").Visible };
                     return Screens.Tap(f, "pBtnClose");
                 },
