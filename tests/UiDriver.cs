@@ -21,6 +21,9 @@ namespace Tests
         private readonly int pLimit;
         private Exception pError;
         private bool pPosted;
+        // The screen in front when the running step began: while it stays in front, that step
+        // (tapping, typing) is not over, and the next step waits.
+        private Form pActing;
 
         /// <summary>
         /// Messages of the message boxes the steps answered, in order.
@@ -43,7 +46,7 @@ namespace Tests
                     f.Close();
                 return;
             }
-            if (pPosted || pSteps.Count == 0 || !pSteps.Peek().Key())
+            if (pPosted || pSteps.Count == 0 || (pActing != null && pActing == Top()) || !pSteps.Peek().Key())
                 return;
             // The step runs from the form's message queue, not from this tick: a timer does not
             // tick again while its handler runs, and the step may open a modal dialog.
@@ -52,6 +55,8 @@ namespace Tests
             Top().BeginInvoke(new MethodInvoker(() =>
             {
                 pPosted = false;
+                Form acting = pActing;
+                pActing = Top();
                 try
                 {
                     act();
@@ -65,6 +70,7 @@ namespace Tests
                     foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
                         f.Close();
                 }
+                pActing = acting;
             }));
         }
 
