@@ -117,6 +117,21 @@ namespace Tests
             UiDriver.Call(list, "tableCmd_Click", button);
         }
 
+        /// <summary>
+        /// Types the code A8 and the description "article 8" on the editor's keyboard and taps
+        /// Save and close.
+        /// </summary>
+        private void TypeA8AndSave(Form editor)
+        {
+            Touch.Tap(pCode.UIControl);
+            foreach (string key in new[] { "Shift", "a", "8" })
+                Touch.Key(editor, key);
+            Touch.Tap(pDescription.UIControl);
+            foreach (char key in "article 8")
+                Touch.Key(editor, key.ToString());
+            Touch.Tap(UiDriver.Field<UIElement>(editor, "uiButtonSaveClose"));
+        }
+
         private List<string> Codes()
         {
             return (pManager.IRepository.ToList(0, 0, "Code", true, string.Empty) ?? new List<Article>()).Select(a => a.Code).ToList();
@@ -229,18 +244,12 @@ namespace Tests
             using (var driver = new UiDriver())
             {
                 driver.On(LIST, f => Press(f, TableCmd.Button.INSERT))
-                .On("EditorForm`1", f =>
-                {
-                    pCode.UIControl.Text = "A8";
-                    pDescription.UIControl.Text = "article 8";
-                    UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
-                }).On(LIST, f =>
+                .On("EditorForm`1", TypeA8AndSave)
+                .On(LIST, f =>
                 {
                     pages.Add(Shown(f));
-                    // The operator opens A8 in details and goes back to the list.
-                    var view = UiDriver.Field<WrapDataView>(f, "wrapDataView");
-                    view.SelectedIndex = 1;
-                    UiDriver.Call(f, "wrapDataView_ItemClicked", view, EventArgs.Empty);
+                    // The operator opens A8, the second record shown, in details and goes back to the list.
+                    Touch.Tap(UiDriver.Field<WrapDataView>(f, "wrapDataView").Children[1]);
                     pages.Add(Shown(f));
                     Press(f, TableCmd.Button.CLOSE);
                     pages.Add(Shown(f));
@@ -260,14 +269,9 @@ namespace Tests
             editor.AddItem(pDescription);
             using (var driver = new UiDriver())
             {
-                driver.On("EditorForm`1", f => f.Close());
+                driver.On("EditorForm`1", f => Touch.Tap(UiDriver.Field<UIElement>(f, "uiButtonClose")));
                 editor.ShowDialogWindow();
-                driver.On("EditorForm`1", f =>
-                {
-                    pCode.UIControl.Text = "A8";
-                    pDescription.UIControl.Text = "article 8";
-                    UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
-                });
+                driver.On("EditorForm`1", TypeA8AndSave);
                 Assert.Equal(DialogResult.OK, editor.ShowDialogWindow());
                 driver.Finish();
             }
