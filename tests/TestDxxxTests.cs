@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -65,6 +66,40 @@ namespace Tests
         private static void Write(byte addr, byte reg, params byte[] data)
         {
             Assert.Equal(1, i2c_slot.Instance.I2CWriteMultipleByte(addr, reg, data, data.Length));
+        }
+
+        /// <summary>A tap on the control (at a point of it, its centre by default): a mouse click on the screen.</summary>
+        private static void Tap(Control c, Point? at = null)
+        {
+            Application.DoEvents();
+            Point p = c.PointToScreen(at ?? new Point(c.Width / 2, c.Height / 2));
+            Xdotool("mousemove " + p.X + " " + p.Y + " click 1");
+        }
+
+        /// <summary>Keys (as xdotool names them) pressed on the keyboard, into the focused control.</summary>
+        private static void Type(string keys)
+        {
+            Xdotool("key " + keys);
+        }
+
+        /// <summary>Runs xdotool and handles the events it sends; what a handler threw is thrown here.</summary>
+        private static void Xdotool(string args)
+        {
+            Exception thrown = null;
+            ThreadExceptionEventHandler caught = (s, e) => thrown = thrown ?? e.Exception;
+            Application.ThreadException += caught;
+            try
+            {
+                using (Process p = Process.Start("xdotool", args))
+                    Assert.True(PumpUntil(() => p.HasExited, 5000));
+                PumpUntil(() => false, 100);                            // the events handled
+            }
+            finally
+            {
+                Application.ThreadException -= caught;
+            }
+            if (thrown != null)
+                ExceptionDispatchInfo.Capture(thrown).Throw();
         }
 
         private static void PressEnter(TextBox box)
@@ -150,7 +185,8 @@ namespace Tests
             f.Show();
             byte addr = (byte)option_io.Instance.dac_addr_XX50;
             byte[] dac = new byte[1];
-            Find<TrackBar>(f, "trackBar1").Value = 100;                 // moved, not stored
+            TrackBar bar = Find<TrackBar>(f, "trackBar1");
+            Tap(bar, new Point(bar.Width * 3 / 4, 10));                 // on the track right of the thumb: moved, not stored
             i2c_slot.Instance.I2CReadByte(addr, 0, dac);
             Assert.NotEqual(0x80, dac[0]);
             f.Close();
@@ -187,8 +223,8 @@ namespace Tests
             {
                 f.Show();
                 TextBox freq = Find<TextBox>(f, "text_freq");
-                freq.Text = "";
-                PressEnter(freq);
+                Tap(freq);
+                Type("ctrl+a BackSpace Return");
                 byte[] reg = new byte[4];
                 i2c_slot.Instance.I2CReadMultipleByte(SLOT1, 96, reg, 4);
                 Assert.Equal(50.5f, BitConverter.ToSingle(reg, 0));
@@ -205,15 +241,15 @@ namespace Tests
                 Button start = Find<Button>(f, "button_start");
                 try
                 {
-                    start.PerformClick();
+                    Tap(start);
                     Assert.True(PumpUntil(() => hz1.Checked, 3000));
-                    start.PerformClick();                               // pressed again while the sweep runs
+                    Tap(start);                                         // pressed again while the sweep runs
                     PumpUntil(() => false, 300);
                     Assert.True(hz1.Checked);                           // each step lasts 3 s
                 }
                 finally
                 {
-                    Find<Button>(f, "button_stop").PerformClick();
+                    Tap(Find<Button>(f, "button_stop"));
                     PumpUntil(() => !hz1.Checked, 3000);
                     PumpUntil(() => false, 200);
                 }
