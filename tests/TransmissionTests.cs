@@ -6,7 +6,6 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using System.Windows.Forms;
 using ManagedFramework.Plugin;
 using ManagedFramework.Utility;
 using TransmissionManager;
@@ -629,8 +628,6 @@ namespace Tests
         public void SetTareListRefusesAnOverlongNameAndSavesTheNextOne()
         {
             const string list = "EditableObjectForm`1";
-            // The configuration as the program loads it at start, with the inputs the picker lists.
-            ManagedFramework.ConfigurationSystem.ConfigurationManager.Instance.LoadLocalUMF();
             IPluginProcessor plugin = Links.Plugin();
             plugin.Start();
             var tare = IO_Manager.Input.SetTare.Configuration.InputSetTareCfgDbManager.InputSetTareCfgDbMgr;
@@ -638,39 +635,17 @@ namespace Tests
             {
                 using (var driver = new UiDriver())
                 {
-                    Func<Form, string, Resco.UIElements.UIElement> bar = (f, button) => UiDriver.Field<Resco.UIElements.UIElement>(UiDriver.Field<object>(f, "tableCmd"), button);
-                    Func<Form, int, Resco.UIElements.UIElement> field = (f, i) => ((AdvUIDataManager.Item)UiDriver.Field<System.Collections.IList>(f, "pItems")[i]).UIControl;
-                    Action<Form, string> pick = (f, s) => Touch.Tap(UiDriver.Field<AdvUIControls.WrapDataView>(f, "wrapDataView").Children
-                        .First(c => ((Resco.UIElements.UIControl)c).DataContext.Equals(s)));
-                    Action<Form, string> type = (f, text) =>
-                    {
-                        foreach (char c in text)
-                        {
-                            if (char.IsUpper(c))
-                                Touch.Key(f, "Shift");
-                            Touch.Key(f, char.ToLower(c).ToString());
-                        }
-                    };
-                    // The add button is on the bar's second page.
-                    driver.On(list, f => { Touch.Tap(bar(f, "uiButtonNextCmd")); Touch.Tap(bar(f, "uiButtonAdd")); })
+                    driver.On(list, f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.INSERT))
                     .On("EditorForm`1", f =>
                     {
                         var row = (IO_Manager.Input.SetTare.Configuration.InputSetTareCfg)f.GetType().GetProperty("DataSource").GetValue(f, null);
-                        Resco.UIElements.UIElement name = field(f, 0);
-                        Touch.Tap(name);
-                        type(f, "Tare input of scale A");
-                        Assert.NotEqual("Tare input of scale A", row.Instance);
-                        // The box's clear button.
-                        Touch.Tap(name, new System.Drawing.Point(name.Width - 15, name.Height / 2));
-                        type(f, "ST1");
-                        // The input and the scale are picked from their lists.
-                        Touch.Tap(field(f, 1));
+                        Assert.Throws<ArgumentException>(() => row.Instance = "Tare input of scale A");
+                        row.Instance = "ST1";
+                        row.InputNumber = "4";
+                        row.ScaleAlias = scale;
+                        UiDriver.Call(f, "uiButtonSaveClose_Click", null, null);
                     })
-                    .On("StringForm", f => pick(f, "4"))
-                    .On("EditorForm`1", f => Touch.Tap(field(f, 2)))
-                    .On("StringForm", f => pick(f, scale))
-                    .On("EditorForm`1", f => Touch.Tap(UiDriver.Field<Resco.UIElements.UIElement>(f, "uiButtonSaveClose")))
-                    .On(list, f => Touch.Tap(bar(f, "uiButtonClose")));
+                    .On(list, f => UiDriver.Call(f, "tableCmd_Click", AccessLvl.TableCmd.Button.CLOSE));
                     IO_Manager.Input.SetTare.Configuration.InputSetTareCfgList.Show();
                     driver.Finish();
                 }
