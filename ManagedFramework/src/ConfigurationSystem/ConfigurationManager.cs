@@ -717,7 +717,7 @@ namespace ManagedFramework.ConfigurationSystem
                     else
                     {
                         // Values are XML escaped before they are concatenated.
-                        result += "Value=\"" + EscapeXml(row[column].ToString()) + "\"/>";
+                        result += "Value=\"" + Utility.Xml.ConvertSpecialXmlChar(row[column].ToString()) + "\"/>";
                     }
                 }
             }
@@ -728,12 +728,6 @@ namespace ManagedFramework.ConfigurationSystem
         }
 
 
-
-        private static string EscapeXml(string value)
-        {
-            return value.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;")
-                        .Replace("\"", "&quot;").Replace("'", "&apos;");
-        }
 
         /// <summary>
         /// XORs the CRC32 of each MAC byte into a fixed seed and returns eight uppercase hex
