@@ -321,6 +321,37 @@ namespace Tests
         }
 
         [Fact]
+        public void ScaleBoardReplyWhoseCrcDoesNotMatchIsRefused()
+        {
+            // Cell 1's coefficient comes back as 4 bytes; with CRC on, the last 2 are the CRC of
+            // the first 2.
+            byte[] bits = { 0x3F, 0x80, 0, 0 };
+            ushort crc = crc16.GetCRC16(option_bil.Instance.initial_vector, bits, 2);
+            bits[2] = (byte)(crc >> 8);
+            bits[3] = (byte)crc;
+            byte[] rx = new byte[35];
+            Func<int> write_and_read = () =>
+            {
+                option_bil.Instance.ins_crc16 = false;
+                Assert.Equal(1, option_scale.Instance.scrivi_coefficente(1, BitConverter.ToSingle(new[] { bits[3], bits[2], bits[1], bits[0] }, 0)));
+                option_bil.Instance.ins_crc16 = true;
+                return option_bil.Instance.manda_com_bil(option_scale.Instance.selected_scale, new byte[] { 0x7F, 2, 0x04, 1, 0, 0 }, 4, rx, 33);
+            };
+            try
+            {
+                Assert.Equal(1, write_and_read());
+                Assert.Equal(2, rx[0]);                                 // the CRC taken off
+                bits[1] ^= 1;                                           // one payload bit flipped
+                Assert.Equal(0, write_and_read());
+            }
+            finally
+            {
+                option_bil.Instance.ins_crc16 = false;
+                option_scale.Instance.scrivi_coefficente(1, 1f);
+            }
+        }
+
+        [Fact]
         public void CellsScreenReadsTheCellsAndSetsTheirBaudRate()
         {
             using (more_scale s = new more_scale())

@@ -196,8 +196,8 @@ namespace TestDxxx
 
         /// <summary>
         /// Sends nbyte_tx bytes to board n_bil, then reads nbyte_rx bytes. It returns 1 when both
-        /// the write and the read report more than zero bytes, otherwise 0. With CRC on, buftx
-        /// needs 2 free bytes after nbyte_tx.
+        /// the write and the read report more than zero bytes and, with CRC on, the reply's CRC
+        /// matches, otherwise 0. With CRC on, buftx needs 2 free bytes after nbyte_tx.
         /// </summary>
         public int manda_com_bil(byte n_bil, byte[] buftx, uint nbyte_tx, byte[] bufrx, uint nbyte_rx)
         {
@@ -252,12 +252,13 @@ namespace TestDxxx
                         ushort computedCrc = crc16.GetCRC16(this.initial_vector, bufrx, 1, rxLength - 2);
                         rxLength = (ushort) (rxLength - 1);
                         ushort receivedCrc = option_scale.Instance.conv_int_big_endian(bufrx, rxLength);
-                        // A CRC mismatch still returns 1 but leaves the length byte unreduced.
-                        // Only a matching reply has its length lowered by 2.
-                        if (computedCrc == receivedCrc)
+                        // A CRC mismatch rejects the reply. A matching reply has its length
+                        // lowered by 2.
+                        if (computedCrc != receivedCrc)
                         {
-                            bufrx[0] = (byte) (bufrx[0] - 2);
+                            return 0;
                         }
+                        bufrx[0] = (byte) (bufrx[0] - 2);
                     }
                     return 1;
                 }
