@@ -398,6 +398,42 @@ namespace Tests
         }
 
         [Fact]
+        public void CellsScreenResetGivesUpOnACellThatNeverReportsItsAddress()
+        {
+            using (more_scale s = new more_scale())
+            {
+                s.Show();   // selects the first board found
+            }
+            // Cell 2 comes back from the power cycle at address 0, which the screen does not take
+            // as an answer. Should the screen wait for it for good, the cell is put back after 90 s.
+            Assert.Equal(1, option_scale.Instance.scrivi_indirizzo(2, 0));
+            System.Threading.Timer rescue = new System.Threading.Timer(delegate
+            {
+                option_scale.Instance.scrivi_indirizzo(2, 2);
+                option_scale.Instance.reset_digital_cells();
+            }, null, 90000, Timeout.Infinite);
+            try
+            {
+                using (set_scale_board_no.CellsDiag f = new set_scale_board_no.CellsDiag())
+                {
+                    f.Show();
+                    Button reset = Find<Button>(f, "button_reset");
+                    Stopwatch sw = Stopwatch.StartNew();
+                    Tap(reset);
+                    Assert.InRange(sw.ElapsedMilliseconds, 55000, 75000); // 30 s power-up, 30 s for the cells
+                    Assert.Equal("cells power off/on", reset.Text);
+                    Assert.Equal("0", Find<Label>(Find<Control>(f, "dati_cella2"), "real_adr").Text);
+                }
+            }
+            finally
+            {
+                rescue.Dispose();
+                option_scale.Instance.scrivi_indirizzo(2, 2);
+                option_scale.Instance.reset_digital_cells();
+            }
+        }
+
+        [Fact]
         public void ProfibusTestWritesAndReadsBackBothAreas()
         {
             using (test_HMS f = new test_HMS(1, "\\Drivers\\HMS0\\"))

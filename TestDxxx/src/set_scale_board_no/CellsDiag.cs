@@ -108,6 +108,7 @@ namespace set_scale_board_no
             byte[] buff = new byte[40];
             // reset pw ad ogni cella e attesa
             byte ix = 1;
+            int tries = 0;
             TestDxxx.option_scale.Instance.reset_digital_cells();
             button_reset.Text = @"resetting cells";
             int r;
@@ -126,8 +127,8 @@ namespace set_scale_board_no
 
                 // A cell counts as responding when a 6-byte reply has a non-zero first byte or a
                 // 7-byte reply has a non-zero seventh byte. Any other reply waits 1 s and asks the
-                // same address again, so a cell that never answers keeps this loop running with no
-                // limit.
+                // same address again; after 30 such waits, as long again as the power-up wait,
+                // the cells not yet answering are given up and the rows are reloaded as they are.
                 if ((r == 6 && buff[0] != 0) ||
                     (r == 7 && buff[6] != 0))
                     {
@@ -136,11 +137,12 @@ namespace set_scale_board_no
                     }
                 else
                     {
+                    tries++;
                     Thread.Sleep(1000);
                     }
                 }
 
-            while (ix <= ncelle);
+            while (ix <= ncelle && tries < 30);
             button_reset.Text = @"cells power off/on";
             button_reset.ForeColor = oldcolor;
             refresh_cells_data();
