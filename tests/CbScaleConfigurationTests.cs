@@ -413,6 +413,23 @@ namespace Tests
         }
 
         [Fact]
+        public void TheScaleListShowsTheTypeOfEachScale()
+        {
+            Scales.AddInternal();
+            string type = null;
+            // The list is drawn once the screen is up; its row template then holds the scale's values.
+            ScaleList(f => f is ScaleListForm, f =>
+            {
+                if (!(f is ScaleListForm))
+                    return false;
+                UIListView list = Screens.Field<UIListView>(Screens.Field<object>(f, "pPnlScaleList"), "pLstComponent");
+                type = Screens.Text(list.DataTemplate, "pLblType");
+                return true;
+            });
+            Assert.Equal("INTERNAL", type);
+        }
+
+        [Fact]
         public void TheSettingsOfAnInternalScaleAreLoadedAndSavedAtTheMenusClose()
         {
             string a = Scales.AddInternal();

@@ -77,6 +77,7 @@ namespace CbScaleConfiguration.Template
             // pLblType
             // 
             this.pLblType.AutoSize = false;
+            this.pLblType.DataBindings.Add(new Resco.UIElements.ElementBinding("Text", "Type", System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, false));
             this.pLblType.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.pLblType.Layout = new Resco.UIElements.ElementLayout(Resco.UIElements.HAlignment.Left, Resco.UIElements.VAlignment.Stretch, 120, 0, 0, 0, 386, 72);
             this.pLblType.Name = "pLblType";
