@@ -8,15 +8,17 @@ namespace Tests
         [Fact]
         public void CellStatusWordDecodesBitsFromTheRight()
         {
-            var word = new CellStatusWord8("00100001");
+            // Bit 7 (not linked) is the first character, bit 2 (not linked, occasionally) the sixth.
+            var word = new CellStatusWord8("10000100");
             Assert.True(word.ValidValue);
             Assert.True(word[CellStatusFields.CELL_NOT_LINKED]);
             Assert.True(word[CellStatusFields.CELL_NOT_LINKED_OCCASIONALLY]);
             Assert.False(word[CellStatusFields.CELL_VOLTAGE_ERROR]);
-            Assert.Equal("00100001", word.StatusWord);
+            Assert.False(word[CellStatusFields.CELL_RESET]);
+            Assert.Equal("10000100", word.StatusWord);
 
             word.SetField(CellStatusFields.CELL_RESET);
-            Assert.Equal("01100001", word.StatusWord);
+            Assert.Equal("10000110", word.StatusWord);
 
             Assert.False(new CellStatusWord8("0010x001").ValidValue);
             Assert.False(new CellStatusWord8("0101").ValidValue);

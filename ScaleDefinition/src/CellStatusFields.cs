@@ -3,7 +3,8 @@ namespace ScaleDefinition
     public enum CellStatusFields
     {
         /// <summary>
-        /// Each value is the bit index read by the CellStatusWord8 indexer.
+        /// Each value is the position in the status string read by the CellStatusWord8 indexer:
+        /// value N is bit 7-N, so CELL_NOT_LINKED is bit 7.
         /// </summary>
         CELL_NOT_LINKED = 0,
         CELL_NOT_CONFIGURED = 1,

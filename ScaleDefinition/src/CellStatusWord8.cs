@@ -41,9 +41,9 @@ namespace ScaleDefinition
             get
             {
                 string cRet = string.Empty;
-                // Index 7 holds the character read from position 0 of the input, so walking back
-                // from 7 rebuilds the string in its received order.
-                for (int i = 7; i >= 0; i--)
+                // Index N holds the character read from position N of the input, so walking the
+                // list in order rebuilds the string in its received order.
+                for (int i = 0; i < pNumFields; i++)
                 {
                     if (this.pStatusFlag[i])
                         cRet += "1";
@@ -64,9 +64,9 @@ namespace ScaleDefinition
             pValidValue = true;
             if (statusSTR.Length >= 8)
             {
-                // Reversing here makes list index 0 the last character of the string, so bit 0
-                // sits at index 0.
-                for (int i = 7; i >= 0; i--)
+                // List index N holds the character at position N of the string, which is bit 7-N
+                // (the string starts with bit 7), so index 0 is the not-linked bit.
+                for (int i = 0; i < pNumFields; i++)
                 {
                     switch (statusSTR[i])
                     {
@@ -90,8 +90,8 @@ namespace ScaleDefinition
         }
 
         /// <summary>
-        /// Field values index the list directly, so enum value N reads bit N of the received
-        /// string.
+        /// Field values index the list directly, so enum value N reads position N of the received
+        /// string, bit 7-N of the table above.
         /// </summary>
         public bool this[CellStatusFields Field]
         {

@@ -206,10 +206,9 @@ namespace CbScaleConfiguration.Panel.InternalScale
                 // cell only and lets the rest of the loop keep updating.
                 try
                 {
-                    // Bit 0 of the parsed status word marks the cell as in error, so its count
-                    // shows as dashes instead of a stale or bad reading. Int32.Parse is decimal,
-                    // so the status text must be a plain decimal integer.
-                    if ((Int32.Parse(statusList[i].StatusWord) & 1) == 1)
+                    // A cell that is not linked, or whose status word is not valid, shows dashes
+                    // instead of a stale or bad reading.
+                    if (!statusList[i].ValidValue || statusList[i][CellStatusFields.CELL_NOT_LINKED])
                     {
                         ((CellPointsItem)((UIPanel)this.pGridPoints).ElementByName("pLblCell" + (i + 1))).SetText("---");
                     }
