@@ -579,4 +579,28 @@ namespace Tests
             Assert.Equal("12.5", ManagedFramework.Utility.MathStr.GetWeight("12.5 t"));
         }
     }
+
+    public class ManagedFrameworkPartsTests
+    {
+        [Fact]
+        public void Boot_WithTheServerPortInUse_LogsItAndCarriesOn()
+        {
+            string info = Path.EnvironmentInfo.Instance.ExternFolder + "info.txt";
+            TcpListener holder = new TcpListener(IPAddress.Any, Path.EnvironmentInfo.Instance.MFServerPortNumber);
+            holder.Start();
+            try
+            {
+                File.Delete(info);
+                using (DeviceProgram program = new DeviceProgram("", () => File.Exists(info)))
+                {
+                    Assert.True(File.Exists(info), program.Log);
+                    Assert.Contains("Address already in use", program.Log);
+                }
+            }
+            finally
+            {
+                holder.Stop();
+            }
+        }
+    }
 }

@@ -33,11 +33,11 @@ namespace ManagedFramework.Net.Sockets
 
         private void ListenerServiceThread()
         {
-            // Start runs on the listener thread, so a bind failure surfaces there rather than in
-            // the constructor.
-            this.Start();
             try
             {
+                // Start runs on the listener thread, so a bind failure surfaces there rather than
+                // in the constructor; it is logged and the thread ends.
+                this.Start();
                 do
                 {
                     try
@@ -62,6 +62,10 @@ namespace ManagedFramework.Net.Sockets
                         LogFile.StoreMessage(ex.Message, DebugLVL.ERROR);
                     }
                 } while (!stop);
+            }
+            catch (System.Exception ex)
+            {
+                LogFile.StoreMessage(ex.Message, DebugLVL.ERROR);
             }
             finally
             {
