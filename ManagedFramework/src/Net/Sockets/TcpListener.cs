@@ -54,7 +54,8 @@ namespace ManagedFramework.Net.Sockets
 
                         TcpServer tcpServer = new TcpServer(client, innerProtocol, "Server:" + port + " RemoteClient:" + remoteIpAddress);
                         tcpServer.ServiceClosed += server_ServiceClosed;
-                        tcpServerList.Add(tcpServer);
+                        lock (tcpServerList)
+                            tcpServerList.Add(tcpServer);
                     }
                     catch (System.Exception ex)
                     {
@@ -83,9 +84,12 @@ namespace ManagedFramework.Net.Sockets
         private void server_ServiceClosed(TcpServer sender, string remoteIpAddress)
         {
             // Runs on whichever thread closes the server, while the listener thread may be adding
-            // to the same unsynchronised list.
-            if (tcpServerList.Contains(sender))
-                tcpServerList.Remove(sender);
+            // to the same list, so the list is locked.
+            lock (tcpServerList)
+            {
+                if (tcpServerList.Contains(sender))
+                    tcpServerList.Remove(sender);
+            }
 
             if (ServerClosed != null)
                 ServerClosed(remoteIpAddress);
@@ -101,7 +105,10 @@ namespace ManagedFramework.Net.Sockets
         /// </summary>
         public void CloseConnections()
         {
-            foreach (TcpServer tcpServer in tcpServerList.ToArray())
+            TcpServer[] tcpServers;
+            lock (tcpServerList)
+                tcpServers = tcpServerList.ToArray();
+            foreach (TcpServer tcpServer in tcpServers)
             {
                 tcpServer.Close();
             }
