@@ -43,6 +43,7 @@ namespace ManagedFramework.Net.Sockets
             pRestartEvent = new AutoResetEvent(false);
             pThread = new Thread(TCPThread);
             pThread.Name = "TCPconnection";
+            pThread.IsBackground = true;
             pThread.Start();
         }
         #endregion
