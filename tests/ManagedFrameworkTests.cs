@@ -573,6 +573,22 @@ namespace Tests
         }
 
         [Fact]
+        public void CB_Convert_ReadsCommaGroupsAndDotDecimalsOnADotCultureDevice()
+        {
+            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                Assert.Equal(1234.5m, ManagedFramework.Utility.CB_Convert.ToDecimalNumber("1,234.5"));
+                Assert.Equal(0.5m, ManagedFramework.Utility.CB_Convert.ToDecimalNumber("0,5"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void MathStr_GetWeight_KeepsEveryDigitBeforeAOneLetterUnit()
         {
             Assert.Equal("5", ManagedFramework.Utility.MathStr.GetWeight("5 g"));

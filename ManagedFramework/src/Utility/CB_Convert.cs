@@ -19,7 +19,7 @@ namespace ManagedFramework.Utility
                 separator = ".";
             }
             else if (currentCultureSeparator == "." &&
-                value.IndexOf(',') > 0)
+                value.IndexOf(',') > 0 && value.LastIndexOf(',') > value.LastIndexOf('.'))
             {
                 separator = ",";
             }
