@@ -618,5 +618,39 @@ namespace Tests
                 holder.Stop();
             }
         }
+
+        [Fact]
+        public void DetailView_KeysOnAReadOnlyItemAfterAWeight_LeaveItsText()
+        {
+            using (System.Windows.Forms.Form form = new System.Windows.Forms.Form { ClientSize = new System.Drawing.Size(640, 480) })
+            {
+                ManagedFramework.Windows.Forms.AdvDetailView view = new ManagedFramework.Windows.Forms.AdvDetailView { Dock = System.Windows.Forms.DockStyle.Fill };
+                ManagedFramework.Windows.Forms.ItemWeight weight = new ManagedFramework.Windows.Forms.ItemWeight { Label = "Weight" };
+                Resco.Controls.DetailView.ItemTextBox name = new Resco.Controls.DetailView.ItemTextBox { Label = "Name", Text = "Scale A", ReadOnly = true };
+                view.Add(weight);
+                view.Add(name);
+                form.Controls.Add(view);
+                view.VirtualKeyboard = new AdvUIControls.AdvKeyboard(form);
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+
+                Tap(view, weight);
+                Touch.Key(form, "5");
+                Assert.Equal("5", weight.Text);
+                Tap(view, name);
+                Touch.Key(form, "1");
+
+                Assert.Equal("Scale A", name.Text);
+            }
+        }
+
+        private static void Tap(Resco.Controls.DetailView.DetailView view, Resco.Controls.DetailView.Item item)
+        {
+            System.Drawing.Rectangle r = (System.Drawing.Rectangle)UiDriver.Call(view, "ClientBounds", item);
+            System.Windows.Forms.MouseEventArgs e = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            UiDriver.Call(view, "OnMouseDown", e);
+            UiDriver.Call(view, "OnMouseUp", e);
+            System.Windows.Forms.Application.DoEvents();
+        }
     }
 }

@@ -190,9 +190,9 @@ namespace ManagedFramework.Windows.Forms
             {
                 pPressedButton = e.KeyValue;
 
-                // While the weight layout is active, every key goes to editWeght, including Enter
-                // and Escape.
-                if (pVirtualKeyboard != null && pVirtualKeyboard.Style == AdvUIControls.Map.WEIGHT)
+                // While the weight layout is active on a weight item, every key goes to editWeght,
+                // including Enter and Escape.
+                if (pVirtualKeyboard != null && pVirtualKeyboard.Style == AdvUIControls.Map.WEIGHT && SelectedItem is ItemWeight)
                 {
                     editWeght(e.KeyValue);
                     return;
