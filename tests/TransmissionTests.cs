@@ -751,6 +751,42 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A digital scale set up with thirteen cells, one more than the board reports diagnostics
+        /// for: DS lists the status of every cell and DV13 answers "??" for the cell without them.
+        /// </summary>
+        [Fact]
+        public void CellQueriesAnswerForACellWithoutDiagnostics()
+        {
+            TelriVan.Scale board = RalneNia.ScaleManager.Instance.GetScale(scale);
+            board.EnterParamMode();
+            board.PARAM_NCELLE = "13";
+            board.SaveParameters();
+            board.ExitParamMode();
+            const int port = 20732;
+            Links.Config.Network.Create("NetCells", scale, port, 300, 1, "ExtendedString", "ComandiRemoti", false, "val_point", false, null, null, null, false);
+            IPluginProcessor plugin = Links.Plugin();
+            plugin.Start();
+            TcpClient peer = null;
+            try
+            {
+                peer = Links.Connect(port, 5000);
+                Stream s = peer.GetStream();
+                // The link takes in new peers once a second.
+                Thread.Sleep(1500);
+                Links.Write(s, "DS\r");
+                Assert.Equal(string.Join("\t", Enumerable.Repeat("0000", 13)) + "\r\n", Links.ReadUntil(s, l => !l.StartsWith("$"), 5000));
+                Links.Write(s, "DV13\r");
+                Assert.Equal("??\r\n", Links.ReadUntil(s, l => !l.StartsWith("$"), 5000));
+            }
+            finally
+            {
+                plugin.Restart();
+                if (peer != null)
+                    peer.Close();
+            }
+        }
+
         public class EchoCommand : TransmissionManager.ExtensionPoint.ICommand
         {
             public string Process(string dato, string bilancia, string valore, TransmissionManager.Transmissions.ITransmission transmission)

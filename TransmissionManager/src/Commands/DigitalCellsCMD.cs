@@ -154,11 +154,13 @@ namespace TransmissionManager.Commands
         }
 
         /// <summary>
-        /// The caller has already checked the cell index, but a null status here would throw.
+        /// The caller has already checked the cell index; a missing status gives "??".
         /// </summary>
         private static string getTemperature(string scale, int cellno)
         {
             IDCellStatus cellStatus = RemoteCommands.Instance.GetCellStatus(scale, cellno);
+            if (cellStatus == null)
+                return "??";
             return cellStatus.Temperature.ToString();
         }
 
@@ -187,9 +189,7 @@ namespace TransmissionManager.Commands
             IDCellStatus cellStatus = RemoteCommands.Instance.GetCellStatus(scale, cellno);
             if (cellStatus == null)
             {
-                // The caller passes this null through, so a missing status gives an empty reply
-                // rather than "??".
-                return null;
+                return "??";
             }
 
             return cellStatus.Firmware;
@@ -324,8 +324,7 @@ namespace TransmissionManager.Commands
             
             //La cella corrente è disconnessa
             string hexstr = RemoteCommands.Instance.ToHex(DigitalScaleDevice.GetCellStatus(scale)[cellno].StatusWord);
-            // Unlike the other helpers, this one does not check the status for null.
-            if (status.Status.Contains(DCellStatusError.CELL_NOT_LINKED))
+            if (status != null && status.Status.Contains(DCellStatusError.CELL_NOT_LINKED))
                 return hexstr.PadRight(4, '-').Remove(2, 2).PadRight(4, '-');
 
             return hexstr.PadRight(4, '0');
