@@ -720,6 +720,34 @@ namespace Tests
         }
 
         /// <summary>
+        /// A terminal number typed in its form and left with Cancel is dropped: the configuration
+        /// in use keeps the stored number.
+        /// </summary>
+        [Fact]
+        public void TerminalNumberFormCancelDropsTheTypedNumber()
+        {
+            TerminalNumber saved = Links.Config.TerminalNumber.SelectByInstance("SingleInstance");
+            try
+            {
+                using (var form = new TransmissionManager.Configuration.TerminalNumberForm())
+                {
+                    form.Show();
+                    Touch.Tap(UiDriver.Field<AdvUIControls.AdvUITextBox>(form, "pTxtTerminal"));
+                    foreach (string key in new[] { "<-", "<-", "4", "2", "Enter" })
+                        Touch.Key(form, key);
+                    Assert.Equal(42, ConfigFunctions.Instance.ConfigTerminalNumber.param_TerminalNumber);
+                    Touch.Tap(UiDriver.Field<Resco.UIElements.UIElement>(form, "pBtnCancel"));
+                }
+                Assert.Equal(saved.param_TerminalNumber, ConfigFunctions.Instance.ConfigTerminalNumber.param_TerminalNumber);
+            }
+            finally
+            {
+                Links.Config.TerminalNumber.Update(saved);
+                ConfigFunctions.Instance.CaricaConfigurazione();
+            }
+        }
+
+        /// <summary>
         /// With two scales, a remote command whose cell part holds a plus sign ("12ZE1+1": parameters
         /// 12, command ZE, cell 1+, scale 1) reaches its command with its parameters.
         /// </summary>

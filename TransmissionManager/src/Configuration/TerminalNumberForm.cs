@@ -61,12 +61,13 @@ namespace TransmissionManager.Configuration
         private void init()
         {
             // Binds to the shared TerminalNumber object, so edits change the in-memory
-            // configuration at once, before Save and even if the form is closed without saving.
+            // configuration at once; closing without saving reloads it from the table.
             this.uiGridPanel1.DataContext = ConfigFunctions.Instance.ConfigTerminalNumber;
         }
 
         void uiButton1_Click(object sender, UIMouseEventArgs e)
         {
+            ConfigFunctions.Instance.CaricaTerminalNumber();
             Close();
         }
 
