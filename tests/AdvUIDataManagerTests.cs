@@ -279,6 +279,30 @@ namespace Tests
         }
 
         [Fact]
+        public void EditorSaveAndNewOnARecordUpdatesIt()
+        {
+            var editor = new AdvUIDataManager.Editor.EditorManager<Article> { DataManager = pManager, SaveNewItemVisible = true };
+            editor.AddItem(pCode);
+            editor.AddItem(pDescription);
+            editor.DataSource = pManager.IRepository.Select("WHERE Code = 'A5'");
+            using (var driver = new UiDriver())
+            {
+                driver.On("EditorForm`1", f =>
+                {
+                    Touch.Tap(pDescription.UIControl);
+                    foreach (char key in " new")
+                        Touch.Key(f, key.ToString());
+                    Touch.Tap(UiDriver.Field<UIElement>(f, "uiButtonSaveNewItem"));
+                }).On("EditorForm`1", f => Touch.Tap(UiDriver.Field<UIElement>(f, "uiButtonClose")));
+                Assert.Equal(DialogResult.OK, editor.ShowDialogWindow());
+                driver.Finish();
+                Assert.Empty(driver.Messages);
+            }
+            Assert.Equal("article 5 new", pManager.IRepository.Select("WHERE Code = 'A5'").Description);
+            Assert.Equal(7, Codes().Count);
+        }
+
+        [Fact]
         public void EditorReportsADuplicateKeyAndKeepsTheForm()
         {
             // Errors are shown to the operator.

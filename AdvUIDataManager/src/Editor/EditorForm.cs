@@ -181,10 +181,12 @@ namespace AdvUIDataManager.Editor
 		{
 			try
 			{
-				SaveOperationType = SaveOperationTypeEnum.INSERT;
-
 				if (!Save())
 					return;
+
+				// The record shown is saved as it was opened (insert or update); the blank one
+				// that follows is a new record.
+				SaveOperationType = SaveOperationTypeEnum.INSERT;
 
 				pDialogResult = DialogResult.OK;
 				SavePlusPressed = true;
