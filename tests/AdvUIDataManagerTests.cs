@@ -303,6 +303,41 @@ namespace Tests
         }
 
         [Fact]
+        public void ImageFieldReleasesTheImageItShowedBefore()
+        {
+            string folder = Path.EnvironmentInfo.Instance.CustomImageFolder;
+            Directory.CreateDirectory(folder);
+            foreach (string name in new[] { "one.png", "two.png" })
+                using (var bitmap = new System.Drawing.Bitmap(8, 8))
+                using (var file = File.Create(folder + "\\" + name))
+                    bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            var picture = new ImageItem { HeaderText = "Picture", BindingDataMember = "Description" };
+            var editor = new AdvUIDataManager.Editor.EditorManager<Article> { DataSource = new Article() };
+            editor.AddItem(picture);
+            System.Drawing.Image first = null;
+            Action<Form> pick = f => Touch.Tap(picture.UIControl);
+            Func<int, Action<Form>> tapImage = i => f => Touch.Tap(UiDriver.Field<WrapDataView>(f, "wrapDataView").Children[i]);
+            string shown = null;
+            using (var driver = new UiDriver())
+            {
+                driver.On("EditorForm`1", pick).On(LIST, tapImage(0))
+                .On("EditorForm`1", f =>
+                {
+                    first = UiDriver.Field<UIImage>(picture.UIControl, "uiImage").Image;
+                    shown = editor.DataSource.Description;
+                    pick(f);
+                }).On(LIST, tapImage(1))
+                .On("EditorForm`1", f => Touch.Tap(UiDriver.Field<UIElement>(f, "uiButtonSaveClose")));
+                editor.ShowDialogWindow();
+                driver.Finish();
+            }
+            // Both images were shown in turn.
+            Assert.Equal(new[] { "one.png", "two.png" }, new[] { shown, editor.DataSource.Description }.OrderBy(n => n));
+            Assert.NotNull(first);
+            Assert.Throws<ArgumentException>(() => first.Width);
+        }
+
+        [Fact]
         public void EditorReportsADuplicateKeyAndKeepsTheForm()
         {
             // Errors are shown to the operator.

@@ -85,7 +85,11 @@ namespace AdvUIDataManager.Items.Image
         {
             try
             {
+                // The bitmap shown so far was made for this panel; it is released once replaced.
+                System.Drawing.Image previous = uiImage.Image;
                 uiImage.Image = Environment.GetCustomImage(((AdvUIControls.AdvUITextBox)sender).Text);
+                if (previous != null)
+                    previous.Dispose();
             }
             catch (Exception ex)
             {
