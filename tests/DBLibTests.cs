@@ -266,6 +266,49 @@ namespace Tests
         }
 
         [Fact]
+        public void RemoteDeviceServerWaitsForTheEndOfARequestSentInParts()
+        {
+            var server = new ConnectionManger(ConnectionManger.ConnectionTypeEnum.LOCAL, NewFile("parts"), true, true);
+            try
+            {
+                IDbCommand command = server.CreateCommand();
+                command.CommandText = "CREATE TABLE T (Id INT PRIMARY KEY NOT NULL, Name NVARCHAR(20))";
+                command.ExecuteNonQuery();
+                server.Close(command);
+
+                // An insert framed as the remote connection sends it, in two parts split inside the
+                // two bytes of its "è".
+                byte[] request = System.Text.Encoding.UTF8.GetBytes("\u00012INSERT INTO T (Id, Name) VALUES (1, 'caffè')\u001e0\u001e2147483647\u0004");
+                int split = Array.IndexOf(request, (byte)0xC3) + 1;
+                var reply = new MemoryStream();
+                using (var client = new System.Net.Sockets.TcpClient())
+                {
+                    var watch = Stopwatch.StartNew();
+                    while (!client.Connected)
+                    {
+                        try { client.Connect(Network.NetInfo.GetEthIpAddress(), server.NET_COMMAND_PORT); }
+                        catch (System.Net.Sockets.SocketException) { if (watch.ElapsedMilliseconds > 5000) throw; Thread.Sleep(100); }
+                    }
+                    System.Net.Sockets.NetworkStream stream = client.GetStream();
+                    stream.Write(request, 0, split);
+                    Thread.Sleep(300);
+                    stream.Write(request, split, request.Length - split);
+                    stream.ReadTimeout = 5000;
+                    stream.CopyTo(reply);
+                }
+                Assert.Equal("\u00011\u0004", System.Text.Encoding.UTF8.GetString(reply.ToArray()));
+                command = server.CreateCommand();
+                command.CommandText = "SELECT Name FROM T WHERE Id = 1";
+                Assert.Equal("caffè", command.ExecuteScalar());
+                server.Close(command);
+            }
+            finally
+            {
+                server.StopRemoteManager();
+            }
+        }
+
+        [Fact]
         public void SettingsScreenEditsAndTestsTheConnectionSettings()
         {
             DBCfg saved = DBCfgDbManager.DBCfgDbMgr.Configuration;

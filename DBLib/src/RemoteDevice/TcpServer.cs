@@ -129,13 +129,15 @@ namespace DBLib.RemoteDevice
                 int bytesRead = handler.EndReceive(ar);
                 if (bytesRead > 0)
                 {
-                    // There  might be more data, so store the data received so far.
-                    state.sb.Append(Encoding.UTF8.GetString(
-                        state.buffer, 0, bytesRead));
+                    // There  might be more data, so store the data received so far;
+                    // a character split between two parts is kept until its last byte comes.
+                    char[] chars = new char[state.decoder.GetCharCount(state.buffer, 0, bytesRead)];
+                    state.decoder.GetChars(state.buffer, 0, bytesRead, chars, 0);
+                    state.sb.Append(chars);
 
                     // Check for end-of-file tag. If it is not there, read 
                     // more data.
-                    if (bytesRead < state.buffer.Length || state.buffer[bytesRead - 1] == StopChar)
+                    if (state.buffer[bytesRead - 1] == StopChar)
                     {
                         #region//处理命令 返回结果
                         // All the data has been read from the 
@@ -245,6 +247,8 @@ namespace DBLib.RemoteDevice
         public byte[] buffer = new byte[BufferSize];
         // Received data string.
         public StringBuilder sb = new StringBuilder();
+        // Decodes the received bytes across the parts they arrive in.
+        public Decoder decoder = Encoding.UTF8.GetDecoder();
     }
 
 }
