@@ -369,6 +369,33 @@ namespace Tests
         }
 
         [Fact]
+        public void MfDbWithoutItsLogTableGivesTheDefaultSettings()
+        {
+            Directory.CreateDirectory(Path.EnvironmentInfo.Instance.ConfigFolder);
+            File.Delete(Database);
+            File.Delete(LogSettings.ConfigFile);
+            string connection = "Data Source=" + Database;
+            new SqlCeEngine(connection).CreateDatabase();
+            using (SqlCeConnection conn = new SqlCeConnection(connection))
+            {
+                conn.Open();
+                SqlCeCommand cmd = conn.CreateCommand();
+                cmd.CommandText = "CREATE TABLE Framework (Name nvarchar(20))";
+                cmd.ExecuteNonQuery();
+            }
+
+            // The settings file is missing and there are no settings to move: the settings
+            // screen's first reading makes the file with the defaults.
+            LogSettings.Apply();
+
+            Assert.Equal("ERROR", LogSettings.Read("param_DisplayLVL"));
+            Assert.Equal("ERROR", LogSettings.Read("param_FileLVL"));
+            Assert.Equal(Path.EnvironmentInfo.Instance.ExternFolder, LogSettings.Read("param_FilePath"));
+            Assert.Equal("False", LogSettings.Read("param_EnabledMail"));
+            File.Delete(Database);
+        }
+
+        [Fact]
         public void TheSettingsScreenEditsAndSavesLogCfgXml()
         {
             LogSettings.Write("ERROR", "ERROR", "ERROR", false, Path.EnvironmentInfo.Instance.ExternFolder);

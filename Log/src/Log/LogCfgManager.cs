@@ -77,11 +77,15 @@ namespace Log
                         }
                         catch (Exception ex)
                         {
-                            // On failure this returns null and Load then fails too. ReportError
-                            // called here can see CurrentCfg still null and return false without
+                            // On failure the default settings are written, unless the moved ones
+                            // already were, so Load still finds a file. ReportError called here
+                            // can see no manager or CurrentCfg yet and return false without
                             // writing.
                             LogFile.ReportError(ex);
-                            return null;
+                            if (!File.Exists(pConfigFile))
+                            {
+                                using (StreamWriter xmlWriter = new StreamWriter(pConfigFile)) defaultCfg(xmlWriter);
+                            }
                         }
                         finally
                         {

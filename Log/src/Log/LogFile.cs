@@ -197,7 +197,9 @@ namespace Log
             // well. A subscriber that blocks will hold up all logging.
             lock (syncObject)
             {
-                if (LogCfgManager.Instance.CurrentCfg == null || debugLvl == null || LogCfgManager.Instance.CurrentCfg.FileLvl == null) return false;
+                // The manager is still null while it is being built, when its own reading of the
+                // settings reports an error.
+                if (LogCfgManager.Instance == null || LogCfgManager.Instance.CurrentCfg == null || debugLvl == null || LogCfgManager.Instance.CurrentCfg.FileLvl == null) return false;
 
                 // Mail is sent before the file-level check, so the e-mail level works
                 // independently of the file level.
