@@ -21,8 +21,8 @@ namespace Tests
         private readonly int pLimit;
         private Exception pError;
         private bool pPosted;
-        // The screen in front when the running step began: while it stays in front, that step
-        // (tapping, typing) is not over, and the next step waits.
+        // The screen in front when the running step began: while it stays in front, or once it
+        // has closed, that step (tapping, typing) is not over, and the next step waits.
         private Form pActing;
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace Tests
                     f.Close();
                 return;
             }
-            if (pPosted || pSteps.Count == 0 || (pActing != null && pActing == Top()) || !pSteps.Peek().Key())
+            if (pPosted || pSteps.Count == 0 || (pActing != null && (pActing == Top() || !pActing.Visible)) || !pSteps.Peek().Key())
                 return;
             // The step runs from the form's message queue, not from this tick: a timer does not
             // tick again while its handler runs, and the step may open a modal dialog.
