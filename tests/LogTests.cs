@@ -320,8 +320,10 @@ namespace Tests
             LogSettings.Quiet();
         }
 
-        [Fact]
-        public void TheLogTableOfMfDbMovesIntoLogCfgXml()
+        /// <summary>
+        /// A new MF_DB.sdf made by the statements, and no settings file yet.
+        /// </summary>
+        private static string NewMfDb(params string[] statements)
         {
             Directory.CreateDirectory(Path.EnvironmentInfo.Instance.ConfigFolder);
             File.Delete(Database);
@@ -332,14 +334,23 @@ namespace Tests
             {
                 conn.Open();
                 SqlCeCommand cmd = conn.CreateCommand();
-                cmd.CommandText = "CREATE TABLE Log (param_DisplayLVL nvarchar(20), param_FileLVL nvarchar(20), param_FilePath nvarchar(200), " +
-                                  "param_EmailLVL nvarchar(20), param_MailTo nvarchar(200), param_MailCc nvarchar(200), param_MailBcc nvarchar(200), param_EnabledMail bit)";
-                cmd.ExecuteNonQuery();
-                cmd.CommandText = "INSERT INTO Log VALUES ('FATAL', 'WARNING', '\\Hard Disk', 'ERROR', 'a@example.com', 'b@example.com', 'c@example.com', 1)";
-                cmd.ExecuteNonQuery();
-                cmd.CommandText = "CREATE TABLE Framework (Name nvarchar(20))";
-                cmd.ExecuteNonQuery();
+                foreach (string statement in statements)
+                {
+                    cmd.CommandText = statement;
+                    cmd.ExecuteNonQuery();
+                }
             }
+            return connection;
+        }
+
+        [Fact]
+        public void TheLogTableOfMfDbMovesIntoLogCfgXml()
+        {
+            string connection = NewMfDb(
+                "CREATE TABLE Log (param_DisplayLVL nvarchar(20), param_FileLVL nvarchar(20), param_FilePath nvarchar(200), " +
+                "param_EmailLVL nvarchar(20), param_MailTo nvarchar(200), param_MailCc nvarchar(200), param_MailBcc nvarchar(200), param_EnabledMail bit)",
+                "INSERT INTO Log VALUES ('FATAL', 'WARNING', '\\Hard Disk', 'ERROR', 'a@example.com', 'b@example.com', 'c@example.com', 1)",
+                "CREATE TABLE Framework (Name nvarchar(20))");
 
             // The settings file is missing: the settings screen's first reading makes it.
             LogSettings.Apply();
@@ -371,18 +382,7 @@ namespace Tests
         [Fact]
         public void MfDbWithoutItsLogTableGivesTheDefaultSettings()
         {
-            Directory.CreateDirectory(Path.EnvironmentInfo.Instance.ConfigFolder);
-            File.Delete(Database);
-            File.Delete(LogSettings.ConfigFile);
-            string connection = "Data Source=" + Database;
-            new SqlCeEngine(connection).CreateDatabase();
-            using (SqlCeConnection conn = new SqlCeConnection(connection))
-            {
-                conn.Open();
-                SqlCeCommand cmd = conn.CreateCommand();
-                cmd.CommandText = "CREATE TABLE Framework (Name nvarchar(20))";
-                cmd.ExecuteNonQuery();
-            }
+            NewMfDb("CREATE TABLE Framework (Name nvarchar(20))");
 
             // The settings file is missing and there are no settings to move: the settings
             // screen's first reading makes the file with the defaults.

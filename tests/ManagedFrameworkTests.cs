@@ -646,10 +646,7 @@ namespace Tests
 
         private static void Tap(Resco.Controls.DetailView.DetailView view, Resco.Controls.DetailView.Item item)
         {
-            System.Drawing.Rectangle r = (System.Drawing.Rectangle)UiDriver.Call(view, "ClientBounds", item);
-            System.Windows.Forms.MouseEventArgs e = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
-            UiDriver.Call(view, "OnMouseDown", e);
-            UiDriver.Call(view, "OnMouseUp", e);
+            SystemScreensTests.TapAt(view, (System.Drawing.Rectangle)UiDriver.Call(view, "ClientBounds", item));
             System.Windows.Forms.Application.DoEvents();
         }
     }

@@ -66,7 +66,7 @@ namespace Tests
         }
 
         /// <summary>A tap on the centre of an area of a control.</summary>
-        private static void TapAt(Control c, System.Drawing.Rectangle r)
+        internal static void TapAt(Control c, System.Drawing.Rectangle r)
         {
             MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
             UiDriver.Call(c, "OnMouseDown", e);

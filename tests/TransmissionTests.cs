@@ -757,8 +757,16 @@ namespace Tests
             new TransmissionManager.ExtensionPoint.CommandExtProcessor().ProcessExtension(Extension("Command",
                 "<Function FullClassName=\"Tests.TransmissionTests+EchoCommand\" CommandName=\"ZE\"/>"));
             Scales.AddInternal();
-            const int port = 20731;
-            Links.Config.Network.Create("NetCell", scale, port, 300, 1, "ExtendedString", "ComandiRemoti", false, "val_point", false, null, null, null, false);
+            Assert.Equal(new[] { "ECHO 12\r\n" }, AskRemoteCommands("NetCell", 20731, "12ZE1+1"));
+        }
+
+        /// <summary>
+        /// Sends commands to a remote-command network link of the scale, set up and started for
+        /// them, and gives the reply line of each.
+        /// </summary>
+        private string[] AskRemoteCommands(string name, int port, params string[] commands)
+        {
+            Links.Config.Network.Create(name, scale, port, 300, 1, "ExtendedString", "ComandiRemoti", false, "val_point", false, null, null, null, false);
             IPluginProcessor plugin = Links.Plugin();
             plugin.Start();
             TcpClient peer = null;
@@ -768,8 +776,11 @@ namespace Tests
                 Stream s = peer.GetStream();
                 // The link takes in new peers once a second.
                 Thread.Sleep(1500);
-                Links.Write(s, "12ZE1+1\r");
-                Assert.Equal("ECHO 12\r\n", Links.ReadUntil(s, l => !l.StartsWith("$"), 5000));
+                return commands.Select(command =>
+                {
+                    Links.Write(s, command + "\r");
+                    return Links.ReadUntil(s, l => !l.StartsWith("$"), 5000);
+                }).ToArray();
             }
             finally
             {
@@ -791,28 +802,7 @@ namespace Tests
             board.PARAM_NCELLE = "13";
             board.SaveParameters();
             board.ExitParamMode();
-            const int port = 20732;
-            Links.Config.Network.Create("NetCells", scale, port, 300, 1, "ExtendedString", "ComandiRemoti", false, "val_point", false, null, null, null, false);
-            IPluginProcessor plugin = Links.Plugin();
-            plugin.Start();
-            TcpClient peer = null;
-            try
-            {
-                peer = Links.Connect(port, 5000);
-                Stream s = peer.GetStream();
-                // The link takes in new peers once a second.
-                Thread.Sleep(1500);
-                Links.Write(s, "DS\r");
-                Assert.Equal(string.Join("\t", Enumerable.Repeat("0000", 13)) + "\r\n", Links.ReadUntil(s, l => !l.StartsWith("$"), 5000));
-                Links.Write(s, "DV13\r");
-                Assert.Equal("??\r\n", Links.ReadUntil(s, l => !l.StartsWith("$"), 5000));
-            }
-            finally
-            {
-                plugin.Restart();
-                if (peer != null)
-                    peer.Close();
-            }
+            Assert.Equal(new[] { string.Join("\t", Enumerable.Repeat("0000", 13)) + "\r\n", "??\r\n" }, AskRemoteCommands("NetCells", 20732, "DS", "DV13"));
         }
 
         public class EchoCommand : TransmissionManager.ExtensionPoint.ICommand
