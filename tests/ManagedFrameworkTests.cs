@@ -620,7 +620,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DetailView_KeysOnAReadOnlyItemAfterAWeight_LeaveItsText()
+        public void DetailView_WeightKeysSetTheUnitAndKeysOnAReadOnlyItemAfterItLeaveItsText()
         {
             using (System.Windows.Forms.Form form = new System.Windows.Forms.Form { ClientSize = new System.Drawing.Size(640, 480) })
             {
@@ -637,6 +637,8 @@ namespace Tests
                 Tap(view, weight);
                 Touch.Key(form, "5");
                 Assert.Equal("5", weight.Text);
+                Touch.Key(form, "kg");
+                Assert.Equal("5 kg", weight.Text);
                 Tap(view, name);
                 Touch.Key(form, "1");
 

@@ -267,6 +267,8 @@ namespace ManagedFramework.Windows.Forms
                 }
             }
 
+            // Letters come as their key codes, which are upper case; the weight keyboard's +/-
+            // and unit keys send F3 to F9.
             switch (key)
             {
                 case (int)Keys.Enter:
@@ -284,39 +286,39 @@ namespace ManagedFramework.Windows.Forms
                     return;
 
                 case 'G':
-                case 'g':
+                case (int)Keys.F4:
                     // Units are padded to three characters so that the ItemClick parse, which
                     // takes three characters from the first space, reads them back.
                     pUoM = "  g";
                     break;
 
                 case 'K':
-                case 'k':
+                case (int)Keys.F5:
                     pUoM = " kg";
                     break;
 
                 case 'L':
-                case 'l':
+                case (int)Keys.F6:
                     pUoM = " lb";
                     break;
 
                 case 'N':
-                case 'n':
+                case (int)Keys.F7:
                     pUoM = " TN";
                     break;
 
                 case 'O':
-                case 'o':
+                case (int)Keys.F8:
                     pUoM = " oz";
                     break;
 
                 case 'T':
-                case 't':
+                case (int)Keys.F9:
                     pUoM = "  t";
                     break;
 
                 case 'X':
-                case 'x':
+                case (int)Keys.F3:
                     if (pMinusValue == string.Empty)
                     {
                         pMinusValue = "-";
