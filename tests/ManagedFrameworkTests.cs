@@ -433,7 +433,7 @@ namespace Tests
                 "<PrintModel Name=\"VKP80II\" Type=\"text\" Paper=\"Ticket\" Orientation=\"Portrait\" SizeX=\"80\" SizeY=\"0\" MarginLeft=\"0\" MarginRight=\"0\" MarginTop=\"0\" MarginBottom=\"0\" />" +
                 "<CommandsList><Command><SingleField FontName=\"Arial\" FontColor=\"Black\" FontFormat=\"Normal\" FontSize=\"10\" PositionX=\"0\" PositionY=\"0\" Enabled=\"True\" " +
                 "Font=\"Normal\" TypeFont=\"Normal\" Margin=\"0\" ExpX=\"1\" ExpY=\"1\" Rotation=\"0\" Justify=\"Left\" Empty=\"False\">" +
-                "<Value Name=\"Article\" Catalog=\"VIRTUAL\" /></SingleField></Command>" +
+                "<Value Name=\"Article\" Catalog=\"VIRTUAL\"><Append><Choice><AppendResource Catalog=\"VIRTUAL\" Value=\"Unit\" Position=\"Right\" Separator=\" \" /></Choice></Append></Value></SingleField></Command>" +
                 "<Command><Cut Type=\"Full\" Enabled=\"True\" /></Command></CommandsList></Layout>");
             string layout2 = Path.EnvironmentInfo.Instance.CustomPrintLayoutFolder + "\\testticket.bpl";
             File.WriteAllText(layout2,
@@ -446,7 +446,8 @@ namespace Tests
                 ManagedFramework.Device.Printer.LayoutManager.Instance.LoadPrintLayouts();
 
                 Assert.Equal(ManagedFramework.Device.Printer.PrinterCheckType.OK, ManagedFramework.Device.Printer.PrinterManager.Print("Printer", "testticket.xml",
-                    new Dictionary<string, string> { { "Article", "Apples" } }, true));
+                    new Dictionary<string, string> { { "Article", "Apples" }, { "Unit", null } }, true));
+                // An appended column without a value leaves the field's own value.
                 Assert.Contains("Apples", File.ReadAllText(printed));
                 // A version 2 layout.
                 Assert.Equal(ManagedFramework.Device.Printer.PrinterCheckType.OK, ManagedFramework.Device.Printer.PrinterManager.Print("Printer", "testticket.bpl",

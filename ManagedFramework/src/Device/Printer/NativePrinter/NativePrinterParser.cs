@@ -201,9 +201,9 @@ namespace ManagedFramework.Device.Printer.NativePrinter
                         if (value.Append[index].GetType() == typeof(ManagedFramework.Device.Printer.Field.AppendResource))
                         {
                             ManagedFramework.Device.Printer.Field.AppendResource txt = (ManagedFramework.Device.Printer.Field.AppendResource)value.Append[index];
-                            // The row column named by the resource is cast straight to string, so
-                            // a non-string or DBNull column throws and is caught below.
-                            valueBuffer = (string)row[txt.Value];
+                            // The row column named by the resource is read as text, as the main
+                            // value is, so a DBNull column appends an empty string.
+                            valueBuffer = row[txt.Value].ToString();
                             valueBuffer = adjustField(valueBuffer, txt.Justify, txt.Len, txt.Character);
                             position = txt.Position;
                         }
